@@ -1,0 +1,40 @@
+using System.IO;
+using System.Reflection;
+using System.Xml;
+using System.Security.Cryptography;
+using System.Data.SqlClient;
+
+namespace DataAccessTier
+{
+    static class ConnectionManager
+    {
+        static internal SqlConnection ActiveConnection
+        {
+            get
+            {
+                SqlConnection conn;
+                string connectionString = "";                  
+                XmlDocument xmldoc = new XmlDocument();
+
+                if (File.Exists(Directory.GetCurrentDirectory() + "\\TestConnection.config")) { xmldoc.Load(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\TestConnection.config"); }
+                else
+                {
+                    if (File.Exists("c:\\temp\\CalmevikSrvdomainNetBios.tiservice")) { xmldoc.Load(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\ConnectionNetBios.config"); }
+                    else { xmldoc.Load(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\Connection.config"); }
+                } 
+
+                XmlNode root = xmldoc.DocumentElement.SelectSingleNode("connectionStrings");
+
+                foreach (XmlNode node in root)
+                {
+
+                    connectionString = node.Attributes["connectionString"].Value.ToString();
+
+                }
+                conn = new SqlConnection(connectionString);
+                return conn;
+
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace DataEntityThier.ServizioWorkFlow
+{
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.9031")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class ReqPratichedaWorkFlowCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        private object[] results;
+
+        internal ReqPratichedaWorkFlowCompletedEventArgs(object[] results, System.Exception exception,
+            bool cancelled, object userState) :
+            base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <remarks/>
+        public PratichedaWorkFlow[] Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((PratichedaWorkFlow[])(this.results[0]));
+            }
+        }
+    }
+}

@@ -1,0 +1,98 @@
+namespace LanveVel
+{
+    partial class FrmTabellaH
+    {
+        /// <summary>
+        /// Variabile di progettazione necessaria.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Liberare le risorse in uso.
+        /// </summary>
+        /// <param name="disposing">ha valore true se le risorse gestite devono essere eliminate, false in caso contrario.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Codice generato da Progettazione Windows Form
+
+        private void InitializeComponent()
+        {
+            this.lblIdent = new System.Windows.Forms.Label();
+            this.tipoprofessionista = new System.Windows.Forms.TextBox();
+            this.descrizione = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // lblIdent
+            // 
+            this.lblIdent.AutoSize = true;
+            this.lblIdent.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblIdent.Location = new System.Drawing.Point(222, 99);
+            this.lblIdent.Name = "lblIdent";
+            this.lblIdent.Size = new System.Drawing.Size(126, 15);
+            this.lblIdent.TabIndex = 0;
+            this.lblIdent.Text = "TipoProfessionista";
+            this.lblIdent.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // tipoprofessionista
+            // 
+            this.tipoprofessionista.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tipoprofessionista.Location = new System.Drawing.Point(368, 96);
+            this.tipoprofessionista.MaxLength = 4;
+            this.tipoprofessionista.Name = "tipoprofessionista";
+            this.tipoprofessionista.Size = new System.Drawing.Size(48, 21);
+            this.tipoprofessionista.TabIndex = 1;
+            // 
+            // descrizione
+            // 
+            this.descrizione.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.descrizione.Location = new System.Drawing.Point(71, 160);
+            this.descrizione.MaxLength = 50;
+            this.descrizione.Name = "descrizione";
+            this.descrizione.Size = new System.Drawing.Size(583, 21);
+            this.descrizione.TabIndex = 3;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label1.Location = new System.Drawing.Point(296, 142);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(83, 15);
+            this.label1.TabIndex = 2;
+            this.label1.Text = "Descrizione";
+            // 
+            // FrmTabellaH
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(723, 390);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.descrizione);
+            this.Controls.Add(this.tipoprofessionista);
+            this.Controls.Add(this.lblIdent);
+            this.Name = "FrmTabellaH";
+            this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
+            this.Text = "Tipologia Professionista";
+            this.TopMost = true;
+            this.Load += new System.EventHandler(this.FrmTabellaH_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label lblIdent;
+        private System.Windows.Forms.TextBox tipoprofessionista;
+        private System.Windows.Forms.TextBox descrizione;
+        private System.Windows.Forms.Label label1;
+    }
+}
