@@ -33,3 +33,9 @@ CREATE TABLE GDOCUFIN.dbo.CacheAnagraficaGeometri (
     CodiceFiscale nvarchar(16) NULL
 )
 GO
+
+-- the administrator as a user of the document system (found by name from TIiscrittiDB's Utenti)
+INSERT INTO GDOCUFIN.dbo.UsersDetails (UserId, Cognome, Nome, Email) VALUES ('5c2e8a40-0000-4b6f-9d21-000000000001', 'Amministratore', 'Sistema', 'admin@localhost')
+GO
+INSERT INTO GDOCUFIN.dbo.UserProfile (UserId, DataInizioValidità, DataFineValidità) VALUES ('5c2e8a40-0000-4b6f-9d21-000000000001', '2024-01-01', '9999-12-31')
+GO

@@ -89,11 +89,11 @@ CREATE TABLE dbo.DatiIscritto (
     VotoDiploma int NULL,
     BaseVotoDiploma int NULL,
     CodiceAttivita nvarchar(20) NULL,
-    SeGeometraLaureato nvarchar(1) NULL,
+    SeGeometraLaureato nvarchar(10) NULL,
     AnnoEsameAbilitazione int NULL,
     VotazioneEsameAbilitazione int NULL,
-    EsenzioneEsameAbilitazione nvarchar(1) NULL,
-    SeritiroSigillo nvarchar(1) NULL,
+    EsenzioneEsameAbilitazione nvarchar(10) NULL,
+    SeritiroSigillo nvarchar(10) NULL,
     NuoviSigilliConsegnati int NULL,
     MatricolaCassaGeometri nvarchar(20) NULL,
     PosGiuridicaCassaGeometri nvarchar(10) NULL,
@@ -128,7 +128,7 @@ CREATE TABLE dbo.VarGiuriIscritto (
     NumeroDelibera int NULL,
     IdCollegi int NULL,
     IdMotivoVariazione int NULL,
-    SeQuotaDovuta nvarchar(1) NULL,
+    SeQuotaDovuta nvarchar(10) NULL,
     DataScadenza nvarchar(10) NULL,
     CONSTRAINT PK_VarGiuriIscritto PRIMARY KEY (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica)
 )
@@ -146,7 +146,7 @@ CREATE TABLE dbo.VarGiuriSospensioniIscritto (
     NumeroDelibera int NULL,
     IdCollegi int NULL,
     IdMotivoVariazione int NULL,
-    SeQuotaDovuta nvarchar(1) NULL,
+    SeQuotaDovuta nvarchar(10) NULL,
     DataScadenza nvarchar(10) NULL,
     CONSTRAINT PK_VarGiuriSospensioniIscritto PRIMARY KEY (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica)
 )
@@ -158,7 +158,7 @@ CREATE TABLE dbo.Esoneri (
     IdDatiIscritto int NOT NULL,
     DataDelibera nvarchar(10) NULL,
     NumeroDelibera int NULL,
-    IdMotivoEsonero nvarchar(10) NULL,
+    IdMotivoEsonero int NULL,
     DataInserimentoEsonero nvarchar(10) NULL,
     CONSTRAINT PK_Esoneri PRIMARY KEY (AnnoEsonero, IdDatiIscritto)
 )
@@ -171,7 +171,7 @@ CREATE TABLE dbo.Trasferimenti (
     IdCollegi int NULL,
     DataIscrizione nvarchar(10) NULL,
     DataCancellazione nvarchar(10) NULL,
-    SeRegolareContr nvarchar(1) NULL,
+    SeRegolareContr nvarchar(10) NULL,
     IdMotivoVariazione int NULL
 )
 GO
@@ -294,7 +294,7 @@ CREATE TABLE dbo.DatiPraticante (
     MatricolaCassaGeometri nvarchar(20) NULL,
     PosGiuridicaCassaGeometri nvarchar(10) NULL,
     EsitoTirocinio nvarchar(50) NULL,
-    SeRateizzVersamento nvarchar(1) NULL,
+    SeRateizzVersamento nvarchar(10) NULL,
     NumeroPraticante int NULL
 )
 GO
@@ -325,9 +325,9 @@ CREATE TABLE dbo.LinkPraticanteProf (
     IdDatiIscritto int NULL,
     IdDatiPraticante int NOT NULL,
     DataInizioPrat nvarchar(10) NULL,
-    SeLavoroSubordinato nvarchar(1) NULL,
-    SeFormazione nvarchar(1) NULL,
-    SePratAttivo nvarchar(1) NULL
+    SeLavoroSubordinato nvarchar(10) NULL,
+    SeFormazione nvarchar(10) NULL,
+    SePratAttivo nvarchar(10) NULL
 )
 GO
 
@@ -346,7 +346,7 @@ CREATE TABLE dbo.SospensRipresePratic (
     IdDatiPraticante int NOT NULL,
     DataSospensione nvarchar(10) NULL,
     GiorniSosp int NULL,
-    SeSospValida nvarchar(1) NULL,
+    SeSospValida nvarchar(10) NULL,
     IdMotivoSospensione int NULL,
     DataRipresa nvarchar(10) NULL,
     GiorniPratica int NULL
@@ -361,16 +361,16 @@ CREATE TABLE dbo.CumuliDipenPrat (
     DataInizio nvarchar(10) NULL,
     DataFine nvarchar(10) NULL,
     IdCollegi int NULL,
-    SeRelazione nvarchar(1) NULL,
+    SeRelazione nvarchar(10) NULL,
     GiorniCumulo int NULL,
-    EsitoPositivo nvarchar(1) NULL
+    EsitoPositivo nvarchar(10) NULL
 )
 GO
 
 -- positional INSERT: IdDatiPraticante, IdMotivoEsonero, DataDelibera, NumeroDelibera
 CREATE TABLE dbo.EsoneriPraticanti (
     IdDatiPraticante int NOT NULL,
-    IdMotivoEsonero nvarchar(10) NULL,
+    IdMotivoEsonero int NULL,
     DataDelibera nvarchar(10) NULL,
     NumeroDelibera int NULL
 )
@@ -419,7 +419,7 @@ CREATE TABLE dbo.DatiSocProf (
     AnnoCostituzione int NULL,
     AnnoRegistrazioneCCIAA int NULL,
     NumeroregistrazioneCCIAA nvarchar(50) NULL,
-    SeRitiroSigillo nvarchar(1) NULL,
+    SeRitiroSigillo nvarchar(10) NULL,
     NuoviSigilliConsegnati int NULL,
     MatricolaCassaGeometri nvarchar(20) NULL,
     PosGiuridicaCassaGeometri nvarchar(10) NULL,
@@ -441,7 +441,7 @@ CREATE TABLE dbo.VarGiuriSocProf (
     NumeroDelibera int NULL,
     IdCollegi int NULL,
     IdMotivoVariazione int NULL,
-    SeQuotaDovuta nvarchar(1) NULL,
+    SeQuotaDovuta nvarchar(10) NULL,
     DataScadenza nvarchar(10) NULL,
     CONSTRAINT PK_VarGiuriSocProf PRIMARY KEY (IdDatiSocProf, DataDecorrenza, TipoPosizioneGiuridica)
 )
@@ -454,7 +454,7 @@ CREATE TABLE dbo.LinkSociSocProf (
     IdDatiIscritto int NULL,
     IdDatiEsterno int NULL,
     IdDatiSocProf int NOT NULL,
-    SeLegale nvarchar(1) NULL,
+    SeLegale nvarchar(10) NULL,
     QuotaSocio money NULL
 )
 GO
@@ -465,7 +465,7 @@ CREATE TABLE dbo.EsoneriSocProf (
     IdDatiSocProf int NOT NULL,
     DataDelibera nvarchar(10) NULL,
     NumeroDelibera int NULL,
-    IdMotivoEsonero nvarchar(10) NULL,
+    IdMotivoEsonero int NULL,
     DataInserimentoEsonero nvarchar(10) NULL,
     CONSTRAINT PK_EsoneriSocProf PRIMARY KEY (AnnoEsonero, IdDatiSocProf)
 )
@@ -478,7 +478,7 @@ CREATE TABLE dbo.TrasferimentiSocProf (
     IdCollegi int NULL,
     DataIscrizione nvarchar(10) NULL,
     DataCancellazione nvarchar(10) NULL,
-    SeRegolareContr nvarchar(1) NULL,
+    SeRegolareContr nvarchar(10) NULL,
     IdMotivoVariazione int NULL
 )
 GO
@@ -546,19 +546,19 @@ CREATE TABLE dbo.DettaglioSessioniEsamiPraticanti (
     NumeroProtocollo int NULL,
     IdTipoIrregolaritaDomanda nvarchar(10) NULL,
     IdPosizione int NULL,
-    PossessoRequisito nvarchar(1) NULL,
+    PossessoRequisito nvarchar(10) NULL,
     DataMaturazioneRequisito nvarchar(10) NULL,
     CodiceIndirizzo nvarchar(10) NULL,
     Note nvarchar(max) NULL,
-    Morosità nvarchar(1) NULL,
+    Morosità nvarchar(10) NULL,
     TitoloStudio nvarchar(255) NULL,
     DataPrimaRelazione nvarchar(10) NULL,
     DataSecondaRelazione nvarchar(10) NULL,
     DataTerzaRelazione nvarchar(10) NULL,
     DataEffettivaMaturazioneRequisito nvarchar(10) NULL,
     EventualiRiduzioni nvarchar(255) NULL,
-    AttivitàTecnicaSub nvarchar(1) NULL,
-    DPR328 nvarchar(1) NULL,
+    AttivitàTecnicaSub nvarchar(10) NULL,
+    DPR328 nvarchar(10) NULL,
     NumeroCommissione int NULL,
     VotoScritti int NULL,
     VotoFinale int NULL,
@@ -579,9 +579,9 @@ CREATE TABLE dbo.LinkCandidatoEsamiProf (
     IdDatiIscritto int NULL,
     IdDatiEsterno int NOT NULL,
     DataInizioPrat nvarchar(10) NULL,
-    SeLavoroSubordinato nvarchar(1) NULL,
-    SeFormazione nvarchar(1) NULL,
-    SePratAttivo nvarchar(1) NULL
+    SeLavoroSubordinato nvarchar(10) NULL,
+    SeFormazione nvarchar(10) NULL,
+    SePratAttivo nvarchar(10) NULL
 )
 GO
 
@@ -627,7 +627,7 @@ GO
 -- =====================================================================================
 
 CREATE TABLE dbo.TestaRicevuta (
-    TipoRicevuta nvarchar(1) NOT NULL,
+    TipoRicevuta nvarchar(10) NOT NULL,
     AnnoRicevuta int NOT NULL,
     NumeroRicevuta int NOT NULL,
     IdDatiIscritto int NULL,
@@ -639,9 +639,9 @@ CREATE TABLE dbo.TestaRicevuta (
     ImportoTotale money NULL,
     IdFormePagamento nvarchar(10) NULL,
     TotaleRimborso money NULL,
-    SeBollo nvarchar(1) NULL,
-    SeLegale nvarchar(1) NULL,
-    StatoContabilizzazione nvarchar(1) NULL,
+    SeBollo nvarchar(10) NULL,
+    SeLegale nvarchar(10) NULL,
+    StatoContabilizzazione nvarchar(10) NULL,
     IdDatiSocProf int NULL,
     ContabilizzazioneInibita int NULL DEFAULT (0),
     DataRimborso nvarchar(10) NULL,
@@ -655,7 +655,7 @@ GO
 
 CREATE TABLE dbo.DettaglioRicevute (
     IdDettRicevuta int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TipoRicevuta nvarchar(1) NOT NULL,
+    TipoRicevuta nvarchar(10) NOT NULL,
     AnnoRicevuta int NOT NULL,
     NumeroRicevuta int NOT NULL,
     AnnoCompetenza int NULL,
@@ -670,7 +670,7 @@ GO
 
 -- filled by INSERT ... SELECT without a column list (RicevuteRimborsi.cs): keep this order
 CREATE TABLE dbo.ContabilizzazioneRicevute (
-    TipoRicevuta nvarchar(1) NULL,
+    TipoRicevuta nvarchar(10) NULL,
     AnnoRicevuta int NULL,
     NumeroRicevuta int NULL,
     IdDettRicevuta int NULL,
@@ -682,8 +682,8 @@ CREATE TABLE dbo.ContabilizzazioneRicevute (
     DataInserimento nvarchar(10) NULL,
     ImportoTotale money NULL,
     IdFormePagamento nvarchar(10) NULL,
-    SeBollo nvarchar(1) NULL,
-    SeLegale nvarchar(1) NULL,
+    SeBollo nvarchar(10) NULL,
+    SeLegale nvarchar(10) NULL,
     DataRimborso nvarchar(10) NULL,
     TotaleRimborso money NULL,
     AnnoCompetenza int NULL,
@@ -702,7 +702,7 @@ CREATE TABLE dbo.ContabilizzazioneRicevute (
 GO
 
 CREATE TABLE dbo.TestapagoPA (
-    TipopagoPA nvarchar(1) NOT NULL,
+    TipopagoPA nvarchar(10) NOT NULL,
     AnnopagoPA int NOT NULL,
     NumeropagoPA int NOT NULL,
     IdDatiIscritto int NULL,
@@ -714,9 +714,9 @@ CREATE TABLE dbo.TestapagoPA (
     ImportoTotale money NULL,
     IdFormePagamento nvarchar(10) NULL,
     TotaleRimborso money NULL,
-    SeBollo nvarchar(1) NULL,
-    SeLegale nvarchar(1) NULL,
-    StatoContabilizzazione nvarchar(1) NULL,
+    SeBollo nvarchar(10) NULL,
+    SeLegale nvarchar(10) NULL,
+    StatoContabilizzazione nvarchar(10) NULL,
     IdDatiSocProf int NULL,
     ContabilizzazioneInibita int NULL DEFAULT (0),
     IdDisposizione nvarchar(50) NULL,
@@ -731,7 +731,7 @@ GO
 
 CREATE TABLE dbo.DettagliopagoPA (
     IdDettpagoPA int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    TipopagoPA nvarchar(1) NOT NULL,
+    TipopagoPA nvarchar(10) NOT NULL,
     AnnopagoPA int NOT NULL,
     NumeropagoPA int NOT NULL,
     AnnoCompetenza int NULL,
@@ -746,7 +746,7 @@ GO
 
 -- filled by INSERT ... SELECT without a column list (PagamentiRimborsipagoPA.cs): keep this order
 CREATE TABLE dbo.ContabilizzazionepagoPA (
-    TipopagoPA nvarchar(1) NULL,
+    TipopagoPA nvarchar(10) NULL,
     AnnopagoPA int NULL,
     NumeropagoPA int NULL,
     IdDettpagoPA int NULL,
@@ -758,8 +758,8 @@ CREATE TABLE dbo.ContabilizzazionepagoPA (
     DataInserimento nvarchar(10) NULL,
     ImportoTotale money NULL,
     IdFormePagamento nvarchar(10) NULL,
-    SeBollo nvarchar(1) NULL,
-    SeLegale nvarchar(1) NULL,
+    SeBollo nvarchar(10) NULL,
+    SeLegale nvarchar(10) NULL,
     DataRimborso nvarchar(10) NULL,
     TotaleRimborso money NULL,
     AnnoCompetenza int NULL,
@@ -830,7 +830,7 @@ GO
 CREATE TABLE dbo.IcgsDettaglio (
     IdContabilizzazione int NOT NULL,
     TipoRecord nvarchar(10) NULL,
-    TipoRicevuta nvarchar(1) NULL,
+    TipoRicevuta nvarchar(10) NULL,
     AnnoRicevuta int NULL,
     NumeroRicevuta int NULL,
     StatoRicevuta nvarchar(10) NULL,
@@ -841,7 +841,7 @@ CREATE TABLE dbo.IcgsDettaglio (
     IdCodiceCausali nvarchar(10) NULL,
     AnnoCompetenza int NULL,
     Capitolo nvarchar(20) NULL,
-    CompResidui nvarchar(1) NULL,
+    CompResidui nvarchar(10) NULL,
     Importo money NULL,
     AnnoOrdinativo int NULL,
     TipoOrdinativo nvarchar(10) NULL,
@@ -896,12 +896,12 @@ GO
 CREATE TABLE dbo.TmpRuoli (
     AnnoRuolo int NOT NULL,
     AnnoCompetenza int NOT NULL,
-    TipoRuolo nvarchar(1) NOT NULL,
+    TipoRuolo nvarchar(10) NOT NULL,
     TipoTributo nvarchar(10) NOT NULL,
     IdDatiIscritto int NOT NULL,
     ProvinciaCNE int NULL,
     ComuneCNE int NULL,
-    TipoElaborazione nvarchar(1) NULL,
+    TipoElaborazione nvarchar(10) NULL,
     CCIntero int NULL,
     CCControCodice int NULL,
     CCConcessionaria int NULL,
@@ -917,7 +917,7 @@ GO
 CREATE TABLE dbo.Ruoli (
     AnnoRuolo int NOT NULL,
     AnnoCompetenza int NULL,
-    TipoRuolo nvarchar(1) NULL,
+    TipoRuolo nvarchar(10) NULL,
     TipoTributo nvarchar(10) NULL,
     IdDatiIscritto int NOT NULL,
     ProvinciaCNE int NULL,
@@ -925,7 +925,7 @@ CREATE TABLE dbo.Ruoli (
     CCIntero int NULL,
     CCControCodice int NULL,
     CCConcessionaria int NULL,
-    TipoElaborazione nvarchar(1) NULL,
+    TipoElaborazione nvarchar(10) NULL,
     CodiceIndirizzo nvarchar(10) NULL,
     Importo money NULL,
     IdCartella nvarchar(50) NULL
@@ -935,7 +935,7 @@ GO
 -- INSERT ... VALUES (AnnoRuolo, TipoRuolo, DataElaborazione, DataConsolidamento)
 CREATE TABLE dbo.RiepilogoRuoli (
     AnnoRuolo int NOT NULL,
-    TipoRuolo nvarchar(1) NOT NULL,
+    TipoRuolo nvarchar(10) NOT NULL,
     DataElaborazione nvarchar(10) NULL,
     DataConsolidamento nvarchar(10) NULL
 )
@@ -949,7 +949,7 @@ GO
 
 CREATE TABLE dbo.TestaDistEsat (
     AnnoRuolo int NOT NULL,
-    TipoRuolo nvarchar(1) NOT NULL,
+    TipoRuolo nvarchar(10) NOT NULL,
     ProvinciaCNE int NOT NULL,
     ComuneCNE int NOT NULL,
     DataDistinta nvarchar(10) NOT NULL,
@@ -965,7 +965,7 @@ GO
 CREATE TABLE dbo.DettDistEsat (
     IdDettDistinte int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AnnoRuolo int NOT NULL,
-    TipoRuolo nvarchar(1) NOT NULL,
+    TipoRuolo nvarchar(10) NOT NULL,
     ProvinciaCNE int NOT NULL,
     ComuneCNE int NOT NULL,
     DataDistinta nvarchar(10) NOT NULL,
@@ -985,7 +985,7 @@ GO
 CREATE TABLE dbo.RimborsoDistEsat (
     IdRimborsoDistEsat int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AnnoRuolo int NULL,
-    TipoRuolo nvarchar(1) NULL,
+    TipoRuolo nvarchar(10) NULL,
     ProvinciaCNE int NULL,
     ComuneCNE int NULL,
     DataDistinta nvarchar(10) NULL,
@@ -1015,7 +1015,7 @@ GO
 CREATE TABLE dbo.DettaglioRimborsiEsattoriali (
     IdDatiIscritto int NOT NULL,
     AnnoRuolo int NULL,
-    TipoRuolo nvarchar(1) NULL,
+    TipoRuolo nvarchar(10) NULL,
     AnnoCompetenza int NULL,
     NumeroRimborso int NULL,
     ProgressivoRimborso int NULL,
@@ -1030,7 +1030,7 @@ CREATE TABLE dbo.SgraviDiscarichi (
     IdDatiIscritto int NOT NULL,
     Numero int NULL,
     AnnoRuolo int NULL,
-    TipoRuolo nvarchar(1) NULL,
+    TipoRuolo nvarchar(10) NULL,
     AnnoCompetenza int NULL,
     TipoTributo nvarchar(10) NULL,
     ProvinciaCNE int NULL,
@@ -1042,7 +1042,7 @@ CREATE TABLE dbo.SgraviDiscarichi (
     TipoProvvedimento nvarchar(10) NULL,
     DataRichiesta nvarchar(10) NULL,
     DataDefinizione nvarchar(10) NULL,
-    IdMotivo nvarchar(10) NULL,
+    IdMotivo int NULL,
     IdEsito nvarchar(10) NULL,
     Importo money NULL
 )
@@ -1195,10 +1195,10 @@ CREATE TABLE dbo.TabellaCausaliVer (
     IdCodiceCausali nvarchar(10) NOT NULL PRIMARY KEY,
     CodiceTipologia nvarchar(10) NULL,
     Descrizione nvarchar(255) NULL,
-    NaturaGiuridica nvarchar(1) NULL,
-    CompResidui nvarchar(1) NULL,
+    NaturaGiuridica nvarchar(10) NULL,
+    CompResidui nvarchar(10) NULL,
     Capitolo nvarchar(20) NULL,
-    FlagControllo nvarchar(1) NULL,
+    FlagControllo nvarchar(10) NULL,
     AttivoSelezione bit NULL DEFAULT (1),
     AnnoVisibileinStampa bit NULL DEFAULT (1),
     SeResiduoComeCompetenza bit NULL DEFAULT (0)
@@ -1210,10 +1210,10 @@ GO
 CREATE TABLE dbo.TipoFormePagamento (
     IdFormePagamento nvarchar(10) NOT NULL PRIMARY KEY,
     Descrizione nvarchar(255) NULL,
-    SeBolloGenerico nvarchar(1) NULL,
+    SeBolloGenerico nvarchar(10) NULL,
     SeBolloDataDal nvarchar(10) NULL,
     SeBollodataAl nvarchar(10) NULL,
-    SeLegaleNoBollo nvarchar(1) NULL,
+    SeLegaleNoBollo nvarchar(10) NULL,
     FormaPagamentoCoGe nvarchar(10) NULL,
     AttivoSelezione bit NULL DEFAULT (1)
 )
@@ -1275,7 +1275,7 @@ GO
 
 -- positional INSERT: idmotivoesonero, descrizione
 CREATE TABLE dbo.TipoMotEsoneri (
-    IdMotivoEsonero nvarchar(10) NOT NULL PRIMARY KEY,
+    IdMotivoEsonero int NOT NULL PRIMARY KEY,
     Descrizione nvarchar(255) NULL
 )
 GO
@@ -1311,7 +1311,7 @@ GO
 
 -- positional INSERT: idmotivo, descrizione
 CREATE TABLE dbo.TipoMotiviSgraDisc (
-    IdMotivo nvarchar(10) NOT NULL PRIMARY KEY,
+    IdMotivo int NOT NULL PRIMARY KEY,
     Descrizione nvarchar(255) NULL
 )
 GO
@@ -2104,14 +2104,14 @@ FROM dbo.TipoFormePagamento F
 WHERE ISNULL(F.AttivoSelezione, 0) <> 0
 GO
 
--- members whose seals were withdrawn (TipoProvvedimento 'R') and given again ('C')
+-- members whose old seals were withdrawn (TipoProvvedimento 'Ritiro') and who were given new ones ('Consegna')
 CREATE VIEW dbo.ViewRitiroVecchiSigilli AS
 SELECT V.IdDatiIscritto, V.Matricola, V.Cognome, V.Nome, V.TipoPosizioneGiuridica,
        V.DataDecorrenzaIscrizione AS DatadecorrenzaIscrizione, dbo.CNV_DATA_NORMAL(S.DataProvvedimento) AS DataProvvedimento,
        S.SigilliConsegnati
 FROM dbo.ProvvedimentiSigilli S
 INNER JOIN dbo.ViewAlbo V ON V.IdDatiIscritto = S.IdDatiIscritto
-WHERE UPPER(S.TipoProvvedimento) = 'R'
+WHERE UPPER(LEFT(S.TipoProvvedimento, 1)) = 'R'
 GO
 
 CREATE VIEW dbo.ViewConsegnaNuoviSigilli AS
@@ -2120,7 +2120,7 @@ SELECT V.IdDatiIscritto, V.Matricola, V.Cognome, V.Nome, V.TipoPosizioneGiuridic
        S.SigilliConsegnati
 FROM dbo.ProvvedimentiSigilli S
 INNER JOIN dbo.ViewAlbo V ON V.IdDatiIscritto = S.IdDatiIscritto
-WHERE UPPER(S.TipoProvvedimento) = 'C'
+WHERE UPPER(LEFT(S.TipoProvvedimento, 1)) = 'C'
 GO
 
 -- returned mail with the addressee's name (grid "gestione rientri postali")
