@@ -16,11 +16,11 @@ namespace DataAccessTier
                 string connectionString = "";                  
                 XmlDocument xmldoc = new XmlDocument();
 
-                if (File.Exists(Directory.GetCurrentDirectory() + "\\TestConnection.config")) { xmldoc.Load(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\TestConnection.config"); }
+                if (File.Exists(Directory.GetCurrentDirectory() + "\\TestConnection.config")) { xmldoc.Load(Path.GetDirectoryName(new System.Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + "\\TestConnection.config"); }
                 else
                 {
-                    if (File.Exists("c:\\temp\\CalmevikSrvdomainNetBios.tiservice")) { xmldoc.Load(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\ConnectionNetBios.config"); }
-                    else { xmldoc.Load(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\Connection.config"); }
+                    if (File.Exists("c:\\temp\\CalmevikSrvdomainNetBios.tiservice")) { xmldoc.Load(Path.GetDirectoryName(new System.Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + "\\ConnectionNetBios.config"); }
+                    else { xmldoc.Load(Path.GetDirectoryName(new System.Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + "\\Connection.config"); }
                 } 
 
                 XmlNode root = xmldoc.DocumentElement.SelectSingleNode("connectionStrings");

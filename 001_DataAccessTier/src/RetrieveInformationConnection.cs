@@ -29,7 +29,7 @@ namespace DataAccessTier
         {
 
             XmlDocument xmldoc = new XmlDocument();
-            xmldoc.Load(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\Connection.config");
+            xmldoc.Load(Path.GetDirectoryName(new System.Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + "\\Connection.config");
 
             XmlNode root = xmldoc.DocumentElement.SelectSingleNode("connectionStrings");
   
