@@ -26,6 +26,7 @@ class Session : IDisposable
     long rowcount;
     bool returned;
     Dictionary<string, object> vars = new(StringComparer.OrdinalIgnoreCase);
+    readonly Dictionary<string, string> varTypes = new(StringComparer.OrdinalIgnoreCase);   // declared PostgreSQL types
 
     public Session(string db)
     {
@@ -116,6 +117,7 @@ class Session : IDisposable
             pos++;
             string expr = v != null ? "@v" : def != null ? Translator.Emit(Translator.Rewrite(def, Db)) : "NULL";
             p[vname] = Scalar($"SELECT CAST({expr} AS {Translator.MapType(ty)})", v);
+            varTypes[vname] = Translator.MapType(ty);
         }
         Batch(body, sink, p);
     }
@@ -138,7 +140,7 @@ class Session : IDisposable
         {
             if (c.Parameters.Contains(x[1..])) continue;
             if (!vars.TryGetValue(x, out var v)) throw new TsqlException($"Must declare the scalar variable \"{x}\".");
-            c.Parameters.Add(Param(x[1..], v));
+            c.Parameters.Add(v is DBNull && varTypes.TryGetValue(x, out var ty) ? new NpgsqlParameter { ParameterName = x[1..], DataTypeName = ty, Value = v } : Param(x[1..], v));
         }
     }
 
@@ -210,7 +212,7 @@ class Session : IDisposable
                 if (ty[0].Is("AS")) j = Translator.ReadType(t, j - ty.Count + 1, out ty);
                 string expr = "NULL";
                 if (j < e && t[j].IsOp("=")) { int st = ++j; int d = 0; while (j < e && !(d == 0 && t[j].IsOp(","))) { if (t[j].IsOp("(")) d++; if (t[j].IsOp(")")) d--; j++; } expr = Translator.Emit(Translator.Rewrite(t.GetRange(st, j - st), Db)); }
-                if (run) vars[v] = Scalar($"SELECT CAST({expr} AS {Translator.MapType(ty)})");
+                if (run) { vars[v] = Scalar($"SELECT CAST({expr} AS {Translator.MapType(ty)})"); varTypes[v] = Translator.MapType(ty); }
                 j++;
             }
             return e;
