@@ -199,7 +199,7 @@ namespace DataEntityThier {
 
 
         private void Sospensioni() {
-            Utilities.UtilitiesSupport _sup = new Utilities.UtilitiesSupport();
+            UtilitiesSupport _sup = new UtilitiesSupport();
             string dataripresa = "";
             if (SospensioniDt != null) {
                 foreach (DataGridViewRow _item in SospensioniDt.Rows) {
@@ -364,7 +364,7 @@ namespace DataEntityThier {
 
         private string TrovaDataInizioPrat() {
             string _return = "";
-            Utilities.UtilitiesSupport _sup = new Utilities.UtilitiesSupport();
+            UtilitiesSupport _sup = new UtilitiesSupport();
             int cntPoint = 0;
             if (CumuliDt != null) {
                 foreach (DataGridViewRow item in CumuliDt.Rows) {
@@ -526,7 +526,7 @@ namespace DataEntityThier {
 
         public bool ControlloAnzianitàProfessionista(DateTime _dataSistema, DateTime _dataIscrizioneAlbo)
         {
-            Utilities.UtilitiesSupport _sup = new Utilities.UtilitiesSupport();
+            UtilitiesSupport _sup = new UtilitiesSupport();
             // Seniority is counted in whole years ("a") from the registration date to the system
             // date. Both dates are normalized the same way as in the query below.
             int anzianità = Convert.ToInt16(algol.DiffDate(
@@ -550,7 +550,7 @@ namespace DataEntityThier {
         {
             string whereclause = "";
             int praticanti;
-            Utilities.UtilitiesSupport _sup = new Utilities.UtilitiesSupport();
+            UtilitiesSupport _sup = new UtilitiesSupport();
             // A positive registrant id takes precedence over the professional id when counting.
             if (_idiscritto > 0)
                 whereclause = "idDatiIscritto = " + _idiscritto.ToString();

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Xml.Linq;
-using PeldeTor;
 
 namespace DataEntityThier
 {

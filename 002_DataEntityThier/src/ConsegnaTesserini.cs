@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 
-using DataAccessTire;
+using DataAccessTier;
 
 namespace DataEntityThier
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using SICOGE;
 using System.Data;
 using System.Data.SqlClient;
 using DataAccessTier;

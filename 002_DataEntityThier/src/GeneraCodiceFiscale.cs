@@ -3,7 +3,6 @@ using System.Xml.Linq;
 using System.Data.SqlClient;
 using System.Web;
 using System.Net.Mail;
-using WordMailMergeEx;
 using System.Data.OleDb;
 using System.Windows.Forms;
 
@@ -222,7 +221,7 @@ namespace DataEntityThier
         /// value: 0-9 for a digit, 0-25 for A-Z. Characters outside 0-9 and A-Z, such as the "*"
         /// padding, add nothing.
         /// </summary>
-        private char CodFiscControl(string strVal)
+        internal char CodFiscControl(string strVal)
         {
             int iRet = 0;
             int[] iConv = new int[]{

@@ -1,5 +1,4 @@
 using System;
-using SICOGE;
 using System.Data;
 using System.Data.SqlClient;
 using DataAccessTier;

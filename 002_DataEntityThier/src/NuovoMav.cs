@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using SICOGE;
 using System.Data;
 using System.Data.SqlClient;
 using DataAccessTier;
@@ -10,9 +9,6 @@ using System.ServiceModel;
 using System.Xml.Linq;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
-using Microsoft.Office.Interop.Word;
-using Microsoft.Office.Interop.Excel;
-using SearchNS;
 
 
 namespace DataEntityThier
@@ -172,9 +168,9 @@ namespace DataEntityThier
         /// member record or personal data row has no match. Rows are sorted by newest issue year
         /// first, then by member number.
         /// </summary>
-        public SICOGE.generaQuery generaQueryGrid(string tabella)
+        public generaQuery generaQueryGrid(string tabella)
         {
-            SICOGE.generaQuery item = new SICOGE.generaQuery();
+            generaQuery item = new generaQuery();
             item.itemName = "TmpEmissioneMavpagoPA.IdTmpEmissioneMavpagoPA, TmpEmissioneMavpagoPA.IdDatiIscritto,TmpEmissioneMavpagoPA.IdIdentificativo as CodIdentificativo,TmpEmissioneMavpagoPA.AnnoEmissione, TmpEmissioneMavpagoPA.AnnoCompetenza, TmpEmissioneMavpagoPA.IdCodiceCausali,DatiIscritto.Matricola,DatiIscritto.TipoPosizioneGiuridica, AnagraficaPersona.Cognome,AnagraficaPersona.Nome,AnagraficaPersona.CodiceFiscale, TmpEmissioneMavpagoPA.Importo,TmpEmissioneMavpagoPA.CodiceIndirizzo as IndirizzoDisposizione";
             item.tableName = "TmpEmissioneMavpagoPA INNER JOIN  TabellaCausaliVer ON TmpEmissioneMavpagoPA.IdCodiceCausali = TabellaCausaliVer.IdCodiceCausali INNER JOIN  DatiIscritto ON TmpEmissioneMavpagoPA.IdDatiIscritto = DatiIscritto.IdDatiIscritto INNER JOIN AnagraficaPersona ON DatiIscritto.IdAnagrafica = AnagraficaPersona.IdAnagrafica ";
             item.whereCond = "";

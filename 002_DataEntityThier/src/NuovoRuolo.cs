@@ -4,7 +4,6 @@ using System.ServiceModel;
 using System.Data.SqlClient;
 using DataAccessTier ;
 using System.Data;
-using Ruolo ;
 
 
 namespace DataEntityThier

@@ -2,11 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Xml.Linq;
-using CWORKER;
-using CWORKERIMPLEMENT;
 using DataAccessTier;
-using DataAccessTier.DatabaseObjects;
-using DataAccessTier.XML;
 
 namespace DataEntityThier
 {

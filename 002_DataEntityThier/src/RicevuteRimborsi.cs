@@ -7,8 +7,6 @@ using System.Data;
 using System.Web;
 using System.Web.Services;
 using System.Windows.Forms;
-using Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Interop.Word;
 
 
 namespace DataEntityThier 

@@ -1,8 +1,6 @@
 using System.Data.SqlClient; 
 using System.Windows.Forms;
 using System.Web.Services;
-using Common.DataBaseAccess;
-using Common;
 
 namespace DataEntityThier
 {

@@ -9,10 +9,8 @@ namespace DataEntityThier
     /// whose "tabella" key chooses the rule set. The other keys hold the form values, and for some
     /// tables they also hold the grid controls themselves.
     /// </summary>
-    public class Tabelle : ITable
+    public partial class Tabelle : ITable
     {
-        UtilitiesSupport util;
-        DataInterface _dataInterface;
 
         /// <summary>
         /// Returns true when the entry may be saved. On false, message holds the text to show, and

@@ -4,8 +4,6 @@ using System.Xml.Linq;
 using System.Collections;
 using DataAccessTier;
 using System.Windows.Forms;
-using Microsoft.Office.Interop.Word;
-using Microsoft.Office.Interop.Excel;
 
 
 
