@@ -882,5 +882,19 @@ namespace DataEntityThier
 			// Any action other than the two above returns null.
 			return null;
 		}
+        #region membri di ITable non usati (come RicercaAnagrafica)
+        public bool generaXmlInsert(System.Collections.Hashtable item, out System.Xml.Linq.XDocument xsql, out string message)
+        {
+            throw new NotImplementedException();
+        }
+        public bool generaXmlDelete(System.Collections.Hashtable item, out System.Xml.Linq.XDocument xsql, out string message)
+        {
+            throw new NotImplementedException();
+        }
+        public generaQuery generaQueryGrid(string tabella)
+        {
+            throw new NotImplementedException();
+        }
+        #endregion
 	}
 }

@@ -925,5 +925,11 @@ namespace DataEntityThier
             }
         }
         #endregion
+        #region membri di ITable non usati (come RicercaAnagrafica)
+        public System.Data.DataRow query(string azioni, string where)
+        {
+            throw new NotImplementedException();
+        }
+        #endregion
     }
 }

@@ -86,7 +86,7 @@ namespace DataEntityThier
                      " WHERE VarGiuriIscritto.IdDatiIscritto = DatiIscritto.IdDatiIscritto " +
                      "and UPPER(VarGiuriIscritto.TipoPosizioneGiuridica) IN ('CA','CS'))) as DatadeliberaCancellazione",
                      " DatiIscritto inner join AnagraficaPersona on AnagraficaPersona.IdAnagrafica = DatiIscritto.IdAnagrafica ",
-                     "CodiceFiscale = '" + dr["CodiceFiscale"].ToString().Trim().Replace("'", "''") + "' and DatiIscritto.IddatiIscritto <> " + _idIscritto.ToString());
+                     "CodiceFiscale = '" + dr["CodiceFiscale"].ToString().Trim().Replace("'", "''") + "' and DatiIscritto.IddatiIscritto <> " + _idIscritto.ToString(), "");
 
                     foreach (DataRow row in dt.Rows)
                     {

@@ -155,5 +155,15 @@ namespace DataEntityThier
         {
             return _dataInterface.returnData("EmissioneMavpagoPA.IdEmissioneMavpagoPA,EmissioneMavpagoPA.IdDatiIscritto,EmissioneMavpagoPA.IdIdentificativo,EmissioneMavpagoPA.IdDisposizione,EmissioneMavpagoPA.AnnoEmissione, EmissioneMavpagoPA.AnnoCompetenza, EmissioneMavpagoPA.IdCodiceCausali,DatiIscritto.Matricola,DatiIscritto.TipoPosizioneGiuridica, AnagraficaPersona.Cognome,AnagraficaPersona.Nome, AnagraficaPersona.CodiceFiscale, EmissioneMavpagoPA.Importo,EmissioneMavpagoPA.CodiceIndirizzo", "EmissioneMavpagoPA INNER JOIN  TabellaCausaliVer ON EmissioneMavpagoPA.IdCodiceCausali = TabellaCausaliVer.IdCodiceCausali INNER JOIN  DatiIscritto ON EmissioneMavpagoPA.IdDatiIscritto = DatiIscritto.IdDatiIscritto INNER JOIN AnagraficaPersona ON DatiIscritto.IdAnagrafica = AnagraficaPersona.IdAnagrafica ", where, "").Rows[0];
         }
+        #region membri di ITable non usati (come RicercaAnagrafica)
+        public bool controlloDatiTab(System.Collections.Hashtable item, out string message, out string focusnam, out bool warning)
+        {
+            throw new NotImplementedException();
+        }
+        public bool generaXmlInsert(System.Collections.Hashtable item, out System.Xml.Linq.XDocument xsql, out string message)
+        {
+            throw new NotImplementedException();
+        }
+        #endregion
     }
 }

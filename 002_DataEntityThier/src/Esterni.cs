@@ -147,5 +147,19 @@ namespace DataEntityThier
         {
             return _dataInterface.returnData("DatiEsterni.IdDatiEsterno,DatiEsterni.IdAnagrafica,DatiEsterni.Matricola,Cognome, Nome, DenominazioneAna as Denominazione, Sesso, CodiceFiscale,dbo.CNV_DATA_NORMAL(DataNascita) AS DataNascita, DatiEsterni.TipoPosizioneGiuridica,PartitaIva,CodiceAttivitaIva, CodiceAttivita", "DatiEsterni INNER JOIN AnagraficaPersona ON DatiEsterni.IdAnagrafica = AnagraficaPersona.IdAnagrafica", where, "").Rows[0];
         }
+        #region membri di ITable non usati (come RicercaAnagrafica)
+        public bool controlloDatiTab(System.Collections.Hashtable item, out string message, out string focusnam, out bool warning)
+        {
+            throw new NotImplementedException();
+        }
+        public bool generaXmlUpdate(System.Collections.Hashtable item, System.Data.DataRow dr, out System.Xml.Linq.XDocument xsql, out string message)
+        {
+            throw new NotImplementedException();
+        }
+        public bool generaXmlDelete(System.Collections.Hashtable item, out System.Xml.Linq.XDocument xsql, out string message)
+        {
+            throw new NotImplementedException();
+        }
+        #endregion
     }
 }

@@ -304,5 +304,19 @@ namespace DataEntityThier
         private DataInterface _dataInterface = new DataInterface();
         private UtilitiesSupport util = new UtilitiesSupport();
         private Algorithms algol = new Algorithms();
+        #region membri di ITable non usati (come RicercaAnagrafica)
+        public bool generaXmlUpdate(System.Collections.Hashtable item, System.Data.DataRow dr, out System.Xml.Linq.XDocument xsql, out string message)
+        {
+            throw new NotImplementedException();
+        }
+        public bool generaXmlDelete(System.Collections.Hashtable item, out System.Xml.Linq.XDocument xsql, out string message)
+        {
+            throw new NotImplementedException();
+        }
+        public generaQuery generaQueryGrid(string tabella)
+        {
+            throw new NotImplementedException();
+        }
+        #endregion
     }
 }

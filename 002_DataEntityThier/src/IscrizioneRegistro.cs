@@ -167,7 +167,7 @@ namespace DataEntityThier
 
                 var dr =
                     _dataInterface.returnData("isnull(max(progressivo),0) +1  as prog", "vargiuriPraticante",
-                        "IdDatiPraticante = " + Convert.ToInt32(item["mIdDatiPraticante"].ToString()) + " and datadecorrenza = '" + util.normalize(item["mDataDecorrenza"].ToString(), "datetime").ToString().Replace("'", "''") + "'")
+                        "IdDatiPraticante = " + Convert.ToInt32(item["mIdDatiPraticante"].ToString()) + " and datadecorrenza = '" + util.normalize(item["mDataDecorrenza"].ToString(), "datetime").ToString().Replace("'", "''") + "'", "")
                         .Rows[0];
 
                 string prog = dr["prog"].ToString();
@@ -293,7 +293,7 @@ namespace DataEntityThier
                                         where + " AND VarGiuriPraticante.DataDecorrenza IN(SELECT  MAX(DataDecorrenza) AS Expr1 " +
                                         "FROM VarGiuriPraticante AS Dv  WHERE VarGiuriPraticante.IdDatiPraticante = IdDatiPraticante  AND " +
                                         "(TipoPosizioneGiuridica = VarGiuriPraticante.TipoPosizioneGiuridica) AND dbo.VarGiuriPraticante.Progressivo IN (SELECT MAX(Progressivo) AS Expr1 " +
-                                        " FROM VarGiuriPraticante AS Dv  WHERE VarGiuriPraticante.IdDatiPraticante = IdDatiPraticante  AND (TipoPosizioneGiuridica = VarGiuriPraticante.TipoPosizioneGiuridica) AND dbo.VarGiuriPraticante.DataDecorrenza = DataDecorrenza))"
+                                        " FROM VarGiuriPraticante AS Dv  WHERE VarGiuriPraticante.IdDatiPraticante = IdDatiPraticante  AND (TipoPosizioneGiuridica = VarGiuriPraticante.TipoPosizioneGiuridica) AND dbo.VarGiuriPraticante.DataDecorrenza = DataDecorrenza))", ""
                                                 ).Rows[0];
                 
             }

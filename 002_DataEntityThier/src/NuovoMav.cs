@@ -188,5 +188,15 @@ namespace DataEntityThier
             return _dataInterface.returnData("TmpEmissioneMavpagoPA.IdTmpEmissioneMavpagoPA,TmpEmissioneMavpagoPA.IdDatiIscritto,TmpEmissioneMavpagoPA.IdIdentificativo,TmpEmissioneMavpagoPA.AnnoEmissione, TmpEmissioneMavpagoPA.AnnoCompetenza, TmpEmissioneMavpagoPA.IdCodiceCausali,DatiIscritto.Matricola,DatiIscritto.TipoPosizioneGiuridica, AnagraficaPersona.Cognome,AnagraficaPersona.Nome, AnagraficaPersona.CodiceFiscale, TmpEmissioneMavpagoPA.Importo,TmpEmissioneMavpagoPA.CodiceIndirizzo", "TmpEmissioneMavpagoPA INNER JOIN  TabellaCausaliVer ON TmpEmissioneMavpagoPA.IdCodiceCausali = TabellaCausaliVer.IdCodiceCausali INNER JOIN  DatiIscritto ON TmpEmissioneMavpagoPA.IdDatiIscritto = DatiIscritto.IdDatiIscritto INNER JOIN AnagraficaPersona ON DatiIscritto.IdAnagrafica = AnagraficaPersona.IdAnagrafica ", where, "").Rows[0];
         }
 
+        #region membri di ITable non usati (come RicercaAnagrafica)
+        public bool controlloDatiTab(System.Collections.Hashtable item, out string message, out string focusnam, out bool warning)
+        {
+            throw new NotImplementedException();
+        }
+        public bool generaXmlInsert(System.Collections.Hashtable item, out System.Xml.Linq.XDocument xsql, out string message)
+        {
+            throw new NotImplementedException();
+        }
+        #endregion
     }
 }

@@ -27,7 +27,7 @@ namespace DataEntityThier
         /// One proxy per instance. Most methods dispose it in finally, yet later calls keep using
         /// it and reset Credentials each time.
         /// </summary>
-        private ServizioProtocollo serv = new ServizioProtocollo();
+        private ServizioProtocolloDRARARIX2.ServizioProtocollo serv = new ServizioProtocolloDRARARIX2.ServizioProtocollo();
         private string _guidUserDRARARIX2;
         #endregion
 

@@ -399,5 +399,23 @@ namespace DataEntityThier
             return null;
         }
 
+        #region membri di ITable non usati (come RicercaAnagrafica)
+        public bool controlloDatiTab(System.Collections.Hashtable item, out string message, out string focusnam, out bool warning)
+        {
+            throw new NotImplementedException();
+        }
+        public bool generaXmlUpdate(System.Collections.Hashtable item, System.Data.DataRow dr, out System.Xml.Linq.XDocument xsql, out string message)
+        {
+            throw new NotImplementedException();
+        }
+        public bool generaXmlDelete(System.Collections.Hashtable item, out System.Xml.Linq.XDocument xsql, out string message)
+        {
+            throw new NotImplementedException();
+        }
+        public generaQuery generaQueryGrid(string tabella)
+        {
+            throw new NotImplementedException();
+        }
+        #endregion
     }
 }

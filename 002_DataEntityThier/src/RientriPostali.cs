@@ -264,6 +264,12 @@ namespace DataEntityThier
             return row;
         }
         #endregion
+        #region membri di ITable non usati (come RicercaAnagrafica)
+        public bool controlloDatiTab(System.Collections.Hashtable item, out string message, out string focusnam, out bool warning)
+        {
+            throw new NotImplementedException();
+        }
+        #endregion
     }
 
 }

@@ -169,5 +169,27 @@ namespace DataEntityThier
 
         }
 
+        #region membri di ITable non usati (come RicercaAnagrafica)
+        public bool controlloDatiTab(System.Collections.Hashtable item, out string message, out string focusnam, out bool warning)
+        {
+            throw new NotImplementedException();
+        }
+        public bool generaXmlInsert(System.Collections.Hashtable item, out System.Xml.Linq.XDocument xsql, out string message)
+        {
+            throw new NotImplementedException();
+        }
+        public bool generaXmlDelete(System.Collections.Hashtable item, out System.Xml.Linq.XDocument xsql, out string message)
+        {
+            throw new NotImplementedException();
+        }
+        public generaQuery generaQueryGrid(string tabella)
+        {
+            throw new NotImplementedException();
+        }
+        public System.Data.DataRow query(string azioni, string where)
+        {
+            throw new NotImplementedException();
+        }
+        #endregion
     }
 }

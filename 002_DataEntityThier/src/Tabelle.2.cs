@@ -65,5 +65,11 @@ namespace DataEntityThier
                 return false;
             }
         }
+        #region membri di ITable non usati (come RicercaAnagrafica)
+        public System.Data.DataRow query(string azioni, string where)
+        {
+            throw new NotImplementedException();
+        }
+        #endregion
     }
 }
