@@ -1019,7 +1019,7 @@ namespace DataEntityThier
                 }
 
                 xlWorkBook.Close(misValue, misValue, misValue);
-                Marshal.ReleaseComObject(xlWorkSheet);
+                if (Marshal.IsComObject(xlWorkSheet)) Marshal.ReleaseComObject(xlWorkSheet);
 
                 return dt;
 
@@ -1096,7 +1096,7 @@ namespace DataEntityThier
                 }
 
                 xlWorkBook.Close(misValue, misValue, misValue);
-                Marshal.ReleaseComObject(xlWorkSheet);
+                if (Marshal.IsComObject(xlWorkSheet)) Marshal.ReleaseComObject(xlWorkSheet);
 
                 return dt;
 

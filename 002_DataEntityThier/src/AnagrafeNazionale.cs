@@ -202,7 +202,7 @@ namespace DataEntityThier
 
         private void releaseObject(object obj)
         {
-            Marshal.ReleaseComObject(obj);
+            if (Marshal.IsComObject(obj)) Marshal.ReleaseComObject(obj);
             obj = null;
             GC.Collect();
         }

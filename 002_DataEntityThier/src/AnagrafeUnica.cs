@@ -207,7 +207,7 @@ namespace DataEntityThier
         }
         private void releaseObject(object obj)
         {
-            Marshal.ReleaseComObject(obj);
+            if (Marshal.IsComObject(obj)) Marshal.ReleaseComObject(obj);
             obj = null;
             GC.Collect();
         }

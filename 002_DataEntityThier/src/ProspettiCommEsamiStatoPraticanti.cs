@@ -693,7 +693,7 @@ namespace DataEntityThier
         /// <param name="obj"></param>
         private void releaseObject(object obj)
         {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(obj)) System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
             obj = null;
             GC.Collect(); // Garbage Collector
         }

@@ -230,7 +230,7 @@ namespace DataEntityThier
         }
         private void releaseObject(object obj)
         {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(obj)) System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
             obj = null;
             GC.Collect();
         }
