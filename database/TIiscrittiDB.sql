@@ -2239,7 +2239,7 @@ BEGIN
     LEFT JOIN dbo.Contatti C ON C.IdAnagraficaCnt = P.IdAnagrafica
     WHERE UPPER(P.TipoPosizioneGiuridica) = 'IP' AND ISNULL(P.DataInizioTirocinio, '') <> ''
       AND (SELECT COUNT(*) FROM dbo.RelazioniPraticanti R WHERE R.IdDatiPraticante = P.IdDatiPraticante) < 3
-      AND DATEADD(day, ((SELECT COUNT(*) FROM dbo.RelazioniPraticanti R WHERE R.IdDatiPraticante = P.IdDatiPraticante) + 1) * (CONVERT(int, @scadenza) + 1),
+      AND DATEADD(day, CONVERT(int, (SELECT COUNT(*) FROM dbo.RelazioniPraticanti R WHERE R.IdDatiPraticante = P.IdDatiPraticante) + 1) * (CONVERT(int, @scadenza) + 1),
                   CONVERT(datetime, P.DataInizioTirocinio)) <= CONVERT(datetime, @datalimite)
     ORDER BY P.Matricola
 END
