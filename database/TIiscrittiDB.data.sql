@@ -206,8 +206,8 @@ GO
 INSERT INTO dbo.TipoTributo (TipoTributo, Descrizione, Tipologia) VALUES ('MO', 'Interessi di mora', 'MO')
 GO
 
--- the board itself: its college (own sigla 'RM'), its data for the receipts, its tax-collection area
-INSERT INTO dbo.TabellaCollegi (IdCollegi, Descrizione, Sigla, Email, PEC) VALUES (1, 'Collegio dei Geometri e Geometri Laureati di Roma', 'RM', 'segreteria@localhost', 'pec@localhost')
+-- the board itself: its college (IdCollegi 185 and sigla 'RM', as the code compares), its data for the receipts, its tax-collection area
+INSERT INTO dbo.TabellaCollegi (IdCollegi, Descrizione, Sigla, Email, PEC) VALUES (185, 'Collegio dei Geometri e Geometri Laureati di Roma', 'RM', 'segreteria@localhost', 'pec@localhost')
 GO
 INSERT INTO dbo.DatiEnte (Denominazione, CodiceFiscale, Sedime, Indirizzo, NumeroCivico, CAP, Comune, Provincia) VALUES ('Collegio dei Geometri e Geometri Laureati di Roma', '00000000000', 'Piazza', 'del Collegio', '1', '00100', 'Roma', 'RM')
 GO

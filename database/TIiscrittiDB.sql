@@ -1764,6 +1764,8 @@ SELECT V.IdDatiIscritto, V.Matricola, V.Cognome, V.Nome, V.CodiceFiscale AS [Cod
        (SELECT dbo.CNV_DATA_NORMAL(MAX(F.DataRitiroFirma)) FROM dbo.FirmaDigitale F WHERE F.IdDatiIscritto = V.IdDatiIscritto) AS FirmaDigRitiro,
        V.Email AS Posta, V.Pec AS PEC, V.NumeroMobile,
        A.SeVisibilePosta, A.SeVisibileNumeroMobile, A.SeVisibilePartitaIVA,
+       V.IndirizzoResidenza, V.IndirizzoPostale, V.IndirizzoStudio,
+       V.NumIscrizioneVigilidelFuoco, V.DatascrizioneVigilidelFuoco, V.emissionecertvigilidelfuoco, V.annoprotvigilidelfuoco, V.numeroprotvigilidelfuoco,
        'Geom.' AS Titolo
 FROM dbo.ViewAlbo V
 INNER JOIN dbo.DatiIscritto D ON D.IdDatiIscritto = V.IdDatiIscritto
