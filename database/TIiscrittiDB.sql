@@ -1418,7 +1418,7 @@ CREATE TABLE dbo.ParametriNotificheWorkFlow (
     DataDisattivazione nvarchar(10) NULL,
     UserId uniqueidentifier NULL,
     Condizioni nvarchar(max) NULL,
-    CodiceUtenteWf nvarchar(50) NULL
+    CodiceUtenteWf int NULL
 )
 GO
 
@@ -2128,8 +2128,8 @@ GO
 -- returned mail with the addressee's name (grid "gestione rientri postali")
 CREATE VIEW dbo.ViewRientriPostali AS
 SELECT R.IdRientro, dbo.CNV_DATA_NORMAL(R.DataRientro) AS DataRientro,
-       CASE WHEN R.IdDatiIscritto IS NOT NULL THEN 'Iscritto' WHEN R.IdDatiPraticante IS NOT NULL THEN 'Praticante'
-            WHEN R.IdDatiEsterno IS NOT NULL THEN 'Esterno' WHEN R.IdDatiProfessionista IS NOT NULL THEN 'Professionista' END AS TipoAnagrafica,
+       CASE WHEN D.IdDatiIscritto IS NOT NULL THEN 'Iscritto' WHEN P.IdDatiPraticante IS NOT NULL THEN 'Praticante'
+            WHEN E.IdDatiEsterno IS NOT NULL THEN 'Esterno' WHEN DP.IdDatiProfessionisti IS NOT NULL THEN 'Professionista' END AS TipoAnagrafica,
        ISNULL(ISNULL(D.Matricola, P.Matricola), E.Matricola) AS Matricola, A.Cognome, A.Nome,
        R.Indirizzo, R.Cap, R.Località, R.Sigla, R.TipoDocumento, R.Protocollo, dbo.CNV_DATA_NORMAL(R.DataProtocollo) AS DataProtocollo,
        R.Oggetto, R.Motivo, R.IdDatiIscritto, R.IdDatiPraticante, R.IdDatiEsterno, R.IdDatiProfessionista
@@ -2193,14 +2193,14 @@ BEGIN
 END
 GO
 
--- receipts (@tipo 'V' payments, 'R' refunds) of the years and numbers given, one row per detail line;
+-- receipts (@tipo 'V' payments, 'R' refunds) of the years and numbers given, one row per detail line
+-- (the program writes 0, not NULL, in the Id columns that do not apply);
 -- DataValuta and DataPagamento as datetime, Matricola as int (the printing form reads them typed)
 CREATE PROCEDURE dbo.ElencoRicevute @tipo nvarchar(1), @annoda nvarchar(10), @annoa nvarchar(10), @numeroda nvarchar(10), @numeroa nvarchar(10)
 AS
 BEGIN
     SELECT T.TipoRicevuta, T.AnnoRicevuta, T.NumeroRicevuta,
-           CASE WHEN T.IdDatiIscritto IS NOT NULL THEN D.Matricola WHEN T.IdDatiPraticante IS NOT NULL THEN P.Matricola
-                WHEN T.IdDatiEsterno IS NOT NULL THEN E.Matricola ELSE S.Matricola END AS Matricola,
+           ISNULL(ISNULL(ISNULL(D.Matricola, P.Matricola), E.Matricola), S.Matricola) AS Matricola,
            CASE WHEN ISNULL(A.SePersonaFisica, 1) <> 0 THEN A.Cognome ELSE A.DenominazioneAna END AS Cognome, A.Nome,
            T.IdFormePagamento, F.Descrizione AS FormaPagamento,
            CASE WHEN ISNULL(T.DataValuta, '') = '' THEN NULL ELSE CONVERT(datetime, T.DataValuta) END AS DataValuta,
