@@ -120,9 +120,10 @@ namespace GestioneIscritti.Tests
             Persona("Ricevuta" + Sigla, "DatiIscritto", "IX", matricola, "2024-01-10");
             string idIscritto = Q("IdDatiIscritto", "DatiIscritto", "Matricola = " + matricola).Rows[0][0].ToString();
             int numero = new Random().Next(100000, 999999);
-            Modify(Ins("table1", "TestaRicevuta", "no", "(TipoRicevuta, AnnoRicevuta, NumeroRicevuta, IdDatiIscritto, DataPagamento, DataValuta, ImportoTotale, IdFormePagamento)",
+            Modify(Ins("table1", "TestaRicevuta", "no", "(TipoRicevuta, AnnoRicevuta, NumeroRicevuta, IdDatiIscritto, IdDatiPraticante, IdDatiEsterno, IdDatiSocProf, DataPagamento, DataValuta, ImportoTotale, IdFormePagamento)",
                        V("TipoRicevuta", "V", "string"), V("AnnoRicevuta", "2090", "int32"), V("NumeroRicevuta", numero.ToString(), "int32"),
-                       V("IdDatiIscritto", idIscritto, "int32"), V("DataPagamento", "2090-02-01", "string"), V("DataValuta", "2090-02-03", "string"),
+                       V("IdDatiIscritto", idIscritto, "int32"), V("IdDatiPraticante", "0", "int32"), V("IdDatiEsterno", "0", "int32"), V("IdDatiSocProf", "0", "int32"),
+                       V("DataPagamento", "2090-02-01", "string"), V("DataValuta", "2090-02-03", "string"),
                        V("ImportoTotale", "250.5", "float"), V("IdFormePagamento", "CON", "string")),
                    Ins("table2", "DettaglioRicevute", "yes", "(TipoRicevuta, AnnoRicevuta, NumeroRicevuta, AnnoCompetenza, IdCodiceCausali, Importo)",
                        V("TipoRicevuta", "V", "string"), V("AnnoRicevuta", "2090", "int32"), V("NumeroRicevuta", numero.ToString(), "int32"),
@@ -130,7 +131,7 @@ namespace GestioneIscritti.Tests
 
             DataTable elenco = new ElencoRicevute { SeRicevute = true, AnnoIniziale = 2090, AnnoFinale = 2090, NumeroRicevutaDa = numero, NumeroRicevutaA = numero }.EseguiElenco();
 
-            DataRow r = elenco.Rows.Cast<DataRow>().Single();
+            DataRow r = elenco.Rows.Cast<DataRow>().Single();               // the unused ids are 0, as RicevuteRimborsi writes them
             Assert.Equal(matricola, r.Field<Int32>("Matricola"));              // FrmStampaVersamentiRimborsi reads them typed
             Assert.Equal(new DateTime(2090, 2, 3), r.Field<DateTime>("DataValuta"));
             Assert.Equal(new DateTime(2090, 2, 1), r.Field<DateTime>("DataPagamento"));
