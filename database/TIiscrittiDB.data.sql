@@ -200,6 +200,18 @@ GO
 INSERT INTO dbo.TabellaCausaliVer (IdCodiceCausali, CodiceTipologia, Descrizione, NaturaGiuridica, CompResidui, Capitolo, FlagControllo, AttivoSelezione, AnnoVisibileinStampa, SeResiduoComeCompetenza) VALUES ('96', '3', 'Tessera di riconoscimento', 'I', 'C', '106', 'TE', 1, 1, 0)
 GO
 
+-- professions of the tutors (WordClass compares 'G', 'P', 'I', 'A', 'S'; a member of the Albo counts as 'G')
+INSERT INTO dbo.TipoProfessionista (TipoProfessionista, Descrizione) VALUES ('G', 'Geometra')
+GO
+INSERT INTO dbo.TipoProfessionista (TipoProfessionista, Descrizione) VALUES ('P', 'Geometra di altro Collegio')
+GO
+INSERT INTO dbo.TipoProfessionista (TipoProfessionista, Descrizione) VALUES ('I', 'Ingegnere')
+GO
+INSERT INTO dbo.TipoProfessionista (TipoProfessionista, Descrizione) VALUES ('A', 'Architetto')
+GO
+INSERT INTO dbo.TipoProfessionista (TipoProfessionista, Descrizione) VALUES ('S', 'Società tra professionisti')
+GO
+
 -- tributes of the tax rolls (Tipologia 'MO' is the late-payment one)
 INSERT INTO dbo.TipoTributo (TipoTributo, Descrizione, Tipologia) VALUES ('CA', 'Contributo annuale', 'CA')
 GO
