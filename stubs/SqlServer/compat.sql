@@ -22,8 +22,13 @@ CREATE OR REPLACE FUNCTION tds.intboolne(integer, boolean) RETURNS boolean LANGU
 CREATE OR REPLACE FUNCTION tds.num(text) RETURNS numeric LANGUAGE sql IMMUTABLE AS 'SELECT coalesce(nullif(trim($1), ''''), ''0'')::numeric';
 CREATE OR REPLACE FUNCTION tds.textinteq(text, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT tds.num($1) = $2';
 CREATE OR REPLACE FUNCTION tds.textintne(text, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT tds.num($1) <> $2';
--- + on text is concatenation
-CREATE OR REPLACE FUNCTION tds.plus(text, text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT $1 || $2';
+-- + on text is concatenation; text built from columns keeps their case-insensitive comparison
+CREATE OR REPLACE FUNCTION tds.plus(text, text) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT ($1 || $2)::citext';
+CREATE OR REPLACE FUNCTION rtrim(citext) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT rtrim($1::text)::citext';
+CREATE OR REPLACE FUNCTION ltrim(citext) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT ltrim($1::text)::citext';
+CREATE OR REPLACE FUNCTION left(citext, integer) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT left($1::text, $2)::citext';
+CREATE OR REPLACE FUNCTION right(citext, integer) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT right($1::text, $2)::citext';
+CREATE OR REPLACE FUNCTION "substring"(citext, integer, integer) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT substring($1::text, $2, $3)::citext';
 DO $$ BEGIN
   CREATE OPERATOR public.= (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = tds.booleq);
   CREATE OPERATOR public.<> (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = tds.boolne);
