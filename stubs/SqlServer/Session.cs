@@ -265,7 +265,9 @@ class Session : IDisposable
                 {
                     var cols = new List<string>();
                     Sql(Translator.CreateTable(t.GetRange(i, close - i + 1), Db, cols));
-                    Remember(cols.Append(t[open - 1].Text));
+                    string table = t[open - 1].Text.ToLowerInvariant();
+                    Remember(cols.Append(t[open - 1].Text).Select(n => (n.ToLowerInvariant(), n))
+                        .Concat(cols.Select(n => (table + "." + n.ToLowerInvariant(), n))));   // table.column: the spelling of that table
                 }
                 return e;
             }
@@ -284,7 +286,7 @@ class Session : IDisposable
         var name = Translator.Rewrite(t.GetRange(ns, ne - ns + 1), Db);
         var spell = new Dictionary<string, string>(); var others = new Dictionary<string, string>();
         Translator.Spellings(t, spell, others);
-        Remember(spell.Values.Concat(others.Values));
+        Remember(spell.Values.Concat(others.Values).Select(n => (n.ToLowerInvariant(), n)));
         if (kind.Is("VIEW"))
         {
             int a = t.FindIndex(ne, y => y.Is("AS"));
@@ -317,16 +319,25 @@ class Session : IDisposable
 
     public string ProcSource;   // the batch text, for CREATE PROCEDURE
 
-    void Remember(IEnumerable<string> names)
+    void Remember(IEnumerable<(string key, string spelling)> names)
     {
-        foreach (var n in names)
+        foreach (var (l, n) in names)
         {
-            string l = n.ToLowerInvariant();
             if (!Spelling.TryAdd(l, n)) continue;
             using var c = new NpgsqlCommand("INSERT INTO tds.names VALUES (@l, @n) ON CONFLICT DO NOTHING", Pg, tx);
             c.Parameters.AddWithValue("l", l); c.Parameters.AddWithValue("n", n);
             c.ExecuteNonQuery();
         }
+    }
+
+    static readonly ConcurrentDictionary<uint, string> relations = new();
+    string Relation(uint oid)
+    {
+        if (oid == 0) return "";
+        if (relations.TryGetValue(oid, out var n)) return n;
+        using var c = new NpgsqlCommand("SELECT relname FROM pg_class WHERE oid = @o", Pg, tx);
+        c.Parameters.AddWithValue("o", NpgsqlDbType.Oid, oid);
+        return relations[oid] = (string)c.ExecuteScalar() ?? "";
     }
 
     /// <summary>Columns of a table in order (without identity columns, or only those).</summary>
@@ -381,29 +392,30 @@ class Session : IDisposable
         Translator.Spellings(t, aliases, others);
         try
         {
-            using var r = c.ExecuteReader();
-            if (r.FieldCount == 0) { rowcount = r.RecordsAffected; sink.Done(Math.Max(0, r.RecordsAffected)); return; }
-            int n = r.FieldCount;
-            var names = new string[n]; var types = new Type[n]; var scales = new int[n];
-            var schema = r.GetColumnSchema();
-            var pt = Translator.Tokenize(sql);
-            var functions = pt.Where((y, k) => y.Kind == K.Word && k + 1 < pt.Count && pt[k + 1].IsOp("(")).Select(y => y.Lower).ToHashSet();
-            for (int k = 0; k < n; k++)
-            {
-                string pg = r.GetName(k);
-                names[k] = aliases.TryGetValue(pg, out var s) || Spelling.TryGetValue(pg, out s) || others.TryGetValue(pg, out s) ? s
-                    : pg == "?column?" || functions.Contains(pg) ? "" : pg;   // an expression without a name
-                types[k] = r.GetFieldType(k);
-                scales[k] = schema[k].NumericScale ?? -1;
-            }
             var rows = new List<object[]>();
-            while (r.Read()) { var v = new object[n]; r.GetValues(v); rows.Add(v); }
+            string[] pgNames; Type[] types; int[] scales; uint[] oids;
+            using (var r = c.ExecuteReader())
+            {
+                if (r.FieldCount == 0) { rowcount = r.RecordsAffected; sink.Done(Math.Max(0, r.RecordsAffected)); return; }
+                var schema = r.GetColumnSchema();
+                pgNames = schema.Select(x => x.ColumnName).ToArray();
+                types = schema.Select((x, k) => r.GetFieldType(k)).ToArray();
+                scales = schema.Select(x => x.NumericScale ?? -1).ToArray();
+                oids = schema.Select(x => x.TableOID).ToArray();
+                while (r.Read()) { var v = new object[r.FieldCount]; r.GetValues(v); rows.Add(v); }
+            }
             rowcount = rows.Count;
             if (assign.Count > 0)
             {
                 if (rows.Count > 0) for (int k = 0; k < assign.Count; k++) vars[assign[k]] = rows[^1][k];
                 sink.Done(rows.Count); return;
             }
+            var pt = Translator.Tokenize(sql);
+            var functions = pt.Where((y, k) => y.Kind == K.Word && k + 1 < pt.Count && pt[k + 1].IsOp("(")).Select(y => y.Lower).ToHashSet();
+            var names = pgNames.Select((pg, k) =>
+                aliases.TryGetValue(pg, out var s) || Spelling.TryGetValue(Relation(oids[k]) + "." + pg, out s)
+                    || Spelling.TryGetValue(pg, out s) || others.TryGetValue(pg, out s) ? s
+                    : pg == "?column?" || functions.Contains(pg) ? "" : pg).ToArray();   // an expression without a name
             sink.Rows(names, types, scales, rows);
         }
         catch (PostgresException e)

@@ -191,6 +191,13 @@ static class Translator
                 else if (v == "@@version") t[i] = new Tok(K.Str, "Microsoft SQL Server stand-in on PostgreSQL");
                 continue;
             }
+            if (x.Is("COUNT") && i + 1 < t.Count && t[i + 1].IsOp("(") && (i == 0 || !t[i - 1].IsOp(".")))
+            {   // T-SQL's COUNT is int
+                int c = Close(t, i + 1);
+                var rep = new List<Tok> { W("CAST"), O("("), W("count"), O("(") };
+                rep.AddRange(Rewrite(t.GetRange(i + 2, c - i - 2), db)); rep.AddRange(new[] { O(")"), W("AS"), W("integer"), O(")") });
+                t.RemoveRange(i, c - i + 1); t.InsertRange(i, rep); i += rep.Count - 1; continue;
+            }
             if (x.Is("SCOPE_IDENTITY") && i + 2 < t.Count && t[i + 1].IsOp("(")) { t[i] = W("tds.identity"); continue; }
             if ((x.Is("DATEADD") || x.Is("DATEDIFF")) && i + 2 < t.Count && t[i + 1].IsOp("(") && t[i + 2].Kind == K.Word)
             { t[i + 2] = new Tok(K.Str, t[i + 2].Text.ToLowerInvariant()); continue; }
