@@ -62,8 +62,17 @@ static void Serve(TcpClient client)
         tds.PacketSize = Math.Clamp(packet, 512, 32767);
         tds.LoginAck(s.LoginDb);
         long descriptor = 0;
-        while ((m = tds.Read()) != null)
+        // requests are read on their own thread, so that an attention can cancel the statement that is running
+        var queue = new System.Collections.Concurrent.BlockingCollection<TdsMessage>();
+        new Thread(() =>
         {
+            try { for (TdsMessage r; (r = tds.Read()) != null;) { if (r.Type == 6) s.Cancel(); queue.Add(r); } }
+            catch (Exception) { }
+            queue.CompleteAdding();
+        }) { IsBackground = true }.Start();
+        foreach (var next in queue.GetConsumingEnumerable())
+        {
+            m = next;
             bool rpc = m.Type == 3;
             var sink = new TdsSink(tds, rpc);
             try
@@ -106,7 +115,7 @@ static void Serve(TcpClient client)
             catch (Exception e)
             {
                 string msg = e is PostgresException pe ? pe.MessageText : e.Message;
-                if (e is not PostgresException && e is not TsqlException) Console.Error.WriteLine(e);
+                if (e is not PostgresException && e is not TsqlException && e is not IOException) Console.Error.WriteLine(e);
                 tds.Error(msg);
                 if (rpc) { tds.ReturnStatus(1); tds.Done(0, false, false, true, 0xFE); } else tds.Done(0, false, false, true);
             }

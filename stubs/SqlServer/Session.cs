@@ -22,8 +22,6 @@ class Session : IDisposable
     public readonly NpgsqlConnection Pg;
     public string Db, LoginDb;
     NpgsqlTransaction tx;
-    public bool InTransaction => tx != null;
-    long rowcount;
     bool returned;
     Dictionary<string, object> vars = new(StringComparer.OrdinalIgnoreCase);
     readonly Dictionary<string, string> varTypes = new(StringComparer.OrdinalIgnoreCase);   // declared PostgreSQL types
@@ -54,9 +52,12 @@ class Session : IDisposable
 
     public void Reset()
     {
-        Rollback(); vars.Clear();
+        Rollback(); vars.Clear(); varTypes.Clear();
         if (Db != LoginDb) Use(LoginDb);
     }
+
+    volatile NpgsqlCommand running;
+    public void Cancel() { try { running?.Cancel(); } catch (Exception) { } }
 
     public void Begin() { if (tx == null) tx = Pg.BeginTransaction(); }
     public void Commit() { tx?.Commit(); tx = null; }
@@ -115,7 +116,7 @@ class Session : IDisposable
             int ai = args.FindIndex(a => a.name.Equals(vname, StringComparison.OrdinalIgnoreCase));
             object v = ai >= 0 ? args[ai].value : pos < args.Count && !args[pos].name.StartsWith("@") ? args[pos].value : null;
             pos++;
-            string expr = v != null ? "@v" : def != null ? Translator.Emit(Translator.Rewrite(def, Db)) : "NULL";
+            string expr = v != null ? "@tds_v" : def != null ? Translator.Emit(Translator.Rewrite(def, Db)) : "NULL";
             p[vname] = Scalar($"SELECT CAST({expr} AS {Translator.MapType(ty)})", v);
             varTypes[vname] = Translator.MapType(ty);
         }
@@ -125,7 +126,7 @@ class Session : IDisposable
     object Scalar(string sql, object v = null)
     {
         using var c = new NpgsqlCommand(sql, Pg, tx);
-        if (sql.Contains("@v")) c.Parameters.Add(Param("v", v));
+        if (sql.Contains("@tds_v")) c.Parameters.Add(Param("tds_v", v));
         Bind(c, Translator.Tokenize(sql));
         return c.ExecuteScalar() ?? DBNull.Value;
     }
@@ -394,9 +395,10 @@ class Session : IDisposable
         {
             var rows = new List<object[]>();
             string[] pgNames; Type[] types; int[] scales; uint[] oids;
+            running = c;
             using (var r = c.ExecuteReader())
             {
-                if (r.FieldCount == 0) { rowcount = r.RecordsAffected; sink.Done(Math.Max(0, r.RecordsAffected)); return; }
+                if (r.FieldCount == 0) { sink.Done(Math.Max(0, r.RecordsAffected)); return; }
                 var schema = r.GetColumnSchema();
                 pgNames = schema.Select(x => x.ColumnName).ToArray();
                 types = schema.Select((x, k) => r.GetFieldType(k)).ToArray();
@@ -404,7 +406,6 @@ class Session : IDisposable
                 oids = schema.Select(x => x.TableOID).ToArray();
                 while (r.Read()) { var v = new object[r.FieldCount]; r.GetValues(v); rows.Add(v); }
             }
-            rowcount = rows.Count;
             if (assign.Count > 0)
             {
                 if (rows.Count > 0) for (int k = 0; k < assign.Count; k++) vars[assign[k]] = rows[^1][k];
@@ -418,10 +419,11 @@ class Session : IDisposable
                     : pg == "?column?" || functions.Contains(pg) ? "" : pg).ToArray();   // an expression without a name
             sink.Rows(names, types, scales, rows);
         }
-        catch (PostgresException e)
+        catch (PostgresException e) when (e.SqlState != "57014")   // not a cancel
         {
             Console.Error.WriteLine($"[{DateTime.Now:HH:mm:ss}] {e.MessageText}\n  T-SQL: {string.Join(" ", t.Select(y => y.Text))}\n  PG:    {sql}");
             throw;
         }
+        finally { running = null; }
     }
 }
