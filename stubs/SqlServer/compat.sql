@@ -51,6 +51,7 @@ CREATE OR REPLACE FUNCTION isnull(date, date) RETURNS date LANGUAGE sql IMMUTABL
 CREATE OR REPLACE FUNCTION isnull(uuid, uuid) RETURNS uuid LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2)';
 CREATE OR REPLACE FUNCTION isnull(boolean, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2)';
 CREATE OR REPLACE FUNCTION isnull(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2 <> 0)';
+CREATE OR REPLACE FUNCTION isnull(citext, integer) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2::text::citext)';
 CREATE OR REPLACE FUNCTION isnull(integer, text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1::text, $2)';
 CREATE OR REPLACE FUNCTION isnull(bigint, text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1::text, $2)';
 CREATE OR REPLACE FUNCTION isnull(numeric, text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1::text, $2)';
@@ -85,6 +86,8 @@ CREATE OR REPLACE FUNCTION dateadd(p text, n integer, d timestamp) RETURNS times
     WHEN 'n' THEN interval '1 minute' WHEN 'second' THEN interval '1 second' WHEN 'ss' THEN interval '1 second' WHEN 's' THEN interval '1 second'
     ELSE interval '1 day' END $$;
 CREATE OR REPLACE FUNCTION dateadd(p text, n integer, d text) RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT dateadd(p, n, d::timestamp)';
+CREATE OR REPLACE FUNCTION dateadd(p text, n double precision, d timestamp) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'SELECT dateadd(p, trunc(n)::integer, d)';
+CREATE OR REPLACE FUNCTION dateadd(p text, n double precision, d text) RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT dateadd(p, trunc(n)::integer, d::timestamp)';
 CREATE OR REPLACE FUNCTION datediff(p text, a timestamp, b timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS $$
   SELECT CASE WHEN lower(p) IN ('year', 'yy', 'yyyy') THEN extract(year from b)::int - extract(year from a)::int
     WHEN lower(p) IN ('month', 'mm', 'm') THEN (extract(year from b)::int - extract(year from a)::int) * 12 + extract(month from b)::int - extract(month from a)::int
