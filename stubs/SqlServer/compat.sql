@@ -22,8 +22,13 @@ CREATE OR REPLACE FUNCTION tds.intboolne(integer, boolean) RETURNS boolean LANGU
 CREATE OR REPLACE FUNCTION tds.num(text) RETURNS numeric LANGUAGE sql IMMUTABLE AS 'SELECT coalesce(nullif(trim($1), ''''), ''0'')::numeric';
 CREATE OR REPLACE FUNCTION tds.textinteq(text, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT tds.num($1) = $2';
 CREATE OR REPLACE FUNCTION tds.textintne(text, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT tds.num($1) <> $2';
--- + on text is concatenation
-CREATE OR REPLACE FUNCTION tds.plus(text, text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT $1 || $2';
+-- + on text is concatenation; text built from columns keeps their case-insensitive comparison
+CREATE OR REPLACE FUNCTION tds.plus(text, text) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT ($1 || $2)::citext';
+CREATE OR REPLACE FUNCTION rtrim(citext) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT rtrim($1::text)::citext';
+CREATE OR REPLACE FUNCTION ltrim(citext) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT ltrim($1::text)::citext';
+CREATE OR REPLACE FUNCTION left(citext, integer) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT left($1::text, $2)::citext';
+CREATE OR REPLACE FUNCTION right(citext, integer) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT right($1::text, $2)::citext';
+CREATE OR REPLACE FUNCTION "substring"(citext, integer, integer) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT substring($1::text, $2, $3)::citext';
 DO $$ BEGIN
   CREATE OPERATOR public.= (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = tds.booleq);
   CREATE OPERATOR public.<> (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = tds.boolne);
@@ -46,6 +51,7 @@ CREATE OR REPLACE FUNCTION isnull(date, date) RETURNS date LANGUAGE sql IMMUTABL
 CREATE OR REPLACE FUNCTION isnull(uuid, uuid) RETURNS uuid LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2)';
 CREATE OR REPLACE FUNCTION isnull(boolean, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2)';
 CREATE OR REPLACE FUNCTION isnull(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2 <> 0)';
+CREATE OR REPLACE FUNCTION isnull(citext, integer) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2::text::citext)';
 CREATE OR REPLACE FUNCTION isnull(integer, text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1::text, $2)';
 CREATE OR REPLACE FUNCTION isnull(bigint, text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1::text, $2)';
 CREATE OR REPLACE FUNCTION isnull(numeric, text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1::text, $2)';
@@ -80,6 +86,8 @@ CREATE OR REPLACE FUNCTION dateadd(p text, n integer, d timestamp) RETURNS times
     WHEN 'n' THEN interval '1 minute' WHEN 'second' THEN interval '1 second' WHEN 'ss' THEN interval '1 second' WHEN 's' THEN interval '1 second'
     ELSE interval '1 day' END $$;
 CREATE OR REPLACE FUNCTION dateadd(p text, n integer, d text) RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT dateadd(p, n, d::timestamp)';
+CREATE OR REPLACE FUNCTION dateadd(p text, n double precision, d timestamp) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'SELECT dateadd(p, trunc(n)::integer, d)';
+CREATE OR REPLACE FUNCTION dateadd(p text, n double precision, d text) RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT dateadd(p, trunc(n)::integer, d::timestamp)';
 CREATE OR REPLACE FUNCTION datediff(p text, a timestamp, b timestamp) RETURNS integer LANGUAGE sql IMMUTABLE AS $$
   SELECT CASE WHEN lower(p) IN ('year', 'yy', 'yyyy') THEN extract(year from b)::int - extract(year from a)::int
     WHEN lower(p) IN ('month', 'mm', 'm') THEN (extract(year from b)::int - extract(year from a)::int) * 12 + extract(month from b)::int - extract(month from a)::int
