@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using DataEntityThier;
 using Xunit;
 
@@ -10,6 +12,64 @@ namespace GestioneIscritti.Tests
     // Excel lists written by the program's own code through the Excel stand-in (stubs/Office).
     public class OfficeExcelTests
     {
+        static object Esegui(string sql, params object[] valori)
+        {
+            string connessione = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Connection.config"))
+                .Descendants("add").First().Attribute("connectionString").Value;
+            using (var cn = new SqlConnection(connessione))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                for (int i = 0; i < valori.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, valori[i]);
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        // The exam-session sheet of a session with one external candidate: written from row 2 of the
+        // template's sheet (row 1 stays), numbered, name joined, school address, marks and oral time
+        // formatted, the helper columns left out, the missing declaration noted; saved on the desktop.
+        [Fact]
+        public void ProspettoSessioneEsamiScriveICandidatiSulDesktop()
+        {
+            Esegui("DELETE FROM DettaglioSessioniEsamiPraticanti WHERE IdTestaSessioniIstituti IN (SELECT IdTestaSessioniIstituti FROM TestaSessioniEsamiPraticantiIstituti " +
+                   "WHERE IdTestaSessioniEsamiPraticanti IN (SELECT IdTesta FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'PROVA OFFICE'))");
+            Esegui("DELETE FROM TestaSessioniEsamiPraticantiIstituti WHERE IdTestaSessioniEsamiPraticanti IN (SELECT IdTesta FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'PROVA OFFICE')");
+            Esegui("DELETE FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'PROVA OFFICE'");
+            Esegui("DELETE FROM IstitutiEsamiPraticanti WHERE Denominazione = 'ISTITUTO PROVA OFFICE'");
+            Esegui("DELETE FROM DatiEsterni WHERE Matricola = 990201");
+            Esegui("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = 'VRDLCU90A01H501X'");
+            Esegui("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita, ComuneNascita) VALUES ('VERDI', 'LUCA', 1, 'VRDLCU90A01H501X', 'M', '1990-01-01', 'ROMA')");
+            Esegui("INSERT INTO DatiEsterni (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT IdAnagrafica, 990201, 'ES' FROM AnagraficaPersona WHERE CodiceFiscale = 'VRDLCU90A01H501X'");
+            Esegui("INSERT INTO IstitutiEsamiPraticanti (Denominazione, DenominazioneIndirizzo, NumeroCivico, CAP, Comune) VALUES ('ISTITUTO PROVA OFFICE', 'VIA ROMA', '1', '00100', 'ROMA')");
+            Esegui("INSERT INTO TestaSessioniEsamiPraticanti (Anno, Progressivo, Descrizione) VALUES (2099, 1, 'PROVA OFFICE')");
+            string idTesta = Esegui("SELECT IdTesta FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'PROVA OFFICE'").ToString();
+            Esegui("INSERT INTO TestaSessioniEsamiPraticantiIstituti (IdTestaSessioniEsamiPraticanti, IdDecodificaIstituti) SELECT @p0, IdIstituto FROM IstitutiEsamiPraticanti WHERE Denominazione = 'ISTITUTO PROVA OFFICE'", Convert.ToInt32(idTesta));
+            Esegui("INSERT INTO DettaglioSessioniEsamiPraticanti (IdTestaSessioniIstituti, IdDatiEsterno, DataDomanda, DataMaturazioneRequisito, NumeroCommissione, VotoScritti, VotoFinale, OraOrali, MinutiOrali, ProfEsternoDantePratica) " +
+                   "SELECT TSI.IdTestaSessioniIstituti, E.IdDatiEsterno, '2099-01-10', '2099-01-01', 2, 30, 0, 9, 5, 'ING. BIANCHI' FROM TestaSessioniEsamiPraticantiIstituti TSI, DatiEsterni E " +
+                   "WHERE TSI.IdTestaSessioniEsamiPraticanti = @p0 AND E.Matricola = 990201", Convert.ToInt32(idTesta));
+            string cartella = Path.Combine(Path.GetTempPath(), "prova office " + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(cartella);
+            string modello = Path.Combine(cartella, "prospetto sessione esami stato praticanti.xlt");
+            File.WriteAllText(modello, "Note\tProg\tDataDomanda\r\n");
+            string desktop = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop");
+            Directory.CreateDirectory(desktop);
+            string salvato = Path.Combine(desktop, "PROSPETTO SESSIONE ESAMI STATO PRATICANTI 15_01_2099.XLS");
+            File.Delete(salvato);
+
+            new ProspettoSessioneEsamiStatoPraticanti() { IdTesta = idTesta }.ElaboraProspettoSessioneEsami(modello, new DateTime(2099, 1, 15));
+
+            string[] righe = File.ReadAllLines(salvato);
+            Assert.Equal("Note\tProg\tDataDomanda", righe[0].TrimEnd('\t'));
+            Assert.Equal(2, righe.Length);
+            string[] celle = righe[1].Split('\t');
+            Assert.Equal(new[] { "DEVE DICHIARAZIONE MATURAZIONE REQUISITO", "0001", "10/01/2099", "", "VERDI LUCA", "ROMA", "01/01/1990" }, celle.Take(7));
+            Assert.Contains("ING. BIANCHI", celle);
+            Assert.Contains("VIA ROMA 1 - 00100 ROMA", celle);
+            Assert.Equal(new[] { "30/40", "", "09:05" }, celle.Skip(celle.Length - 3));
+            Directory.Delete(cartella, true);
+        }
+
         // The grid's "Esporta in Excel": headings in row 1, one row a record, dates as short dates,
         // an empty date left empty; the visible workbook is what the user gets.
         [Fact]
