@@ -10,7 +10,6 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Microsoft.Office.Interop.Word;
 using System.Data.SqlClient;
-using System.Deployment.Application;
 using System.Xml.XPath;
 using System.Security;
 using System.Security.Cryptography;

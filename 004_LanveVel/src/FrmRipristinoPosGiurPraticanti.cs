@@ -5,6 +5,7 @@ using System.Data.Common;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using DataEntityTelbera = DataEntityThier;
 
 
 namespace LanveVel

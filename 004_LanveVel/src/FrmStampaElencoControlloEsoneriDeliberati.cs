@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using DataEntityTelbera;
+using DataEntityThier;
 using RenviFen;
 using System.Configuration;
 using System.IO;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 using System.Xml.Linq;
-using Cytetec.Utilities.Zebra;
 namespace LanveVel
 {
     public partial class FrmTabellaH1 : childForm

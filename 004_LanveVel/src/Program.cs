@@ -43,6 +43,10 @@ namespace LanveVel
 
         #region helpTopic
         public enum menuTopic { iscritti = 1001, praticanti = 1002, contabile = 1003, utenti = 1004, tabelle = 1005, anagrafica = 1006, stampe = 1007, esterni = 1008, professionisti = 1009, esattoriale = 1010, esercizi = 1011, medaglie = 1012, tributaria = 1013, rientripostali = 1014, anagraficanazionale = 1015, socprof = 1016}
+        public enum formHelpArrayEnum { RipristinoPosGiurPraticanti = 1002 }
+        public enum HelpForm { PrintVerificaDurataPraticantato = 1007 }
+        public enum Contest { RIPRISTINO_ISCRIZIONE_PRATICANTE = 1002 }
+        public enum helptopicClass { frmTabellaM = 1005 }
         #endregion
 
         #region entryPoint
