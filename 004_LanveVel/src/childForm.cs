@@ -317,9 +317,9 @@ namespace LanveVel
             IntPtr dc1 = myGraphics.GetHdc();
             IntPtr dc2 = memoryGraphics.GetHdc();
             // The copy starts at the client origin, so borders and title bar are not included.
-            BitBlt(dc2, 0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height, dc1, 0, 0, 13369376);
             myGraphics.ReleaseHdc(dc1);
             memoryGraphics.ReleaseHdc(dc2);
+            memoryGraphics.CopyFromScreen(this.PointToScreen(Point.Empty), Point.Empty, this.ClientRectangle.Size);
         }
 
         /// <summary>
