@@ -549,7 +549,7 @@ namespace LanveVel
                         {
                             // dicImage is passed by ref, so the XML from the main update is handed
                             // in and replaced with the document-store XML.
-                            if (soc.generaXmlAggiornaDocumentale(this.item, this.dr, ref dicImage, out err))
+                            if (soc.generaXmlAggiornaDocumentale(this.item, this.dr, out dicImage, out err))
                             {
                                 if (this._dataInterface.ModifyTable(dicImage, Program.idutente, "anagrafica"))
                                 {

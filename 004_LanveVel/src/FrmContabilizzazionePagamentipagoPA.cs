@@ -13,6 +13,7 @@ using System.IO;
 
 using DataEntityThier;
 using RenviFen;
+using ControlloContributivoIscritti = DataEntityThier.ControlloContributivoIscritti;
 
 namespace LanveVel
 {

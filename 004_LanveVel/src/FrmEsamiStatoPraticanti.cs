@@ -310,7 +310,7 @@ namespace LanveVel
                         item.Add("mIdIstituto", datagridIstituti.Rows[indexriga].Cells["IdIstituto"].Value.ToString());
 
                         Cursor.Current = Cursors.WaitCursor;
-                        if (frm.generaXmlInsertIstituto(item, ref docModifyInsIstituto, ref msgErr))
+                        if (frm.generaXmlInsertIstituto(item, out docModifyInsIstituto, out msgErr))
                         {
                             if (_dataInterface.ModifyTable(docModifyInsIstituto, Program.idutente, "EsamiStatoPraticanti"))
                             {
@@ -380,7 +380,7 @@ namespace LanveVel
                 item.Add("mIdTestaSessioniIstituti", dtTestaSessioniIstituti.Rows[0]["IdTestaSessioniIstituti"].ToString());
                 
                 Cursor.Current = Cursors.WaitCursor;
-                if (frm.generaXmlDeleteIstituto(item, ref docModifyDelIstituto, ref msgErr))
+                if (frm.generaXmlDeleteIstituto(item, out docModifyDelIstituto, out msgErr))
                 {
                     if (_dataInterface.ModifyTable(docModifyDelIstituto, Program.idutente, "EsamiStatoPraticanti"))
                     {
@@ -929,7 +929,7 @@ namespace LanveVel
                 item.Add("bPraticanti", (bPraticanti ? "1" : "0")); //1 praticante, 0 esterno
 
                 Cursor.Current = Cursors.WaitCursor;
-                if (frm.generaXmlInsertParziale(item, ref docModifyInsCandidatoParz, ref msgErr))
+                if (frm.generaXmlInsertParziale(item, out docModifyInsCandidatoParz, out msgErr))
                 {
                     if (_dataInterface.ModifyTable(docModifyInsCandidatoParz, Program.idutente, "EsamiStatoPraticanti"))
                     {
@@ -999,7 +999,7 @@ namespace LanveVel
                 item.Add("strEventualiRiduzioni", "Riconoscimento crediti formativi");
 
                 Cursor.Current = Cursors.WaitCursor;
-                if (frm.generaXmlAggiornaStoricoCreditiFormativi(item, ref docModifyAggStoricoCf, ref msgErr))
+                if (frm.generaXmlAggiornaStoricoCreditiFormativi(item, out docModifyAggStoricoCf, out msgErr))
                 {
                     if (_dataInterface.ModifyTable(docModifyAggStoricoCf, Program.idutente, "EsamiStatoPraticanti"))
                     {
@@ -1210,7 +1210,7 @@ namespace LanveVel
                         item.Add("mIdDettaglioSessioniEsami", mIdDettaglioSessioniEsami);
                      
                         Cursor.Current = Cursors.WaitCursor;
-                        if (frm.generaXmlDeleteCandidato(item, ref docModifyDelCandidato, ref msgErr))
+                        if (frm.generaXmlDeleteCandidato(item, out docModifyDelCandidato, out msgErr))
                         {
                             if (_dataInterface.ModifyTable(docModifyDelCandidato, Program.idutente, "EsamiStatoPraticanti"))
                             {
@@ -1294,7 +1294,7 @@ namespace LanveVel
                     string msgErr = "";
                     impostaHashTableCampi();
 
-                    if (frm.generaXmlDelete(item, ref docModify, ref msgErr))
+                    if (frm.generaXmlDelete(item, out docModify, out msgErr))
                     {
                         if (_dataInterface.ModifyTable(docModify, Program.idutente, "EsamiStatoPraticanti"))
                         {
@@ -1433,7 +1433,7 @@ namespace LanveVel
                 string msgErr = "";
 
                 impostaHashTableCampi();
-                if (frm.generaXmlInsert(item, ref xdoc, ref msgErr))
+                if (frm.generaXmlInsert(item, out xdoc, out msgErr))
                 {
                     if (_dataInterface.ModifyTable(xdoc, Program.idutente, "EsamiStatoPraticanti"))
                     {
@@ -1461,7 +1461,7 @@ namespace LanveVel
                 impostaHashTableCampi();
                 // dr is the header row read in Modifica and is passed as the record's state at
                 // load time.
-                if (frm.generaXmlUpdate(item, dr, ref xdoc, ref msgErr))
+                if (frm.generaXmlUpdate(item, dr, out xdoc, out msgErr))
                 {
                     if (_dataInterface.ModifyTable(xdoc, Program.idutente, "EsamiStatoPraticanti"))
                     {

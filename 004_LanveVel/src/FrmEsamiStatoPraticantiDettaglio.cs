@@ -453,7 +453,7 @@ namespace LanveVel
 
                 Cursor.Current = Cursors.WaitCursor;
                 //INSERT E UPDATE SU DB
-                if (EsamiStatoCand.generaXmlUpdateEffettivoCandidato(item, ref xDocument, ref messaggiook))
+                if (EsamiStatoCand.generaXmlUpdateEffettivoCandidato(item, out xDocument, out messaggiook))
                 {
                     if (_dataInterface.ModifyTable(xDocument, Program.idutente, "EsamiStatoPraticanti"))
                     {

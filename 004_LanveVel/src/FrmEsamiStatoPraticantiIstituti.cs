@@ -275,7 +275,7 @@ namespace LanveVel
                 impostaHashTableCampi(dtIstituti);
                 // dr is the class field, which this form never assigns, so it is passed as it
                 // stands.
-                if (proc.generaXmlUpdate(item, dr, ref doc, ref mStrErrorMessage))
+                if (proc.generaXmlUpdate(item, dr, out doc, out mStrErrorMessage))
                 {
                     if (_dataInterface.ModifyTable(doc, Program.idutente, "EsamiStatoPraticantiIstituti"))
                     {                        

@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using DataEntityThier;
+using ControlloContributivoIscritti = DataEntityThier.ControlloContributivoIscritti;
 using RenviFen;
 using System.Configuration;
 using System.IO;
@@ -701,16 +702,16 @@ namespace LanveVel
                                 ccontrpar.AnnoFinale = Convert.ToInt16(dr["annoesonero"].ToString());
                                 if (cbomotivoesonero.SelectedIndex == 0)
                                 {
-                                    List<MyCollection> myc = new List<MyCollection>();
-                                    myc.Add(new MyCollection("7", "off"));
-                                    myc.Add(new MyCollection("8", "off"));
-                                    myc.Add(new MyCollection("9", "off"));
+                                    List<DataEntityThier.MyCollection> myc = new List<DataEntityThier.MyCollection>();
+                                    myc.Add(new DataEntityThier.MyCollection("7", "off"));
+                                    myc.Add(new DataEntityThier.MyCollection("8", "off"));
+                                    myc.Add(new DataEntityThier.MyCollection("9", "off"));
                                     ccontrpar.ListEsoneri = myc;
                                 }
                                 else
                                 {
-                                    List<MyCollection> myc = new List<MyCollection>();
-                                    myc.Add(new MyCollection(cbomotivoesonero.SelectedValue.ToString(), "off"));
+                                    List<DataEntityThier.MyCollection> myc = new List<DataEntityThier.MyCollection>();
+                                    myc.Add(new DataEntityThier.MyCollection(cbomotivoesonero.SelectedValue.ToString(), "off"));
                                     ccontrpar.ListEsoneri = myc;
                                 }
                                 // The first run passes the listed reasons with "off", so the
@@ -733,13 +734,13 @@ namespace LanveVel
                                 //reset filtro
                                 if (cbomotivoesonero.SelectedIndex == 0)
                                 {
-                                    List<MyCollection> myc = new List<MyCollection>();
+                                    List<DataEntityThier.MyCollection> myc = new List<DataEntityThier.MyCollection>();
                                     ccontrpar.ListEsoneri = myc;
                                 }
                                 else
                                 {
-                                    List<MyCollection> myc = new List<MyCollection>();
-                                    myc.Add(new MyCollection(cbomotivoesonero.SelectedValue.ToString(), "on"));
+                                    List<DataEntityThier.MyCollection> myc = new List<DataEntityThier.MyCollection>();
+                                    myc.Add(new DataEntityThier.MyCollection(cbomotivoesonero.SelectedValue.ToString(), "on"));
                                     ccontrpar.ListEsoneri = myc;
                                 }
                                 // The second run clears the list when all reasons are selected, or
@@ -800,7 +801,7 @@ namespace LanveVel
                     ControlloContributivoIscritti ccontrpar = new ControlloContributivoIscritti(Convert.ToDateTime(datacalcolo.Text));
                     CreaCondizioni(ccontrpar);
                     
-                    List<MyCollection> myc = new List<MyCollection>();     
+                    List<DataEntityThier.MyCollection> myc = new List<DataEntityThier.MyCollection>();     
                     // An empty exemption list is passed, so the check computes what each member
                     // still owes. Those amounts decide which exemption the batch records.
                     ccontrpar.ListEsoneri = myc;

@@ -381,7 +381,7 @@ namespace LanveVel
                 lettCertWord.DataRifSessioniEsamiPraticanti = ccontr.DataRifSessioneEsamiPraticanti;
                 if (rd1.Checked)
                 {
-                    lettCertWord.CreaMailmerge(ccontr.EstraiDati(true), dt.Rows[0][0].ToString().Trim(), false, false, false, true,
+                    lettCertWord.CreaMailmerge(ccontr.EstraiDati(true).ToString(), dt.Rows[0][0].ToString().Trim(), false, false, false, true,
                         "ViewCandidatiEffettiviEsami", "*", "Cognome,Nome");
                 }
                 if (rd4.Checked)
@@ -838,7 +838,7 @@ namespace LanveVel
                     }
                     else
                     {
-                        lettCertWord.CreaMailmerge(ccontr.EstraiDati(true), dt.Rows[0][0].ToString().Trim(), false, false, false, true,
+                        lettCertWord.CreaMailmerge(ccontr.EstraiDati(true).ToString(), dt.Rows[0][0].ToString().Trim(), false, false, false, true,
                             "ViewCandidatiEffettiviEsami", "*", "Cognome,Nome");
                     }
                 }
@@ -1167,7 +1167,7 @@ namespace LanveVel
                     }
                     else
                     {
-                        lettCertWord.CreaMailmerge(ccontr.EstraiDati(true), dt.Rows[0][0].ToString().Trim(), false, false, false, true,
+                        lettCertWord.CreaMailmerge(ccontr.EstraiDati(true).ToString(), dt.Rows[0][0].ToString().Trim(), false, false, false, true,
                             "ViewCandidatiEffettiviEsami", "*", "Cognome,Nome");
                     }
                 }

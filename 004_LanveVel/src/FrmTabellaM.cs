@@ -159,7 +159,7 @@ namespace LanveVel
                     impostaHashTableCampi();
                     // The delete XML is built from the current control values, so it targets
                     // whatever key is shown in idmotivo.
-                    if (DatiTab.generaXmlDelete(item, ref outXDoc, ref outError))
+                    if (DatiTab.generaXmlDelete(item, out outXDoc, out outError))
                     {
                         if (_dataInterface.ModifyTable(outXDoc, Program.idutente, "TipoMotiviSgraDisc"))
                         {

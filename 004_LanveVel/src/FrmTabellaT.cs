@@ -144,7 +144,7 @@ namespace LanveVel
                 // When the delete XML cannot be built, the message is shown and the method returns
                 // false. When ModifyTable returns false, the form stays open and the method still
                 // returns true.
-                if (tabella.generaXmlDelete(item, ref xDoc, ref messaggio))
+                if (tabella.generaXmlDelete(item, out xDoc, out messaggio))
                 {
                         if (this._dataInterface.ModifyTable(xDoc, Program.idutente, "TabellaParametriControlloProfessionista"))
                         {

@@ -274,7 +274,7 @@ namespace LanveVel
                 XDocument doc = null;
                 var valid = "";
                 impostaHashTableCampi();
-                if (esitoEntity.generaXmlUpdate(item, dr, ref doc, ref valid))
+                if (esitoEntity.generaXmlUpdate(item, dr, out doc, out valid))
                 {
                     //Eseguo la modifica nel database
                     if (_dataInterface.ModifyTable(doc, Program.idutente, "EsamiStatoPraticantiCommissioni"))

@@ -229,6 +229,7 @@ namespace LanveVel
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.mdiForm_Load);
             this.MdiChildActivate += new System.EventHandler(this.mdiForm_MdiChildActivate);
+            this.Shown += new System.EventHandler(this.mdiForm_Shown);
             this.ToolStripPrincipale.ResumeLayout(false);
             this.ToolStripPrincipale.PerformLayout();
             this.ResumeLayout(false);

@@ -30,6 +30,20 @@ namespace LanveVel
             impostaToolBarIniziale();
         }
 
+        private void mdiForm_Shown(object sender, EventArgs e)
+        {
+            // Alert dei provvedimenti in scadenza per l'utente collegato
+            try
+            {
+                DataTable dt = new AlertProvvedimenti().CaricaDati(Program.idutente);
+                if (dt.Rows.Count > 0) new FrmAlertProvvedimenti().Show(dt);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Alert provvedimenti", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
         #region Albero
         private void caricaAlbero()
         {

@@ -1,0 +1,8 @@
+namespace LanveVel
+{
+    /// <summary>
+    /// Tipologia del protocollo DRARARIX2 passata come testo ("uscita") ai metodi di
+    /// ProtocollazioneAutomaticaDRARARIX2, come fanno FrmStampaListeRegistri.5/.6.
+    /// </summary>
+    public enum tipologiaProtDRARARIX2 { uscita }
+}
