@@ -27,7 +27,7 @@ namespace GestioneIscritti.Tests
         }
 
         // The exam-session sheet of a session with one external candidate: written from row 2 of the
-        // template's sheet (row 1 stays), numbered, name joined, school address, marks and oral time
+        // template's sheet (its headings stay), numbered, name joined, school address, marks and oral time
         // formatted, the helper columns left out, the missing declaration noted; saved on the desktop.
         [Fact]
         public void ProspettoSessioneEsamiScriveICandidatiSulDesktop()
@@ -48,10 +48,7 @@ namespace GestioneIscritti.Tests
             Esegui("INSERT INTO DettaglioSessioniEsamiPraticanti (IdTestaSessioniIstituti, IdDatiEsterno, DataDomanda, DataMaturazioneRequisito, NumeroCommissione, VotoScritti, VotoFinale, OraOrali, MinutiOrali, ProfEsternoDantePratica) " +
                    "SELECT TSI.IdTestaSessioniIstituti, E.IdDatiEsterno, '2099-01-10', '2099-01-01', 2, 30, 0, 9, 5, 'ING. BIANCHI' FROM TestaSessioniEsamiPraticantiIstituti TSI, DatiEsterni E " +
                    "WHERE TSI.IdTestaSessioniEsamiPraticanti = @p0 AND E.Matricola = 990201", Convert.ToInt32(idTesta));
-            string cartella = Path.Combine(Path.GetTempPath(), "prova office " + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(cartella);
-            string modello = Path.Combine(cartella, "prospetto sessione esami stato praticanti.xlt");
-            File.WriteAllText(modello, "Note\tProg\tDataDomanda\r\n");
+            string modello = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Modelli", "prospetto sessione esami stato praticanti.xlt");
             string desktop = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop");
             Directory.CreateDirectory(desktop);
             string salvato = Path.Combine(desktop, "PROSPETTO SESSIONE ESAMI STATO PRATICANTI 15_01_2099.XLS");
@@ -60,14 +57,21 @@ namespace GestioneIscritti.Tests
             new ProspettoSessioneEsamiStatoPraticanti() { IdTesta = idTesta }.ElaboraProspettoSessioneEsami(modello, new DateTime(2099, 1, 15));
 
             string[] righe = File.ReadAllLines(salvato);
-            Assert.Equal("Note\tProg\tDataDomanda", righe[0].TrimEnd('\t'));
+            string[] intestazioni = File.ReadAllLines(modello)[0].Split('\t');
+            Assert.Equal(File.ReadAllLines(modello)[0], righe[0]);
             Assert.Equal(2, righe.Length);
             string[] celle = righe[1].Split('\t');
-            Assert.Equal(new[] { "DEVE DICHIARAZIONE MATURAZIONE REQUISITO", "0001", "10/01/2099", "", "VERDI LUCA", "ROMA", "01/01/1990" }, celle.Take(7));
-            Assert.Contains("ING. BIANCHI", celle);
-            Assert.Contains("VIA ROMA 1 - 00100 ROMA", celle);
-            Assert.Equal(new[] { "30/40", "", "09:05" }, celle.Skip(celle.Length - 3));
-            Directory.Delete(cartella, true);
+            Func<string, string> cella = intestazione => celle[Array.IndexOf(intestazioni, intestazione)];
+            Assert.Equal("DEVE DICHIARAZIONE MATURAZIONE REQUISITO", cella("Note"));
+            Assert.Equal("0001", cella("N."));
+            Assert.Equal("VERDI LUCA", cella("Cognome e nome"));
+            Assert.Equal("01/01/1990", cella("Data di nascita"));
+            Assert.Equal("ING. BIANCHI", cella("Professionista presso cui ha svolto la pratica"));
+            Assert.Equal("2", cella("Commissione"));
+            Assert.Equal("VIA ROMA 1 - 00100 ROMA", cella("Indirizzo istituto"));
+            Assert.Equal("30/40", cella("Voto scritti"));
+            Assert.Equal("09:05", cella("Orario orali"));
+            Assert.Equal("", cella("Voto finale"));
         }
 
         // The grid's "Esporta in Excel": headings in row 1, one row a record, dates as short dates,
