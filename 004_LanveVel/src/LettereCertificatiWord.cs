@@ -206,7 +206,7 @@ namespace LanveVel
            
             // If the template path is missing, the data file has still been written, but Word only
             // opens a blank document and no merge is attached.
-            if (System.IO.File.Exists(pathModello.Trim()))
+            if (System.IO.File.Exists(Path.GetFullPath(pathModello.Trim())))
             {
                 // documento picks the mode. False opens the template file itself. True adds a new
                 // document based on it, so the template stays untouched.
@@ -261,7 +261,7 @@ namespace LanveVel
                 word = new DataEntityThier.WordClass(true);
             object m = Missing.Value;
             object documentPath = pathModello.Trim();
-            if (System.IO.File.Exists(pathModello.Trim()))
+            if (System.IO.File.Exists(Path.GetFullPath(pathModello.Trim())))
             {
                 word.Document = word.WordObj.Documents.Add(ref documentPath, ref m, ref m, ref m);
                 word.Document.MailMerge.OpenDataSource(

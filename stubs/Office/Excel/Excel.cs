@@ -88,12 +88,14 @@ namespace Microsoft.Office.Interop.Excel
             object WriteResPassword, object IgnoreReadOnlyRecommended, object Origin, object Delimiter, object Editable,
             object Notify, object Converter, object AddToMru, object Local, object CorruptLoad)
         {
+            // A relative path is taken from the program's folder (Mono's File.Exists misses "Modelli\x.xlt").
+            Filename = Path.GetFullPath(Filename);
             if (!File.Exists(Filename))
                 throw new COMException("Impossibile trovare '" + Filename + "'. Verificare che il nome e il percorso del file siano corretti.", unchecked((int)0x800A03EC));
             string testo = File.ReadAllText(Filename, Encoding.UTF8);
             if (testo.IndexOf('\0') >= 0 || testo.StartsWith("PK"))
                 throw new COMException("Impossibile aprire il file '" + Filename + "': il formato non è testo separato da tabulazioni.", unchecked((int)0x800A03EC));
-            Workbook cartel = new Workbook(this, Path.GetFileNameWithoutExtension(Filename));
+            Workbook cartel = new Workbook(this, Path.GetFileNameWithoutExtension(Filename.Replace('\\', '/')));
             cartel.Leggi(testo);
             Elenco.Add(cartel);
             return cartel;

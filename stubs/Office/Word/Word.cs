@@ -100,7 +100,7 @@ namespace Microsoft.Office.Interop.Word
             ref object OpenAndRepair, ref object DocumentDirection, ref object NoEncodingDialog, ref object XMLTransform)
         {
             string percorso = Convert.ToString(FileName);
-            return Nuovo(Path.GetFileNameWithoutExtension(percorso) + "_", LeggiTesto(percorso));
+            return Nuovo(Path.GetFileNameWithoutExtension(percorso.Replace('\\', '/')) + "_", LeggiTesto(percorso));
         }
 
         public Document Add(ref object Template, ref object NewTemplate, ref object DocumentType, ref object Visible)
@@ -113,6 +113,8 @@ namespace Microsoft.Office.Interop.Word
 
         internal static string LeggiTesto(string percorso)
         {
+            // A relative path is taken from the program's folder (Mono's File.Exists misses "Modelli\x.doc").
+            percorso = Path.GetFullPath(percorso);
             if (!File.Exists(percorso))
                 throw new COMException("Impossibile trovare il file. Verificare il percorso e il nome del file (" + percorso + ").", unchecked((int)0x800A1436));
             string testo = File.ReadAllText(percorso, Encoding.UTF8);
