@@ -93,7 +93,7 @@ namespace Microsoft.Office.Interop.Excel
             if (!File.Exists(Filename))
                 throw new COMException("Impossibile trovare '" + Filename + "'. Verificare che il nome e il percorso del file siano corretti.", unchecked((int)0x800A03EC));
             string testo = File.ReadAllText(Filename, Encoding.UTF8);
-            if (testo.IndexOf('\0') >= 0 || testo.StartsWith("PK"))
+            if (testo.IndexOf('\0') >= 0)
                 throw new COMException("Impossibile aprire il file '" + Filename + "': il formato non è testo separato da tabulazioni.", unchecked((int)0x800A03EC));
             Workbook cartel = new Workbook(this, Path.GetFileNameWithoutExtension(Filename.Replace('\\', '/')));
             cartel.Leggi(testo);
