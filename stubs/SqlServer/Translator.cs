@@ -125,7 +125,7 @@ static class Translator
         return res;
     }
 
-    /// <summary>T-SQL type (tokens: name and optional (n[,m]) ) to PostgreSQL; ddl: column type in CREATE TABLE.</summary>
+    /// <summary>T-SQL type (tokens: name and optional (n[,m])) to PostgreSQL; forParam: text for a function parameter.</summary>
     public static string MapType(List<Tok> ty, bool forParam = false)
     {
         string n = ty[0].Text.ToLowerInvariant();
@@ -171,14 +171,14 @@ static class Translator
         for (int i = 0; i < t.Count; i++)
         {
             var x = t[i];
-            // three-part and two-part names
+            // three-part and two-part names: GDOCUFIN.dbo.x -> gdocufin.x, master.dbo.x -> master.x, dbo.x -> this database's schema
             if (x.IsName && i + 2 < t.Count && t[i + 1].IsOp(".") && (i == 0 || !t[i - 1].IsOp(".")))
             {
-                if (i + 4 < t.Count && t[i + 2].IsName && t[i + 2].Text.Equals("dbo", StringComparison.OrdinalIgnoreCase) && t[i + 3].IsOp(".")
-                    && (x.Is("GDOCUFIN") || x.Is("master") || x.Is("TIiscrittiDB") || x.Text.Equals("GDOCUFIN", StringComparison.OrdinalIgnoreCase)))
+                bool database = x.Text.Equals("GDOCUFIN", StringComparison.OrdinalIgnoreCase) || x.Text.Equals("master", StringComparison.OrdinalIgnoreCase)
+                    || x.Text.Equals("TIiscrittiDB", StringComparison.OrdinalIgnoreCase);
+                if (database && i + 3 < t.Count && t[i + 2].IsName && t[i + 2].Text.Equals("dbo", StringComparison.OrdinalIgnoreCase) && t[i + 3].IsOp("."))
                 { t[i] = W(SchemaOf(x.Text)); t.RemoveRange(i + 1, 2); continue; }
-                if (t[i + 1].IsOp(".") && t[i + 2].IsOp(".") && (x.Is("GDOCUFIN") || x.Is("master") || x.Is("TIiscrittiDB")))
-                { t[i] = W(SchemaOf(x.Text)); t.RemoveAt(i + 1); continue; }
+                if (database && t[i + 2].IsOp(".")) { t[i] = W(SchemaOf(x.Text)); t.RemoveAt(i + 1); continue; }   // GDOCUFIN..x
                 if (x.Text.Equals("dbo", StringComparison.OrdinalIgnoreCase)) { t[i] = W(SchemaOf(db)); continue; }
             }
             if (x.Is("COLLATE") && i + 1 < t.Count) { t.RemoveRange(i, 2); i--; continue; }
