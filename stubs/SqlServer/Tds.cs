@@ -202,6 +202,7 @@ class Tds
                             case Col.Guid: B(16); o.Write(((Guid)v).ToByteArray()); break;
                             case Col.DateTime:
                                 DateTime dt = v is DateTimeOffset dto ? dto.LocalDateTime : v is DateOnly dd ? dd.ToDateTime(TimeOnly.MinValue) : (DateTime)v;
+                                if (dt.Kind == DateTimeKind.Utc) dt = dt.ToLocalTime();   // timestamptz: the server's local time, as SQL Server's
                                 long ticks = (long)Math.Round(dt.TimeOfDay.Ticks * 300.0 / TimeSpan.TicksPerSecond);
                                 if (ticks >= 25920000) ticks = 25919999;
                                 B(8); I32((dt.Date - new DateTime(1900, 1, 1)).Days); I32((int)ticks); break;
