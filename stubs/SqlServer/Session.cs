@@ -313,7 +313,7 @@ class Session : IDisposable
         string src = ProcSource;
         using var c = new NpgsqlCommand("INSERT INTO tds.procs VALUES (@n, @p, @b) ON CONFLICT (name) DO UPDATE SET params = excluded.params, body = excluded.body", Pg, tx);
         c.Parameters.AddWithValue("n", t[ne].Text.ToLowerInvariant());
-        c.Parameters.AddWithValue("p", decl.Count == 0 ? "" : src.Substring(decl[0].Pos, decl[^1].Pos + decl[^1].Text.Length + 1 - decl[0].Pos).TrimEnd(')', ' ').Trim());
+        c.Parameters.AddWithValue("p", string.Join(" ", decl.Select(y => y.Kind == K.Str ? "'" + y.Text.Replace("'", "''") + "'" : y.Kind == K.QName ? "[" + y.Text + "]" : y.Text)));
         c.Parameters.AddWithValue("b", src.Substring(t[asAt + 1].Pos));
         c.ExecuteNonQuery();
     }
