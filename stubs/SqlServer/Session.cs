@@ -164,8 +164,8 @@ class Session : IDisposable
             if (x.IsOp(";")) return j;
             if (x.Is("CASE")) { cases++; continue; }
             if (x.Is("END") && cases > 0) { cases--; continue; }
-            if (x.Kind != K.Word || !Starts.Contains(x.Text) || cases > 0) continue;
             if (x.Is("VALUES")) sawBody = true;
+            if (x.Kind != K.Word || !Starts.Contains(x.Text) || cases > 0) continue;
             if (x.Is("SELECT") && (t[j - 1].Is("UNION") || t[j - 1].Is("ALL") || t[j - 1].Is("EXCEPT") || t[j - 1].Is("INTERSECT") || (first.Is("INSERT") && !sawBody)))
             { sawBody = true; continue; }
             if (x.Is("SET") && first.Is("UPDATE") && !sawSet) { sawSet = true; continue; }
