@@ -86,9 +86,9 @@ namespace GestioneIscritti.Tests
         [Fact]
         public void StoredProcedureWithStringParameters()
         {
-            Modify(false, Sql("table1", "IF NOT EXISTS (SELECT * FROM TipoPosGiuridiche WHERE TipoPosizioneGiuridica = 'Z9') INSERT INTO TipoPosGiuridiche (TipoPosizioneGiuridica, Descrizione, IRangeMatricoleDa, IRangeMatricoleA) VALUES ('Z9', 'Prova', 90000, 90999)"));
-            DataTable dt = new GetTable().GetDatiTable("@POSIZIONE,@TIPO", "GeneraNuovaMatricola", "Z9,R", "STORED").Tables[0];
-            Assert.Equal(90000, Convert.ToInt32(dt.Rows[0]["matricola"]));
+            Modify(false, Sql("table1", "IF NOT EXISTS (SELECT * FROM TipoPosGiuridiche WHERE TipoPosizioneGiuridica = 'Z8') INSERT INTO TipoPosGiuridiche (TipoPosizioneGiuridica, Descrizione, IRangeMatricoleDa, IRangeMatricoleA) VALUES ('Z8', 'Prova', 4000000, 4000999)"));
+            DataTable dt = new GetTable().GetDatiTable("@POSIZIONE,@TIPO", "GeneraNuovaMatricola", "Z8,R", "STORED").Tables[0];
+            Assert.Equal(4000000, Convert.ToInt32(dt.Rows[0]["matricola"]));
         }
 
         [Fact]
