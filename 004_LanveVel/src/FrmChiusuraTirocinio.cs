@@ -98,7 +98,7 @@ namespace LanveVel {
                 datainiziotirocinio.Text = dr["DataInizioTirocinio"].ToString();
                 esitotirociniopositivo.Checked = true;
                 mDataSistema = Program.dataSistemaAccesso.ToString();
-                // Fine tirocinio proposta dal calcolo del praticantato (data di sistema come limite)
+                // Giorni di pratica alla data di sistema, finché la data di fine non è indicata
                 CalcolaPratica();
                 CaricaCboPosizioneGiuridica();
             } catch (Exception ex) {
@@ -191,8 +191,6 @@ namespace LanveVel {
                     dataFine = utilitiesSupport.normalize(Program.dataSistemaAccesso.ToString(), "datetime");
                 CalcoloPraticantato cp = new CalcoloPraticantato();
                 cp.EseguiCalcoloPraticantato(mIdDatiPraticante, utilitiesSupport.normalize(datainiziotirocinio.Text, "datetime"), dataFine, Convert.ToInt16(Program.DurataPraticantato));
-                if (!utilitiesSupport.IsDate(datafinetirocinio.Text, false))
-                    datafinetirocinio.Text = Convert.ToDateTime(cp.DataFinePraticantato.ToString()).ToString("dd/MM/yyyy");
                 giornipraticaeffettivi.Text = cp.GiorniPraticaEffettiva.ToString();
                 return true;
             } catch (Exception ex) {

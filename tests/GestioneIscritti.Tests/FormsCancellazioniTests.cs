@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DataEntityThier;
+using LanveVel;
+using Xunit;
+
+namespace GestioneIscritti.Tests
+{
+    // Issue 8, second half: cancellations, end of traineeship, account checks and the search dialogs,
+    // each opened as the grid's context menu (or the calling form) opens it. Numbers 9911xx are this
+    // file's own.
+    public class FormsCancellazioniTests
+    {
+        static void Esegui(string sql)
+        {
+            string connessione = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Connection.config"))
+                .Descendants("add").First().Attribute("connectionString").Value;
+            using (var cn = new SqlConnection(connessione))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        static string Valore(string colonna, string tabella, string where)
+        {
+            DataTable dt = new DataInterface().returnData(colonna, tabella, where, "");
+            return dt.Rows.Count == 0 ? null : dt.Rows[0][0].ToString();
+        }
+
+        // A person with one legal position: its data row (DatiIscritto, DatiSocProf or DatiPraticante)
+        // and the VarGiuri row it started with.
+        static void Persona(string cf, string cognome, string tabella, string varGiuri, int matricola, string posizione, string decorrenza, string altri = "", string valori = "")
+        {
+            string id = tabella == "DatiIscritto" ? "IdDatiIscritto" : tabella == "DatiSocProf" ? "IdDatiSocProf" : "IdDatiPraticante";
+            Esegui("DELETE FROM " + varGiuri + " WHERE " + id + " IN (SELECT " + id + " FROM " + tabella + " WHERE Matricola = " + matricola + ")");
+            Esegui("DELETE FROM " + tabella + " WHERE Matricola = " + matricola);
+            Esegui("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = '" + cf + "'");
+            Esegui("INSERT INTO AnagraficaPersona (Cognome, Nome, DenominazioneAna, SePersonaFisica, CodiceFiscale, Sesso, DataNascita) VALUES ('" + cognome + "', 'PROVA', '" + cognome + " STP', 1, '" + cf + "', 'M', '1980-01-01')");
+            Esegui("INSERT INTO " + tabella + " (IdAnagrafica, Matricola, TipoPosizioneGiuridica" + altri + ") SELECT IdAnagrafica, " + matricola + ", '" + posizione + "'" + valori + " FROM AnagraficaPersona WHERE CodiceFiscale = '" + cf + "'");
+            Esegui("INSERT INTO " + varGiuri + " (" + id + ", DataDecorrenza, " + (varGiuri == "VarGiuriPraticante" ? "Progressivo, " : "") + "TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera) SELECT " + id + ", '" + decorrenza + "', " +
+                   (varGiuri == "VarGiuriPraticante" ? "1, " : "") + "'" + posizione + "', " + matricola + ", '" + decorrenza + "', '" + decorrenza + "' FROM " + tabella + " WHERE Matricola = " + matricola);
+        }
+
+        // The grid row the section shows for the person (frmGrid loads these views; Cells[0] is the id).
+        static DataGridViewRow Riga(string colonne, string vista, string where)
+        {
+            DataTable dt = new DataInterface().returnData(colonne, vista, where, "");
+            var griglia = new DataGridView();
+            foreach (DataColumn c in dt.Columns) griglia.Columns.Add(c.ColumnName, c.ColumnName);
+            griglia.Rows.Add(dt.Rows[0].ItemArray);
+            return griglia.Rows[0];
+        }
+
+        // Closes every MessageBox the action opens, answering Yes where it asks, and returns the texts.
+        static List<string> RispondendoSi(Action azione)
+        {
+            var testi = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        var campo = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                        testi.Add(campo == null ? f.Text : (string)campo.GetValue(f));
+                        Button si = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text == "Yes" || b.Text == "Sì");
+                        if (si != null) si.PerformClick(); else f.Close();
+                        break;
+                    }
+            };
+            timer.Start();
+            try { azione(); } finally { timer.Stop(); timer.Dispose(); }
+            return testi;
+        }
+
+        // The forms that refresh frmGrid after saving are compiled with frmGrid; they are created by name
+        // as frmGrid.functionStrip creates them: GridChoice "" (no grid to refresh), "modifica", shown in
+        // the shell, then Modifica of the selected row.
+        static childForm Apri(string classe, DataGridViewRow riga, out List<string> testi)
+        {
+            List<string> accesso;
+            Messaggi.Accedi("admin", "admin", out accesso);
+            Type tipo = typeof(childForm).Assembly.GetType("LanveVel." + classe);
+            Assert.True(tipo != null, classe + " is compiled with frmGrid");
+            var form = (childForm)Activator.CreateInstance(tipo);
+            form.GridChoice = "";
+            form.Modalita = "modifica";
+            bool caricata = false;
+            testi = Messaggi.Durante(() => { Assert.True(Program.Global_MdiForm.ShowNewForm(form)); caricata = form.Modifica(riga); });
+            Assert.True(caricata);
+            return form;
+        }
+
+        static void Scrivi(Form form, string campo, string testo)
+        {
+            form.Controls.Find(campo, true).Single().Text = testo;
+        }
+
+        [Fact]
+        public void CancellazioneAlboPortaLIscrittoInCAEChiudeLaPosizione()
+        {
+            Persona("CNCLBA80A01H501A", "CANCELLANDO", "DatiIscritto", "VarGiuriIscritto", 991101, "IX", "2010-03-01");
+            List<string> testi;
+            childForm form = Apri("FrmCancellazioneAlbo", Riga("IdDatiIscritto, Matricola, Cognome, Nome", "ViewAnagraficaAlbo", "Matricola = 991101"), out testi);
+            Assert.Empty(testi);
+            Assert.Equal("CANCELLANDO PROVA", form.Controls["cognomenome"].Text);
+            Assert.Equal("CA", ((ComboBox)form.Controls["cboposizionegiuridica"]).SelectedValue);
+            Scrivi(form, "datadecorrenza", "31/12/2024");
+            Scrivi(form, "datadelibera", "15/01/2025");
+            Scrivi(form, "numerodelibera", "12");
+            ((ComboBox)form.Controls["cbomotivovariazione"]).SelectedValue = "2";
+
+            testi = RispondendoSi(() => form.Salva());
+
+            Assert.Equal(new[] { "Conferma salvataggio?" }, testi);
+            Assert.True(form.IsDisposed);
+            string id = Valore("IdDatiIscritto", "DatiIscritto", "Matricola = 991101");
+            Assert.Equal("CA", Valore("TipoPosizioneGiuridica", "DatiIscritto", "Matricola = 991101"));
+            Assert.Equal("2024-12-31", Valore("DataTermine", "VarGiuriIscritto", "IdDatiIscritto = " + id + " AND TipoPosizioneGiuridica = 'IX'"));
+            Assert.Equal("2025-01-15", Valore("DataDelibera", "VarGiuriIscritto", "IdDatiIscritto = " + id + " AND TipoPosizioneGiuridica = 'CA' AND DataDecorrenza = '2024-12-31' AND NumeroDelibera = 12 AND IdMotivoVariazione = 2"));
+            Program.Global_MdiForm.Close();
+        }
+
+        // The one mistake each cancellation's controlloDati reports: the form shows it and saves nothing.
+        [Theory]
+        [InlineData("FrmCancellazioneAlbo", 991102, "datadelibera", "01/01/2009", "Data delibera minore della data di iscrizione")]
+        [InlineData("FrmCancellazioneAlboSocProf", 991103, "datadecorrenza", "", "Campo non valorizzato o errato")]
+        [InlineData("FrmCancellazioneRegistro", 991104, "datadecorrenzacanc", "01/01/2019", "Data decorrenza minore della data richiesta")]
+        [InlineData("FrmChiusuraTirocinio", 991105, "datainiziotirocinio", "", "Il praticante non ha superato i 540 giorni di pratica")]
+        public void LErroreDelControlloDatiFermaIlSalvataggio(string classe, int matricola, string campo, string testo, string messaggio)
+        {
+            DataGridViewRow riga;
+            string tabella;
+            if (classe == "FrmCancellazioneAlbo")
+            {
+                Persona("CNCLBA80A01H501B", "ERRATO", tabella = "DatiIscritto", "VarGiuriIscritto", matricola, "IX", "2010-03-01");
+                riga = Riga("IdDatiIscritto, Matricola", "ViewAnagraficaAlbo", "Matricola = " + matricola);
+            }
+            else if (classe == "FrmCancellazioneAlboSocProf")
+            {
+                Persona("01234567890", "ERRATA", tabella = "DatiSocProf", "VarGiuriSocProf", matricola, "SX", "2015-05-01");
+                riga = Riga("IdDatiSocProf, Matricola", "ViewAnagraficaSocProf", "Matricola = " + matricola);
+            }
+            else
+            {
+                // a trainee since 2020 (diploma 2018, 80/100) whose traineeship started this month
+                Persona(classe == "FrmChiusuraTirocinio" ? "CNCLBA80A01H501D" : "CNCLBA80A01H501C", "ERRATO", tabella = "DatiPraticante", "VarGiuriPraticante", matricola, "IP", "2020-02-01",
+                    ", AnnoDiploma, VotoDiploma, BaseVotoDiploma, IstitutoDiploma, DataInizioTirocinio", ", 2018, 80, 100, 'ISTITUTO PROVA', '" + DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd") + "'");
+                riga = Riga("IdDatiPraticante, Matricola", "ViewAnagraficaRegistro", "Matricola = " + matricola);
+            }
+            List<string> testi;
+            childForm form = Apri(classe, riga, out testi);
+            Assert.Empty(testi);
+            Scrivi(form, "datadelibera", "15/01/2025");
+            if (classe == "FrmCancellazioneAlboSocProf") Scrivi(form, "datadecorrenza", "31/12/2024");
+            if (classe == "FrmCancellazioneRegistro") Scrivi(form, "datadecorrenzacanc", "31/12/2024");
+            if (campo != "datainiziotirocinio") Scrivi(form, campo, testo);
+            string posizione = Valore("TipoPosizioneGiuridica", tabella, "Matricola = " + matricola);
+
+            testi = RispondendoSi(() => form.Salva());
+
+            Assert.Equal(new[] { messaggio }, testi);
+            Assert.False(form.IsDisposed);
+            Assert.Equal(posizione, Valore("TipoPosizioneGiuridica", tabella, "Matricola = " + matricola));
+            Program.Global_MdiForm.Close();
+        }
+
+        [Fact]
+        public void ControlloContabileIscrittoMostraLaQuotaDellAnnoDaPagare()
+        {
+            // enrolled this year: the fees table holds the current year's fees
+            Persona("CNCLBA80A01H501E", "CONTABILE", "DatiIscritto", "VarGiuriIscritto", 991106, "IX", DateTime.Today.Year + "-01-02");
+            Persona("CNCLBA80A01H501F", "SENZADATA", "DatiIscritto", "VarGiuriIscritto", 991107, "IS", "2012-03-01");
+            List<string> accesso;
+            Messaggi.Accedi("admin", "admin", out accesso);
+            var form = new FrmSituazioneContabileIscritto { GridChoice = "", Modalita = "modifica" };
+            Assert.True(Program.Global_MdiForm.ShowNewForm(form));
+            Assert.True(form.Modifica(Riga("IdDatiIscritto, Matricola", "ViewAnagraficaAlbo", "Matricola = 991106")));
+            var griglia = (DataGridView)form.Controls.Find("dataGridmorosità", true).Single();
+            var avvia = typeof(FrmSituazioneContabileIscritto).GetMethod("btnControllo_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+            Assert.Empty(Messaggi.Durante(() => avvia.Invoke(form, new object[] { null, EventArgs.Empty })));
+
+            DataRow anno = ((DataTable)griglia.DataSource).Rows.Cast<DataRow>().Single();
+            Assert.Equal(DateTime.Today.Year.ToString(), anno["Anno"].ToString());
+            Assert.Equal("991106", anno["Matricola"].ToString());
+            Assert.Equal(250.0, Convert.ToDouble(anno["ContributoDovuto"]));
+            Assert.Equal(0.0, Convert.ToDouble(anno["ContributoVersato"]));
+            Assert.Equal(250.0, Convert.ToDouble(anno["ContributoDaPagare"]));
+            Assert.Equal("Contributo a debito", anno["PosizioneContabile"].ToString().Trim());
+
+            // a suspended member with no enrolment (IX/ES) date: the check reports it instead of computing
+            Assert.True(form.Modifica(Riga("IdDatiIscritto, Matricola", "ViewAnagraficaAlbo", "Matricola = 991107")));
+            Assert.Empty(Messaggi.Durante(() => avvia.Invoke(form, new object[] { null, EventArgs.Empty })));
+            DataRow errore = ((DataTable)griglia.DataSource).Rows.Cast<DataRow>().Single();
+            Assert.Equal("0", errore["Anno"].ToString());
+            Assert.Equal("Posizione anagrafica errata, impossibile eseguire il controllo", errore["Note"].ToString());
+            Program.Global_MdiForm.Close();
+        }
+
+        // The search dialogs of FrmRegistro / FrmEsamiStatoPraticantiDettaglio (professionals) and
+        // FrmAlboSocProf / FrmAnagraficaSocProf (legal representatives): the chosen row goes to datiLink,
+        // which RecuperaProfessionista_Click reads.
+        [Theory]
+        [InlineData("FrmRicercaProfessionisti")]
+        [InlineData("FrmRicercaLegaliRappresentanti")]
+        public void LaRicercaTrovaLIscrittoELoPassaADatiLink(string classe)
+        {
+            Persona("CNCLBA80A01H501G", "RICERCATO", "DatiIscritto", "VarGiuriIscritto", 991108, "IX", "2010-03-01");
+            string id = Valore("IdDatiIscritto", "DatiIscritto", "Matricola = 991108");
+            var ricerca = (Form)Activator.CreateInstance(typeof(childForm).Assembly.GetType("LanveVel." + classe));
+            ricerca.Show();
+            var cerca = ricerca.GetType().GetMethod("btnricerca_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var griglia = (DataGridView)ricerca.Controls["dataGriddettagli"];
+
+            // nothing typed: the harmless mistake
+            Assert.Equal(new[] { "Valorizzare almeno un campo per la ricerca" }, Messaggi.Durante(() => cerca.Invoke(ricerca, new object[] { null, EventArgs.Empty })));
+
+            ricerca.Controls["cognome"].Text = "RICERCAT";
+            Assert.Empty(Messaggi.Durante(() => cerca.Invoke(ricerca, new object[] { null, EventArgs.Empty })));
+            DataGridViewRow trovato = griglia.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["NumIscr"].Value.ToString() == "991108");
+            griglia.CurrentCell = trovato.Cells[1];
+            datiLink._tableType = "";
+            datiLink._idTable = 0;
+            ricerca.GetType().GetMethod("dataGriddettagli_DoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(ricerca, new object[] { griglia, EventArgs.Empty });
+
+            Assert.Equal("A", datiLink._tableType);
+            Assert.Equal(id, datiLink._idTable.ToString());
+            Assert.False(ricerca.Visible);
+        }
+    }
+}
