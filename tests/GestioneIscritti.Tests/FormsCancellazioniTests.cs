@@ -206,6 +206,29 @@ namespace GestioneIscritti.Tests
             Program.Global_MdiForm.Close();
         }
 
+        // Interrogazione Albo S.T.P.: the company's data, its seniority and its legal positions, read only.
+        [Fact]
+        public void InterrogazioneAlboSTPMostraDatiAnzianitaEProvvedimenti()
+        {
+            Persona("09876543210", "INTERROGATA", "DatiSocProf", "VarGiuriSocProf", 991109, "SX", "2015-05-01");
+            List<string> accesso;
+            Messaggi.Accedi("admin", "admin", out accesso);
+            var form = new FrmInquiryAlboSocProf { GridChoice = "", Modalita = "modifica" };
+            Assert.True(Program.Global_MdiForm.ShowNewForm(form));
+            bool caricata = false;
+
+            Assert.Empty(Messaggi.Durante(() => caricata = form.Modifica(Riga("IdDatiSocProf, Matricola", "ViewAnagraficaSocProf", "Matricola = 991109"))));
+
+            Assert.True(caricata);
+            Assert.Equal("INTERROGATA STP", form.Controls.Find("DenominazioneAna", true).Single().Text);
+            Assert.True(((TextBox)form.Controls.Find("DenominazioneAna", true).Single()).ReadOnly);
+            // enrolled in 2015, counted to 1 January of this year: 2015 to last year
+            Assert.Equal((DateTime.Today.Year - 2015).ToString(), form.Controls.Find("anzianitàtotale", true).Single().Text.Trim());
+            var provvedimenti = (DataGridView)form.Controls.Find("dataGridprovvedimenti", true).Single();
+            Assert.Equal("SX", ((DataTable)provvedimenti.DataSource).Rows.Cast<DataRow>().Single()["TipoPosizioneGiuridica"].ToString());
+            Program.Global_MdiForm.Close();
+        }
+
         // The search dialogs of FrmRegistro / FrmEsamiStatoPraticantiDettaglio (professionals) and
         // FrmAlboSocProf / FrmAnagraficaSocProf (legal representatives): the chosen row goes to datiLink,
         // which RecuperaProfessionista_Click reads.
