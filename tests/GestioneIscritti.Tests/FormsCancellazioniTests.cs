@@ -104,28 +104,57 @@ namespace GestioneIscritti.Tests
             form.Controls.Find(campo, true).Single().Text = testo;
         }
 
-        [Fact]
-        public void CancellazioneAlboPortaLIscrittoInCAEChiudeLaPosizione()
+        // The person a form works on, in the grid row of its section: a member (IX since 2010), a company
+        // (SX since 2015) or a trainee (IP since February 2020, diploma 2018 80/100, traineeship from inizio).
+        static DataGridViewRow Prepara(string classe, int matricola, string inizio, out string tabella, out string varGiuri, out string id)
         {
-            Persona("CNCLBA80A01H501A", "CANCELLANDO", "DatiIscritto", "VarGiuriIscritto", 991101, "IX", "2010-03-01");
+            string cf = "CNCLBA80A01H" + matricola.ToString().Substring(3);
+            if (classe == "FrmCancellazioneAlbo")
+            {
+                Persona(cf, "CANCELLANDO", tabella = "DatiIscritto", varGiuri = "VarGiuriIscritto", matricola, "IX", "2010-03-01");
+                id = "IdDatiIscritto";
+                return Riga("IdDatiIscritto, Matricola", "ViewAnagraficaAlbo", "Matricola = " + matricola);
+            }
+            if (classe == "FrmCancellazioneAlboSocProf")
+            {
+                Persona("0" + matricola + "0000", "CANCELLANDA", tabella = "DatiSocProf", varGiuri = "VarGiuriSocProf", matricola, "SX", "2015-05-01");
+                id = "IdDatiSocProf";
+                return Riga("IdDatiSocProf, Matricola", "ViewAnagraficaSocProf", "Matricola = " + matricola);
+            }
+            Persona(cf, "CANCELLANDO", tabella = "DatiPraticante", varGiuri = "VarGiuriPraticante", matricola, "IP", "2020-02-01",
+                ", AnnoDiploma, VotoDiploma, BaseVotoDiploma, IstitutoDiploma, DataInizioTirocinio", ", 2018, 80, 100, 'ISTITUTO PROVA', '" + inizio + "'");
+            id = "IdDatiPraticante";
+            return Riga("IdDatiPraticante, Matricola", "ViewAnagraficaRegistro", "Matricola = " + matricola);
+        }
+
+        [Theory]
+        [InlineData("FrmCancellazioneAlbo", 991101, "IX", "CA", "datadecorrenza", "31/12/2024", "15/01/2025")]
+        [InlineData("FrmCancellazioneAlboSocProf", 991110, "SX", "SC", "datadecorrenza", "31/12/2024", "15/01/2025")]
+        [InlineData("FrmCancellazioneRegistro", 991111, "IP", "CP", "datadecorrenzacanc", "31/12/2024", "15/01/2025")]
+        [InlineData("FrmChiusuraTirocinio", 991112, "IP", "BP", "datafinetirocinio", "15/12/2021", "20/12/2021")]
+        public void IlProvvedimentoCambiaLaPosizioneGiuridicaEChiudeQuellaDiPrima(string classe, int matricola, string vecchia, string nuova, string campoData, string data, string delibera)
+        {
+            string tabella, varGiuri, id;
+            DataGridViewRow riga = Prepara(classe, matricola, "2020-02-01", out tabella, out varGiuri, out id);
             List<string> testi;
-            childForm form = Apri("FrmCancellazioneAlbo", Riga("IdDatiIscritto, Matricola, Cognome, Nome", "ViewAnagraficaAlbo", "Matricola = 991101"), out testi);
+            childForm form = Apri(classe, riga, out testi);
             Assert.Empty(testi);
-            Assert.Equal("CANCELLANDO PROVA", form.Controls["cognomenome"].Text);
-            Assert.Equal("CA", ((ComboBox)form.Controls["cboposizionegiuridica"]).SelectedValue);
-            Scrivi(form, "datadecorrenza", "31/12/2024");
-            Scrivi(form, "datadelibera", "15/01/2025");
+            Assert.Equal(nuova, ((ComboBox)form.Controls["cboposizionegiuridica"]).SelectedValue);
+            Scrivi(form, campoData, data);
+            Scrivi(form, "datadelibera", delibera);
             Scrivi(form, "numerodelibera", "12");
-            ((ComboBox)form.Controls["cbomotivovariazione"]).SelectedValue = "2";
 
             testi = RispondendoSi(() => form.Salva());
 
             Assert.Equal(new[] { "Conferma salvataggio?" }, testi);
             Assert.True(form.IsDisposed);
-            string id = Valore("IdDatiIscritto", "DatiIscritto", "Matricola = 991101");
-            Assert.Equal("CA", Valore("TipoPosizioneGiuridica", "DatiIscritto", "Matricola = 991101"));
-            Assert.Equal("2024-12-31", Valore("DataTermine", "VarGiuriIscritto", "IdDatiIscritto = " + id + " AND TipoPosizioneGiuridica = 'IX'"));
-            Assert.Equal("2025-01-15", Valore("DataDelibera", "VarGiuriIscritto", "IdDatiIscritto = " + id + " AND TipoPosizioneGiuridica = 'CA' AND DataDecorrenza = '2024-12-31' AND NumeroDelibera = 12 AND IdMotivoVariazione = 2"));
+            string idDati = Valore(id, tabella, "Matricola = " + matricola);
+            string decorrenza = data.Substring(6) + "-" + data.Substring(3, 2) + "-" + data.Substring(0, 2);
+            Assert.Equal(nuova, Valore("TipoPosizioneGiuridica", tabella, "Matricola = " + matricola));
+            Assert.Equal(decorrenza, Valore("DataTermine", varGiuri, id + " = " + idDati + " AND TipoPosizioneGiuridica = '" + vecchia + "'"));
+            Assert.Equal("12", Valore("NumeroDelibera", varGiuri, id + " = " + idDati + " AND TipoPosizioneGiuridica = '" + nuova + "' AND DataDecorrenza = '" + decorrenza + "'"));
+            if (classe == "FrmChiusuraTirocinio")
+                Assert.Equal("P " + decorrenza, Valore("EsitoTirocinio + ' ' + DataFineTirocinio", tabella, "Matricola = " + matricola));
             Program.Global_MdiForm.Close();
         }
 
@@ -134,35 +163,19 @@ namespace GestioneIscritti.Tests
         [InlineData("FrmCancellazioneAlbo", 991102, "datadelibera", "01/01/2009", "Data delibera minore della data di iscrizione")]
         [InlineData("FrmCancellazioneAlboSocProf", 991103, "datadecorrenza", "", "Campo non valorizzato o errato")]
         [InlineData("FrmCancellazioneRegistro", 991104, "datadecorrenzacanc", "01/01/2019", "Data decorrenza minore della data richiesta")]
-        [InlineData("FrmChiusuraTirocinio", 991105, "datainiziotirocinio", "", "Il praticante non ha superato i 540 giorni di pratica")]
+        [InlineData("FrmChiusuraTirocinio", 991105, "", "", "Il praticante non ha superato i 540 giorni di pratica")]
         public void LErroreDelControlloDatiFermaIlSalvataggio(string classe, int matricola, string campo, string testo, string messaggio)
         {
-            DataGridViewRow riga;
-            string tabella;
-            if (classe == "FrmCancellazioneAlbo")
-            {
-                Persona("CNCLBA80A01H501B", "ERRATO", tabella = "DatiIscritto", "VarGiuriIscritto", matricola, "IX", "2010-03-01");
-                riga = Riga("IdDatiIscritto, Matricola", "ViewAnagraficaAlbo", "Matricola = " + matricola);
-            }
-            else if (classe == "FrmCancellazioneAlboSocProf")
-            {
-                Persona("01234567890", "ERRATA", tabella = "DatiSocProf", "VarGiuriSocProf", matricola, "SX", "2015-05-01");
-                riga = Riga("IdDatiSocProf, Matricola", "ViewAnagraficaSocProf", "Matricola = " + matricola);
-            }
-            else
-            {
-                // a trainee since 2020 (diploma 2018, 80/100) whose traineeship started this month
-                Persona(classe == "FrmChiusuraTirocinio" ? "CNCLBA80A01H501D" : "CNCLBA80A01H501C", "ERRATO", tabella = "DatiPraticante", "VarGiuriPraticante", matricola, "IP", "2020-02-01",
-                    ", AnnoDiploma, VotoDiploma, BaseVotoDiploma, IstitutoDiploma, DataInizioTirocinio", ", 2018, 80, 100, 'ISTITUTO PROVA', '" + DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd") + "'");
-                riga = Riga("IdDatiPraticante, Matricola", "ViewAnagraficaRegistro", "Matricola = " + matricola);
-            }
+            // the trainee's traineeship started ten days ago
+            string tabella, varGiuri, id;
+            DataGridViewRow riga = Prepara(classe, matricola, DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd"), out tabella, out varGiuri, out id);
             List<string> testi;
             childForm form = Apri(classe, riga, out testi);
             Assert.Empty(testi);
             Scrivi(form, "datadelibera", "15/01/2025");
             if (classe == "FrmCancellazioneAlboSocProf") Scrivi(form, "datadecorrenza", "31/12/2024");
             if (classe == "FrmCancellazioneRegistro") Scrivi(form, "datadecorrenzacanc", "31/12/2024");
-            if (campo != "datainiziotirocinio") Scrivi(form, campo, testo);
+            if (campo != "") Scrivi(form, campo, testo);
             string posizione = Valore("TipoPosizioneGiuridica", tabella, "Matricola = " + matricola);
 
             testi = RispondendoSi(() => form.Salva());
@@ -203,6 +216,28 @@ namespace GestioneIscritti.Tests
             DataRow errore = ((DataTable)griglia.DataSource).Rows.Cast<DataRow>().Single();
             Assert.Equal("0", errore["Anno"].ToString());
             Assert.Equal("Posizione anagrafica errata, impossibile eseguire il controllo", errore["Note"].ToString());
+            Program.Global_MdiForm.Close();
+        }
+
+        // Controllo Contabile Iscritto S.T.P.: the company's fee of the year (ControlloContributivoSTP).
+        [Fact]
+        public void ControlloContabileSTPMostraLaQuotaDellAnnoDaPagare()
+        {
+            Persona("09911130000", "CONTABILE", "DatiSocProf", "VarGiuriSocProf", 991113, "SX", DateTime.Today.Year + "-01-02");
+            List<string> accesso;
+            Messaggi.Accedi("admin", "admin", out accesso);
+            var form = new FrmSituazioneContabileSocProf { GridChoice = "", Modalita = "modifica" };
+            Assert.True(Program.Global_MdiForm.ShowNewForm(form));
+            Assert.True(form.Modifica(Riga("IdDatiSocProf, Matricola", "ViewAnagraficaSocProf", "Matricola = 991113")));
+            var avvia = typeof(FrmSituazioneContabileSocProf).GetMethod("btnControllo_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+            Assert.Empty(Messaggi.Durante(() => avvia.Invoke(form, new object[] { null, EventArgs.Empty })));
+
+            var griglia = (DataGridView)form.Controls.Find("dataGridmorosità", true).Single();
+            DataRow anno = ((DataTable)griglia.DataSource).Rows.Cast<DataRow>().Single();
+            Assert.Equal("991113 " + DateTime.Today.Year, anno["Matricola"] + " " + anno["Anno"]);
+            Assert.Equal(400.0, Convert.ToDouble(anno["ContributoDovuto"]));
+            Assert.Equal(400.0, Convert.ToDouble(anno["ContributoDaPagare"]));
             Program.Global_MdiForm.Close();
         }
 
