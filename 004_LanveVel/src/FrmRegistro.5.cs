@@ -16,7 +16,7 @@ using ZebraPrinter;
 
 namespace LanveVel
 {
-    public partial class FrmRegistro : RenviFen.childForm
+    public partial class FrmRegistro : LanveVel.childForm
     {
         #region Private Methods...
 

@@ -452,5 +452,28 @@ namespace LanveVel
                 throw new Exception(err.Message);
             }
         }
+
+        /// <summary>
+        /// Shows the movements of the chosen deliberation date (one table for each movement type,
+        /// as built by CreaStrutturaMovimentiAlboDiSintesi) in the summary report.
+        /// </summary>
+        private void ElaboraMovimentiAlboDiSintesi()
+        {
+            DataSet ds = CreaStrutturaMovimentiAlboDiSintesi();
+            int totMovimenti = 0;
+            foreach (DataTable tabella in ds.Tables)
+                totMovimenti += tabella.Rows.Count;
+            if (totMovimenti == 0)
+            {
+                MessageBox.Show("Nessun movimento trovato per la delibera del " + datadeliberada.Text, cboModelli.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            ReportDocument oRpt = new ReportDocument();
+            oRpt.Load(System.Configuration.ConfigurationManager.AppSettings[Program.prefixTest + "PathReport"] + "\\MovimentiAlboDiSintesi.rpt");
+            oRpt.SetDataSource(ds);
+            ReportViewer rpt = new ReportViewer(oRpt);
+            rpt.Text = cboModelli.Text + " - delibera del " + datadeliberada.Text;
+            rpt.Show();
+        }
     }
 }

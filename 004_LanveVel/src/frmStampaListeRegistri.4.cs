@@ -17,33 +17,7 @@ namespace LanveVel
 {
     public partial class FrmStampaListeRegistri : childForm
     {
-        Button btnStampa;
-        RadioButton rdStudio;
-        RadioButton rdPostale;
-        RadioButton rdResidenza;
-        CheckBox ckAccess;
-        ComboBox cboFormatoAccess;
-        CheckBox ckVVFF;
-        GroupBox groupBox3;
-        RadioButton rdTarghette;
-        RadioButton rdRegistro;
-        RadioButton rdAlbo;
-        RadioButton rdLista;
-        CheckBox ckLettere;
-        MaskedTextBox protocolloa;
-        Label lblProtA;
-        MaskedTextBox protocolloda;
-        Label lblProtDa;
-        MaskedTextBox datainiziosanzioni;
-        CheckBox ckSanzioni;
-        GroupBox groupEx818;
-        CheckBox ckSito;
-        CheckBox ckCSV;
-        CheckBox ckProtocollazioneAutomatica;
-        CheckBox ckNumeriProtPrenotati;
 
-        UtilitiesSupport util = new UtilitiesSupport();
-        DataInterface dataInterface = new DataInterface();
         private void EsportaInAccess()
         {
             try
