@@ -775,7 +775,7 @@ namespace LanveVel
             this.annullatoolStripprovvedimenti});
             this.toolStripprovvedimenti.Location = new System.Drawing.Point(820, 118);
             this.toolStripprovvedimenti.Name = "toolStripprovvedimenti";
-            this.toolStripprovvedimenti.Size = new System.Drawing.Size(120, 25);
+            this.toolStripprovvedimenti.Size = new System.Drawing.Size(126, 25);
             this.toolStripprovvedimenti.Text = "toolStripprovvedimenti";
             // 
             // savetoolStripprovvedimenti

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections;
-using ComboItem;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using DataEntityThier;

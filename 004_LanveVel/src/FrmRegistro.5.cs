@@ -12,7 +12,6 @@ using CrystalDecisions.CrystalReports.Engine;
 
 using DataEntityThier;
 using System.ComponentModel;
-using ZebraPrinter;
 
 namespace LanveVel
 {

@@ -220,6 +220,21 @@ namespace LanveVel
             this.DatiRegistroPraticanti.SuspendLayout();
             this.SuspendLayout();
             // 
+            // DatiRegistroPraticanti
+            // 
+            this.DatiRegistroPraticanti.Controls.Add(this.DatiRegistro);
+            this.DatiRegistroPraticanti.Controls.Add(this.Relazioni);
+            this.DatiRegistroPraticanti.Controls.Add(this.Professionisti);
+            this.DatiRegistroPraticanti.Controls.Add(this.Sospensioni);
+            this.DatiRegistroPraticanti.Controls.Add(this.Cumulo);
+            this.DatiRegistroPraticanti.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DatiRegistroPraticanti.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.DatiRegistroPraticanti.Location = new System.Drawing.Point(0, 0);
+            this.DatiRegistroPraticanti.Name = "DatiRegistroPraticanti";
+            this.DatiRegistroPraticanti.SelectedIndex = 0;
+            this.DatiRegistroPraticanti.Size = new System.Drawing.Size(984, 700);
+            this.DatiRegistroPraticanti.TabIndex = 0;
+            // 
             // Relazioni
             // 
             this.Relazioni.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(218)))), ((int)(((byte)(252)))));
@@ -248,7 +263,7 @@ namespace LanveVel
             // 
             // toolStripRelazioni
             // 
-            this.toolStripRelazioni.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top)));
+            this.toolStripRelazioni.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.toolStripRelazioni.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(218)))), ((int)(((byte)(252)))));
             this.toolStripRelazioni.Dock = System.Windows.Forms.DockStyle.None;
             this.toolStripRelazioni.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
@@ -257,9 +272,9 @@ namespace LanveVel
             this.newToolStripButtonRelazioni,
             this.deleteToolStripButtonRelazioni,
             this.AnnullaToolStripButtonRelazioni});
-            this.toolStripRelazioni.Location = new System.Drawing.Point(430, 169);
+            this.toolStripRelazioni.Location = new System.Drawing.Point(480, 169);
             this.toolStripRelazioni.Name = "toolStripRelazioni";
-            this.toolStripRelazioni.Size = new System.Drawing.Size(240, 25);
+            this.toolStripRelazioni.Size = new System.Drawing.Size(212, 25);
             this.toolStripRelazioni.Text = "toolStripRelazioni";
             // 
             // saveToolStripButtonRelazioni
@@ -544,7 +559,7 @@ namespace LanveVel
             // 
             // toolStripCumulo
             // 
-            this.toolStripCumulo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top)));
+            this.toolStripCumulo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.toolStripCumulo.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(218)))), ((int)(((byte)(252)))));
             this.toolStripCumulo.Dock = System.Windows.Forms.DockStyle.None;
             this.toolStripCumulo.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
@@ -553,9 +568,9 @@ namespace LanveVel
             this.newtoolStripCumulo,
             this.deletetoolStripCumulo,
             this.annullatoolStripCumulo});
-            this.toolStripCumulo.Location = new System.Drawing.Point(700, 272);
+            this.toolStripCumulo.Location = new System.Drawing.Point(756, 272);
             this.toolStripCumulo.Name = "toolStripCumulo";
-            this.toolStripCumulo.Size = new System.Drawing.Size(240, 25);
+            this.toolStripCumulo.Size = new System.Drawing.Size(212, 25);
             this.toolStripCumulo.Text = "toolStripCumulo";
             // 
             // savetoolStripCumulo
@@ -646,7 +661,7 @@ namespace LanveVel
             // 
             // toolStripSospensioni
             // 
-            this.toolStripSospensioni.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top)));
+            this.toolStripSospensioni.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.toolStripSospensioni.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(218)))), ((int)(((byte)(252)))));
             this.toolStripSospensioni.Dock = System.Windows.Forms.DockStyle.None;
             this.toolStripSospensioni.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
@@ -655,9 +670,9 @@ namespace LanveVel
             this.newtoolStripButtonSospensioni,
             this.deletetoolStripButtonSospensioni,
             this.annullatoolStripButtonSospensioni});
-            this.toolStripSospensioni.Location = new System.Drawing.Point(700, 242);
+            this.toolStripSospensioni.Location = new System.Drawing.Point(756, 242);
             this.toolStripSospensioni.Name = "toolStripSospensioni";
-            this.toolStripSospensioni.Size = new System.Drawing.Size(240, 25);
+            this.toolStripSospensioni.Size = new System.Drawing.Size(212, 25);
             this.toolStripSospensioni.Text = "toolStripSospensioni";
             // 
             // savetoolStripButtonSospensioni
@@ -932,7 +947,7 @@ namespace LanveVel
             // 
             // toolStripProfessionisti
             // 
-            this.toolStripProfessionisti.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top)));
+            this.toolStripProfessionisti.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.toolStripProfessionisti.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(196)))), ((int)(((byte)(218)))), ((int)(((byte)(252)))));
             this.toolStripProfessionisti.Dock = System.Windows.Forms.DockStyle.None;
             this.toolStripProfessionisti.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
@@ -941,9 +956,9 @@ namespace LanveVel
             this.newtoolStripProfessionisti,
             this.deletetoolStripProfessionisti,
             this.annullatoolStripProfessionisti});
-            this.toolStripProfessionisti.Location = new System.Drawing.Point(700, 243);
+            this.toolStripProfessionisti.Location = new System.Drawing.Point(756, 243);
             this.toolStripProfessionisti.Name = "toolStripProfessionisti";
-            this.toolStripProfessionisti.Size = new System.Drawing.Size(240, 25);
+            this.toolStripProfessionisti.Size = new System.Drawing.Size(212, 25);
             this.toolStripProfessionisti.Text = "toolStripProfessionisti";
             // 
             // savetoolStripProfessionisti
@@ -2013,9 +2028,9 @@ namespace LanveVel
             this.toolStripprovvedimenti.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.savetoolStripprovvedimenti,
             this.annullatoolStripprovvedimenti});
-            this.toolStripprovvedimenti.Location = new System.Drawing.Point(800, 95);
+            this.toolStripprovvedimenti.Location = new System.Drawing.Point(820, 95);
             this.toolStripprovvedimenti.Name = "toolStripprovvedimenti";
-            this.toolStripprovvedimenti.Size = new System.Drawing.Size(120, 25);
+            this.toolStripprovvedimenti.Size = new System.Drawing.Size(126, 25);
             this.toolStripprovvedimenti.Text = "toolStripprovvedimenti";
             // 
             // savetoolStripprovvedimenti
@@ -2122,21 +2137,6 @@ namespace LanveVel
             this.seesitodadefinire.TabStop = true;
             this.seesitodadefinire.Text = "Da definire";
             this.seesitodadefinire.UseVisualStyleBackColor = true;
-            // 
-            // DatiRegistroPraticanti
-            // 
-            this.DatiRegistroPraticanti.Controls.Add(this.DatiRegistro);
-            this.DatiRegistroPraticanti.Controls.Add(this.Relazioni);
-            this.DatiRegistroPraticanti.Controls.Add(this.Professionisti);
-            this.DatiRegistroPraticanti.Controls.Add(this.Sospensioni);
-            this.DatiRegistroPraticanti.Controls.Add(this.Cumulo);
-            this.DatiRegistroPraticanti.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.DatiRegistroPraticanti.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.DatiRegistroPraticanti.Location = new System.Drawing.Point(0, 0);
-            this.DatiRegistroPraticanti.Name = "DatiRegistroPraticanti";
-            this.DatiRegistroPraticanti.SelectedIndex = 0;
-            this.DatiRegistroPraticanti.Size = new System.Drawing.Size(984, 700);
-            this.DatiRegistroPraticanti.TabIndex = 0;
             // 
             // label54
             // 

@@ -6,11 +6,8 @@ using System.Windows.Forms;
 using System.Configuration;
 using Microsoft.Win32;
 
-using StampModelIT;
 using CrystalDecisions.CrystalReports.Engine;
 using DataEntityThier;
-using ComThier;
-using ZebraPrinterInterface;
 
 namespace LanveVel
 {

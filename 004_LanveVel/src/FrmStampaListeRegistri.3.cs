@@ -113,11 +113,11 @@ namespace LanveVel
                 // Indirizzo, Localita, CAP and PR so that one label template serves every address
                 // type. A 'TT' model type turns on the first two merge flags.
                 if (rdResidenza.Checked == true)
-                    wordMailMerge.CreaMailmerge(preparaStampa.EstraiDati(true), dtModello.Rows[0][0].ToString().Trim(), dtModello.Rows[0][1].ToString().Trim().ToUpper() == "TT", dtModello.Rows[0][1].ToString().Trim().ToUpper() == "TT", false, true, "ViewListaAnagraficaEtichette", "Nominativo,IndirizzoResidenza as Indirizzo, ComuneResidenza as Localita, CapResidenza as CAP, ProvinciaResidenza as PR", "Nominativo");
+                    wordMailMerge.CreaMailmerge((string)preparaStampa.EstraiDati(true), dtModello.Rows[0][0].ToString().Trim(), dtModello.Rows[0][1].ToString().Trim().ToUpper() == "TT", dtModello.Rows[0][1].ToString().Trim().ToUpper() == "TT", false, true, "ViewListaAnagraficaEtichette", "Nominativo,IndirizzoResidenza as Indirizzo, ComuneResidenza as Localita, CapResidenza as CAP, ProvinciaResidenza as PR", "Nominativo");
                 else if (rdPostale.Checked == true)
-                    wordMailMerge.CreaMailmerge(preparaStampa.EstraiDati(true), dtModello.Rows[0][0].ToString().Trim(), dtModello.Rows[0][1].ToString().Trim().ToUpper() == "TT", dtModello.Rows[0][1].ToString().Trim().ToUpper() == "TT", false, true, "ViewListaAnagraficaEtichette", "Nominativo,IndirizzoPostale as Indirizzo, ComunePostale as Localita, CapPostale as CAP, ProvinciaPostale as PR", "Nominativo");
+                    wordMailMerge.CreaMailmerge((string)preparaStampa.EstraiDati(true), dtModello.Rows[0][0].ToString().Trim(), dtModello.Rows[0][1].ToString().Trim().ToUpper() == "TT", dtModello.Rows[0][1].ToString().Trim().ToUpper() == "TT", false, true, "ViewListaAnagraficaEtichette", "Nominativo,IndirizzoPostale as Indirizzo, ComunePostale as Localita, CapPostale as CAP, ProvinciaPostale as PR", "Nominativo");
                 else
-                    wordMailMerge.CreaMailmerge(preparaStampa.EstraiDati(true), dtModello.Rows[0][0].ToString().Trim(), dtModello.Rows[0][1].ToString().Trim().ToUpper() == "TT", dtModello.Rows[0][1].ToString().Trim().ToUpper() == "TT", false, true, "ViewListaAnagraficaEtichette", "Nominativo,IndirizzoStudio as Indirizzo, ComuneStudio as Localita, CapStudio as CAP, ProvinciaStudio as PR", "Nominativo");
+                    wordMailMerge.CreaMailmerge((string)preparaStampa.EstraiDati(true), dtModello.Rows[0][0].ToString().Trim(), dtModello.Rows[0][1].ToString().Trim().ToUpper() == "TT", dtModello.Rows[0][1].ToString().Trim().ToUpper() == "TT", false, true, "ViewListaAnagraficaEtichette", "Nominativo,IndirizzoStudio as Indirizzo, ComuneStudio as Localita, CapStudio as CAP, ProvinciaStudio as PR", "Nominativo");
             }
             catch (IOException ioe)
             {
@@ -186,7 +186,7 @@ namespace LanveVel
                         string[] tr = cboModelli.Text.Split('-');
                         wordMailMerge.TipoLettera = tr[1].Trim();
                     }
-                    wordMailMerge.CreaMailmerge(preparaStampa.EstraiDati(true), dt.Rows[0][0].ToString().Trim(), true, false, false, true, "ViewRegistroWord", "*", "Cognome,Nome");
+                    wordMailMerge.CreaMailmerge((string)preparaStampa.EstraiDati(true), dt.Rows[0][0].ToString().Trim(), true, false, false, true, "ViewRegistroWord", "*", "Cognome,Nome");
                 }
             }
             catch (IOException ioe)
@@ -211,7 +211,7 @@ namespace LanveVel
                 DataEntityThier.PreparaDatiStampa preparaStampa = new DataEntityThier.PreparaDatiStampa(Program.dataSistemaAccesso);
                 string sCampi = "Matricola, Cognome, Nome, CodiceFiscale, DataNascita, ComuneNascita";
                 CreaCondizioni(preparaStampa);
-                string sWhere = preparaStampa.EstraiDati(true);
+                string sWhere = (string)preparaStampa.EstraiDati(true);
                 DataTable dt = dataInterface.returnData(sCampi, "ViewAlboWord", sWhere, "Cognome, Nome");
                 if (dt.Rows.Count == 0)
                 {
@@ -232,6 +232,7 @@ namespace LanveVel
         }
 
         #region InputBox
+        private static bool BtnInputBoxOK;
         /// <summary>
         /// Modal date prompt. BtnInputBoxOK is static and is reset at entry, so it reflects only
         /// this dialog; it turns true only through Ok, and closing by any other route leaves it
