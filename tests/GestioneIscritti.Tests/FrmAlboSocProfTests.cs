@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using LanveVel;
+using Xunit;
+
+namespace GestioneIscritti.Tests
+{
+    public class FrmAlboSocProfTests
+    {
+        /// <summary>Una S.T.P. iscritta (SX) con un socio esterno legale rappresentante, ricreata a ogni prova;
+        /// restituisce l'IdDatiSocProf.</summary>
+        static int Societa()
+        {
+            const string cf = "09876543210", cfSocio = "BNCGNN70A01H501Z";
+            Db.Valore("DELETE FROM LinkSociSocProf WHERE IdDatiSocProf IN (SELECT IdDatiSocProf FROM DatiSocProf D INNER JOIN AnagraficaPersona A ON A.IdAnagrafica = D.IdAnagrafica WHERE A.CodiceFiscale = @p0)", cf);
+            Db.Valore("DELETE FROM VarGiuriSocProf WHERE IdDatiSocProf IN (SELECT IdDatiSocProf FROM DatiSocProf D INNER JOIN AnagraficaPersona A ON A.IdAnagrafica = D.IdAnagrafica WHERE A.CodiceFiscale = @p0)", cf);
+            Db.Valore("DELETE FROM DatiSocProf WHERE IdAnagrafica IN (SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = @p0)", cf);
+            Db.Valore("DELETE FROM DatiEsterni WHERE IdAnagrafica IN (SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = @p0)", cfSocio);
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0 OR CodiceFiscale = @p1", cf, cfSocio);
+
+            Db.Valore("INSERT INTO AnagraficaPersona (DenominazioneAna, SePersonaFisica, CodiceFiscale) VALUES (@p0, 0, @p1)", "STUDIO TECNICO BETA STP", cf);
+            int ana = Convert.ToInt32(Db.Valore("SELECT MAX(IdAnagrafica) FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf));
+            Db.Valore("INSERT INTO DatiSocProf (IdAnagrafica, Matricola, TipoPosizioneGiuridica, PartitaIva, CodiceAttivitaIva, AnnoCostituzione, AnnoRegistrazioneCCIAA, NumeroregistrazioneCCIAA) " +
+                      "VALUES (@p0, 7701, 'SX', @p1, '711210', 2015, 2015, 'RM-100')", ana, cf);
+            int id = Convert.ToInt32(Db.Valore("SELECT IdDatiSocProf FROM DatiSocProf WHERE IdAnagrafica = @p0", ana));
+            Db.Valore("INSERT INTO VarGiuriSocProf (IdDatiSocProf, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) VALUES (@p0, '2015-06-01', 'SX', 7701, '2015-05-01', '2015-06-01', 7)", id);
+
+            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita) VALUES ('BIANCHI', 'GIOVANNI', 1, @p0, 'M', '1970-01-01')", cfSocio);
+            int anaSocio = Convert.ToInt32(Db.Valore("SELECT MAX(IdAnagrafica) FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cfSocio));
+            Db.Valore("INSERT INTO DatiEsterni (IdAnagrafica, Matricola) VALUES (@p0, 0)", anaSocio);
+            int esterno = Convert.ToInt32(Db.Valore("SELECT IdDatiEsterno FROM DatiEsterni WHERE IdAnagrafica = @p0", anaSocio));
+            Db.Valore("INSERT INTO LinkSociSocProf (IdDatiProfessionisti, IdDatiIscritto, IdDatiEsterno, IdDatiSocProf, SeLegale, QuotaSocio) VALUES (0, 0, @p0, @p1, 'S', 100)", esterno, id);
+            return id;
+        }
+
+        [Fact]
+        public void ModificaMostraLaSocietaEUnaRettificaSiSalvaConSalva()
+        {
+            int id = Societa();
+            List<string> testi;
+            childForm f = Maschere.Apri("FrmAlboSocProf", id, "gestione albo s.t.p.", out testi);
+
+            Assert.Equal("STUDIO TECNICO BETA STP", Maschere.Campo<TextBox>(f, "DenominazioneAna").Text);
+            Assert.Equal("09876543210", Maschere.Campo<MaskedTextBox>(f, "partitaiva").Text);
+            Assert.Equal("SX", Maschere.Campo<ComboBox>(f, "cboposizionegiuridica").SelectedValue.ToString().Trim());
+            Assert.Equal(1, Maschere.Campo<DataGridView>(f, "dataGridSoci").Rows.Count);
+
+            Maschere.Campo<TextBox>(f, "NumeroregistrazioneCCIAA").Text = "RM-200";
+            testi = Maschere.Conferma(() => f.Salva());
+
+            Assert.Contains("Conferma salvataggio finale?", testi);
+            Assert.True(f.IsDisposed, string.Join(" | ", testi));
+            Assert.Equal("RM-200", Db.Valore("SELECT NumeroregistrazioneCCIAA FROM DatiSocProf WHERE IdDatiSocProf = @p0", id).ToString().Trim());
+            Program.Global_MdiForm.Close();
+        }
+
+        [Fact]
+        public void UnAnnoDiCostituzioneVuotoLoFermaControlloDati()
+        {
+            int id = Societa();
+            List<string> testi;
+            childForm f = Maschere.Apri("FrmAlboSocProf", id, "gestione albo s.t.p.", out testi);
+
+            Maschere.Campo<MaskedTextBox>(f, "AnnoCostituzione").Text = "";
+            testi = Maschere.Conferma(() => f.Salva());
+
+            Assert.Equal(new[] { "Campo non valorizzato o errato" }, testi);
+            Assert.False(f.IsDisposed);
+            Program.Global_MdiForm.Close();
+        }
+    }
+}

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using LanveVel;
+using Xunit;
+
+namespace GestioneIscritti.Tests
+{
+    /// <summary>
+    /// Le maschere di dettaglio come le apre frmGrid.apriInModifica: GridChoice della sezione, Modalita "modifica",
+    /// ShowNewForm, Modifica della riga scelta (IdDati... nella prima cella). Senza una griglia aperta la maschera
+    /// viene aperta dalla finestra principale, che ne diventa l'OpenerForm.
+    /// </summary>
+    static class Maschere
+    {
+        public static childForm Apri(string classe, object id, string sezione, out List<string> testi)
+        {
+            if (Program.Global_MdiForm == null || Program.Global_MdiForm.IsDisposed)
+                Messaggi.Accedi("admin", "admin", out testi);
+            Type tipo = typeof(childForm).Assembly.GetType("LanveVel." + classe);
+            Assert.True(tipo != null, classe + " non è nel programma");
+            var f = (childForm)Activator.CreateInstance(tipo);
+            f.Modalita = "modifica";
+            f.GridChoice = sezione;
+            var griglia = new DataGridView();
+            griglia.Columns.Add("id", "id");
+            griglia.Rows.Add(id);
+            bool aperta = false;
+            testi = Conferma(() =>
+            {
+                aperta = Program.Global_MdiForm.ShowNewForm(f);
+                if (f.OpenerForm == null) f.OpenerForm = Program.Global_MdiForm;
+                aperta = aperta && f.Modifica(griglia.Rows[0]);
+            });
+            Assert.True(aperta, string.Join(" | ", testi));
+            return f;
+        }
+
+        public static T Campo<T>(Control f, string nome) where T : Control
+        {
+            return (T)f.Controls.Find(nome, true).Single();
+        }
+
+        /// <summary>Risponde Sì alle domande e chiude gli altri messaggi; restituisce i testi.</summary>
+        public static List<string> Conferma(Action azione)
+        {
+            var testi = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        var campo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        testi.Add(campo == null ? f.Text : (string)campo.GetValue(f));
+                        Button si = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text == "Yes" || b.Text == "Sì");
+                        if (si != null) si.PerformClick(); else f.Close();
+                        break;
+                    }
+            };
+            timer.Start();
+            try { azione(); } finally { timer.Stop(); timer.Dispose(); }
+            return testi;
+        }
+    }
+
+    /// <summary>Righe di prova scritte nel database del programma (valori come parametri).</summary>
+    static class Db
+    {
+        static string Connessione()
+        {
+            var xml = new XmlDocument();
+            xml.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Connection.config"));
+            return xml.SelectSingleNode("//connectionStrings/add").Attributes["connectionString"].Value;
+        }
+
+        public static object Valore(string sql, params object[] valori)
+        {
+            using (var c = new SqlConnection(Connessione()))
+            using (var cmd = new SqlCommand(sql, c))
+            {
+                for (int i = 0; i < valori.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valori[i]);
+                c.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Un praticante in tirocinio (IP) di nome VERDI LUCA, ricreato a ogni prova; restituisce l'IdDatiPraticante.</summary>
+        public static int Praticante()
+        {
+            const string cf = "VRDLCU90A01H501X";
+            Valore("DELETE FROM VarGiuriPraticante WHERE IdDatiPraticante IN (SELECT IdDatiPraticante FROM DatiPraticante D INNER JOIN AnagraficaPersona A ON A.IdAnagrafica = D.IdAnagrafica WHERE A.CodiceFiscale = @p0)", cf);
+            Valore("DELETE FROM DatiPraticante WHERE IdAnagrafica IN (SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = @p0)", cf);
+            Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita) VALUES (@p0, @p1, 1, @p2, 'M', '1990-01-01')", "VERDI", "LUCA", cf);
+            int ana = Convert.ToInt32(Valore("SELECT MAX(IdAnagrafica) FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf));
+            Valore("INSERT INTO DatiPraticante (IdAnagrafica, Matricola, TipoPosizioneGiuridica, AnnoEsameAbilitazione, VotazioneEsameAbilitazione, IstitutoDiploma, AnnoDiploma, VotoDiploma, BaseVotoDiploma, GiornidiPratica, DataInizioTirocinio, EsitoTirocinio, SeRateizzVersamento) " +
+                   "VALUES (@p0, 8801, 'IP', 0, 0, 'ITG Roma', 2009, 80, 100, 0, @p1, 'N', 'N')", ana, DateTime.Today.AddMonths(-6).ToString("yyyy-MM-dd"));
+            int id = Convert.ToInt32(Valore("SELECT IdDatiPraticante FROM DatiPraticante WHERE IdAnagrafica = @p0", ana));
+            Valore("INSERT INTO VarGiuriPraticante (IdDatiPraticante, DataDecorrenza, Progressivo, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) VALUES (@p0, @p1, 1, 'IP', 8801, @p2, @p1, 3)",
+                   id, DateTime.Today.AddMonths(-6).ToString("yyyy-MM-dd"), DateTime.Today.AddMonths(-6).AddDays(-5).ToString("yyyy-MM-dd"));
+            return id;
+        }
+    }
+
+    public class FrmRegistroTests
+    {
+        [Fact]
+        public void ModificaMostraIlPraticanteEUnaRettificaSiSalvaConSalva()
+        {
+            int id = Db.Praticante();
+            List<string> testi;
+            childForm f = Maschere.Apri("FrmRegistro", id, "gestione registro", out testi);
+
+            Assert.Equal("VERDI", Maschere.Campo<TextBox>(f, "cognome").Text);
+            Assert.Equal("ITG Roma", Maschere.Campo<TextBox>(f, "istitutodiploma").Text);
+            Assert.Equal("IP", Maschere.Campo<ComboBox>(f, "cboposizionegiuridica").SelectedValue.ToString().Trim());
+            Assert.Equal(DateTime.Today.AddMonths(-6), Convert.ToDateTime(Maschere.Campo<MaskedTextBox>(f, "datainiziotirocinio").Text));
+
+            Maschere.Campo<TextBox>(f, "istitutodiploma").Text = "ITG Milano";
+            testi = Maschere.Conferma(() => f.Salva());
+
+            Assert.Contains("Conferma salvataggio finale?", testi);
+            Assert.True(f.IsDisposed, string.Join(" | ", testi));
+            Assert.Equal("ITG Milano", Db.Valore("SELECT IstitutoDiploma FROM DatiPraticante WHERE IdDatiPraticante = @p0", id).ToString().Trim());
+            Program.Global_MdiForm.Close();
+        }
+
+        [Fact]
+        public void UnAnnoDiplomaFuturoLoFermaControlloDati()
+        {
+            int id = Db.Praticante();
+            List<string> testi;
+            childForm f = Maschere.Apri("FrmRegistro", id, "gestione registro", out testi);
+
+            Maschere.Campo<MaskedTextBox>(f, "annodiploma").Text = (DateTime.Today.Year + 1).ToString();
+            testi = Maschere.Conferma(() => f.Salva());
+
+            Assert.Contains("Anno diploma maggiore dell'anno corrente", testi);
+            Assert.False(f.IsDisposed);
+            Assert.Equal(2009, Convert.ToInt32(Db.Valore("SELECT AnnoDiploma FROM DatiPraticante WHERE IdDatiPraticante = @p0", id)));
+            Program.Global_MdiForm.Close();
+        }
+    }
+}
