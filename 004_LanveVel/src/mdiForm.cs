@@ -14,11 +14,14 @@ namespace LanveVel
     public partial class mdiForm : Form
     {
         Utilities _utilities;
+        MdiClient _areaMaschere;
 
         public mdiForm()
         {
             InitializeComponent();
             _utilities = new Utilities(this);
+            foreach (Control c in Controls)
+                if (c is MdiClient) _areaMaschere = (MdiClient)c;
             // Carattere del video di questa postazione (file FileVideoConfig)
             if (Program.resize) treeViewMenu.Font = new Font(treeViewMenu.Font.FontFamily, (float)Program.font);
         }
@@ -167,8 +170,7 @@ namespace LanveVel
                     // La griglia occupa l'area della finestra principale
                     f.StartPosition = FormStartPosition.Manual;
                     f.Location = new Point(0, 0);
-                    foreach (Control c in Controls)
-                        if (c is MdiClient) f.Size = new Size(c.ClientSize.Width - 4, c.ClientSize.Height - 4);
+                    f.Size = new Size(_areaMaschere.ClientSize.Width - 4, _areaMaschere.ClientSize.Height - 4);
                 }
                 else if (_utilities.formExistInParent(f))
                 {
@@ -207,6 +209,8 @@ namespace LanveVel
                 f.MdiParent = this;
                 if (f.Modale) treeViewMenu.Enabled = false;
                 f.Show();
+                // Mono: un errore nel Load della maschera stacca l'area MDI dalla finestra principale
+                if (_areaMaschere.Parent == null) Controls.Add(_areaMaschere);
                 return true;
             }
             catch (Exception ex)
