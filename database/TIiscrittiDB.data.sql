@@ -200,14 +200,26 @@ GO
 INSERT INTO dbo.TabellaCausaliVer (IdCodiceCausali, CodiceTipologia, Descrizione, NaturaGiuridica, CompResidui, Capitolo, FlagControllo, AttivoSelezione, AnnoVisibileinStampa, SeResiduoComeCompetenza) VALUES ('96', '3', 'Tessera di riconoscimento', 'I', 'C', '106', 'TE', 1, 1, 0)
 GO
 
+-- professions of the tutors (WordClass compares 'G', 'P', 'I', 'A', 'S'; a member of the Albo counts as 'G')
+INSERT INTO dbo.TipoProfessionista (TipoProfessionista, Descrizione) VALUES ('G', 'Geometra')
+GO
+INSERT INTO dbo.TipoProfessionista (TipoProfessionista, Descrizione) VALUES ('P', 'Geometra di altro Collegio')
+GO
+INSERT INTO dbo.TipoProfessionista (TipoProfessionista, Descrizione) VALUES ('I', 'Ingegnere')
+GO
+INSERT INTO dbo.TipoProfessionista (TipoProfessionista, Descrizione) VALUES ('A', 'Architetto')
+GO
+INSERT INTO dbo.TipoProfessionista (TipoProfessionista, Descrizione) VALUES ('S', 'Società tra professionisti')
+GO
+
 -- tributes of the tax rolls (Tipologia 'MO' is the late-payment one)
 INSERT INTO dbo.TipoTributo (TipoTributo, Descrizione, Tipologia) VALUES ('CA', 'Contributo annuale', 'CA')
 GO
 INSERT INTO dbo.TipoTributo (TipoTributo, Descrizione, Tipologia) VALUES ('MO', 'Interessi di mora', 'MO')
 GO
 
--- the board itself: its college (own sigla 'RM'), its data for the receipts, its tax-collection area
-INSERT INTO dbo.TabellaCollegi (IdCollegi, Descrizione, Sigla, Email, PEC) VALUES (1, 'Collegio dei Geometri e Geometri Laureati di Roma', 'RM', 'segreteria@localhost', 'pec@localhost')
+-- the board itself: its college (IdCollegi 185 and sigla 'RM', as the code compares), its data for the receipts, its tax-collection area
+INSERT INTO dbo.TabellaCollegi (IdCollegi, Descrizione, Sigla, Email, PEC) VALUES (185, 'Collegio dei Geometri e Geometri Laureati di Roma', 'RM', 'segreteria@localhost', 'pec@localhost')
 GO
 INSERT INTO dbo.DatiEnte (Denominazione, CodiceFiscale, Sedime, Indirizzo, NumeroCivico, CAP, Comune, Provincia) VALUES ('Collegio dei Geometri e Geometri Laureati di Roma', '00000000000', 'Piazza', 'del Collegio', '1', '00100', 'Roma', 'RM')
 GO

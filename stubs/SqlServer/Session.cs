@@ -22,8 +22,6 @@ class Session : IDisposable
     public readonly NpgsqlConnection Pg;
     public string Db, LoginDb;
     NpgsqlTransaction tx;
-    public bool InTransaction => tx != null;
-    long rowcount;
     bool returned;
     Dictionary<string, object> vars = new(StringComparer.OrdinalIgnoreCase);
     readonly Dictionary<string, string> varTypes = new(StringComparer.OrdinalIgnoreCase);   // declared PostgreSQL types
@@ -54,9 +52,12 @@ class Session : IDisposable
 
     public void Reset()
     {
-        Rollback(); vars.Clear();
+        Rollback(); vars.Clear(); varTypes.Clear();
         if (Db != LoginDb) Use(LoginDb);
     }
+
+    volatile NpgsqlCommand running;
+    public void Cancel() { try { running?.Cancel(); } catch (Exception) { } }
 
     public void Begin() { if (tx == null) tx = Pg.BeginTransaction(); }
     public void Commit() { tx?.Commit(); tx = null; }
@@ -115,7 +116,7 @@ class Session : IDisposable
             int ai = args.FindIndex(a => a.name.Equals(vname, StringComparison.OrdinalIgnoreCase));
             object v = ai >= 0 ? args[ai].value : pos < args.Count && !args[pos].name.StartsWith("@") ? args[pos].value : null;
             pos++;
-            string expr = v != null ? "@v" : def != null ? Translator.Emit(Translator.Rewrite(def, Db)) : "NULL";
+            string expr = v != null ? "@tds_v" : def != null ? Translator.Emit(Translator.Rewrite(def, Db)) : "NULL";
             p[vname] = Scalar($"SELECT CAST({expr} AS {Translator.MapType(ty)})", v);
             varTypes[vname] = Translator.MapType(ty);
         }
@@ -125,7 +126,7 @@ class Session : IDisposable
     object Scalar(string sql, object v = null)
     {
         using var c = new NpgsqlCommand(sql, Pg, tx);
-        if (sql.Contains("@v")) c.Parameters.Add(Param("v", v));
+        if (sql.Contains("@tds_v")) c.Parameters.Add(Param("tds_v", v));
         Bind(c, Translator.Tokenize(sql));
         return c.ExecuteScalar() ?? DBNull.Value;
     }
@@ -163,8 +164,8 @@ class Session : IDisposable
             if (x.IsOp(";")) return j;
             if (x.Is("CASE")) { cases++; continue; }
             if (x.Is("END") && cases > 0) { cases--; continue; }
-            if (x.Kind != K.Word || !Starts.Contains(x.Text) || cases > 0) continue;
             if (x.Is("VALUES")) sawBody = true;
+            if (x.Kind != K.Word || !Starts.Contains(x.Text) || cases > 0) continue;
             if (x.Is("SELECT") && (t[j - 1].Is("UNION") || t[j - 1].Is("ALL") || t[j - 1].Is("EXCEPT") || t[j - 1].Is("INTERSECT") || (first.Is("INSERT") && !sawBody)))
             { sawBody = true; continue; }
             if (x.Is("SET") && first.Is("UPDATE") && !sawSet) { sawSet = true; continue; }
@@ -265,7 +266,9 @@ class Session : IDisposable
                 {
                     var cols = new List<string>();
                     Sql(Translator.CreateTable(t.GetRange(i, close - i + 1), Db, cols));
-                    Remember(cols.Append(t[open - 1].Text));
+                    string table = t[open - 1].Text.ToLowerInvariant();
+                    Remember(cols.Append(t[open - 1].Text).Select(n => (n.ToLowerInvariant(), n))
+                        .Concat(cols.Select(n => (table + "." + n.ToLowerInvariant(), n))));   // table.column: the spelling of that table
                 }
                 return e;
             }
@@ -284,7 +287,7 @@ class Session : IDisposable
         var name = Translator.Rewrite(t.GetRange(ns, ne - ns + 1), Db);
         var spell = new Dictionary<string, string>(); var others = new Dictionary<string, string>();
         Translator.Spellings(t, spell, others);
-        Remember(spell.Values.Concat(others.Values));
+        Remember(spell.Values.Concat(others.Values).Select(n => (n.ToLowerInvariant(), n)));
         if (kind.Is("VIEW"))
         {
             int a = t.FindIndex(ne, y => y.Is("AS"));
@@ -310,23 +313,32 @@ class Session : IDisposable
         string src = ProcSource;
         using var c = new NpgsqlCommand("INSERT INTO tds.procs VALUES (@n, @p, @b) ON CONFLICT (name) DO UPDATE SET params = excluded.params, body = excluded.body", Pg, tx);
         c.Parameters.AddWithValue("n", t[ne].Text.ToLowerInvariant());
-        c.Parameters.AddWithValue("p", decl.Count == 0 ? "" : src.Substring(decl[0].Pos, decl[^1].Pos + decl[^1].Text.Length + 1 - decl[0].Pos).TrimEnd(')', ' ').Trim());
+        c.Parameters.AddWithValue("p", string.Join(" ", decl.Select(y => y.Kind == K.Str ? "'" + y.Text.Replace("'", "''") + "'" : y.Kind == K.QName ? "[" + y.Text + "]" : y.Text)));
         c.Parameters.AddWithValue("b", src.Substring(t[asAt + 1].Pos));
         c.ExecuteNonQuery();
     }
 
     public string ProcSource;   // the batch text, for CREATE PROCEDURE
 
-    void Remember(IEnumerable<string> names)
+    void Remember(IEnumerable<(string key, string spelling)> names)
     {
-        foreach (var n in names)
+        foreach (var (l, n) in names)
         {
-            string l = n.ToLowerInvariant();
             if (!Spelling.TryAdd(l, n)) continue;
             using var c = new NpgsqlCommand("INSERT INTO tds.names VALUES (@l, @n) ON CONFLICT DO NOTHING", Pg, tx);
             c.Parameters.AddWithValue("l", l); c.Parameters.AddWithValue("n", n);
             c.ExecuteNonQuery();
         }
+    }
+
+    static readonly ConcurrentDictionary<uint, string> relations = new();
+    string Relation(uint oid)
+    {
+        if (oid == 0) return "";
+        if (relations.TryGetValue(oid, out var n)) return n;
+        using var c = new NpgsqlCommand("SELECT relname FROM pg_class WHERE oid = @o", Pg, tx);
+        c.Parameters.AddWithValue("o", NpgsqlDbType.Oid, oid);
+        return relations[oid] = (string)c.ExecuteScalar() ?? "";
     }
 
     /// <summary>Columns of a table in order (without identity columns, or only those).</summary>
@@ -381,35 +393,37 @@ class Session : IDisposable
         Translator.Spellings(t, aliases, others);
         try
         {
-            using var r = c.ExecuteReader();
-            if (r.FieldCount == 0) { rowcount = r.RecordsAffected; sink.Done(Math.Max(0, r.RecordsAffected)); return; }
-            int n = r.FieldCount;
-            var names = new string[n]; var types = new Type[n]; var scales = new int[n];
-            var schema = r.GetColumnSchema();
-            var pt = Translator.Tokenize(sql);
-            var functions = pt.Where((y, k) => y.Kind == K.Word && k + 1 < pt.Count && pt[k + 1].IsOp("(")).Select(y => y.Lower).ToHashSet();
-            for (int k = 0; k < n; k++)
-            {
-                string pg = r.GetName(k);
-                names[k] = aliases.TryGetValue(pg, out var s) || Spelling.TryGetValue(pg, out s) || others.TryGetValue(pg, out s) ? s
-                    : pg == "?column?" || functions.Contains(pg) ? "" : pg;   // an expression without a name
-                types[k] = r.GetFieldType(k);
-                scales[k] = schema[k].NumericScale ?? -1;
-            }
             var rows = new List<object[]>();
-            while (r.Read()) { var v = new object[n]; r.GetValues(v); rows.Add(v); }
-            rowcount = rows.Count;
+            string[] pgNames; Type[] types; int[] scales; uint[] oids;
+            running = c;
+            using (var r = c.ExecuteReader())
+            {
+                if (r.FieldCount == 0) { sink.Done(Math.Max(0, r.RecordsAffected)); return; }
+                var schema = r.GetColumnSchema();
+                pgNames = schema.Select(x => x.ColumnName).ToArray();
+                types = schema.Select((x, k) => r.GetFieldType(k)).ToArray();
+                scales = schema.Select(x => x.NumericScale ?? -1).ToArray();
+                oids = schema.Select(x => x.TableOID).ToArray();
+                while (r.Read()) { var v = new object[r.FieldCount]; r.GetValues(v); rows.Add(v); }
+            }
             if (assign.Count > 0)
             {
                 if (rows.Count > 0) for (int k = 0; k < assign.Count; k++) vars[assign[k]] = rows[^1][k];
                 sink.Done(rows.Count); return;
             }
+            var pt = Translator.Tokenize(sql);
+            var functions = pt.Where((y, k) => y.Kind == K.Word && k + 1 < pt.Count && pt[k + 1].IsOp("(")).Select(y => y.Lower).ToHashSet();
+            var names = pgNames.Select((pg, k) =>
+                aliases.TryGetValue(pg, out var s) || Spelling.TryGetValue(Relation(oids[k]) + "." + pg, out s)
+                    || Spelling.TryGetValue(pg, out s) || others.TryGetValue(pg, out s) ? s
+                    : pg == "?column?" || functions.Contains(pg) ? "" : pg).ToArray();   // an expression without a name
             sink.Rows(names, types, scales, rows);
         }
-        catch (PostgresException e)
+        catch (PostgresException e) when (e.SqlState != "57014")   // not a cancel
         {
             Console.Error.WriteLine($"[{DateTime.Now:HH:mm:ss}] {e.MessageText}\n  T-SQL: {string.Join(" ", t.Select(y => y.Text))}\n  PG:    {sql}");
             throw;
         }
+        finally { running = null; }
     }
 }
