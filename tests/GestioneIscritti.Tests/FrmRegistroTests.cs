@@ -45,6 +45,15 @@ namespace GestioneIscritti.Tests
             return (T)f.Controls.Find(nome, true).Single();
         }
 
+        public static IEnumerable<T> Sotto<T>(Control c) where T : Control
+        {
+            foreach (Control figlio in c.Controls)
+            {
+                if (figlio is T) yield return (T)figlio;
+                foreach (T x in Sotto<T>(figlio)) yield return x;
+            }
+        }
+
         /// <summary>Risponde Sì alle domande e chiude gli altri messaggi; restituisce i testi.</summary>
         public static List<string> Conferma(Action azione)
         {
