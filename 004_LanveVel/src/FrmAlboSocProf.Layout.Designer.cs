@@ -984,8 +984,8 @@ namespace LanveVel
             this.saveToolStripButtonTrasf.Size = new System.Drawing.Size(43, 22);
             this.saveToolStripButtonTrasf.Text = "Salva";
             this.saveToolStripButtonTrasf.ToolTipText = "Salva";
-            this.saveToolStripButtonTrasf.Click += new System.EventHandler(this.saveToolStripTrasferimenti_Click);
             this.saveToolStripButtonTrasf.Enabled = false;
+            this.saveToolStripButtonTrasf.Click += new System.EventHandler(this.saveToolStripTrasferimenti_Click);
             // 
             // newToolStripButtonTrasf
             // 
@@ -1166,8 +1166,8 @@ namespace LanveVel
             this.saveToolStripButtonEsoneri.Size = new System.Drawing.Size(43, 22);
             this.saveToolStripButtonEsoneri.Text = "Salva";
             this.saveToolStripButtonEsoneri.ToolTipText = "Salva";
-            this.saveToolStripButtonEsoneri.Click += new System.EventHandler(this.saveToolStripEsoneri_Click);
             this.saveToolStripButtonEsoneri.Enabled = false;
+            this.saveToolStripButtonEsoneri.Click += new System.EventHandler(this.saveToolStripEsoneri_Click);
             // 
             // newtoolStripButtonEsoneri
             // 
@@ -1311,8 +1311,8 @@ namespace LanveVel
             this.savetoolStripButtonSanzioni.Size = new System.Drawing.Size(43, 22);
             this.savetoolStripButtonSanzioni.Text = "Salva";
             this.savetoolStripButtonSanzioni.ToolTipText = "Salva";
-            this.savetoolStripButtonSanzioni.Click += new System.EventHandler(this.saveToolStripSanzioni_Click);
             this.savetoolStripButtonSanzioni.Enabled = false;
+            this.savetoolStripButtonSanzioni.Click += new System.EventHandler(this.saveToolStripSanzioni_Click);
             // 
             // newtoolStripButtonSanzioni
             // 
@@ -1477,8 +1477,8 @@ namespace LanveVel
             this.savetoolStripButtonSigilli.Size = new System.Drawing.Size(43, 22);
             this.savetoolStripButtonSigilli.Text = "Salva";
             this.savetoolStripButtonSigilli.ToolTipText = "Salva";
-            this.savetoolStripButtonSigilli.Click += new System.EventHandler(this.saveToolStripSigilli_Click);
             this.savetoolStripButtonSigilli.Enabled = false;
+            this.savetoolStripButtonSigilli.Click += new System.EventHandler(this.saveToolStripSigilli_Click);
             // 
             // newtoolStripButtonSigilli
             // 
@@ -1603,8 +1603,8 @@ namespace LanveVel
             this.savetoolStripButtonFirma.Size = new System.Drawing.Size(43, 22);
             this.savetoolStripButtonFirma.Text = "Salva";
             this.savetoolStripButtonFirma.ToolTipText = "Salva";
-            this.savetoolStripButtonFirma.Click += new System.EventHandler(this.saveToolStripFirma_Click);
             this.savetoolStripButtonFirma.Enabled = false;
+            this.savetoolStripButtonFirma.Click += new System.EventHandler(this.saveToolStripFirma_Click);
             // 
             // newtoolStripButtonFirma
             // 
