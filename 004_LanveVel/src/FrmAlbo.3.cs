@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
-using TiFrameUpdate;
 using System.Net.Mail;
-using TiDevInfo;
 using System.Xml;
 using System.Xml.Linq;
 using DataEntityThier;
@@ -14,66 +12,13 @@ namespace LanveVel
 {
     public partial class FrmAlbo : childForm
     {
-        private TabPage DatiAlbo;
-        private TextBox codicefiscale;
-        private TextBox nome;
-        private TextBox cognome;
-        private MaskedTextBox anzianitàtotale;
-        private DataGridView dataGridprovvedimenti;
-        private MaskedTextBox matricola;
-        private MaskedTextBox datanascita;
-        private RadioButton sessom;
-        private RadioButton sessof;
-        private TabControl Albo;
-        private ComboBox cboposizionegiuridica;
-        private GroupBox groupBoxprovvedimenti;
-        private MaskedTextBox datadelibera;
-        private MaskedTextBox numerodelibera;
-        private ToolStrip toolStripprovvedimenti;
-        private ComboBox cbomotivovariazione;
-        private ComboBox cboposizioneprovvedimenti;
-        private MaskedTextBox matricolaprovvedimenti;
-        private ComboBox cbocodiceattivita;
-        private MaskedTextBox dataprimaiscrizione;
-        private MaskedTextBox anzianitàcontinuativa;
-        private CheckBox checkBoxPlatino;
-        private CheckBox checkBoxOro;
-        private CheckBox checkBoxArgento;
-        private GroupBox groupBox6;
-        private RadioButton sequotadovutasi;
-        private RadioButton sequotadovutano;
-        private ComboBox cbocollegiprovvedimenti;
-        private TextBox annoplatino;
-        private TextBox annooro;
-        private TextBox annoargento;
-        private ComboBox cbocollegioprimaiscrizione;
-        private MaskedTextBox datadecorrenza;
-        private MaskedTextBox datarichiesta;
-        private ComboBox cbocollegiotrasf;
-        private ComboBox cbomotivotrasf;
-        private ComboBox cbomotivoesonero;
-        private ComboBox cbomotivosanzioni;
-        private MaskedTextBox datascadenza;
-        private DataGridView dataGridsospensioni;
         
 
 
 
         #region Variabili di classe
-        int mIdDatiIscritto;
-        int mIdAnagrafica;
-        string mDecorrenzaIscrizione;
-        string mDeliberaCancellazione;
-        string mDataRichiesta;
-        System.Data.DataRow dr;
-        System.Xml.Linq.XDocument xImageDati;
-        string mPosizGiur;
-        System.Data.DataTable mDtSosp;
         #endregion Variabili di classe
 
-        private DataEntityThier.DataInterface _dataInterface = new DataEntityThier.DataInterface();
-        System.Collections.Hashtable item = new System.Collections.Hashtable();
-        int gridRowProvvedimenti;
 
        
 

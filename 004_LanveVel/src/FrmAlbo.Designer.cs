@@ -6,7 +6,6 @@ using System.Collections.Generic;
 
 using System.Drawing.Imaging;
 using DataEntityThier;
-using util;
 using nsZBRPrinter;
 using ZebraINterface;
 using RenviFen;
