@@ -1072,7 +1072,7 @@ namespace LanveVel
             this.cbocollegioprimaiscrizione.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbocollegioprimaiscrizione.FormattingEnabled = true;
             this.cbocollegioprimaiscrizione.Location = new System.Drawing.Point(736, 250);
-            this.cbocollegioprimaiscrizione.Size = new System.Drawing.Size(230, 21);
+            this.cbocollegioprimaiscrizione.Size = new System.Drawing.Size(200, 21);
             this.cbocollegioprimaiscrizione.Name = "cbocollegioprimaiscrizione";
             this.cbocollegioprimaiscrizione.TabIndex = 47;
             // 
