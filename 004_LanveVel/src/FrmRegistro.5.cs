@@ -12,11 +12,10 @@ using CrystalDecisions.CrystalReports.Engine;
 
 using DataEntityThier;
 using System.ComponentModel;
-using ZebraPrinter;
 
 namespace LanveVel
 {
-    public partial class FrmRegistro : RenviFen.childForm
+    public partial class FrmRegistro : LanveVel.childForm
     {
         #region Private Methods...
 
