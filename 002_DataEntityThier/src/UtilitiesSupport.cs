@@ -95,7 +95,8 @@ namespace DataEntityThier
         /// <summary>
         /// Copies the form's input controls, also inside panels, tabs and group boxes, into item,
         /// keyed by the control's Name: text boxes and masked boxes by Text, combo boxes by
-        /// SelectedValue, check boxes as "1"/"0". Keys already in item are overwritten.
+        /// SelectedValue, check boxes as "1"/"0", grids as the grid itself (the entities read their
+        /// rows, e.g. item["dataGridprovvedimenti"]). Keys already in item are overwritten.
         /// All callers pass false as the third argument.
         /// </summary>
         public Hashtable setHashTableItem(Hashtable item, Control.ControlCollection controls, bool flag)
@@ -113,6 +114,8 @@ namespace DataEntityThier
                     }
                     else if (c is CheckBox)
                         item[c.Name] = ((CheckBox)c).Checked ? "1" : "0";
+                    else if (c is DataGridView)
+                        item[c.Name] = c;
                 }
                 if (c.HasChildren && !(c is DataGridView) && !(c is TextBoxBase) && !(c is ComboBox))
                     setHashTableItem(item, c.Controls, flag);
