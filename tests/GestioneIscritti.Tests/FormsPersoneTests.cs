@@ -1,0 +1,157 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataEntityThier;
+using LanveVel;
+using Xunit;
+
+namespace GestioneIscritti.Tests
+{
+    /// <summary>
+    /// The forms of persons, requests and enrolments (issue 8, first half), opened as their grid or form opens them
+    /// (constructor, GridChoice, Modalita, ShowNewForm, Modifica on a row of the section's grid query) and driven
+    /// through their own handlers; the opener is not frmGrid, as when FrmAlbo or FrmRegistro open them.
+    /// </summary>
+    public class FormsPersoneTests
+    {
+        // answers the form's message boxes: Yes to a question, OK to a message; returns their texts
+        static List<string> Rispondendo(Action azione)
+        {
+            var testi = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        var campo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        testi.Add(campo == null ? f.Text : (string)campo.GetValue(f));
+                        var pulsanti = f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (pulsanti != null && pulsanti.GetValue(f).ToString().StartsWith("YesNo")) f.DialogResult = DialogResult.Yes; else f.Close();
+                        break;
+                    }
+            };
+            timer.Start();
+            try { azione(); } finally { timer.Stop(); timer.Dispose(); }
+            return testi;
+        }
+
+        static mdiForm Shell()
+        {
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            Assert.Empty(testi);
+            Attivita();
+            return Program.Global_MdiForm;
+        }
+
+        // opens the form as frmGrid.functionStrip does: GridChoice = section, Modalita "modifica", ShowNewForm, Modifica(row)
+        static List<string> Apri(mdiForm shell, childForm form, string sezione, DataGridViewRow riga)
+        {
+            form.GridChoice = sezione;
+            form.Modalita = "modifica";
+            form.OpenerForm = shell;
+            Assert.True(shell.ShowNewForm(form));
+            form.OpenerForm = shell;
+            return Rispondendo(() => Assert.True(form.Modifica(riga)));
+        }
+
+        // one row of the section's grid, as frmGrid loads it
+        static DataGridViewRow Riga(generaQuery q, string where)
+        {
+            DataTable dt = new DataInterface().returnData(q.itemName, q.tableName, where, q.orderBy);
+            Assert.Equal(1, dt.Rows.Count);
+            var griglia = new DataGridView();
+            foreach (DataColumn c in dt.Columns) griglia.Columns.Add(c.ColumnName, c.ColumnName);
+            griglia.Rows.Add(dt.Rows[0].ItemArray);
+            return griglia.Rows[0];
+        }
+
+        static T Campo<T>(Form f, string nome) where T : Control
+        {
+            return (T)f.Controls.Find(nome, true).Single();
+        }
+
+        static void Clic(Form f, string gestore)
+        {
+            f.GetType().GetMethod(gestore, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+        }
+
+        static object Valore(string sql, string tabella, string where)
+        {
+            DataTable dt = new DataInterface().returnData(sql, tabella, where, "");
+            return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
+        }
+
+        // one activity code, as "tipologia attività" (FrmTabellaE) writes it: the forms' activity lists need one
+        static void Attivita()
+        {
+            if (Valore("CodiceAttivita", "TipoAttivita", "CodiceAttivita = 'GEO'") != null) return;
+            var item = new Hashtable { { "tabella", "TipoAttivita" }, { "codiceattivita", "GEO" }, { "descrizione", "Geometra" } };
+            System.Xml.Linq.XDocument x;
+            string m;
+            Assert.True(new Tabelle().generaXmlInsert(item, out x, out m), m);
+            Assert.True(new DataInterface().ModifyTable(x, Program.idutente, "TipoAttivita"));
+        }
+
+        // a person of "altre anagrafiche", written as the person form writes it (AnagraficaPersona.generaXmlInsert)
+        static int Persona(string cognome)
+        {
+            string cf = (cognome.ToUpper() + "XXXXXX").Substring(0, 6) + DateTime.Now.ToString("HHmmssfff") + "A";
+            var item = new Hashtable { { "cognome", cognome }, { "nome", "MARIO" }, { "denominazioneana", "" }, { "sepersonafisica", "1" },
+                { "codicefiscale", cf }, { "sesso", "M" }, { "datanascita", "01/02/1990" }, { "comunenascita", "ROMA" }, { "provincianascita", "RM" },
+                { "belfiorenascita", "H501" }, { "email", "" }, { "pec", "" }, { "numeromobile", "" }, { "Esterno", "0" }, { "Professionista", "0" },
+                { "dataGridindirizzi", new DataGridView() } };
+            System.Xml.Linq.XDocument x;
+            string m;
+            Assert.True(new AnagraficaPersona().generaXmlInsert(item, out x, out m), m);
+            Assert.True(new DataInterface().ModifyTable(x, Program.idutente, "anagrafica"));
+            return Convert.ToInt32(Valore("IdAnagrafica", "AnagraficaPersona", "CodiceFiscale = '" + cf + "'"));
+        }
+
+        [Fact]
+        public void RichiestaIscrizioneAlboDaAltreAnagraficheSalvaLaPosizioneInAttesa()
+        {
+            mdiForm shell = Shell();
+            int id = Persona("ROSSI");
+            var form = new FrmRichiestaIscrizioneAlbo();
+            Assert.Empty(Apri(shell, form, "altre anagrafiche", Riga(new AltreAnagrafiche().generaQueryGrid("altre anagrafiche"), "IdAnagrafica = " + id)));
+            Assert.Equal("ROSSI", Campo<TextBox>(form, "anacognome").Text);
+
+            Assert.Equal("IA", Campo<ComboBox>(form, "cboposizionegiuridica").SelectedValue);
+            Clic(form, "generamatricola_Click");
+            Campo<MaskedTextBox>(form, "annodiploma").Text = "2010";
+            Campo<MaskedTextBox>(form, "votodiploma").Text = "70";
+            Campo<RadioButton>(form, "basevoto100").Checked = true;
+            List<string> testi = Rispondendo(() => form.Salva());
+
+            Assert.Equal(new[] { "Conferma salvataggio?" }, testi);
+            Assert.True(form.IsDisposed);
+            Assert.Equal("IA", Valore("TipoPosizioneGiuridica", "DatiIscritto", "IdAnagrafica = " + id).ToString().Trim());
+            Assert.Equal(2010, Convert.ToInt32(Valore("AnnoDiploma", "DatiIscritto", "IdAnagrafica = " + id)));
+            Assert.NotNull(Valore("DataRichiesta", "VarGiuriIscritto V INNER JOIN DatiIscritto D ON V.IdDatiIscritto = D.IdDatiIscritto", "D.IdAnagrafica = " + id));
+            shell.Close();
+        }
+
+        [Fact]
+        public void RichiestaIscrizioneAlboSenzaBaseDelVotoLoDiceEResta()
+        {
+            mdiForm shell = Shell();
+            int id = Persona("VERDI");
+            var form = new FrmRichiestaIscrizioneAlbo();
+            Apri(shell, form, "altre anagrafiche", Riga(new AltreAnagrafiche().generaQueryGrid("altre anagrafiche"), "IdAnagrafica = " + id));
+            Clic(form, "generamatricola_Click");
+            Campo<MaskedTextBox>(form, "annodiploma").Text = "2010";
+            Campo<MaskedTextBox>(form, "votodiploma").Text = "70";
+
+            Assert.Equal(new[] { "Valorizzare il campo" }, Rispondendo(() => form.Salva()));
+            Assert.False(form.IsDisposed);
+            Assert.Null(Valore("IdDatiIscritto", "DatiIscritto", "IdAnagrafica = " + id));
+            shell.Close();
+        }
+    }
+}
