@@ -153,5 +153,97 @@ namespace GestioneIscritti.Tests
             Assert.Null(Valore("IdDatiIscritto", "DatiIscritto", "IdAnagrafica = " + id));
             shell.Close();
         }
+
+        // the trainee's request, typed into FrmRichiestaIscrizioneRegistro opened from "altre anagrafiche"
+        static FrmRichiestaIscrizioneRegistro RichiestaRegistro(mdiForm shell, int id, string istituto)
+        {
+            var form = new FrmRichiestaIscrizioneRegistro();
+            Assert.Empty(Apri(shell, form, "altre anagrafiche", Riga(new AltreAnagrafiche().generaQueryGrid("altre anagrafiche"), "IdAnagrafica = " + id)));
+            Assert.Equal("AP", Campo<ComboBox>(form, "cboposizionegiuridica").SelectedValue);
+            Clic(form, "generamatricola_Click");
+            Campo<MaskedTextBox>(form, "annodiploma").Text = "2015";
+            Campo<MaskedTextBox>(form, "votodiploma").Text = "50";
+            Campo<RadioButton>(form, "basevoto60").Checked = true;
+            Campo<TextBox>(form, "istitutodiploma").Text = istituto;
+            return form;
+        }
+
+        [Fact]
+        public void RichiestaIscrizioneRegistroSalvaLAspirantePraticante()
+        {
+            mdiForm shell = Shell();
+            int id = Persona("BIANCHI");
+            var form = RichiestaRegistro(shell, id, "ITG ROMA");
+            string matricola = Campo<MaskedTextBox>(form, "matricola").Text;
+
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => form.Salva()));
+            Assert.True(form.IsDisposed);
+            Assert.Equal("AP", Valore("TipoPosizioneGiuridica", "DatiPraticante", "IdAnagrafica = " + id).ToString().Trim());
+            Assert.Equal(matricola, Valore("Matricola", "DatiPraticante", "IdAnagrafica = " + id).ToString());
+            Assert.Equal("ITG ROMA", Valore("IstitutoDiploma", "DatiPraticante", "IdAnagrafica = " + id).ToString().Trim());
+            shell.Close();
+        }
+
+        [Fact]
+        public void RichiestaIscrizioneRegistroSenzaIstitutoLoDiceEResta()
+        {
+            mdiForm shell = Shell();
+            int id = Persona("NERI");
+            var form = RichiestaRegistro(shell, id, "");
+
+            Assert.Equal(new[] { "Valorizzare il campo" }, Rispondendo(() => form.Salva()));
+            Assert.False(form.IsDisposed);
+            Assert.Null(Valore("IdDatiPraticante", "DatiPraticante", "IdAnagrafica = " + id));
+            shell.Close();
+        }
+
+        // the aspiring trainee's row of "gestione registro", opened in FrmIscrizioneRegistro
+        static FrmIscrizioneRegistro IscrizioneRegistro(mdiForm shell, int id)
+        {
+            var richiesta = RichiestaRegistro(shell, id, "ITG ROMA");
+            Rispondendo(() => richiesta.Salva());
+            object praticante = Valore("IdDatiPraticante", "DatiPraticante", "IdAnagrafica = " + id);
+            var form = new FrmIscrizioneRegistro();
+            Assert.Empty(Apri(shell, form, "gestione registro", Riga(new generaQuery { itemName = "*", tableName = "ViewAnagraficaRegistro", whereCond = "", orderBy = "" }, "IdDatiPraticante = " + praticante)));
+            Assert.Equal("ITG ROMA", Campo<TextBox>(form, "istitutodiploma").Text.Trim());
+            Assert.Equal("IP", Campo<ComboBox>(form, "cboposizionegiuridica").SelectedValue);
+            Campo<MaskedTextBox>(form, "datadelibera").Text = DateTime.Today.ToString("dd/MM/yyyy");
+            Campo<MaskedTextBox>(form, "numerodelibera").Text = "12";
+            return form;
+        }
+
+        [Fact]
+        public void IscrizioneRegistroDaAlPraticanteIlNumeroEIlTirocinio()
+        {
+            mdiForm shell = Shell();
+            int id = Persona("GIALLI");
+            var form = IscrizioneRegistro(shell, id);
+            Clic(form, "generamatricola_Click");
+            string matricola = Campo<MaskedTextBox>(form, "matricola").Text;
+            Assert.NotEqual(Campo<MaskedTextBox>(form, "matricolaProvv").Text, matricola);
+            Campo<MaskedTextBox>(form, "datainiziotirocinio").Text = DateTime.Today.ToString("dd/MM/yyyy");
+
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => form.Salva()));
+            Assert.True(form.IsDisposed);
+            Assert.Equal("IP", Valore("TipoPosizioneGiuridica", "DatiPraticante", "IdAnagrafica = " + id).ToString().Trim());
+            Assert.Equal(matricola, Valore("Matricola", "DatiPraticante", "IdAnagrafica = " + id).ToString());
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(Valore("DataInizioTirocinio", "DatiPraticante", "IdAnagrafica = " + id)));
+            Assert.NotNull(Valore("DataFineTirocinio", "DatiPraticante", "IdAnagrafica = " + id));
+            shell.Close();
+        }
+
+        [Fact]
+        public void IscrizioneRegistroSenzaInizioTirocinioLoDiceEResta()
+        {
+            mdiForm shell = Shell();
+            int id = Persona("VIOLA");
+            var form = IscrizioneRegistro(shell, id);
+            Clic(form, "generamatricola_Click");
+
+            Assert.Equal(new[] { "Campo non valorizzato o errato" }, Rispondendo(() => form.Salva()));
+            Assert.False(form.IsDisposed);
+            Assert.Equal("AP", Valore("TipoPosizioneGiuridica", "DatiPraticante", "IdAnagrafica = " + id).ToString().Trim());
+            shell.Close();
+        }
     }
 }
