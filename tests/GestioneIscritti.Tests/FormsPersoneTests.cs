@@ -245,5 +245,61 @@ namespace GestioneIscritti.Tests
             Assert.Equal("AP", Valore("TipoPosizioneGiuridica", "DatiPraticante", "IdAnagrafica = " + id).ToString().Trim());
             shell.Close();
         }
+
+        // a company cancelled from the Albo S.T.P. (SC), its row of "gestione albo s.t.p." opened in FrmRichiestaIscrizioneAlboSocProf
+        static FrmRichiestaIscrizioneAlboSocProf RichiestaSocProf(mdiForm shell, string denominazione, string numeroCCIAA, out int id)
+        {
+            var anagrafica = new Hashtable { { "cognome", "" }, { "nome", "" }, { "denominazioneana", denominazione }, { "sepersonafisica", "0" },
+                { "codicefiscale", DateTime.Now.ToString("HHmmssfff") + "01" }, { "sesso", "" }, { "datanascita", "" }, { "comunenascita", "" },
+                { "provincianascita", "" }, { "belfiorenascita", "" }, { "email", "" }, { "pec", "" }, { "numeromobile", "" }, { "Esterno", "0" },
+                { "Professionista", "0" }, { "dataGridindirizzi", new DataGridView() } };
+            System.Xml.Linq.XDocument x;
+            string m;
+            Assert.True(new AnagraficaPersona().generaXmlInsert(anagrafica, out x, out m), m);
+            Assert.True(new DataInterface().ModifyTable(x, Program.idutente, "anagrafica"));
+            id = Convert.ToInt32(Valore("IdAnagrafica", "AnagraficaPersona", "DenominazioneAna = '" + denominazione + "'"));
+            var cancellata = new Hashtable { { "mIdAnagrafica", id.ToString() }, { "matricola", "50001" }, { "cboposizionegiuridica", "SC" },
+                { "partitaiva", "" }, { "codiceattivitaiva", "" }, { "AnnoCostituzione", "2012" }, { "AnnoRegistrazioneCCIAA", "2012" },
+                { "NumeroregistrazioneCCIAA", numeroCCIAA }, { "datarichiesta", "01/03/2012" }, { "cbocollegioprovenienza", "0" } };
+            Assert.True(new RichiestaIscrizioneAlboSocProf().generaXmlInsert(cancellata, out x, out m), m);
+            Assert.True(new DataInterface().ModifyTable(x, Program.idutente, "DatiSocProf"));
+            object societa = Valore("IdDatiSocProf", "DatiSocProf", "IdAnagrafica = " + id);
+
+            var form = new FrmRichiestaIscrizioneAlboSocProf();
+            Assert.Empty(Apri(shell, form, "gestione albo s.t.p.", Riga(new generaQuery { itemName = "IdDatiSocProf, Matricola, TipoPosizioneGiuridica, DenominazioneAna, CodiceFiscale", tableName = "ViewAnagraficaSocProf", whereCond = "", orderBy = "" }, "IdDatiSocProf = " + societa)));
+            Assert.Equal(denominazione, Campo<TextBox>(form, "DenominazioneAna").Text);
+            Assert.Equal("2012", Campo<MaskedTextBox>(form, "AnnoCostituzione").Text);
+            Assert.Equal("SA", Campo<ComboBox>(form, "cboposizionegiuridica").SelectedValue);
+            Clic(form, "generamatricola_Click");
+            return form;
+        }
+
+        [Fact]
+        public void RichiestaIscrizioneAlboSocProfSalvaLaSocietaInAttesa()
+        {
+            mdiForm shell = Shell();
+            int id;
+            var form = RichiestaSocProf(shell, "STUDIO ALFA STP " + DateTime.Now.Ticks, "RM-123", out id);
+            string matricola = Campo<MaskedTextBox>(form, "matricola").Text;
+
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => form.Salva()));
+            Assert.True(form.IsDisposed);
+            Assert.Equal("SA", Valore("TipoPosizioneGiuridica", "DatiSocProf", "IdAnagrafica = " + id + " AND Matricola = " + matricola).ToString().Trim());
+            Assert.Equal("RM-123", Valore("NumeroregistrazioneCCIAA", "DatiSocProf", "IdAnagrafica = " + id + " AND Matricola = " + matricola).ToString().Trim());
+            shell.Close();
+        }
+
+        [Fact]
+        public void RichiestaIscrizioneAlboSocProfSenzaNumeroCCIAALoDiceEResta()
+        {
+            mdiForm shell = Shell();
+            int id;
+            var form = RichiestaSocProf(shell, "STUDIO BETA STP " + DateTime.Now.Ticks, "", out id);
+
+            Assert.Equal(new[] { "Campo non valorizzato" }, Rispondendo(() => form.Salva()));
+            Assert.False(form.IsDisposed);
+            Assert.Equal(1, new DataInterface().returnData("IdDatiSocProf", "DatiSocProf", "IdAnagrafica = " + id, "").Rows.Count);
+            shell.Close();
+        }
     }
 }
