@@ -301,5 +301,91 @@ namespace GestioneIscritti.Tests
             Assert.Equal(1, new DataInterface().returnData("IdDatiSocProf", "DatiSocProf", "IdAnagrafica = " + id, "").Rows.Count);
             shell.Close();
         }
+
+        // FrmAnagraficaPersona as frmGrid.NuovoRecord opens it for a section, with the person's data typed in
+        static FrmAnagraficaPersona NuovaPersona(mdiForm shell, bool esterno, string sezione, string nome, string email)
+        {
+            var form = new FrmAnagraficaPersona(esterno, false, false);
+            form.GridChoice = sezione;
+            form.Modalita = "nuovo";
+            Assert.Empty(Rispondendo(() => Assert.True(shell.ShowNewForm(form))));
+            form.OpenerForm = shell;
+            Campo<TextBox>(form, "cognome").Text = "ROSSI";
+            Campo<TextBox>(form, "nome").Text = nome;
+            Campo<TextBox>(form, "codicefiscale").Text = "RSSMRA80A01H501U";
+            Campo<RadioButton>(form, "sessom").Checked = true;
+            Campo<MaskedTextBox>(form, "datanascita").Text = "01/01/1980";
+            Campo<TextBox>(form, "comunenascita").Text = "ROMA";
+            Campo<TextBox>(form, "provincianascita").Text = "RM";
+            Campo<TextBox>(form, "belfiorenascita").Text = "H501";
+            Campo<TextBox>(form, "email").Text = email;
+            return form;
+        }
+
+        [Fact]
+        public void AnagraficaPersonaNuovaSalvaPersonaContattiEIndirizzo()
+        {
+            mdiForm shell = Shell();
+            string email = "mario." + DateTime.Now.Ticks + "@example.it";
+            var form = NuovaPersona(shell, false, "altre anagrafiche", "MARIO", email);
+            Clic(form, "newToolStripButton_Click");
+            Campo<TextBox>(form, "denominazione").Text = "VIA ROMA";
+            Campo<MaskedTextBox>(form, "numerocivico").Text = "10";
+            Campo<MaskedTextBox>(form, "cap").Text = "00100";
+            Campo<TextBox>(form, "comune").Text = "ROMA";
+            Campo<TextBox>(form, "provincia").Text = "RM";
+            Campo<TextBox>(form, "codicebelfiore").Text = "H501";
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => Clic(form, "saveToolStripButton_Click")));
+            Assert.Equal(1, Campo<DataGridView>(form, "dataGridindirizzi").Rows.Count);
+
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => form.Salva()));
+            Assert.True(form.IsDisposed);
+            object id = Valore("IdAnagraficaCnt", "Contatti", "Email = '" + email + "'");
+            Assert.Equal("ROSSI", Valore("Cognome", "AnagraficaPersona", "IdAnagrafica = " + id).ToString().Trim());
+            Assert.Equal("H501", Valore("BelfioreNascita", "AnagraficaPersona", "IdAnagrafica = " + id).ToString().Trim());
+            Assert.Equal("VIA ROMA", Valore("Denominazione", "Indirizzi", "IdAnagrafica = " + id).ToString().Trim());
+            Assert.NotNull(Valore("IdAnagrafica", "ViewAltreAnagrafiche", "IdAnagrafica = " + id));
+            shell.Close();
+        }
+
+        [Fact]
+        public void AnagraficaEsterniNuovoPrendeIlNumeroEInModificaSiAggiorna()
+        {
+            mdiForm shell = Shell();
+            string email = "esterno." + DateTime.Now.Ticks + "@example.it";
+            var form = NuovaPersona(shell, true, "anagrafica esterni", "LUIGI", email);
+            Assert.Equal("EX", Campo<ComboBox>(form, "cboposizionegiuridica").SelectedValue);
+            Clic(form, "generamatricola_Click");
+            string matricola = Campo<MaskedTextBox>(form, "matricola").Text;
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => form.Salva()));
+            object id = Valore("IdAnagraficaCnt", "Contatti", "Email = '" + email + "'");
+            object esterno = Valore("IdDatiEsterno", "DatiEsterni", "IdAnagrafica = " + id);
+            Assert.Equal(matricola, Valore("Matricola", "DatiEsterni", "IdAnagrafica = " + id).ToString());
+
+            var modifica = new FrmAnagraficaPersona(true, false, false);
+            Assert.Empty(Apri(shell, modifica, "anagrafica esterni", Riga(new Esterni().generaQueryGrid("anagrafica esterni"), "DatiEsterni.IdDatiEsterno = " + esterno)));
+            Assert.Equal("LUIGI", Campo<TextBox>(modifica, "nome").Text);
+            Assert.Equal(matricola, Campo<MaskedTextBox>(modifica, "matricola").Text);
+            Campo<MaskedTextBox>(modifica, "partitaiva").Text = "01234567890";
+            Campo<TextBox>(modifica, "numeromobile").Text = "3331234567";
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => modifica.Salva()));
+            Assert.True(modifica.IsDisposed);
+            Assert.Equal("01234567890", Valore("PartitaIva", "DatiEsterni", "IdDatiEsterno = " + esterno).ToString().Trim());
+            Assert.Equal("3331234567", Valore("NumeroMobile", "Contatti", "IdAnagraficaCnt = " + id).ToString().Trim());
+            shell.Close();
+        }
+
+        [Fact]
+        public void AnagraficaPersonaSenzaNomeLoDiceEResta()
+        {
+            mdiForm shell = Shell();
+            string email = "senzanome." + DateTime.Now.Ticks + "@example.it";
+            var form = NuovaPersona(shell, false, "altre anagrafiche", "", email);
+
+            Assert.Equal(new[] { "Valorizzare il campo Nome" }, Rispondendo(() => form.Salva()));
+            Assert.False(form.IsDisposed);
+            Assert.Null(Valore("IdAnagraficaCnt", "Contatti", "Email = '" + email + "'"));
+            shell.Close();
+        }
     }
 }
