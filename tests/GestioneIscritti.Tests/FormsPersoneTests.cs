@@ -49,12 +49,12 @@ namespace GestioneIscritti.Tests
             return Program.Global_MdiForm;
         }
 
-        // opens the form as frmGrid.functionStrip does: GridChoice = section, Modalita "modifica", ShowNewForm, Modifica(row)
+        // opens the form as frmGrid.functionStrip does: GridChoice = section, Modalita "modifica", ShowNewForm, Modifica(row);
+        // the opener (ShowNewForm's active child, here none) is the shell, so the form refreshes no grid
         static List<string> Apri(mdiForm shell, childForm form, string sezione, DataGridViewRow riga)
         {
             form.GridChoice = sezione;
             form.Modalita = "modifica";
-            form.OpenerForm = shell;
             Assert.True(shell.ShowNewForm(form));
             form.OpenerForm = shell;
             return Rispondendo(() => Assert.True(form.Modifica(riga)));
