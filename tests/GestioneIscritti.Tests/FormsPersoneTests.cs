@@ -98,14 +98,24 @@ namespace GestioneIscritti.Tests
             Assert.True(new DataInterface().ModifyTable(x, Program.idutente, "TipoAttivita"));
         }
 
-        // a person of "altre anagrafiche", written as the person form writes it (AnagraficaPersona.generaXmlInsert)
-        static int Persona(string cognome)
+        // a person of "altre anagrafiche" (or of "anagrafica esterni"), written as the person form writes it
+        // (AnagraficaPersona.generaXmlInsert)
+        static int Persona(string cognome, bool esterno = false)
         {
             string cf = (cognome.ToUpper() + "XXXXXX").Substring(0, 6) + DateTime.Now.ToString("HHmmssfff") + "A";
             var item = new Hashtable { { "cognome", cognome }, { "nome", "MARIO" }, { "denominazioneana", "" }, { "sepersonafisica", "1" },
                 { "codicefiscale", cf }, { "sesso", "M" }, { "datanascita", "01/02/1990" }, { "comunenascita", "ROMA" }, { "provincianascita", "RM" },
                 { "belfiorenascita", "H501" }, { "email", "" }, { "pec", "" }, { "numeromobile", "" }, { "Esterno", "0" }, { "Professionista", "0" },
                 { "dataGridindirizzi", new DataGridView() } };
+            if (esterno)
+            {
+                item["Esterno"] = "1";
+                item["matricola"] = new Algorithms().GeneraMatricola("EX", "E").ToString();
+                item["cboposizionegiuridica"] = "EX";
+                item["partitaiva"] = "";
+                item["codiceattivitaiva"] = "";
+                item["cbocodiceattivita"] = "";
+            }
             System.Xml.Linq.XDocument x;
             string m;
             Assert.True(new AnagraficaPersona().generaXmlInsert(item, out x, out m), m);
@@ -134,6 +144,56 @@ namespace GestioneIscritti.Tests
             Assert.Equal("IA", Valore("TipoPosizioneGiuridica", "DatiIscritto", "IdAnagrafica = " + id).ToString().Trim());
             Assert.Equal(2010, Convert.ToInt32(Valore("AnnoDiploma", "DatiIscritto", "IdAnagrafica = " + id)));
             Assert.NotNull(Valore("DataRichiesta", "VarGiuriIscritto V INNER JOIN DatiIscritto D ON V.IdDatiIscritto = D.IdDatiIscritto", "D.IdAnagrafica = " + id));
+            shell.Close();
+        }
+
+        // the person's row in each of the four grids whose menu opens the Albo request (frmGrid.cs:2525, gridMenuStrip.cs):
+        // a cancelled member (CA), a trainee at the end of the traineeship (BP), an external person, another person
+        static DataGridViewRow RigaDellaSezione(string sezione, int id)
+        {
+            System.Xml.Linq.XDocument x = null;
+            string m = "";
+            var dati = new Hashtable { { "mIdAnagrafica", id.ToString() }, { "datarichiesta", "01/03/2012" }, { "annodiploma", "2008" }, { "votodiploma", "50" },
+                { "basevotodiploma", "60" }, { "istitutodiploma", "ITG" }, { "annoprotocollo", "" }, { "numeroprotocollo", "" }, { "mIdDatiIscritto", "0" },
+                { "mIdDatiProfessionisti", "0" }, { "partitaiva", "" }, { "codiceattivitaiva", "" }, { "cbocodiceattivita", "" }, { "segeometralaureato", "" },
+                { "annoesameabilitazione", "" }, { "esenzioneesameabilitazione", "" }, { "votolaurea", "" }, { "votolaurealode", "0" }, { "annolaurea", "" },
+                { "cbocollegioprovenienza", "0" } };
+            switch (sezione)
+            {
+                case "gestione albo":
+                    dati["cboposizionegiuridica"] = "CA";
+                    dati["matricola"] = new Algorithms().GeneraMatricola("CA", "R").ToString();
+                    Assert.True(new RichiestaIscrizioneAlbo().generaXmlInsert(dati, out x, out m), m);
+                    Assert.True(new DataInterface().ModifyTable(x, Program.idutente, "DatiIscritto"));
+                    return Riga(new generaQuery { itemName = "IdDatiIscritto, Matricola, Cognome, Nome", tableName = "ViewAnagraficaAlbo", whereCond = "", orderBy = "" }, "IdAnagrafica = " + id);
+                case "gestione registro":
+                    dati["cboposizionegiuridica"] = "BP";
+                    dati["matricola"] = new Algorithms().GeneraMatricola("BP", "R").ToString();
+                    Assert.True(new RichiestaIscrizioneRegistro().generaXmlInsert(dati, out x, out m), m);
+                    Assert.True(new DataInterface().ModifyTable(x, Program.idutente, "DatiPraticante"));
+                    return Riga(new generaQuery { itemName = "*", tableName = "ViewAnagraficaRegistro", whereCond = "", orderBy = "" }, "IdAnagrafica = " + id);
+                case "anagrafica esterni":
+                    return Riga(new Esterni().generaQueryGrid(sezione), "DatiEsterni.IdAnagrafica = " + id);
+                default:
+                    return Riga(new AltreAnagrafiche().generaQueryGrid(sezione), "IdAnagrafica = " + id);
+            }
+        }
+
+        [Theory]
+        [InlineData("gestione albo")]
+        [InlineData("gestione registro")]
+        [InlineData("anagrafica esterni")]
+        [InlineData("altre anagrafiche")]
+        public void RichiestaIscrizioneAlboCaricaLaPersonaDaOgniGriglia(string sezione)
+        {
+            mdiForm shell = Shell();
+            int id = Persona("MARRONI", sezione == "anagrafica esterni");
+            var form = new FrmRichiestaIscrizioneAlbo();
+
+            Assert.Empty(Apri(shell, form, sezione, RigaDellaSezione(sezione, id)));
+            Assert.False(form.IsDisposed);
+            Assert.Equal("MARRONI", Campo<TextBox>(form, "anacognome").Text);
+            Assert.Equal(sezione.StartsWith("gestione") ? "2008" : "", Campo<MaskedTextBox>(form, "annodiploma").Text);
             shell.Close();
         }
 
