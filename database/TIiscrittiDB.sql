@@ -813,7 +813,9 @@ CREATE TABLE dbo.NumerazioneRicevute (
     DataUltimoRimborsoContab nvarchar(10) NULL,
     DataChiusuraEsercizio nvarchar(10) NULL,
     UltimapagoPAEmessa int NULL DEFAULT (0),
-    UltimoRimborsopagoPAEmesso int NULL DEFAULT (0)
+    UltimoRimborsopagoPAEmesso int NULL DEFAULT (0),
+    DataUltimapagoPAEmessa nvarchar(10) NULL,
+    DataUltimoRimborsopagoPAEmesso nvarchar(10) NULL
 )
 GO
 
