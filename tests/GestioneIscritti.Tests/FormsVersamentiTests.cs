@@ -89,7 +89,7 @@ namespace GestioneIscritti.Tests
         /// <summary>A row of a grid showing the table, as the grid section hands it to Modifica.</summary>
         static DataGridViewRow Riga(DataTable dt)
         {
-            var griglia = new DataGridView { Dock = DockStyle.Fill, DataSource = dt };
+            var griglia = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, DataSource = dt };
             var finestra = new Form();
             finestra.Controls.Add(griglia);
             finestra.Show();
@@ -239,6 +239,62 @@ namespace GestioneIscritti.Tests
             Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => rimborso.Salva()));
             DataTable rimborsi = Leggi("SELECT ProgressivoDistinta, TotaleSoggetto, NumeroMandato FROM RimborsoDistEsat WHERE IdDatiIscritto = @p0", id);
             Assert.Equal(new object[] { 77, 100m, 12 }, rimborsi.Rows.Cast<DataRow>().Single().ItemArray.Select((v, i) => i == 1 ? (object)Convert.ToDecimal(v) : Convert.ToInt32(v)));
+        }
+
+        // A payment of the "cassetto pagamenti non importati": opened on the box's entry, its data
+        // are proposed, and saving records the payment and takes the entry out of the box.
+        [Fact]
+        public void PagamentoDelCassettoRegistratoEToltoDalCassetto()
+        {
+            int anno = DateTime.Today.Year;
+            int id = Iscritto(990504, "VRDNNA80A41H501W");
+            Esegui("DELETE FROM DettagliopagoPA WHERE TipopagoPA = 'V' AND AnnopagoPA = @p0 AND NumeropagoPA IN (SELECT NumeropagoPA FROM TestapagoPA WHERE IdDatiIscritto = @p1)", anno, id);
+            Esegui("DELETE FROM TestapagoPA WHERE IdDatiIscritto = @p0", id);
+            Esegui("DELETE FROM CassettorecuperopagoPA WHERE IdDisposizione = 'DISP-CASSETTO'");
+            Esegui("INSERT INTO CassettorecuperopagoPA (AnnoEmissione, AnnoCompetenza, CodiceFiscale, IdDatiIscritto, DataPagamento, ImportoTotale, IdFormePagamento, IdDisposizione) VALUES (@p0, @p0, 'VRDNNA80A41H501W', @p1, @p2, 80, 'PPA', 'DISP-CASSETTO')", anno, id, DateTime.Today.ToString("yyyy-MM-dd"));
+            DataTable cassetto = Leggi("SELECT IdCassettopagoPA, IdDisposizione FROM CassettorecuperopagoPA WHERE IdDisposizione = 'DISP-CASSETTO'");
+            var form = Apri(new FrmpagamentiRimborsipagoPA(0, 0, 0, 0, cassetto.Rows[0]["IdCassettopagoPA"].ToString()), "modifica");
+            bool caricato = false;
+            var testi = Rispondendo(() => caricato = form.Modifica(Riga(cassetto)));
+            Assert.Empty(testi);
+            Assert.True(caricato);
+            Assert.Equal("VERDI ANNA", C(form, "nominativo").Text);
+            Assert.Equal("80,00", C(form, "importototale").Text);
+
+            ((ComboBox)C(form, "cbocausale")).SelectedValue = "90";
+            testi = Rispondendo(() => { Clic(form, "btnaggiungiriga_Click"); form.Salva(); });
+
+            Assert.Equal(new[] { "Conferma salvataggio?" }, testi);
+            Assert.Equal("DISP-CASSETTO", Leggi("SELECT IdDisposizione FROM TestapagoPA WHERE IdDatiIscritto = @p0", id).Rows.Cast<DataRow>().Single()[0].ToString().Trim());
+            Assert.Equal(0, Leggi("SELECT * FROM CassettorecuperopagoPA WHERE IdDisposizione = 'DISP-CASSETTO'").Rows.Count);
+        }
+
+        // The list FrmDistinteEsattorialiAutomatiche opens with the rows it imported from the
+        // collector's file (tax codes, no members): each row is matched to its member and saved; a
+        // row the import flagged is shown as a warning and the save goes on.
+        [Fact]
+        public void DistintaDalleRigheImportateSalvataConIlSuoIscritto()
+        {
+            int anno = DateTime.Today.Year;
+            int id = Iscritto(990505, "VRDNNA80A41H501V");
+            Esegui("DELETE FROM DettDistEsat WHERE AnnoRuolo = @p0 AND ProgressivoDistinta = 78", anno);
+            Esegui("DELETE FROM TestaDistEsat WHERE AnnoRuolo = @p0 AND ProgressivoDistinta = 78", anno);
+            var importate = new DataTable();
+            foreach (string colonna in new[] { "Segnalazione", "AnnoRuolo", "TipoRuolo", "AnnoCompetenza", "CodiceFiscale", "Cognome", "Imposta", "Mora", "Interessi", "Compenso", "Iva", "TotaleSoggetto" })
+                importate.Columns.Add(colonna);
+            importate.Rows.Add("?Ci sono più Geometri con lo stesso codice fiscale", anno, "O", anno - 1, "VRDNNA80A41H501V", "VERDI", 100, 3.5, 0, 0, 0, 103.5);
+            var form = new FrmDistinteEsattoriali(true, importate.Select());
+            form.Modale = true;
+            Apri(form, "nuovo");
+            Assert.Equal(anno.ToString(), C(form, "annoruolo").Text);
+            Assert.Equal("103,5", C(form, "totaledistinta").Text);
+            C(form, "progressivodistinta").Text = "78";
+
+            var testi = Rispondendo(() => form.Salva());
+
+            Assert.Equal(new[] { "Attenzione, sono presenti delle segnalazioni, salvataggio comunque consentito.", "Conferma salvataggio?" }, testi);
+            DataRow riga = Leggi("SELECT IdDatiIscritto, AnnoCompetenza, TotaleSoggetto FROM DettDistEsat WHERE AnnoRuolo = @p0 AND TipoRuolo = 'O' AND ProgressivoDistinta = 78", anno).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { id, anno - 1, 103.5m }, new object[] { Convert.ToInt32(riga[0]), Convert.ToInt32(riga[1]), Convert.ToDecimal(riga[2]) });
         }
 
         // A new financial year opened with its counters at zero; more receipts posted than issued
