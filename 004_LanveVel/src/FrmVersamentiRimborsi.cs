@@ -289,7 +289,10 @@ namespace LanveVel
                                 // The receipt number was given by the insert: the receipt is
                                 // printed from what was saved.
                                 numeroricevuta.Text = item["numeroricevuta"].ToString();
-                                if (MessageBox.Show("Stampare la ricevuta n. " + numeroricevuta.Text + "?", "Stampa Ricevuta", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                                DialogResult drStampa = MessageBox.Show("Anteprima stampa ricevuta n. " + numeroricevuta.Text + " (No per l'invio alla stampante predefinita)?", "Conferma la stampa", MessageBoxButtons.YesNoCancel);
+                                if (drStampa == DialogResult.Yes)
+                                    new StampaRicevuta(mIdTipoRicevuta, annoricevuta.Text, numeroricevuta.Text, false, true);
+                                else if (drStampa == DialogResult.No)
                                     new StampaRicevuta(mIdTipoRicevuta, annoricevuta.Text, numeroricevuta.Text, false, false);
                                 this.Dispose();
                             }

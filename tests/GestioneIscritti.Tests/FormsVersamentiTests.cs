@@ -126,7 +126,8 @@ namespace GestioneIscritti.Tests
         }
 
         // A member's payment of two lines: saved with the year's next receipt number, which the
-        // year's counter then holds; a total that is not the sum of the lines is refused first.
+        // year's counter then holds, and printed; a total that is not the sum of the lines is refused
+        // first.
         [Fact]
         public void RicevutaSalvataConIlNumeroSuccessivoDellEsercizio()
         {
@@ -150,9 +151,11 @@ namespace GestioneIscritti.Tests
             Assert.False(form.IsDisposed);
 
             C(form, "importototale").Text = "105,5";
-            testi = Rispondendo(() => form.Salva(), "Stampare");
+            string cartella = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "print");
+            string[] prima = Directory.Exists(cartella) ? Directory.GetFiles(cartella) : new string[0];
+            testi = Rispondendo(() => form.Salva(), "Anteprima");
 
-            Assert.Equal(new[] { "Conferma salvataggio?", "Stampare la ricevuta n. " + (ultima + 1) + "?" }, testi);
+            Assert.Equal(new[] { "Conferma salvataggio?", "Anteprima stampa ricevuta n. " + (ultima + 1) + " (No per l'invio alla stampante predefinita)?" }, testi);
             Assert.True(form.IsDisposed);
             Assert.Equal(ultima + 1, Convert.ToInt32(Leggi("SELECT UltimaRicevutaEmessa FROM NumerazioneRicevute WHERE Esercizio = @p0", anno).Rows[0][0]));
             DataTable testa = Leggi("SELECT NumeroRicevuta, ImportoTotale, IdFormePagamento FROM TestaRicevuta WHERE TipoRicevuta = 'V' AND AnnoRicevuta = @p0 AND IdDatiIscritto = @p1", anno, id);
@@ -160,6 +163,11 @@ namespace GestioneIscritti.Tests
             Assert.Equal(105.5m, Convert.ToDecimal(testa.Rows[0]["ImportoTotale"]));
             DataTable righe = Leggi("SELECT IdCodiceCausali, Importo FROM DettaglioRicevute WHERE TipoRicevuta = 'V' AND AnnoRicevuta = @p0 AND NumeroRicevuta = @p1 ORDER BY IdCodiceCausali", anno, ultima + 1);
             Assert.Equal(new[] { "90:100", "92:5,5" }, righe.Rows.Cast<DataRow>().Select(r => r[0].ToString().Trim() + ":" + Convert.ToDecimal(r[1]).ToString("0.##")));
+            string[] stampa = File.ReadAllLines(Directory.GetFiles(cartella).Except(prima).Single());
+            string[] colonne = stampa[Array.IndexOf(stampa, "TestaRicevuta") + 1].Split('\t');
+            string[] testata = stampa[Array.IndexOf(stampa, "TestaRicevuta") + 2].Split('\t');
+            Assert.Equal((ultima + 1).ToString(), testata[Array.IndexOf(colonne, "NumeroRicevuta")]);
+            Assert.Equal("990501", testata[Array.IndexOf(colonne, "Matricola")]);
         }
         // A pagoPA payment of a member: saved with the year's next pagoPA number and its
         // disposition id; without a payment form it is refused first.
