@@ -39,8 +39,9 @@ namespace LanveVel
         public void Nuovo()
         {
             impostaCampi();
-            // A new year starts with every counter at zero.
-            esercizio.Text = Program.dataSistemaAccesso.Year.ToString();
+            // The year proposed is the one after the working year; it starts with every counter at
+            // zero.
+            esercizio.Text = (Program.dataSistemaAccesso.Year + 1).ToString();
             ultimaricevutaemessa.Text = "0";
             ultimaricevutacontab.Text = "0";
             ultimorimborsoemesso.Text = "0";

@@ -106,10 +106,18 @@ namespace GestioneIscritti.Tests
             return form.Controls.Find(nome, true).Single();
         }
 
-        // A member of the test range (matricola 9905xx) with an Albo position.
+        // A member of the test range (matricola 9905xx) with an Albo position, made afresh with
+        // nothing of an earlier run (receipts, payments, roles, list lines, refunds).
         static int Iscritto(int matricola, string codiceFiscale)
         {
-            Esegui("DELETE FROM Ruoli WHERE IdDatiIscritto IN (SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = @p0)", matricola);
+            string suoi = "(SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = @p0)";
+            Esegui("DELETE FROM DettaglioRicevute WHERE EXISTS (SELECT * FROM TestaRicevuta t WHERE t.TipoRicevuta = DettaglioRicevute.TipoRicevuta AND t.AnnoRicevuta = DettaglioRicevute.AnnoRicevuta AND t.NumeroRicevuta = DettaglioRicevute.NumeroRicevuta AND t.IdDatiIscritto IN " + suoi + ")", matricola);
+            Esegui("DELETE FROM TestaRicevuta WHERE IdDatiIscritto IN " + suoi, matricola);
+            Esegui("DELETE FROM DettagliopagoPA WHERE EXISTS (SELECT * FROM TestapagoPA t WHERE t.TipopagoPA = DettagliopagoPA.TipopagoPA AND t.AnnopagoPA = DettagliopagoPA.AnnopagoPA AND t.NumeropagoPA = DettagliopagoPA.NumeropagoPA AND t.IdDatiIscritto IN " + suoi + ")", matricola);
+            Esegui("DELETE FROM TestapagoPA WHERE IdDatiIscritto IN " + suoi, matricola);
+            Esegui("DELETE FROM RimborsoDistEsat WHERE IdDatiIscritto IN " + suoi, matricola);
+            Esegui("DELETE FROM DettDistEsat WHERE IdDatiIscritto IN " + suoi, matricola);
+            Esegui("DELETE FROM Ruoli WHERE IdDatiIscritto IN " + suoi, matricola);
             Esegui("DELETE FROM DatiIscritto WHERE Matricola = @p0", matricola);
             Esegui("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", codiceFiscale);
             Esegui("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale) VALUES ('VERDI', 'ANNA', 1, @p0)", codiceFiscale);
@@ -133,8 +141,6 @@ namespace GestioneIscritti.Tests
         {
             int anno = DateTime.Today.Year;
             int id = Iscritto(990501, "VRDNNA80A41H501Z");
-            Esegui("DELETE FROM DettaglioRicevute WHERE TipoRicevuta = 'V' AND AnnoRicevuta = @p0 AND NumeroRicevuta IN (SELECT NumeroRicevuta FROM TestaRicevuta WHERE IdDatiIscritto = @p1)", anno, id);
-            Esegui("DELETE FROM TestaRicevuta WHERE IdDatiIscritto = @p0", id);
             int ultima = Convert.ToInt32(Leggi("SELECT UltimaRicevutaEmessa FROM NumerazioneRicevute WHERE Esercizio = @p0", anno).Rows[0][0]);
             var form = Apri(new FrmVersamentiRimborsi(0, 0, 0, 0), "nuovo");
 
@@ -176,8 +182,6 @@ namespace GestioneIscritti.Tests
         {
             int anno = DateTime.Today.Year;
             int id = Iscritto(990502, "VRDNNA80A41H501X");
-            Esegui("DELETE FROM DettagliopagoPA WHERE TipopagoPA = 'V' AND AnnopagoPA = @p0 AND NumeropagoPA IN (SELECT NumeropagoPA FROM TestapagoPA WHERE IdDatiIscritto = @p1)", anno, id);
-            Esegui("DELETE FROM TestapagoPA WHERE IdDatiIscritto = @p0", id);
             int ultimo = Convert.ToInt32(Leggi("SELECT UltimapagoPAEmessa FROM NumerazioneRicevute WHERE Esercizio = @p0", anno).Rows[0][0]);
             var form = Apri(new FrmpagamentiRimborsipagoPA(0, 0, 0, 0, ""), "nuovo");
             ((ComboBox)C(form, "cbotiposoggetto")).SelectedValue = "I";
@@ -207,7 +211,6 @@ namespace GestioneIscritti.Tests
         {
             int anno = DateTime.Today.Year;
             int id = Iscritto(990503, "VRDNNA80A41H501Y");
-            Esegui("DELETE FROM RimborsoDistEsat WHERE IdDatiIscritto = @p0", id);
             Esegui("DELETE FROM DettDistEsat WHERE AnnoRuolo = @p0 AND ProgressivoDistinta = 77", anno);
             Esegui("DELETE FROM TestaDistEsat WHERE AnnoRuolo = @p0 AND ProgressivoDistinta = 77", anno);
             Esegui("INSERT INTO Ruoli (AnnoRuolo, AnnoCompetenza, TipoRuolo, IdDatiIscritto) VALUES (@p0, @p0, 'O', @p1)", anno, id);
@@ -256,8 +259,6 @@ namespace GestioneIscritti.Tests
         {
             int anno = DateTime.Today.Year;
             int id = Iscritto(990504, "VRDNNA80A41H501W");
-            Esegui("DELETE FROM DettagliopagoPA WHERE TipopagoPA = 'V' AND AnnopagoPA = @p0 AND NumeropagoPA IN (SELECT NumeropagoPA FROM TestapagoPA WHERE IdDatiIscritto = @p1)", anno, id);
-            Esegui("DELETE FROM TestapagoPA WHERE IdDatiIscritto = @p0", id);
             Esegui("DELETE FROM CassettorecuperopagoPA WHERE IdDisposizione = 'DISP-CASSETTO'");
             Esegui("INSERT INTO CassettorecuperopagoPA (AnnoEmissione, AnnoCompetenza, CodiceFiscale, IdDatiIscritto, DataPagamento, ImportoTotale, IdFormePagamento, IdDisposizione) VALUES (@p0, @p0, 'VRDNNA80A41H501W', @p1, @p2, 80, 'PPA', 'DISP-CASSETTO')", anno, id, DateTime.Today.ToString("yyyy-MM-dd"));
             DataTable cassetto = Leggi("SELECT IdCassettopagoPA, IdDisposizione FROM CassettorecuperopagoPA WHERE IdDisposizione = 'DISP-CASSETTO'");
