@@ -26,7 +26,7 @@ namespace LanveVel
         {
             try
             {
-                dr = new DisposizioniMav().query("", "EmissioneMavpagoPA.IdEmissioneMavpagoPA = " + recordDaModificare.Cells["IdEmissioneMavpagoPA"].Value.ToString());
+                dr = new DisposizioniMav().query("", "EmissioneMavpagoPA.IdEmissioneMavpagoPA = " + Convert.ToInt32(recordDaModificare.Cells["IdEmissioneMavpagoPA"].Value).ToString());
                 mIdEmissioneMavpagoPA = dr["IdEmissioneMavpagoPA"].ToString();
 
                 CaricaComboBox carica = new CaricaComboBox();

@@ -26,7 +26,7 @@ namespace LanveVel
         {
             try
             {
-                dr = new NuovoMav().query("", "TmpEmissioneMavpagoPA.IdTmpEmissioneMavpagoPA = " + recordDaModificare.Cells["IdTmpEmissioneMavpagoPA"].Value.ToString());
+                dr = new NuovoMav().query("", "TmpEmissioneMavpagoPA.IdTmpEmissioneMavpagoPA = " + Convert.ToInt32(recordDaModificare.Cells["IdTmpEmissioneMavpagoPA"].Value).ToString());
                 mIdTmpMavpagoPa = dr["IdTmpEmissioneMavpagoPA"].ToString();
 
                 CaricaComboBox carica = new CaricaComboBox();

@@ -32,11 +32,11 @@ namespace LanveVel
             {
                 // La griglia mostra il tipo ruolo descritto (Ordinario/Suppletivo): qui torna al codice
                 mIdTipoRuolo = recordDaModificare.Cells["TipoRuolo"].Value.ToString() == "Ordinario" ? "O" : "S";
-                dr = new NuovoRuolo().query("", "TmpRuoli.AnnoRuolo = " + recordDaModificare.Cells["AnnoRuolo"].Value.ToString() +
-                                                 " and TmpRuoli.AnnoCompetenza = " + recordDaModificare.Cells["AnnoCompetenza"].Value.ToString() +
+                dr = new NuovoRuolo().query("", "TmpRuoli.AnnoRuolo = " + Convert.ToInt32(recordDaModificare.Cells["AnnoRuolo"].Value).ToString() +
+                                                 " and TmpRuoli.AnnoCompetenza = " + Convert.ToInt32(recordDaModificare.Cells["AnnoCompetenza"].Value).ToString() +
                                                  " and TmpRuoli.TipoRuolo = '" + mIdTipoRuolo + "'" +
                                                  " and TmpRuoli.TipoTributo = '" + recordDaModificare.Cells["TipoTributo"].Value.ToString().Replace("'", "''") + "'" +
-                                                 " and TmpRuoli.IdDatiIscritto = " + recordDaModificare.Cells["IdDatiIscritto"].Value.ToString());
+                                                 " and TmpRuoli.IdDatiIscritto = " + Convert.ToInt32(recordDaModificare.Cells["IdDatiIscritto"].Value).ToString());
 
                 mIdAnnoRuolo = dr["AnnoRuolo"].ToString();
                 mIdAnnoCompetenza = dr["AnnoCompetenza"].ToString();

@@ -17,7 +17,7 @@ namespace LanveVel
         {
             try
             {
-                DataRow dr = new RiepilogoContabilizzazioni().query("", "IcgsRielContab.IdContabilizzazione = " + recordDaModificare.Cells["IdContabilizzazione"].Value.ToString());
+                DataRow dr = new RiepilogoContabilizzazioni().query("", "IcgsRielContab.IdContabilizzazione = " + Convert.ToInt32(recordDaModificare.Cells["IdContabilizzazione"].Value).ToString());
 
                 idcontabilizzazione.Text = dr["IdContabilizzazione"].ToString();
                 datacontabilizzazione.Text = dr["DataContabilizzazione"].ToString();
