@@ -33,7 +33,7 @@ namespace LanveVel
                 cbocausale.DataSource = carica.CboCausaliVersamento("naturaGiuridica in ('I') and AttivoSelezione <> 0");
                 cbocausale.ValueMember = "getKey";
                 cbocausale.DisplayMember = "getValue";
-                CodiceIndirizzo.DataSource = carica.CboTipoIndirizzo();
+                CodiceIndirizzo.DataSource = carica.CboTipoIndirizzo(false);
                 CodiceIndirizzo.ValueMember = "getKey";
                 CodiceIndirizzo.DisplayMember = "getValue";
 

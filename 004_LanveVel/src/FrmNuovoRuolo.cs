@@ -44,7 +44,7 @@ namespace LanveVel
                 mIdDatiIscritto = dr["IdDatiIscritto"].ToString();
 
                 CaricaComboBox carica = new CaricaComboBox();
-                CodiceIndirizzo.DataSource = carica.CboTipoIndirizzo();
+                CodiceIndirizzo.DataSource = carica.CboTipoIndirizzo(false);
                 CodiceIndirizzo.ValueMember = "getKey";
                 CodiceIndirizzo.DisplayMember = "getValue";
 

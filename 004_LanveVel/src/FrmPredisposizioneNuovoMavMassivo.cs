@@ -34,7 +34,7 @@ namespace LanveVel
         public void Nuovo()
         {
             CaricaComboBox carica = new CaricaComboBox();
-            cbotipoindirizzo.DataSource = carica.CboTipoIndirizzo();
+            cbotipoindirizzo.DataSource = carica.CboTipoIndirizzo(false);
             cbotipoindirizzo.ValueMember = "getKey";
             cbotipoindirizzo.DisplayMember = "getValue";
 

@@ -41,7 +41,7 @@ namespace LanveVel
             cbotributo.DataSource = carica.CboTributo();
             cbotributo.ValueMember = "getKey";
             cbotributo.DisplayMember = "getValue";
-            cbotipoindirizzo.DataSource = carica.CboTipoIndirizzo();
+            cbotipoindirizzo.DataSource = carica.CboTipoIndirizzo(false);
             cbotipoindirizzo.ValueMember = "getKey";
             cbotipoindirizzo.DisplayMember = "getValue";
 
