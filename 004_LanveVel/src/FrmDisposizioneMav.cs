@@ -161,7 +161,7 @@ namespace LanveVel
             }
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["closeToolStripButton"].Enabled = true;
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["saveToolStripButton"].Enabled = new LevelSecurityUser("Consolidamento RAV", Program.userRoles).UserEnable;
-            ((mdiForm)MdiParent).ToolStripPrincipale.Items["deletetoolstripbutton"].Enabled = new LevelSecurityUser("Consolidamento RAV", Program.userRoles).UserEnable;
+            ((mdiForm)MdiParent).ToolStripPrincipale.Items["deleteToolStripButton"].Enabled = new LevelSecurityUser("Consolidamento RAV", Program.userRoles).UserEnable;
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["helpToolStripButton"].Enabled = true;
         }
     }

@@ -79,8 +79,11 @@ namespace GestioneIscritti.Tests
             T form = new T();
             form.GridChoice = "";
             form.Modalita = modalita;
-            Assert.True(shell.ShowNewForm(form));
-            if (riga != null) Assert.True(form.Modifica(riga));
+            bool caricato = true;
+            Assert.Empty(Messaggi.Durante(() => caricato = shell.ShowNewForm(form)));
+            Assert.True(caricato);
+            if (riga != null) Assert.Empty(Messaggi.Durante(() => caricato = form.Modifica(riga)));
+            Assert.True(caricato);
             return form;
         }
 
@@ -105,9 +108,30 @@ namespace GestioneIscritti.Tests
             return Messaggi.Durante(() => click.Invoke(form, new object[] { Campo(form, pulsante), EventArgs.Empty }));
         }
 
+        // Runs the action answering Yes to its confirmation; returns every message shown.
+        static List<string> ConSi(Action azione)
+        {
+            var testi = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        var campo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        testi.Add(campo == null ? f.Text : (string)campo.GetValue(f));
+                        f.DialogResult = DialogResult.Yes;
+                        break;
+                    }
+            };
+            timer.Start();
+            try { azione(); } finally { timer.Stop(); timer.Dispose(); }
+            return testi;
+        }
+
         // Emissione nuovo RAV: the roll of this year for the member is generated (not a simulation)
-        // into TmpRuoli with this year's contribution, then consolidated into Ruoli and its summary;
-        // the provisional rows are gone.
+        // into TmpRuoli with this year's contribution, its line changed (FrmNuovoRuolo), then
+        // consolidated into Ruoli and its summary; the provisional rows are gone.
         [Fact]
         public void RuoloGeneratoPerLAnnoEConsolidato()
         {
@@ -127,10 +151,51 @@ namespace GestioneIscritti.Tests
             Assert.Equal("1", Campo(form, "soggetti").Text);
             Assert.Equal(250m, Convert.ToDecimal(Leggi("SELECT Importo FROM TmpRuoli WHERE AnnoRuolo = " + Anno + " AND TipoRuolo = 'O' AND IdDatiIscritto = " + id)));
 
+            // the provisional line, changed from its grid row, goes into the roll with its new amount
+            var riga = Apri<FrmNuovoRuolo>(shell, "modifica", RigaGriglia(new NuovoRuolo().generaQueryGrid(""), "TmpRuoli.IdDatiIscritto = " + id));
+            Campo(riga, "importo").Text = "200,50";
+            Assert.Equal(new[] { "Conferma salvataggio?" }, ConSi(() => riga.Salva()));
+            Assert.True(riga.IsDisposed);
+
             Assert.Empty(Premi(form, "btnConsolida"));
-            Assert.Equal(250m, Convert.ToDecimal(Leggi("SELECT Importo FROM Ruoli WHERE AnnoRuolo = " + Anno + " AND AnnoCompetenza = " + Anno + " AND TipoRuolo = 'O' AND TipoTributo = 'CA' AND IdDatiIscritto = " + id)));
+            Assert.Equal(200.5m, Convert.ToDecimal(Leggi("SELECT Importo FROM Ruoli WHERE AnnoRuolo = " + Anno + " AND AnnoCompetenza = " + Anno + " AND TipoRuolo = 'O' AND TipoTributo = 'CA' AND IdDatiIscritto = " + id)));
             Assert.Equal(0, Convert.ToInt32(Leggi("SELECT COUNT(*) FROM TmpRuoli WHERE IdDatiIscritto = " + id)));
             Assert.Equal(1, Convert.ToInt32(Leggi("SELECT COUNT(*) FROM RiepilogoRuoli WHERE AnnoRuolo = " + Anno + " AND TipoRuolo = 'O'")));
+            shell.Close();
+        }
+
+        // Emissione flusso massivo: the member's notice of this year's contribution is prepared
+        // (FrmPredisposizioneNuovoMavMassivo) under its batch id, then consolidated by batch
+        // (FrmConsolidamentoMavpagoPA) into EmissioneMavpagoPA with its notice id.
+        [Fact]
+        public void FlussoMavGeneratoEConsolidato()
+        {
+            string id = Iscritto();
+            mdiForm shell = Shell();
+            var form = Apri<FrmPredisposizioneNuovoMavMassivo>(shell, "nuovo");
+            Assert.Empty(Messaggi.Durante(() => Campo(form, "annoiniziale").Text = Anno.ToString()));
+            ((ComboBox)Campo(form, "cbocausale")).SelectedValue = "90";
+            Campo(form, "identificativo").Text = "TST401";
+            Campo(form, "matricola").Text = Matricola.ToString();
+            ((ComboBox)Campo(form, "cbotipoindirizzo")).SelectedValue = "RE";
+            ((CheckBox)Campo(form, "simulazione")).Checked = false;
+
+            Assert.Empty(Premi(form, "btnElaborazione"));
+            Assert.Equal("1", Campo(form, "soggetti").Text);
+            Assert.Equal(250m, Convert.ToDecimal(Leggi("SELECT Importo FROM TmpEmissioneMavpagoPA WHERE IdIdentificativo = 'TST401' AND IdDatiIscritto = " + id)));
+
+            var consolida = new FrmConsolidamentoMavpagoPA();
+            Assert.True(shell.ShowNewForm(consolida));
+            Assert.Empty(Messaggi.Durante(() =>
+            {
+                Campo(consolida, "annoiniziale").Text = Anno.ToString();
+                ((ComboBox)Campo(consolida, "cbocausale")).SelectedValue = "90";
+            }));
+            ((ComboBox)Campo(consolida, "cboidentificativo")).SelectedValue = "TST401";
+            Assert.Empty(Premi(consolida, "btnElaborazione"));
+
+            Assert.Equal("TST401" + Anno + Anno + "90  VRDGPP70A01H501X", Leggi("SELECT IdDisposizione FROM EmissioneMavpagoPA WHERE AnnoEmissione = " + Anno + " AND IdCodiceCausali = '90' AND IdDatiIscritto = " + id));
+            Assert.Equal(0, Convert.ToInt32(Leggi("SELECT COUNT(*) FROM TmpEmissioneMavpagoPA WHERE IdDatiIscritto = " + id)));
             shell.Close();
         }
     }
