@@ -165,8 +165,9 @@ namespace GestioneIscritti.Tests
         }
 
         // Emissione flusso massivo: the member's notice of this year's contribution is prepared
-        // (FrmPredisposizioneNuovoMavMassivo) under its batch id, then consolidated by batch
-        // (FrmConsolidamentoMavpagoPA) into EmissioneMavpagoPA with its notice id.
+        // (FrmPredisposizioneNuovoMavMassivo) under its batch id, changed (FrmNuovoMavMassivo),
+        // consolidated by batch (FrmConsolidamentoMavpagoPA) into EmissioneMavpagoPA with its
+        // notice id, and changed there (FrmDisposizioneMav).
         [Fact]
         public void FlussoMavGeneratoEConsolidato()
         {
@@ -184,6 +185,11 @@ namespace GestioneIscritti.Tests
             Assert.Equal("1", Campo(form, "soggetti").Text);
             Assert.Equal(250m, Convert.ToDecimal(Leggi("SELECT Importo FROM TmpEmissioneMavpagoPA WHERE IdIdentificativo = 'TST401' AND IdDatiIscritto = " + id)));
 
+            // the prepared notice changed from its grid row (FrmNuovoMavMassivo)
+            var avviso = Apri<FrmNuovoMavMassivo>(shell, "modifica", RigaGriglia(new NuovoMav().generaQueryGrid(""), "TmpEmissioneMavpagoPA.IdDatiIscritto = " + id));
+            Campo(avviso, "importo").Text = "240,00";
+            Assert.Equal(new[] { "Conferma salvataggio?" }, ConSi(() => avviso.Salva()));
+
             var consolida = new FrmConsolidamentoMavpagoPA();
             Assert.True(shell.ShowNewForm(consolida));
             Assert.Empty(Messaggi.Durante(() =>
@@ -196,6 +202,90 @@ namespace GestioneIscritti.Tests
 
             Assert.Equal("TST401" + Anno + Anno + "90  VRDGPP70A01H501X", Leggi("SELECT IdDisposizione FROM EmissioneMavpagoPA WHERE AnnoEmissione = " + Anno + " AND IdCodiceCausali = '90' AND IdDatiIscritto = " + id));
             Assert.Equal(0, Convert.ToInt32(Leggi("SELECT COUNT(*) FROM TmpEmissioneMavpagoPA WHERE IdDatiIscritto = " + id)));
+            Assert.Equal(240m, Convert.ToDecimal(Leggi("SELECT Importo FROM EmissioneMavpagoPA WHERE IdDatiIscritto = " + id)));
+
+            // the consolidated notice changed from its grid row (FrmDisposizioneMav)
+            var disposizione = Apri<FrmDisposizioneMav>(shell, "modifica", RigaGriglia(new DisposizioniMav().generaQueryGrid(""), "EmissioneMavpagoPA.IdDatiIscritto = " + id));
+            Campo(disposizione, "importo").Text = "230,00";
+            Assert.Equal(new[] { "Conferma salvataggio?" }, ConSi(() => disposizione.Salva()));
+            Assert.Equal(230m, Convert.ToDecimal(Leggi("SELECT Importo FROM EmissioneMavpagoPA WHERE IdDatiIscritto = " + id)));
+            shell.Close();
+        }
+
+        // Gestione ruoli e provvedimenti: a sgravio recorded on a roll line shows among its
+        // measures; the line deleted by hand is listed in "elenco ruoli cancellati manualmente".
+        [Fact]
+        public void SgravioSulRuoloEPoiRuoloCancellato()
+        {
+            string id = Iscritto();
+            Esegui("INSERT INTO Ruoli (AnnoRuolo, AnnoCompetenza, TipoRuolo, TipoTributo, IdDatiIscritto, TipoElaborazione, CodiceIndirizzo, Importo) VALUES (" + Anno + ", " + Anno + ", 'O', 'CA', " + id + ", 'A', 'RE', 250)");
+            mdiForm shell = Shell();
+            var form = Apri<FrmRuolieProvvedimenti>(shell, "modifica", RigaGriglia(new RuolieProvvedimenti().generaQueryGrid(""), "Ruoli.IdDatiIscritto = " + id));
+            ((ComboBox)Campo(form, "cbotipoprovvedimento")).SelectedValue = "SG";
+            Campo(form, "datarichiesta").Text = "10/03/" + Anno;
+            ((ComboBox)Campo(form, "cboesito")).SelectedValue = "A";
+            Campo(form, "importoprovvedimento").Text = "50,00";
+
+            Assert.Equal(new[] { "Conferma salvataggio?" }, ConSi(() => form.Salva()));
+            Assert.Equal(50m, Convert.ToDecimal(Leggi("SELECT Importo FROM SgraviDiscarichi WHERE TipoProvvedimento = 'SG' AND AnnoRuolo = " + Anno + " AND IdDatiIscritto = " + id)));
+            Assert.Equal(1, ((DataGridView)Campo(form, "dgvProvvedimenti")).Rows.Count);
+
+            Assert.Equal(new[] { "Conferma eliminazione del ruolo?" }, ConSi(() => form.Elimina()));
+            Assert.Equal(0, Convert.ToInt32(Leggi("SELECT COUNT(*) FROM Ruoli WHERE IdDatiIscritto = " + id)));
+            DataTable log = new DataInterface().returnData("idLog, UserId, 0 As IdDatiIscritto, 0 As Matricola, '' As Cognome, '' As Nome, 0 As AnnoRuolo, '' As TipoTributo, datiXml", "LogOperazioni", "tipoOperazione = 'D' And Convert(varchar(max), DatiXml) Like '%Ruoli%'", "");
+            Assert.Contains(new ElencoRuoliCancellatiManualmente().dtIntegratoXml(log).Rows.Cast<DataRow>(), r => r["Matricola"].ToString() == Matricola.ToString() && r["AnnoRuolo"].ToString() == Anno.ToString());
+            shell.Close();
+        }
+
+        // The harmless mistake each entity reports, through its form: nothing is written.
+        [Fact]
+        public void ErroreSegnalatoDaOgniEntitaSenzaScrivere()
+        {
+            string id = Iscritto();
+            Esegui("INSERT INTO TmpRuoli (AnnoRuolo, AnnoCompetenza, TipoRuolo, TipoTributo, IdDatiIscritto, TipoElaborazione, CodiceIndirizzo, Importo, Validato) VALUES (" + Anno + ", " + Anno + ", 'O', 'CA', " + id + ", 'A', 'RE', 250, 1)");
+            Esegui("INSERT INTO Ruoli (AnnoRuolo, AnnoCompetenza, TipoRuolo, TipoTributo, IdDatiIscritto, TipoElaborazione, CodiceIndirizzo, Importo) VALUES (" + Anno + ", " + Anno + ", 'O', 'CA', " + id + ", 'A', 'RE', 250)");
+            Esegui("INSERT INTO TmpEmissioneMavpagoPA (AnnoEmissione, AnnoCompetenza, IdCodiceCausali, IdDatiIscritto, CodiceIndirizzo, Importo, IdIdentificativo, IdDisposizione) VALUES (" + Anno + ", " + Anno + ", '90', " + id + ", 'RE', 250, 'TST401', 'X')");
+            Esegui("INSERT INTO EmissioneMavpagoPA (AnnoEmissione, AnnoCompetenza, IdCodiceCausali, IdDatiIscritto, CodiceIndirizzo, Importo, IdIdentificativo, IdDisposizione) VALUES (" + Anno + ", " + Anno + ", '90', " + id + ", 'RE', 250, 'TST401', 'X')");
+            mdiForm shell = Shell();
+
+            var ruolo = Apri<FrmNuovoRuolo>(shell, "modifica", RigaGriglia(new NuovoRuolo().generaQueryGrid(""), "TmpRuoli.IdDatiIscritto = " + id));
+            Campo(ruolo, "importo").Text = "0";
+            Assert.Equal(new[] { "Importo errato" }, Messaggi.Durante(() => ruolo.Salva()));
+
+            var avviso = Apri<FrmNuovoMavMassivo>(shell, "modifica", RigaGriglia(new NuovoMav().generaQueryGrid(""), "TmpEmissioneMavpagoPA.IdDatiIscritto = " + id));
+            Campo(avviso, "annocompetenza").Text = (Anno + 1).ToString();
+            Assert.Equal(new[] { "Anno competenza errato" }, Messaggi.Durante(() => avviso.Salva()));
+
+            var disposizione = Apri<FrmDisposizioneMav>(shell, "modifica", RigaGriglia(new DisposizioniMav().generaQueryGrid(""), "EmissioneMavpagoPA.IdDatiIscritto = " + id));
+            Campo(disposizione, "importo").Text = "";
+            Assert.Equal(new[] { "Importo errato" }, Messaggi.Durante(() => disposizione.Salva()));
+
+            var provvedimenti = Apri<FrmRuolieProvvedimenti>(shell, "modifica", RigaGriglia(new RuolieProvvedimenti().generaQueryGrid(""), "Ruoli.IdDatiIscritto = " + id));
+            ((ComboBox)Campo(provvedimenti, "cbotipoprovvedimento")).SelectedValue = "DIS";
+            Campo(provvedimenti, "datarichiesta").Text = "10/03/" + Anno;
+            ((ComboBox)Campo(provvedimenti, "cboesito")).SelectedValue = "A";
+            Campo(provvedimenti, "importoprovvedimento").Text = "300,00";
+            Assert.Equal(new[] { "L'importo del provvedimento supera l'importo a ruolo" }, Messaggi.Durante(() => provvedimenti.Salva()));
+
+            Assert.Equal(250m, Convert.ToDecimal(Leggi("SELECT Importo FROM TmpRuoli WHERE IdDatiIscritto = " + id)));
+            Assert.Equal(Anno, Convert.ToInt32(Leggi("SELECT AnnoCompetenza FROM TmpEmissioneMavpagoPA WHERE IdDatiIscritto = " + id)));
+            Assert.Equal(250m, Convert.ToDecimal(Leggi("SELECT Importo FROM EmissioneMavpagoPA WHERE IdDatiIscritto = " + id)));
+            Assert.Equal(0, Convert.ToInt32(Leggi("SELECT COUNT(*) FROM SgraviDiscarichi WHERE IdDatiIscritto = " + id)));
+            shell.Close();
+        }
+
+        // Riepilogo contabilizzazioni: one posting run shown read-only from its grid row.
+        [Fact]
+        public void ContabilizzazioneMostrataInSolaLettura()
+        {
+            Esegui("DELETE FROM IcgsRielContab WHERE ComputerName = 'TST401'");
+            Esegui("INSERT INTO IcgsRielContab (DataContabilizzazione, ComputerName, Stato, Errore) VALUES ('" + DateTime.Today.ToString("yyyy-MM-dd") + " 10:30:00', 'TST401', 'Errore', 'Ricevuta 12 non contabilizzata')");
+            mdiForm shell = Shell();
+            var form = Apri<FrmRiepilogoContabilizzazioni>(shell, "modifica", RigaGriglia(new RiepilogoContabilizzazioni().generaQueryGrid("IcgsRielContab.ComputerName = 'TST401'"), "IcgsRielContab.ComputerName = 'TST401'"));
+
+            Assert.Equal("Errore", Campo(form, "stato").Text);
+            Assert.Equal("Ricevuta 12 non contabilizzata", Campo(form, "errore").Text);
+            Assert.True(((TextBox)Campo(form, "errore")).ReadOnly);
             shell.Close();
         }
     }
