@@ -79,7 +79,8 @@ namespace GestioneIscritti.Tests
                 string nome = passo.Substring(0, passo.IndexOf('=')), valore = passo.Substring(passo.IndexOf('=') + 1);
                 Control c = f.Controls.Find(nome, true)[0];
                 if (c is CheckBox) ((CheckBox)c).Checked = valore == "1";
-                else if (c is ComboBox) ((ComboBox)c).SelectedValue = valore;
+                else if (c is ComboBox && ((ComboBox)c).DataSource != null) ((ComboBox)c).SelectedValue = valore;
+                else if (c is ComboBox && ((ComboBox)c).Items.Contains(valore)) ((ComboBox)c).SelectedItem = valore;
                 else c.Text = valore;
             }
         }

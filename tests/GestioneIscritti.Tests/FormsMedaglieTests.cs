@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DataEntityThier;
+using LanveVel;
+using Xunit;
+using static GestioneIscritti.Tests.DataTierTests;
+
+namespace GestioneIscritti.Tests
+{
+    /// <summary>Medaglie, rientri postali, commissioni d'esame e codici catastali: ogni maschera con i suoi gestori.</summary>
+    public class FormsMedaglieTests
+    {
+        static void Esegui(params string[] sql)
+        {
+            Assert.True(Modify(false, sql.Select((s, i) => Sql("table" + (i + 1), s)).ToArray()));
+        }
+
+        /// <summary>Un iscritto all'Albo (matricola, codice fiscale) iscritto dalla data indicata.</summary>
+        static string Iscritto(int matricola, string codiceFiscale, string cognome, string iscrittoDal)
+        {
+            Esegui("DELETE FROM VarGiuriIscritto WHERE Matricola = " + matricola,
+                   "DELETE FROM DatiIscritto WHERE Matricola = " + matricola,
+                   "DELETE FROM AnagraficaPersona WHERE CodiceFiscale = '" + codiceFiscale + "'",
+                   "INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale) VALUES ('" + cognome + "', 'MARIO', 1, '" + codiceFiscale + "')",
+                   "INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT IdAnagrafica, " + matricola + ", 'IX' FROM AnagraficaPersona WHERE CodiceFiscale = '" + codiceFiscale + "'",
+                   "INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataDelibera) " +
+                   "SELECT IdDatiIscritto, '" + iscrittoDal + "', 'IX', " + matricola + ", '" + iscrittoDal + "' FROM DatiIscritto WHERE Matricola = " + matricola);
+            return Q("IdDatiIscritto", "DatiIscritto", "Matricola = " + matricola).Rows[0][0].ToString();
+        }
+
+        [Fact]
+        public void UnaCorrispondenzaRientrataVieneRegistrataPerLIscritto()
+        {
+            string id = Iscritto(990601, "RSSMRA60A01H501Z", "ROSSIRIENTRO", "2000-01-10");
+            Esegui("DELETE FROM RientriPostali WHERE Protocollo = 'PROVA-RIENTRO'");
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            try
+            {
+                childForm f = Maschere.Apri("FrmRientriPostali", "nuovo");
+                Maschere.Esegui(f, "cbotipoanagrafica=Iscritto;matricola=990601;!btnCerca;indirizzo=Via Appia 1;cap=00100;località=Roma;sigla=RM;" +
+                                   "cbotipodocumento=Raccomandata;protocollo=PROVA-RIENTRO;dataprotocollo=10/03/2024;oggetto=Sollecito;cbomotivo=Destinatario trasferito;datarientro=01/03/2024");
+                Assert.Equal("ROSSIRIENTRO", f.Controls["cognome"].Text);
+                Assert.Equal(new[] { "Data rientro antecedente alla data del protocollo" }, Maschere.Rispondi(() => f.Salva()));
+
+                Maschere.Esegui(f, "datarientro=20/03/2024");
+                Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => f.Salva()));
+                Assert.True(f.IsDisposed);
+
+                DataRow r = Q("*", "ViewRientriPostali", "Protocollo = 'PROVA-RIENTRO'").Rows.Cast<DataRow>().Single();
+                Assert.Equal(id, r["IdDatiIscritto"].ToString());
+                Assert.Equal("Iscritto", r["TipoAnagrafica"]);
+                Assert.Equal("20/03/2024", r["DataRientro"]);
+                Assert.Equal("Destinatario trasferito", r["Motivo"]);
+            }
+            finally
+            {
+                Program.Global_MdiForm.Close();
+            }
+        }
+    }
+}
