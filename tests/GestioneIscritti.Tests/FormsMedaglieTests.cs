@@ -62,5 +62,54 @@ namespace GestioneIscritti.Tests
                 Program.Global_MdiForm.Close();
             }
         }
+
+        [Fact]
+        public void UnCommissarioVieneSalvatoNellaCommissioneDellIstituto()
+        {
+            string id = Iscritto(990602, "VRDGPP55B02H501Y", "VERDICOMMISSARIO", "1990-05-02");
+            int anno = DateTime.Today.Year;
+            Esegui("DELETE FROM DettaglioCommissioniEsamiPraticanti WHERE IdDatiIscritto = " + id,
+                   "DELETE FROM DettaglioSessioniEsamiPraticanti WHERE Note = 'PROVA-COMMISSIONE'",
+                   "DELETE FROM TestaSessioniEsamiPraticantiIstituti WHERE IdTestaSessioniEsamiPraticanti IN (SELECT IdTesta FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'Sessione di prova commissioni')",
+                   "DELETE FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'Sessione di prova commissioni'",
+                   "DELETE FROM IstitutiEsamiPraticanti WHERE Denominazione = 'Istituto commissioni di prova'",
+                   "INSERT INTO TestaSessioniEsamiPraticanti (Anno, Progressivo, Descrizione) VALUES (" + anno + ", 9, 'Sessione di prova commissioni')",
+                   "INSERT INTO IstitutiEsamiPraticanti (Denominazione, Comune) VALUES ('Istituto commissioni di prova', 'ROMA')",
+                   "INSERT INTO TestaSessioniEsamiPraticantiIstituti (IdTestaSessioniEsamiPraticanti, IdDecodificaIstituti) SELECT IdTesta, IdIstituto FROM TestaSessioniEsamiPraticanti, IstitutiEsamiPraticanti " +
+                   "WHERE Descrizione = 'Sessione di prova commissioni' AND Denominazione = 'Istituto commissioni di prova'",
+                   "INSERT INTO DettaglioSessioniEsamiPraticanti (IdTestaSessioniIstituti, NumeroCommissione, Note) SELECT IdTestaSessioniIstituti, 2, 'PROVA-COMMISSIONE' FROM TestaSessioniEsamiPraticantiIstituti " +
+                   "INNER JOIN TestaSessioniEsamiPraticanti ON IdTesta = IdTestaSessioniEsamiPraticanti WHERE Descrizione = 'Sessione di prova commissioni'");
+            string idSessione = Q("IdTesta", "TestaSessioniEsamiPraticanti", "Descrizione = 'Sessione di prova commissioni'").Rows[0][0].ToString();
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            try
+            {
+                childForm f = Maschere.Apri("FrmCommissioniEsamiStatoPraticanti", "nuovo");
+                Maschere.Esegui(f, "cboSessione=" + idSessione + ";cboCommissioni=2;SeEffettivo=1;Materia=Topografia;ProgInserimento=1");
+                Assert.Equal(new[] { "Prima di salvare, scegliere un candidato iscritto." }, Maschere.Rispondi(() => f.Salva()));
+
+                Maschere.Esegui(f, "matricola=990602;!btnAggiungiIscritto");
+                Assert.Equal("VERDICOMMISSARIO MARIO", f.Controls["nominativo"].Text);
+                Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => f.Salva()));
+                Assert.True(f.IsDisposed);
+
+                var commissioni = new CommissioniEsamiStatoPraticanti { DataSistemaAccesso = DateTime.Today };
+                f = Maschere.Apri("FrmCommissioniEsamiStatoPraticanti", "modifica");
+                Assert.True(f.Modifica(Maschere.Riga(commissioni.generaQueryGrid(""), "Matricola", "990602")));
+                Assert.Equal("2", ((ComboBox)f.Controls["cboCommissioni"]).SelectedValue);
+                Maschere.Esegui(f, "SeEffettivo=0;SeSupplente=1");
+                Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => f.Salva()));
+
+                DataRow r = Q("*", "DettaglioCommissioniEsamiPraticanti", "IdDatiIscritto = " + id).Rows.Cast<DataRow>().Single();
+                Assert.Equal(2, Convert.ToInt32(r["NumeroCommissione"]));
+                Assert.Equal("Topografia", r["Materia"]);
+                Assert.False(Convert.ToBoolean(r["SeEffettivo"]));
+                Assert.True(Convert.ToBoolean(r["SeSupplente"]));
+            }
+            finally
+            {
+                Program.Global_MdiForm.Close();
+            }
+        }
     }
 }
