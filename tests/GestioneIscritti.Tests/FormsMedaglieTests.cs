@@ -111,5 +111,40 @@ namespace GestioneIscritti.Tests
                 Program.Global_MdiForm.Close();
             }
         }
+
+        [Fact]
+        public void ICodiciCatastaliSiAggiornanoDalFileScelto()
+        {
+            Esegui("DELETE FROM Belfiore WHERE Catastale IN ('Y901', 'Y902', 'Y903')",
+                   "INSERT INTO Belfiore (Catastale, Comune, Provincia, Stato, StatoEsteso, SeDeprecato) VALUES ('Y902', 'VECCHIO NOME', 'RM', 'IT', 'ITA', 0)",
+                   "INSERT INTO Belfiore (Catastale, Comune, Provincia, Stato, StatoEsteso, SeDeprecato) VALUES ('Y903', 'COMUNE SOPPRESSO', 'RM', 'IT', 'ITA', 0)");
+            // i codici italiani assenti dal file vengono deprecati: quelli attivi degli altri test si ripristinano alla fine
+            string[] attivi = Q("Catastale", "Belfiore", "Left(Catastale, 1) <> 'Z' And IsNull(SeDeprecato, 0) = 0 And Catastale Not In ('Y902', 'Y903')").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+            string file = Path.Combine(Path.GetTempPath(), "codici-catastali-prova.csv");
+            File.WriteAllLines(file, new[] { "Codice nazionale;Sigla provincia;Denominazione italiana;Denominazione estera", "Y901;RM;NUOVO COMUNE;", "Y902;LT;NUOVO NOME;" });
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            try
+            {
+                childForm f = Maschere.Apri("FrmAggiornamentoCodiciCatastali", "modifica");
+                Assert.True(f.Modifica(null));
+                Maschere.Esegui(f, "txtFile=" + file);
+                Assert.Equal(new[] { "Confermi l'aggiornamento dei codici catastali?" }, Maschere.Rispondi(() => Maschere.Esegui(f, "!btnAggiorna")));
+
+                Assert.Equal("NUOVO COMUNE", Q("Comune", "Belfiore", "Catastale = 'Y901'").Rows[0][0].ToString().Trim());
+                DataRow r = Q("*", "Belfiore", "Catastale = 'Y902'").Rows[0];
+                Assert.Equal("NUOVO NOME", r["Comune"].ToString().Trim());
+                Assert.Equal("LT", r["Provincia"].ToString().Trim());
+                Assert.True(Convert.ToBoolean(Q("SeDeprecato", "Belfiore", "Catastale = 'Y903'").Rows[0][0]));
+                string esito = f.Controls["txtEsito"].Text;
+                Assert.Contains("Y903 DEPRECATO (COMUNE SOPPRESSO)", esito);
+                Assert.Contains("Y902 VECCHIO NOME (0)", esito);
+            }
+            finally
+            {
+                Program.Global_MdiForm.Close();
+                if (attivi.Length > 0) Esegui("UPDATE Belfiore SET SeDeprecato = 0 WHERE Catastale IN ('" + string.Join("','", attivi) + "')");
+            }
+        }
     }
 }
