@@ -146,5 +146,54 @@ namespace GestioneIscritti.Tests
                 if (attivi.Length > 0) Esegui("UPDATE Belfiore SET SeDeprecato = 0 WHERE Catastale IN ('" + string.Join("','", attivi) + "')");
             }
         }
+
+        [Fact]
+        public void LElencoMedaglieDellaCerimoniaVieneCalcolatoERegistratoPoiAggiornatoAMano()
+        {
+            string id = Iscritto(990603, "BNCLGU60C03H501X", "BIANCHIMEDAGLIA", "1994-01-10");
+            Esegui("DELETE FROM Medaglie WHERE IdDataCerimonia = '2090-11-15' OR IdDatiIscritto = " + id,
+                   "DELETE FROM TipoMotRitMedaglie WHERE IdTipoRitiro = 'PR'",
+                   "INSERT INTO TipoMotRitMedaglie (IdTipoRitiro, Descrizione) VALUES ('PR', 'Ritiro di persona')");
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            try
+            {
+                childForm f = Maschere.Apri("FrmMedaglieElencoIniziale", "nuovo");
+                Assert.Empty(Maschere.Rispondi(() => Maschere.Esegui(f, "DataCerimonia=15/11/2090;DataCalcoloAnzianità=31/12/" + DateTime.Today.Year + ";AnzianitàDa=25;Anzianitàa=34;cboTipoElaborazione=I;!btnCalcola")));
+                var elenco = ((DataTable)((DataGridView)f.Controls["dataGridElenco"]).DataSource).Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted);
+                DataRow riga = elenco.Single(r => r["Matricola"].ToString() == "990603");
+                Assert.Equal("A", riga["Medaglia"].ToString().Trim());
+                Assert.Equal(DateTime.Today.Year - 1994 - (DateTime.Today < new DateTime(DateTime.Today.Year, 1, 10) ? 1 : 0), Convert.ToInt32(riga["Anzianità"]));
+                Assert.All(elenco, r => Assert.InRange(Convert.ToInt32(r["Anzianità"]), 25, 34));
+                Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => f.Salva()));
+                Assert.True(f.IsDisposed);
+                DataRow medaglia = Q("*", "Medaglie", "IdDatiIscritto = " + id).Rows.Cast<DataRow>().Single();
+                Assert.Equal("2090-11-15", medaglia["IdDataCerimonia"]);
+                Assert.Equal("A", medaglia["TipoMedaglia"]);
+                Assert.Equal(elenco.Count(), Q("*", "Medaglie", "IdDataCerimonia = '2090-11-15'").Rows.Count);
+
+                // la consegna registrata a mano: un ritiro prima della cerimonia è rifiutato
+                f = Maschere.Apri("FrmMedaglieAggiornamentoManuale", "modifica");
+                Assert.True(f.Modifica(Maschere.Riga(new Medaglie().generaQueryGrid(""), "DataCerimonia", "15/11/2090")));
+                var griglia = (DataGridView)f.Controls["dataGriddettagli"];
+                griglia.CurrentCell = griglia.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Matricola"].Value.ToString() == "990603").Cells["Matricola"];
+                typeof(FrmMedaglieAggiornamentoManuale).GetMethod("dataGriddettagli_DoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Maschere.Esegui(f, "cbotiporitiro=PR;dataritiro=01/11/2090");
+                Assert.Equal(new[] { "Data ritiro antecedente alla data della cerimonia" }, Maschere.Rispondi(() => Maschere.Esegui(f, "!btnSalvaRiga")));
+                Maschere.Esegui(f, "dataritiro=20/11/2090;!btnSalvaRiga");
+                Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => f.Salva()));
+                Assert.True(f.IsDisposed);
+                medaglia = Q("*", "Medaglie", "IdDatiIscritto = " + id).Rows.Cast<DataRow>().Single();
+                Assert.Equal("2090-11-20", medaglia["DataRitiro"]);
+                Assert.Equal("PR", medaglia["IdTipoRitiro"]);
+                Assert.Equal("A", medaglia["TipoMedaglia"]);
+                Assert.Equal(elenco.Count(), Q("*", "Medaglie", "IdDataCerimonia = '2090-11-15'").Rows.Count);
+            }
+            finally
+            {
+                Program.Global_MdiForm.Close();
+                Esegui("DELETE FROM Medaglie WHERE IdDataCerimonia = '2090-11-15'");
+            }
+        }
     }
 }
