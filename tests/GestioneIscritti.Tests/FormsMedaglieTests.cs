@@ -32,6 +32,24 @@ namespace GestioneIscritti.Tests
             return Q("IdDatiIscritto", "DatiIscritto", "Matricola = " + matricola).Rows[0][0].ToString();
         }
 
+        /// <summary>Sessione d'esame dell'anno con un istituto i cui candidati sono nella commissione 2; nessun commissario per l'iscritto.</summary>
+        static string Sessione(string idIscritto)
+        {
+            int anno = DateTime.Today.Year;
+            Esegui("DELETE FROM DettaglioCommissioniEsamiPraticanti WHERE IdDatiIscritto = " + idIscritto,
+                   "DELETE FROM DettaglioSessioniEsamiPraticanti WHERE Note = 'PROVA-COMMISSIONE'",
+                   "DELETE FROM TestaSessioniEsamiPraticantiIstituti WHERE IdTestaSessioniEsamiPraticanti IN (SELECT IdTesta FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'Sessione di prova commissioni')",
+                   "DELETE FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'Sessione di prova commissioni'",
+                   "DELETE FROM IstitutiEsamiPraticanti WHERE Denominazione = 'Istituto commissioni di prova'",
+                   "INSERT INTO TestaSessioniEsamiPraticanti (Anno, Progressivo, Descrizione) VALUES (" + anno + ", 9, 'Sessione di prova commissioni')",
+                   "INSERT INTO IstitutiEsamiPraticanti (Denominazione, Comune) VALUES ('Istituto commissioni di prova', 'ROMA')",
+                   "INSERT INTO TestaSessioniEsamiPraticantiIstituti (IdTestaSessioniEsamiPraticanti, IdDecodificaIstituti) SELECT IdTesta, IdIstituto FROM TestaSessioniEsamiPraticanti, IstitutiEsamiPraticanti " +
+                   "WHERE Descrizione = 'Sessione di prova commissioni' AND Denominazione = 'Istituto commissioni di prova'",
+                   "INSERT INTO DettaglioSessioniEsamiPraticanti (IdTestaSessioniIstituti, NumeroCommissione, Note) SELECT IdTestaSessioniIstituti, 2, 'PROVA-COMMISSIONE' FROM TestaSessioniEsamiPraticantiIstituti " +
+                   "INNER JOIN TestaSessioniEsamiPraticanti ON IdTesta = IdTestaSessioniEsamiPraticanti WHERE Descrizione = 'Sessione di prova commissioni'");
+            return Q("IdTesta", "TestaSessioniEsamiPraticanti", "Descrizione = 'Sessione di prova commissioni'").Rows[0][0].ToString();
+        }
+
         [Fact]
         public void UnaCorrispondenzaRientrataVieneRegistrataPerLIscritto()
         {
@@ -67,19 +85,7 @@ namespace GestioneIscritti.Tests
         public void UnCommissarioVieneSalvatoNellaCommissioneDellIstituto()
         {
             string id = Iscritto(990602, "VRDGPP55B02H501Y", "VERDICOMMISSARIO", "1990-05-02");
-            int anno = DateTime.Today.Year;
-            Esegui("DELETE FROM DettaglioCommissioniEsamiPraticanti WHERE IdDatiIscritto = " + id,
-                   "DELETE FROM DettaglioSessioniEsamiPraticanti WHERE Note = 'PROVA-COMMISSIONE'",
-                   "DELETE FROM TestaSessioniEsamiPraticantiIstituti WHERE IdTestaSessioniEsamiPraticanti IN (SELECT IdTesta FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'Sessione di prova commissioni')",
-                   "DELETE FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'Sessione di prova commissioni'",
-                   "DELETE FROM IstitutiEsamiPraticanti WHERE Denominazione = 'Istituto commissioni di prova'",
-                   "INSERT INTO TestaSessioniEsamiPraticanti (Anno, Progressivo, Descrizione) VALUES (" + anno + ", 9, 'Sessione di prova commissioni')",
-                   "INSERT INTO IstitutiEsamiPraticanti (Denominazione, Comune) VALUES ('Istituto commissioni di prova', 'ROMA')",
-                   "INSERT INTO TestaSessioniEsamiPraticantiIstituti (IdTestaSessioniEsamiPraticanti, IdDecodificaIstituti) SELECT IdTesta, IdIstituto FROM TestaSessioniEsamiPraticanti, IstitutiEsamiPraticanti " +
-                   "WHERE Descrizione = 'Sessione di prova commissioni' AND Denominazione = 'Istituto commissioni di prova'",
-                   "INSERT INTO DettaglioSessioniEsamiPraticanti (IdTestaSessioniIstituti, NumeroCommissione, Note) SELECT IdTestaSessioniIstituti, 2, 'PROVA-COMMISSIONE' FROM TestaSessioniEsamiPraticantiIstituti " +
-                   "INNER JOIN TestaSessioniEsamiPraticanti ON IdTesta = IdTestaSessioniEsamiPraticanti WHERE Descrizione = 'Sessione di prova commissioni'");
-            string idSessione = Q("IdTesta", "TestaSessioniEsamiPraticanti", "Descrizione = 'Sessione di prova commissioni'").Rows[0][0].ToString();
+            string idSessione = Sessione(id);
             List<string> testi;
             Messaggi.Accedi("admin", "admin", out testi);
             try
@@ -193,6 +199,37 @@ namespace GestioneIscritti.Tests
             {
                 Program.Global_MdiForm.Close();
                 Esegui("DELETE FROM Medaglie WHERE IdDataCerimonia = '2090-11-15'");
+            }
+        }
+
+        [Theory]
+        [InlineData("rdControlloQuote", "CONTROLLO QUOTE COMMISSARI", "VERDICOMMISSARIO\tMARIO")]
+        [InlineData("rdCommissariDefinitivi", "Commissari Definitivi", "VERDICOMMISSARIO MARIO")]
+        [InlineData("rdSegnalazioneMinistero", "SEGNALAZIONE MINISTERO", "VERDICOMMISSARIO MARIO")]
+        [InlineData("rdSegnalazioneCommissari", "SEGNALAZIONE COMMISSARI", "VERDICOMMISSARIO MARIO")]
+        public void IProspettiDelleCommissioniSonoScrittiSulDesktop(string prospetto, string nome, string commissario)
+        {
+            string id = Iscritto(990602, "VRDGPP55B02H501Y", "VERDICOMMISSARIO", "1990-05-02");
+            string idSessione = Sessione(id);
+            Esegui("INSERT INTO DettaglioCommissioniEsamiPraticanti (IdTestaSessioniIstituti, NumeroCommissione, IdDatiIscritto, SeEffettivo, SeSupplente, SePosizioneRegolare, Materia, ProgInserimento) " +
+                   "SELECT IdTestaSessioniIstituti, 2, " + id + ", 1, 0, 1, 'Topografia', 1 FROM TestaSessioniEsamiPraticantiIstituti WHERE IdTestaSessioniEsamiPraticanti = " + idSessione);
+            string file = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop", nome + " " + DateTime.Today.ToShortDateString().Replace("/", "_") + ".XLSX");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.Delete(file);
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            try
+            {
+                childForm f = Maschere.Apri("FrmStampaLettereCommEsami", "modifica");
+                Assert.True(f.Modifica(Maschere.Riga(new CommissioniEsamiStatoPraticanti { DataSistemaAccesso = DateTime.Today }.generaQueryGrid(""), "Matricola", "990602")));
+                ((RadioButton)f.Controls[prospetto]).Checked = true;
+                Assert.Equal(new[] { nome + " " + DateTime.Today.ToShortDateString().Replace("/", "_") + ".XLSX salvato sul desktop." },
+                             Maschere.Rispondi(() => Maschere.Esegui(f, "!btnElabora")));
+                Assert.Contains(commissario, File.ReadAllText(file));
+            }
+            finally
+            {
+                Program.Global_MdiForm.Close();
             }
         }
     }
