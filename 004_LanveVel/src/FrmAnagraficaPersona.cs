@@ -489,17 +489,17 @@ namespace LanveVel
             if (Professionista)
                 ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["saveToolStripButton"].Enabled = (new LevelSecurityUser("Anagrafica Professionisti", Program.userRoles)).UserEnable;
             ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["printToolStripButton"].Enabled = true;
-            ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["deleteToolStripButton"].Enabled = (new LevelSecurityUser("Anagrafica Persona", Program.userRoles)).UserEnable;
+            ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["deletetoolstripbutton"].Enabled = (new LevelSecurityUser("Anagrafica Persona", Program.userRoles)).UserEnable;
             if (Esterno)
-                ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["deleteToolStripButton"].Enabled = (new LevelSecurityUser("Anagrafica Esterni", Program.userRoles)).UserEnable;
+                ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["deletetoolstripbutton"].Enabled = (new LevelSecurityUser("Anagrafica Esterni", Program.userRoles)).UserEnable;
             if (Professionista)
-                ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["deleteToolStripButton"].Enabled = (new LevelSecurityUser("Anagrafica Professionisti", Program.userRoles)).UserEnable;
+                ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["deletetoolstripbutton"].Enabled = (new LevelSecurityUser("Anagrafica Professionisti", Program.userRoles)).UserEnable;
 
             // Read-only mode is applied last, so it overrides every role-based choice above.
             if (_soloLettura)
             {
                 ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["saveToolStripButton"].Enabled = false;
-                ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["deleteToolStripButton"].Enabled = false;
+                ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["deletetoolstripbutton"].Enabled = false;
             }
             ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["helpToolStripButton"].Enabled = true;
         }

@@ -309,7 +309,7 @@ namespace LanveVel
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["closeToolStripButton"].Enabled = true;
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["saveToolStripButton"].Enabled = new LevelSecurityUser("Commissioni Esami Stato Praticanti", Program.userRoles).UserEnable;
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["printToolStripButton"].Enabled = true;
-            ((mdiForm)MdiParent).ToolStripPrincipale.Items["deleteToolStripButton"].Enabled = new LevelSecurityUser("Commissioni Esami Stato Praticanti", Program.userRoles).UserEnable;
+            ((mdiForm)MdiParent).ToolStripPrincipale.Items["deletetoolstripbutton"].Enabled = new LevelSecurityUser("Commissioni Esami Stato Praticanti", Program.userRoles).UserEnable;
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["helpToolStripButton"].Enabled = true;
         }
     }

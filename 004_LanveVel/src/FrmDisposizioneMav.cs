@@ -144,8 +144,8 @@ namespace LanveVel
         // La griglia che ha aperto la maschera (frmGrid) si rilegge con la sezione di GridChoice
         private void AggiornaGriglia()
         {
-            if (GridChoice != "" && OpenerForm != null && OpenerForm.GetType().GetMethod("AggiornaGrid") != null)
-                OpenerForm.GetType().GetMethod("AggiornaGrid").Invoke(OpenerForm, new object[] { GridChoice });
+            if (GridChoice != "")
+                ((frmGrid)OpenerForm).AggiornaGrid(GridChoice);
         }
 
         public override void HelpTopic()
@@ -161,7 +161,7 @@ namespace LanveVel
             }
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["closeToolStripButton"].Enabled = true;
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["saveToolStripButton"].Enabled = new LevelSecurityUser("Consolidamento RAV", Program.userRoles).UserEnable;
-            ((mdiForm)MdiParent).ToolStripPrincipale.Items["deleteToolStripButton"].Enabled = new LevelSecurityUser("Consolidamento RAV", Program.userRoles).UserEnable;
+            ((mdiForm)MdiParent).ToolStripPrincipale.Items["deletetoolstripbutton"].Enabled = new LevelSecurityUser("Consolidamento RAV", Program.userRoles).UserEnable;
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["helpToolStripButton"].Enabled = true;
         }
     }

@@ -1583,7 +1583,7 @@ namespace LanveVel
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["saveToolStripButton"].Enabled = (new LevelSecurityUser("Candidati Esami Stato Praticanti", Program.userRoles)).UserEnable;
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["printToolStripButton"].Enabled = true;
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["helpToolStripButton"].Enabled = true;
-            ((mdiForm)MdiParent).ToolStripPrincipale.Items["deleteToolStripButton"].Enabled = (new LevelSecurityUser("Candidati Esami Stato Praticanti", Program.userRoles)).UserEnable;
+            ((mdiForm)MdiParent).ToolStripPrincipale.Items["deletetoolstripbutton"].Enabled = (new LevelSecurityUser("Candidati Esami Stato Praticanti", Program.userRoles)).UserEnable;
         }
 
         private void FrmEsamiStatoPraticanti_FormClosing(object sender, FormClosingEventArgs e)

@@ -154,8 +154,8 @@ namespace LanveVel
                         groupBoxRisultati.Visible = true;
                     }
                     // La griglia che ha aperto la maschera (frmGrid) mostra le disposizioni predisposte
-                    if (!simulazione.Checked && GridChoice != "" && OpenerForm != null && OpenerForm.GetType().GetMethod("AggiornaGrid") != null)
-                        OpenerForm.GetType().GetMethod("AggiornaGrid").Invoke(OpenerForm, new object[] { GridChoice });
+                    if (!simulazione.Checked && GridChoice != "")
+                        ((frmGrid)OpenerForm).AggiornaGrid(GridChoice);
                     this.Cursor = Cursors.Default;
                 }
                 catch (Exception ex)

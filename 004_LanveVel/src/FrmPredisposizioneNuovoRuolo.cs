@@ -166,8 +166,8 @@ namespace LanveVel
         // La griglia che ha aperto la maschera (frmGrid) si rilegge con la sezione di GridChoice
         private void AggiornaGriglia()
         {
-            if (GridChoice != "" && OpenerForm != null && OpenerForm.GetType().GetMethod("AggiornaGrid") != null)
-                OpenerForm.GetType().GetMethod("AggiornaGrid").Invoke(OpenerForm, new object[] { GridChoice });
+            if (GridChoice != "")
+                ((frmGrid)OpenerForm).AggiornaGrid(GridChoice);
         }
 
         private void btnStampa_Click(object sender, EventArgs e)

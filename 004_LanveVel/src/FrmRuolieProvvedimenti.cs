@@ -161,8 +161,8 @@ namespace LanveVel
                 {
                     if (_dataInterface.ModifyTable(xdoc, Program.idutente, "Ruoli"))
                     {
-                        if (GridChoice != "" && OpenerForm != null && OpenerForm.GetType().GetMethod("AggiornaGrid") != null)
-                            OpenerForm.GetType().GetMethod("AggiornaGrid").Invoke(OpenerForm, new object[] { GridChoice });
+                        if (GridChoice != "")
+                            ((frmGrid)OpenerForm).AggiornaGrid(GridChoice);
                         this.Dispose();
                     }
                 }
@@ -185,7 +185,7 @@ namespace LanveVel
             }
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["closeToolStripButton"].Enabled = true;
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["saveToolStripButton"].Enabled = new LevelSecurityUser("Gestione Distinte", Program.userRoles).UserEnable;
-            ((mdiForm)MdiParent).ToolStripPrincipale.Items["deleteToolStripButton"].Enabled = new LevelSecurityUser("Gestione Distinte", Program.userRoles).UserEnable;
+            ((mdiForm)MdiParent).ToolStripPrincipale.Items["deletetoolstripbutton"].Enabled = new LevelSecurityUser("Gestione Distinte", Program.userRoles).UserEnable;
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["helpToolStripButton"].Enabled = true;
         }
     }

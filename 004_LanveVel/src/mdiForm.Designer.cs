@@ -104,7 +104,7 @@ namespace LanveVel
             // deleteToolStripButton
             // 
             this.deleteToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.deleteToolStripButton.Name = "deleteToolStripButton";
+            this.deleteToolStripButton.Name = "deletetoolstripbutton";
             this.deleteToolStripButton.Text = "Elimina";
             this.deleteToolStripButton.ToolTipText = "Elimina";
             this.deleteToolStripButton.Click += new System.EventHandler(this.deleteToolStripButton_Click);
@@ -160,7 +160,7 @@ namespace LanveVel
             // ricercapersonaToolStripButton
             // 
             this.ricercapersonaToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.ricercapersonaToolStripButton.Name = "ricercapersonaToolStripButton";
+            this.ricercapersonaToolStripButton.Name = "ricercapersonatoolstripbutton";
             this.ricercapersonaToolStripButton.Text = "Ricerca persona";
             this.ricercapersonaToolStripButton.ToolTipText = "Ricerca anagrafica";
             this.ricercapersonaToolStripButton.Click += new System.EventHandler(this.ricercapersonaToolStripButton_Click);

@@ -41,15 +41,15 @@ namespace GestioneIscritti.Tests
         {
             int id = Societa();
             List<string> testi;
-            childForm f = Maschere.Apri("FrmAlboSocProf", id, "gestione albo s.t.p.", out testi);
+            childForm f = Schede.Apri("FrmAlboSocProf", id, "gestione albo s.t.p.", out testi);
 
-            Assert.Equal("STUDIO TECNICO BETA STP", Maschere.Campo<TextBox>(f, "DenominazioneAna").Text);
-            Assert.Equal("09876543210", Maschere.Campo<MaskedTextBox>(f, "partitaiva").Text);
-            Assert.Equal("SX", Maschere.Campo<ComboBox>(f, "cboposizionegiuridica").SelectedValue.ToString().Trim());
-            Assert.Equal(1, Maschere.Campo<DataGridView>(f, "dataGridSoci").Rows.Count);
+            Assert.Equal("STUDIO TECNICO BETA STP", Schede.Campo<TextBox>(f, "DenominazioneAna").Text);
+            Assert.Equal("09876543210", Schede.Campo<MaskedTextBox>(f, "partitaiva").Text);
+            Assert.Equal("SX", Schede.Campo<ComboBox>(f, "cboposizionegiuridica").SelectedValue.ToString().Trim());
+            Assert.Equal(1, Schede.Campo<DataGridView>(f, "dataGridSoci").Rows.Count);
 
-            Maschere.Campo<TextBox>(f, "NumeroregistrazioneCCIAA").Text = "RM-200";
-            testi = Maschere.Conferma(() => f.Salva());
+            Schede.Campo<TextBox>(f, "NumeroregistrazioneCCIAA").Text = "RM-200";
+            testi = Schede.Conferma(() => f.Salva());
 
             Assert.Contains("Conferma salvataggio finale?", testi);
             Assert.True(f.IsDisposed, string.Join(" | ", testi));
@@ -62,10 +62,10 @@ namespace GestioneIscritti.Tests
         {
             int id = Societa();
             List<string> testi;
-            childForm f = Maschere.Apri("FrmAlboSocProf", id, "gestione albo s.t.p.", out testi);
+            childForm f = Schede.Apri("FrmAlboSocProf", id, "gestione albo s.t.p.", out testi);
 
-            Maschere.Campo<MaskedTextBox>(f, "AnnoCostituzione").Text = "";
-            testi = Maschere.Conferma(() => f.Salva());
+            Schede.Campo<MaskedTextBox>(f, "AnnoCostituzione").Text = "";
+            testi = Schede.Conferma(() => f.Salva());
 
             Assert.Equal(new[] { "Campo non valorizzato o errato" }, testi);
             Assert.False(f.IsDisposed);

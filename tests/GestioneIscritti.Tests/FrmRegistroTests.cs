@@ -15,7 +15,7 @@ namespace GestioneIscritti.Tests
     /// ShowNewForm, Modifica della riga scelta (IdDati... nella prima cella). Senza una griglia aperta la maschera
     /// viene aperta dalla finestra principale, che ne diventa l'OpenerForm.
     /// </summary>
-    static class Maschere
+    static class Schede
     {
         public static childForm Apri(string classe, object id, string sezione, out List<string> testi)
         {
@@ -125,15 +125,15 @@ namespace GestioneIscritti.Tests
         {
             int id = Db.Praticante();
             List<string> testi;
-            childForm f = Maschere.Apri("FrmRegistro", id, "gestione registro", out testi);
+            childForm f = Schede.Apri("FrmRegistro", id, "gestione registro", out testi);
 
-            Assert.Equal("VERDI", Maschere.Campo<TextBox>(f, "cognome").Text);
-            Assert.Equal("ITG Roma", Maschere.Campo<TextBox>(f, "istitutodiploma").Text);
-            Assert.Equal("IP", Maschere.Campo<ComboBox>(f, "cboposizionegiuridica").SelectedValue.ToString().Trim());
-            Assert.Equal(DateTime.Today.AddMonths(-6), Convert.ToDateTime(Maschere.Campo<MaskedTextBox>(f, "datainiziotirocinio").Text));
+            Assert.Equal("VERDI", Schede.Campo<TextBox>(f, "cognome").Text);
+            Assert.Equal("ITG Roma", Schede.Campo<TextBox>(f, "istitutodiploma").Text);
+            Assert.Equal("IP", Schede.Campo<ComboBox>(f, "cboposizionegiuridica").SelectedValue.ToString().Trim());
+            Assert.Equal(DateTime.Today.AddMonths(-6), Convert.ToDateTime(Schede.Campo<MaskedTextBox>(f, "datainiziotirocinio").Text));
 
-            Maschere.Campo<TextBox>(f, "istitutodiploma").Text = "ITG Milano";
-            testi = Maschere.Conferma(() => f.Salva());
+            Schede.Campo<TextBox>(f, "istitutodiploma").Text = "ITG Milano";
+            testi = Schede.Conferma(() => f.Salva());
 
             Assert.Contains("Conferma salvataggio finale?", testi);
             Assert.True(f.IsDisposed, string.Join(" | ", testi));
@@ -146,10 +146,10 @@ namespace GestioneIscritti.Tests
         {
             int id = Db.Praticante();
             List<string> testi;
-            childForm f = Maschere.Apri("FrmRegistro", id, "gestione registro", out testi);
+            childForm f = Schede.Apri("FrmRegistro", id, "gestione registro", out testi);
 
-            Maschere.Campo<MaskedTextBox>(f, "annodiploma").Text = (DateTime.Today.Year + 1).ToString();
-            testi = Maschere.Conferma(() => f.Salva());
+            Schede.Campo<MaskedTextBox>(f, "annodiploma").Text = (DateTime.Today.Year + 1).ToString();
+            testi = Schede.Conferma(() => f.Salva());
 
             Assert.Contains("Anno diploma maggiore dell'anno corrente", testi);
             Assert.False(f.IsDisposed);

@@ -23,10 +23,10 @@ namespace GestioneIscritti.Tests
 
             Assert.Empty(testi);
             Form f = shell.MdiChildren.Single(m => m.Name == "FrmStampaListeRegistri");
-            Assert.True(Maschere.Campo<DataGridView>(f, "dataGridPg").Rows.Count > 0);
-            Assert.True(Maschere.Campo<RadioButton>(f, "rdLista").Checked);
+            Assert.True(Schede.Campo<DataGridView>(f, "dataGridPg").Rows.Count > 0);
+            Assert.True(Schede.Campo<RadioButton>(f, "rdLista").Checked);
 
-            testi = Messaggi.Durante(() => Maschere.Campo<Button>(f, "btnStampa").PerformClick());
+            testi = Messaggi.Durante(() => Schede.Campo<Button>(f, "btnStampa").PerformClick());
 
             Assert.Equal(new[] { "Selezionare le posizioni giuridiche" }, testi);
             shell.Close();
@@ -53,19 +53,19 @@ namespace GestioneIscritti.Tests
 
             testi.AddRange(Messaggi.Durante(() =>
             {
-                Maschere.Campo<RadioButton>(f, "rdAlbo").Checked = true;
-                Maschere.Campo<CheckBox>(f, "ckLettere").Checked = true;
-                Maschere.Campo<ComboBox>(f, "cboModelli").SelectedValue = "11";
-                Maschere.Campo<CheckBox>(f, "ckProtocollazioneAutomatica").Checked = false;
-                Maschere.Campo<MaskedTextBox>(f, "datadeliberada").Text = "03/02/2001";
-                Maschere.Campo<MaskedTextBox>(f, "datadeliberaa").Text = "03/02/2001";
-                Maschere.Campo<Button>(f, "btnStampa").PerformClick();
+                Schede.Campo<RadioButton>(f, "rdAlbo").Checked = true;
+                Schede.Campo<CheckBox>(f, "ckLettere").Checked = true;
+                Schede.Campo<ComboBox>(f, "cboModelli").SelectedValue = "11";
+                Schede.Campo<CheckBox>(f, "ckProtocollazioneAutomatica").Checked = false;
+                Schede.Campo<MaskedTextBox>(f, "datadeliberada").Text = "03/02/2001";
+                Schede.Campo<MaskedTextBox>(f, "datadeliberaa").Text = "03/02/2001";
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
             }));
 
             Assert.Empty(testi);
             Form rapporto = Application.OpenForms.Cast<Form>().Single(m => m.GetType().Name == "ReportViewer");
             Assert.Contains("Movimento Albo di sintesi - delibera del 03/02/2001", rapporto.Text);
-            TabPage nuove = Maschere.Sotto<TabControl>(rapporto).Single().TabPages.Cast<TabPage>().Single(p => p.Text == "NuoveIscrizioni");
+            TabPage nuove = Schede.Sotto<TabControl>(rapporto).Single().TabPages.Cast<TabPage>().Single(p => p.Text == "NuoveIscrizioni");
             var righe = ((DataGridView)nuove.Controls[0]).Rows.Cast<DataGridViewRow>();
             Assert.Contains(righe, r => Convert.ToInt32(r.Cells["Matricola"].Value) == 9901);
             rapporto.Close();
