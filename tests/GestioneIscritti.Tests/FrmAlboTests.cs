@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using LanveVel;
+using Xunit;
+
+namespace GestioneIscritti.Tests
+{
+    // The member screen (FrmAlbo) and its read-only clone (FrmInquiryAlbo), opened on a member as the grid
+    // opens them: Modalita "modifica", shown in the shell, Modifica of the grid row (first cell the id).
+    public class FrmAlboTests
+    {
+        const int Matricola = 990701;
+
+        static object Esegui(string sql, params object[] valori)
+        {
+            string connessione = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Connection.config"))
+                .Descendants("add").First().Attribute("connectionString").Value;
+            using (var cn = new SqlConnection(connessione))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                for (int i = 0; i < valori.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, valori[i]);
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        // A member enrolled (IX) on 15/03/2005, with no other rows; the look-up tables the screen lists.
+        static void Iscritto()
+        {
+            Esegui("IF NOT EXISTS (SELECT * FROM TipoAttivita) INSERT INTO TipoAttivita (CodiceAttivita, Descrizione) VALUES ('71.12.10', 'Attività degli studi di geometri')");
+            Esegui("IF NOT EXISTS (SELECT * FROM TipoMotivoSanzione) INSERT INTO TipoMotivoSanzione (IdMotivoSanzione, Descrizione) VALUES (1, 'Mancata formazione continua')");
+            Esegui("DELETE FROM VarGiuriIscritto WHERE Matricola = @p0", Matricola);
+            Esegui("DELETE FROM DatiIscritto WHERE Matricola = @p0", Matricola);
+            Esegui("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = 'VRDGPP75C10H501X'");
+            Esegui("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita) VALUES ('VERDI', 'GIUSEPPE', 1, 'VRDGPP75C10H501X', 'M', '1975-03-10')");
+            Esegui("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica, AnnoDiploma, VotoDiploma, BaseVotoDiploma, SeGeometraLaureato, EsenzioneEsameAbilitazione) " +
+                   "SELECT IdAnagrafica, @p0, 'IX', 1994, 52, 60, 'S', 'N' FROM AnagraficaPersona WHERE CodiceFiscale = 'VRDGPP75C10H501X'", Matricola);
+            Esegui("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) " +
+                   "SELECT IdDatiIscritto, '2005-03-15', 'IX', @p0, '2005-01-20', '2005-03-15', 12 FROM DatiIscritto WHERE Matricola = @p0", Matricola);
+        }
+
+        // What frmGrid does on the selected row (apriInModifica): the form is shown in the shell, then loaded.
+        static childForm Apri(string classe, out List<string> testi)
+        {
+            List<string> accesso;
+            Messaggi.Accedi("admin", "admin", out accesso);
+            Type tipo = typeof(childForm).Assembly.GetType("LanveVel." + classe);
+            Assert.True(tipo != null, classe + " is not in the build");
+            var form = (childForm)Activator.CreateInstance(tipo);
+            var griglia = new DataGridView();
+            griglia.Columns.Add("IdDatiIscritto", "IdDatiIscritto");
+            griglia.Rows.Add(Esegui("SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = @p0", Matricola));
+            form.GridChoice = "gestione albo";
+            form.Modalita = "modifica";
+            bool caricato = false;
+            testi = Messaggi.Durante(() => caricato = Program.Global_MdiForm.ShowNewForm(form) && form.Modifica(griglia.Rows[0]));
+            Assert.True(caricato, string.Join(" | ", testi));
+            return form;
+        }
+
+        static Control C(Form form, string nome)
+        {
+            return form.Controls.Find(nome, true).Single();
+        }
+
+        // Closes each message box the action opens with the given answer; returns the texts.
+        static List<string> Rispondendo(string risposta, Action azione)
+        {
+            var testi = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        var campo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        testi.Add(campo == null ? f.Text : (string)campo.GetValue(f));
+                        Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == risposta);
+                        if (b != null) b.PerformClick(); else f.Close();
+                        break;
+                    }
+            };
+            timer.Start();
+            try { azione(); } finally { timer.Stop(); timer.Dispose(); }
+            return testi;
+        }
+
+        [Fact]
+        public void SchedaIscrittoMostraIDatiESalvaUnaModifica()
+        {
+            Iscritto();
+            List<string> testi;
+            childForm form = Apri("FrmAlbo", out testi);
+
+            Assert.Empty(testi);
+            Assert.Equal("VERDI", C(form, "cognome").Text);
+            Assert.Equal("990701", C(form, "matricola").Text.Trim());
+            Assert.Equal("1994", C(form, "annodiploma").Text.Trim());
+            Assert.True(((RadioButton)C(form, "basevoto60")).Checked);
+            Assert.Equal("IX", ((ComboBox)C(form, "cboposizionegiuridica")).SelectedValue.ToString().Trim());
+            Assert.Equal(1, ((DataGridView)C(form, "dataGridprovvedimenti")).Rows.Count);
+
+            C(form, "entedipendente").Text = "COMUNE DI PROVA";
+            testi = Rispondendo("Yes", () => form.Salva());
+
+            Assert.Equal(new[] { "Conferma salvataggio finale?" }, testi.Where(t => t.StartsWith("Conferma")));
+            Assert.Equal("COMUNE DI PROVA", Esegui("SELECT EnteDipendente FROM DatiIscritto WHERE Matricola = @p0", Matricola));
+            Assert.Equal("2005-03-15", Esegui("SELECT DataDecorrenza FROM VarGiuriIscritto WHERE Matricola = @p0 AND TipoPosizioneGiuridica = 'IX'", Matricola));
+            Program.Global_MdiForm.Close();
+        }
+
+        // A degree mark below 66: controlloDati stops the save with its message, nothing is written.
+        [Fact]
+        public void VotoLaureaSottoIlMinimoNonSiSalva()
+        {
+            Iscritto();
+            List<string> testi;
+            childForm form = Apri("FrmAlbo", out testi);
+
+            C(form, "votolaurea").Text = "50";
+            C(form, "entedipendente").Text = "NON SALVATO";
+            testi = Rispondendo("Yes", () => form.Salva());
+
+            Assert.Equal(new[] { "Voto Laurea sotto il minimo (66)" }, testi);
+            Assert.Equal(DBNull.Value, Esegui("SELECT EnteDipendente FROM DatiIscritto WHERE Matricola = @p0", Matricola));
+            Program.Global_MdiForm.Close();
+        }
+
+        [Fact]
+        public void InterrogazioneMostraIDatiDellIscrittoInSolaLettura()
+        {
+            Iscritto();
+            List<string> testi;
+            childForm form = Apri("FrmInquiryAlbo", out testi);
+
+            Assert.Empty(testi);
+            Assert.Equal("Interrogazione Dati Albo 990701-VERDI GIUSEPPE", form.Text);
+            Assert.Equal("VRDGPP75C10H501X", C(form, "codicefiscale").Text);
+            Assert.Equal("10/03/1975", C(form, "datanascita").Text);
+            Assert.True(((RadioButton)C(form, "segeometralaureatosi")).Checked);
+            Assert.True(((TextBox)C(form, "cognome")).ReadOnly);
+            Assert.Equal(1, ((DataGridView)C(form, "dataGridprovvedimenti")).Rows.Count);
+            Program.Global_MdiForm.Close();
+        }
+    }
+}
