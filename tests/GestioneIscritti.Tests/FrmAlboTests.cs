@@ -46,11 +46,20 @@ namespace GestioneIscritti.Tests
                    "SELECT IdDatiIscritto, '2005-03-15', 'IX', @p0, '2005-01-20', '2005-03-15', 12 FROM DatiIscritto WHERE Matricola = @p0", Matricola);
         }
 
-        // What frmGrid does on the selected row (apriInModifica): the form is shown in the shell, then loaded.
-        static childForm Apri(string classe, out List<string> testi)
+        // What frmGrid does on the selected row (apriInModifica / functionStrip): the form is shown in the
+        // shell, the grid of the section being the active child (the opener Salva refreshes), then loaded
+        // with the row. A section of null: no grid open (the inquiry is opened from the grid's menu).
+        static childForm Apri(string classe, string sezione, out List<string> testi)
         {
             List<string> accesso;
             Messaggi.Accedi("admin", "admin", out accesso);
+            mdiForm shell = Program.Global_MdiForm;
+            if (sezione != null)
+            {
+                var albero = (TreeView)shell.Controls["treeViewMenu"];
+                TreeNode nodo = albero.Nodes.Find("frmGrid", true).First(n => n.Text == sezione);
+                Assert.Empty(Messaggi.Durante(() => shell.apriNodo(nodo)));
+            }
             Type tipo = typeof(childForm).Assembly.GetType("LanveVel." + classe);
             Assert.True(tipo != null, classe + " is not in the build");
             var form = (childForm)Activator.CreateInstance(tipo);
@@ -60,7 +69,7 @@ namespace GestioneIscritti.Tests
             form.GridChoice = "gestione albo";
             form.Modalita = "modifica";
             bool caricato = false;
-            testi = Messaggi.Durante(() => caricato = Program.Global_MdiForm.ShowNewForm(form) && form.Modifica(griglia.Rows[0]));
+            testi = Messaggi.Durante(() => caricato = shell.ShowNewForm(form) && form.Modifica(griglia.Rows[0]));
             Assert.True(caricato, string.Join(" | ", testi));
             return form;
         }
@@ -97,7 +106,7 @@ namespace GestioneIscritti.Tests
         {
             Iscritto();
             List<string> testi;
-            childForm form = Apri("FrmAlbo", out testi);
+            childForm form = Apri("FrmAlbo", "Gestione Albo", out testi);
 
             Assert.Empty(testi);
             Assert.Equal("VERDI", C(form, "cognome").Text);
@@ -110,9 +119,10 @@ namespace GestioneIscritti.Tests
             C(form, "entedipendente").Text = "COMUNE DI PROVA";
             testi = Rispondendo("Yes", () => form.Salva());
 
-            Assert.Equal(new[] { "Conferma salvataggio finale?" }, testi.Where(t => t.StartsWith("Conferma")));
+            Assert.Equal(new[] { "Conferma salvataggio finale?" }, testi);
             Assert.Equal("COMUNE DI PROVA", Esegui("SELECT EnteDipendente FROM DatiIscritto WHERE Matricola = @p0", Matricola));
             Assert.Equal("2005-03-15", Esegui("SELECT DataDecorrenza FROM VarGiuriIscritto WHERE Matricola = @p0 AND TipoPosizioneGiuridica = 'IX'", Matricola));
+            Assert.True(form.IsDisposed);
             Program.Global_MdiForm.Close();
         }
 
@@ -122,7 +132,7 @@ namespace GestioneIscritti.Tests
         {
             Iscritto();
             List<string> testi;
-            childForm form = Apri("FrmAlbo", out testi);
+            childForm form = Apri("FrmAlbo", "Gestione Albo", out testi);
 
             C(form, "votolaurea").Text = "50";
             C(form, "entedipendente").Text = "NON SALVATO";
@@ -138,7 +148,7 @@ namespace GestioneIscritti.Tests
         {
             Iscritto();
             List<string> testi;
-            childForm form = Apri("FrmInquiryAlbo", out testi);
+            childForm form = Apri("FrmInquiryAlbo", null, out testi);
 
             Assert.Empty(testi);
             Assert.Equal("Interrogazione Dati Albo 990701-VERDI GIUSEPPE", form.Text);
