@@ -8,7 +8,6 @@ namespace GestioneIscritti.Tests
 {
     public class FrmAlboSocProfTests
     {
-        const string Attesa = "waits for FrmAlboSocProf in 004's build (with frmGrid and the forms of issue 8)";
 
         /// <summary>Una S.T.P. iscritta (SX) con un socio esterno legale rappresentante, ricreata a ogni prova;
         /// restituisce l'IdDatiSocProf.</summary>
@@ -36,7 +35,7 @@ namespace GestioneIscritti.Tests
             return id;
         }
 
-        [Fact(Skip = Attesa + "; Salva also needs UtilitiesSupport.setHashTableItem to hand on the grids (AlboSocProf.cs reads item[\"dataGridprovvedimenti\"])")]
+        [Fact]
         public void ModificaMostraLaSocietaEUnaRettificaSiSalvaConSalva()
         {
             int id = Societa();
@@ -57,7 +56,7 @@ namespace GestioneIscritti.Tests
             Program.Global_MdiForm.Close();
         }
 
-        [Fact(Skip = Attesa)]
+        [Fact]
         public void UnAnnoDiCostituzioneVuotoLoFermaControlloDati()
         {
             int id = Societa();

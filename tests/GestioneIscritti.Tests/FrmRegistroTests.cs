@@ -118,9 +118,8 @@ namespace GestioneIscritti.Tests
 
     public class FrmRegistroTests
     {
-        const string Attesa = "waits for FrmRegistro in 004's build (with frmGrid and the forms of issue 8) and for the stand-in comparing a datetime with a text date column (FrmRegistro.2.cs:398)";
 
-        [Fact(Skip = Attesa + "; Salva also needs UtilitiesSupport.setHashTableItem to hand on the grids (registro.cs reads item[\"dataGridprovvedimenti\"])")]
+        [Fact]
         public void ModificaMostraIlPraticanteEUnaRettificaSiSalvaConSalva()
         {
             int id = Db.Praticante();
@@ -141,7 +140,7 @@ namespace GestioneIscritti.Tests
             Program.Global_MdiForm.Close();
         }
 
-        [Fact(Skip = Attesa)]
+        [Fact]
         public void UnAnnoDiplomaFuturoLoFermaControlloDati()
         {
             int id = Db.Praticante();

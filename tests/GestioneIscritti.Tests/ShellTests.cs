@@ -8,7 +8,7 @@ namespace GestioneIscritti.Tests
 {
     public class ShellTests
     {
-        [Fact(Skip = "waits for frmGrid in 004's build (it opens 39 forms not yet written, issues 8-10)")]
+        [Fact]
         public void UnaSezioneDellAlberoApreLaGrigliaConLeSueRighe()
         {
             List<string> testi;
