@@ -145,7 +145,7 @@ namespace ServiziStandIn
                 }
                 sb.AppendLine();
                 sb.AppendLine(testo);
-                File.WriteAllText(Path.Combine(cartella, nome + ".eml"), sb.ToString(), Encoding.UTF8);
+                File.WriteAllText(Path.Combine(cartella, nome + ".eml"), sb.ToString(), new UTF8Encoding(false));
                 return "OK";
             }
             catch (Exception ex)

@@ -48,8 +48,19 @@ namespace ServiziStandIn
             listener.Prefixes.Add("http://127.0.0.1:" + porta + "/");
             string precedente = ConfigurationManager.AppSettings["IndirizzoRegistroPrecedente"];
             if (!string.IsNullOrEmpty(precedente)) listener.Prefixes.Add(precedente);
-            listener.Start();
-            Console.WriteLine("services on 127.0.0.1:" + porta + " and " + precedente + "; folder " + cartella);
+            // port 80 too: the proxies' own default addresses (http://localhost/..., used where the program's
+            // applicationSettings are not read) become http://127.0.0.1/... with ServerServiziWCF
+            listener.Prefixes.Add("http://127.0.0.1:80/");
+            try { listener.Start(); }
+            catch (Exception ex)
+            {
+                // port 80 taken (another checkout's stand-in) or not allowed: answered on the port of the settings only
+                Console.WriteLine("port 80 not answered (" + precedente + "): " + ex.Message);
+                listener = new HttpListener();
+                listener.Prefixes.Add("http://127.0.0.1:" + porta + "/");
+                listener.Start();
+            }
+            Console.WriteLine("services on " + string.Join(", ", listener.Prefixes) + "; folder " + cartella);
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();
