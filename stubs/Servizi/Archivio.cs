@@ -93,11 +93,21 @@ namespace ServiziStandIn
             return lista;
         }
 
+        /// <summary>A path the program gives: a share path \\host\share\... is a file under condivisioni/host/share/...
+        /// beside the stand-in, any other path is local (Windows separators allowed).</summary>
+        public static string Locale(string path)
+        {
+            path = path ?? "";
+            if (path.StartsWith(@"\\"))
+                return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "condivisioni", string.Join("/", path.Split(new[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries)));
+            return path.Replace('\\', '/');
+        }
+
         /// <summary>Copies a document given by the program's path (Windows separators allowed) into the archive folder
         /// of its protocol; "" when done, otherwise the reason.</summary>
         public static string Archivia(string archivio, string registro, string anno, string tipo, string numero, string path)
         {
-            string locale = (path ?? "").Replace('\\', '/');
+            string locale = Locale(path);
             if (!File.Exists(locale)) return "documento non trovato: " + path;
             string cartella = Path.Combine(archivio, registro, anno ?? "", (tipo ?? "").ToLower(), (numero ?? "").Trim());
             Directory.CreateDirectory(cartella);
@@ -123,9 +133,9 @@ namespace ServiziStandIn
                 var a = Indirizzi(dest);
                 if (a.Count == 0) throw new FormatException("nessun destinatario");
                 var copia = Indirizzi(cc);
-                allegati = (allegati ?? new string[0]).Where(p => !string.IsNullOrEmpty(p)).ToList();
-                foreach (string p in allegati)
-                    if (!File.Exists(p.Replace('\\', '/'))) throw new FileNotFoundException("allegato non trovato: " + p);
+                allegati = allegati ?? new string[0];
+                foreach (string p in allegati.Where(p => !string.IsNullOrEmpty(p)))
+                    if (!File.Exists(Dati.Locale(p))) throw new FileNotFoundException("allegato non trovato: " + p);
 
                 Directory.CreateDirectory(cartella);
                 string nome = DateTime.Now.ToString("yyyyMMddHHmmssfff") + "-" + Guid.NewGuid().ToString("N").Substring(0, 6);
@@ -138,9 +148,10 @@ namespace ServiziStandIn
                 sb.AppendLine("Subject: " + oggetto);
                 for (int i = 0; i < allegati.Count; i++)
                 {
-                    string n = nomiAllegati != null && i < nomiAllegati.Count && !string.IsNullOrEmpty(nomiAllegati[i]) ? nomiAllegati[i] : Path.GetFileName(allegati[i].Replace('\\', '/'));
+                    if (string.IsNullOrEmpty(allegati[i])) continue;
+                    string n = nomiAllegati != null && i < nomiAllegati.Count && !string.IsNullOrEmpty(nomiAllegati[i]) ? nomiAllegati[i] : Path.GetFileName(Dati.Locale(allegati[i]));
                     Directory.CreateDirectory(Path.Combine(cartella, nome));
-                    File.Copy(allegati[i].Replace('\\', '/'), Path.Combine(cartella, nome, n), true);
+                    File.Copy(Dati.Locale(allegati[i]), Path.Combine(cartella, nome, n), true);
                     sb.AppendLine("X-Attachment: " + nome + "/" + n);
                 }
                 sb.AppendLine();

@@ -117,6 +117,20 @@ namespace GestioneIscritti.Tests
         }
 
         [Fact]
+        public void EmailDiProvaDiFrmUtenti()
+        {
+            // the call of FrmUtenti.btnEmail_Click (SetVerDraraRix DRARARIX2), its attachment on the file server's share
+            string ris = new EmailDRARARIX2(Server).SendEmailNoProtocollo("segreteria", "segreta", "127.0.0.1", 25, false, "prova@localhost", "prova@localhost", "prova@localhost",
+                "Prova invio Email " + DataTierTests.Sigla, "Messaggio di prova", "", @"\\fileserver.example\\Applicazioni\TiIscritti300\PathModelli\ExternalParms.XML", "AllegatoTest.XML", "");
+            Assert.Equal("OK", ris);
+            string eml = Directory.GetFiles(Outbox(), "*.eml").Select(File.ReadAllText).Single(t => t.Contains("Subject: Prova invio Email " + DataTierTests.Sigla));
+            Assert.Contains("/AllegatoTest.XML", eml);
+
+            // a sender that is no address is refused by the service, and the form shows its text
+            Assert.NotEqual("OK", new EmailDRARARIX2(Server).SendEmailNoProtocollo("u", "p", "127.0.0.1", 25, false, "prova", "prova", "prova@localhost", "x", "y", "", "", "", ""));
+        }
+
+        [Fact]
         public void AccessoEGrigliaAttraversoIlServizioDati()
         {
             NameValueCollection impostazioni = ConfigurationManager.AppSettings;
