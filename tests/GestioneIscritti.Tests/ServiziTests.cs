@@ -38,7 +38,7 @@ namespace GestioneIscritti.Tests
                 "(UserId, UserName, Password, Email, UtenteBloccato, SmtpHostEmail, SmtpPortEmail, SmtpSSLEmail, SmtpUserNameEmail, SmtpPasswordEmail)",
                 DataTierTests.V("UserName", "posta" + sigla, "string"), DataTierTests.V("Password", "x", "string"), DataTierTests.V("Email", "segreteria@localhost", "string"),
                 DataTierTests.V("UtenteBloccato", "0", "bit"), DataTierTests.V("SmtpHostEmail", "127.0.0.1", "string"), DataTierTests.V("SmtpPortEmail", "25", "int"),
-                DataTierTests.V("SmtpSSLEmail", "0", "bit"), DataTierTests.V("SmtpUserNameEmail", "segreteria", "string"), DataTierTests.V("SmtpPasswordEmail", "segreta", "string"))));
+                DataTierTests.V("SmtpSSLEmail", "0", "bit"), DataTierTests.V("SmtpUserNameEmail", "segreteria@localhost", "string"), DataTierTests.V("SmtpPasswordEmail", "segreta", "string"))));
             return new Guid(DataTierTests.Q("UserId", "Utenti", "UserName = 'posta" + sigla + "'").Rows[0][0].ToString());
         }
 
