@@ -17,8 +17,11 @@ namespace ServiziStandIn
 
         public R1.Titolario[] ReqDataTitolario(string DomainUserGuidUser, string CodiceSettore, string CodiceArgomento)
         {
-            return Dati.Lista<R1.Titolario>(dati, "DraraRix1.Titolario").Where(t => (CodiceSettore == "" || t.CodiceSettore_XML == CodiceSettore)
-                && (CodiceArgomento == "" || t.CodiceArgomento_XML == CodiceArgomento)).ToArray();
+            var titolario = Dati.Lista<R1.Titolario>(dati, "DraraRix1.Titolario");
+            // no sector: the sectors (one entry each); a sector: its topics
+            if (CodiceSettore == "")
+                return titolario.GroupBy(t => t.CodiceSettore_XML).Select(g => new R1.Titolario { CodiceSettore_XML = g.Key, DescrizioneSettore_XML = g.First().DescrizioneSettore_XML }).ToArray();
+            return titolario.Where(t => t.CodiceSettore_XML == CodiceSettore && (CodiceArgomento == "" || t.CodiceArgomento_XML == CodiceArgomento)).ToArray();
         }
 
         public R1.Oggetti[] ReqOggetti(string DomainUserGuidUser, string Codice, string Descrizione)
