@@ -18,8 +18,14 @@ namespace GestioneIscritti.Tests
     /// The protocol register, the e-mail service and the WCF data service through the program's own classes, against
     /// the services stand-in started by stubs/start (stubs/Servizi: protocol numbers in run/protocolli.txt, mail in run/outbox).
     /// </summary>
-    public class ServiziTests
+    public class ServiziTests : IDisposable
     {
+        // Under Mono the first SOAP proxy hooks System.Web's configuration into ConfigurationManager, which in a test
+        // host then reads the runner's config instead of this assembly's; the tests that follow need it back.
+        static readonly FieldInfo SistemaConfigurazione = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+        readonly object sistema = SistemaConfigurazione?.GetValue(null);
+        public void Dispose() { SistemaConfigurazione?.SetValue(null, sistema); }
+
         static readonly string Server = ConfigurationManager.AppSettings["ServerServiziWCF"];
         static readonly string Anno = DateTime.Now.Year.ToString();
 
@@ -135,11 +141,10 @@ namespace GestioneIscritti.Tests
         {
             NameValueCollection impostazioni = ConfigurationManager.AppSettings;
             PropertyInfo solaLettura = typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
-            var prima = new[] { "Utenti", "ReturnAllTable", "entità" }.ToDictionary(k => k, k => impostazioni[k]);
             solaLettura.SetValue(impostazioni, false);
             try
             {
-                foreach (string k in prima.Keys) impostazioni[k] = "Service";
+                foreach (string k in new[] { "Utenti", "ReturnAllTable", "entità" }) impostazioni[k] = "Service";
                 var di = new DataInterface();
                 Assert.True(di.isValidAccess("admin", "admin", out Guid idutente, out string ruolo));
                 Assert.Equal("3f6b9c10-0000-4d2a-8e11-000000000001", idutente.ToString());
@@ -158,8 +163,8 @@ namespace GestioneIscritti.Tests
             }
             finally
             {
-                foreach (var kv in prima) impostazioni[kv.Key] = kv.Value;
-                solaLettura.SetValue(impostazioni, true);
+                // the settings as the file has them
+                ConfigurationManager.RefreshSection("appSettings");
             }
         }
     }
