@@ -48,7 +48,7 @@ namespace ServiziStandIn
         public string Stato(string registro, string anno, string tipo, string numero)
         {
             lock (blocco)
-                return Righe().Where(r => Di(r, registro, anno, tipo) && r[3] == numero.Trim()).Select(r => r[4]).FirstOrDefault();
+                return Righe().Where(r => Di(r, registro, anno, tipo) && r[3] == numero.Trim().TrimStart('0')).Select(r => r[4]).FirstOrDefault();
         }
 
         /// <summary>Moves a number from one of the states da to the state a; false when the number is not in one of them.</summary>

@@ -114,15 +114,10 @@ namespace ServiziStandIn
             MethodInfo esegui = metodo == null ? null : gestore.GetType().GetMethod(metodo.Name);
             if (esegui == null) throw new InvalidOperationException("operation not answered here: " + action);
 
-            var importer = new XmlReflectionImporter();
-            var ingresso = metodo.GetParameters().Select(p => new XmlReflectionMember
-            { MemberName = p.Name, MemberType = p.ParameterType, XmlAttributes = new XmlAttributes(p) }).ToArray();
-            var uscita = new[] { new XmlReflectionMember
-            { MemberName = metodo.Name + "Result", MemberType = metodo.ReturnType, XmlAttributes = new XmlAttributes(metodo.ReturnTypeCustomAttributes) } };
-            // one mapping per call: Mono's FromMappings does not take two member mappings at once
-            XmlSerializer[] ser = {
-                XmlSerializer.FromMappings(new XmlMapping[] { importer.ImportMembersMapping(string.IsNullOrEmpty(soap.RequestElementName) ? metodo.Name : soap.RequestElementName, soap.RequestNamespace, ingresso, true) })[0],
-                XmlSerializer.FromMappings(new XmlMapping[] { importer.ImportMembersMapping(string.IsNullOrEmpty(soap.ResponseElementName) ? metodo.Name + "Response" : soap.ResponseElementName, soap.ResponseNamespace, uscita, true) })[0] };
+            XmlSerializer[] ser;
+            lock (serializzatori)
+                if (!serializzatori.TryGetValue(metodo, out ser))
+                    serializzatori[metodo] = ser = Serializzatori(metodo, soap);
 
             XmlReader r = XmlReader.Create(corpo);
             r.ReadToFollowing("Body", SoapNs);
@@ -131,6 +126,22 @@ namespace ServiziStandIn
             object[] argomenti = (object[])ser[0].Deserialize(r);
             object risultato = esegui.Invoke(gestore, argomenti);
             return Busta(w => ser[1].Serialize(w, new object[] { risultato }));
+        }
+
+        static readonly Dictionary<MethodInfo, XmlSerializer[]> serializzatori = new Dictionary<MethodInfo, XmlSerializer[]>();
+
+        // the request and response elements of a proxy operation, as SoapHttpClientProtocol maps them
+        static XmlSerializer[] Serializzatori(MethodInfo metodo, SoapDocumentMethodAttribute soap)
+        {
+            var importer = new XmlReflectionImporter();
+            var ingresso = metodo.GetParameters().Select(p => new XmlReflectionMember
+            { MemberName = p.Name, MemberType = p.ParameterType, XmlAttributes = new XmlAttributes(p) }).ToArray();
+            var uscita = new[] { new XmlReflectionMember
+            { MemberName = metodo.Name + "Result", MemberType = metodo.ReturnType, XmlAttributes = new XmlAttributes(metodo.ReturnTypeCustomAttributes) } };
+            // one mapping per call: Mono's FromMappings does not take two member mappings at once
+            return new[] {
+                XmlSerializer.FromMappings(new XmlMapping[] { importer.ImportMembersMapping(string.IsNullOrEmpty(soap.RequestElementName) ? metodo.Name : soap.RequestElementName, soap.RequestNamespace, ingresso, true) })[0],
+                XmlSerializer.FromMappings(new XmlMapping[] { importer.ImportMembersMapping(string.IsNullOrEmpty(soap.ResponseElementName) ? metodo.Name + "Response" : soap.ResponseElementName, soap.ResponseNamespace, uscita, true) })[0] };
         }
 
         internal static byte[] Busta(Action<XmlWriter> corpo)
