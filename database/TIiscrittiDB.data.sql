@@ -332,3 +332,5 @@ INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaMode
 GO
 INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Etichette', 'Modelli\Etichette.doc', 'TT')
 GO
+INSERT INTO dbo.ftpAccount (IndirizzoFtp, IndirizzoHttp, username, Password, PathImport, PathprocessAsp, SeAttivo) VALUES ('ftp://127.0.0.1:14321', 'http://127.0.0.1:14390/', 'albo', 'albo-ftp', '/import', 'MeldeRelAdmin', 1)
+GO

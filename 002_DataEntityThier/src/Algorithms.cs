@@ -386,7 +386,7 @@ namespace DataEntityThier
                     {
                         if (_addTable == false)
                         {
-                            System.IO.File.Copy(pathFile + "\\" + nomeFile + ".MDB ", System.Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\" + nomeFile + "_" + dataSistema.Replace("/", "_") + ".MDB", true);
+                            System.IO.File.Copy(pathFile + "\\" + nomeFile + ".MDB", System.Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\" + nomeFile + "_" + dataSistema.Replace("/", "_") + ".MDB", true);
                         }
 
                         string pathAccess = System.Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\" + nomeFile + "_" + dataSistema.Replace("/", "_") + ".MDB";
@@ -464,7 +464,7 @@ namespace DataEntityThier
                 {
                     if (_addTable == false)
                     {
-                        System.IO.File.Copy(pathFile + "\\" + nomeFile + ".MDB ", System.Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\" + nomeFile + "_" + dataSistema.Replace("/", "_") + ".MDB", true);
+                        System.IO.File.Copy(pathFile + "\\" + nomeFile + ".MDB", System.Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\" + nomeFile + "_" + dataSistema.Replace("/", "_") + ".MDB", true);
                     }
 
                     string pathAccess = System.Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\" + nomeFile + "_" + dataSistema.Replace("/", "_") + ".MDB";
