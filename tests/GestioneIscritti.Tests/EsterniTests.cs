@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Windows.Forms;
 using LanveVel;
 using Xunit;
@@ -17,12 +18,103 @@ namespace GestioneIscritti.Tests
         [Fact]
         public void EsportazioneAlboGenericoArrivaAlSitoPerFtp()
         {
+            List<string> testi = Esporta(f =>
+            {
+                Maschere.Campo<CheckBox>(f, "ckAccess").Checked = true;
+                Maschere.Campo<ComboBox>(f, "cboFormatoAccess").SelectedValue = "4";
+                Maschere.Campo<CheckBox>(f, "ckSanzioni").Checked = false;
+            });
+
+            Assert.Equal(3, testi.Count);
+            Assert.Equal("ATTENZIONE, è sicuro di trasferire i dati sul sito MELDEREL ?", testi[0]);
+            Assert.StartsWith("Ftp: 226", testi[1]);
+            Assert.Equal("Trasferimento eseguito con successo", testi[2]);
+            string file = Desktop("ALBO GENERICO_" + DateTime.Today.ToShortDateString().Replace("/", "_") + ".MDB");
+            var access = new DataSet();
+            access.ReadXml(file);
+            Assert.Contains(access.Tables["ALBO"].Rows.Cast<DataRow>(), r => r["Cognome"].ToString() == "BIANCHI" && r["Numero Iscrizione"].ToString() == "9911");
+            Assert.Equal("Amministratore", access.Tables["TIMESTAMP"].Rows[0]["Operatore"].ToString().Split(' ')[0]);
+            using (var ftp = new WebClient { Credentials = new NetworkCredential((string)Db.Valore("SELECT username FROM ftpAccount WHERE SeAttivo <> 0"), (string)Db.Valore("SELECT Password FROM ftpAccount WHERE SeAttivo <> 0")) })
+                Assert.Equal(File.ReadAllBytes(file), ftp.DownloadData((string)Db.Valore("SELECT IndirizzoFtp + PathImport FROM ftpAccount WHERE SeAttivo <> 0") + "/ALBO.MDB"));
+        }
+
+        // Con il sito DNN804 (impostazioni Test...) l'esportazione avvia il programma di aggiornamento del sito sul file prodotto.
+        [Fact]
+        public void EsportazioneAlboGenericoDNN804AvviaIlProgrammaDelSito()
+        {
+            string registro = Argomenti("SiteWebClient");
+            List<string> testi = Esporta(f =>
+            {
+                Program.prefixTest = "Test";
+                Maschere.Campo<CheckBox>(f, "ckAccess").Checked = true;
+                Maschere.Campo<ComboBox>(f, "cboFormatoAccess").SelectedValue = "4";
+                Maschere.Campo<CheckBox>(f, "ckSanzioni").Checked = false;
+            });
+
+            Assert.Equal(new[] { "Trasferimento eseguito con successo" }, testi);
+            string file = Environment.GetEnvironmentVariable("userprofile") + "\\desktop\\ALBO GENERICODNN804_" + DateTime.Today.ToShortDateString().Replace("/", "_") + ".MDB";
+            Assert.Equal(string.Join(" | ", DateTime.Today.Year, DateTime.Today.ToShortDateString(), "admin", "admin", Program.idutente, "AggiornaAlbo", file), File.ReadAllText(registro).Trim());
+        }
+
+        // L'esportazione CSV degli indirizzi e-mail/PEC, a richiesta, avvia il programma di invio e-mail.
+        [Fact]
+        public void EsportazioneCsvEmailAvviaSendEmailClient()
+        {
+            string registro = Argomenti("SendEmailClient");
+            List<string> testi = Esporta(f =>
+            {
+                Maschere.Campo<CheckBox>(f, "ckCSV").Checked = true;
+                Maschere.Campo<ComboBox>(f, "cboFormatoAccess").SelectedValue = "2";
+            });
+
+            Assert.Equal("Attivare il programma INVIO EMAIL ?", testi.Last());
+            for (int i = 0; i < 50 && !File.Exists(registro); i++) System.Threading.Thread.Sleep(100);
+            Assert.True(File.Exists(registro));
+            Assert.Contains("BIANCHI", File.ReadAllText(Desktop("ALBO ELENCO EMAIL_PEC _" + DateTime.Today.ToShortDateString().Replace("/", "_") + ".CSV")));
+        }
+
+        // La contabilizzazione pagoPA avvia il programma di contabilizzazione con ente, data e utente.
+        [Fact]
+        public void ContabilizzazionePagoPAAvviaIlProgrammaConEnteDataEUtente()
+        {
+            string registro = Argomenti("ContabilizzapagoPA");
+            Program.Global_MdiForm = null;
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            mdiForm shell = Program.Global_MdiForm;
+            TreeNode nodo = ((TreeView)shell.Controls["treeViewMenu"]).Nodes.Find("FrmContabilizzazionePagamentipagoPA", true).Single();
+            testi.AddRange(Messaggi.Durante(() => shell.apriNodo(nodo)));
+            Form f = shell.MdiChildren.Single(m => m.Name == "FrmContabilizzazionePagamentipagoPA");
+
+            testi.AddRange(Messaggi.Durante(() => f.GetType().GetMethod("btnContabilizzazione_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty })));
+            shell.Close();
+
+            Assert.Empty(testi);
+            Assert.Equal("1 | " + DateTime.Today.ToShortDateString() + " | " + Program.idutente, File.ReadAllText(registro).Trim());
+        }
+
+        static string Desktop(string nome)
+        {
+            return Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop", nome);
+        }
+
+        static string Argomenti(string programma)
+        {
+            string registro = Path.Combine(Directory.GetCurrentDirectory(), programma + ".argomenti.txt");
+            File.Delete(registro);
+            return registro;
+        }
+
+        /// <summary>Un iscritto all'albo (BIANCHI MARIO, 9911); apre la maschera dall'albero, sceglie tutte le posizioni,
+        /// imposta le opzioni e preme Stampa rispondendo Sì; restituisce i messaggi.</summary>
+        static List<string> Esporta(Action<Form> opzioni)
+        {
             const string cf = "BNCMRA75A01H501X";
             Db.Valore("DELETE FROM DatiIscritto WHERE IdAnagrafica IN (SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = @p0)", cf);
             Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
             Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita) VALUES ('BIANCHI', 'MARIO', 1, @p0, 'M', '1975-01-01')", cf);
             Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT MAX(IdAnagrafica), 9911, 'IX' FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
-            Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop"));
+            Directory.CreateDirectory(Desktop(""));
             Program.Global_MdiForm = null;
             List<string> testi;
             Messaggi.Accedi("admin", "admin", out testi);
@@ -30,28 +122,21 @@ namespace GestioneIscritti.Tests
             TreeNode nodo = ((TreeView)shell.Controls["treeViewMenu"]).Nodes.Find("FrmStampaListeRegistri", true).Single();
             testi.AddRange(Messaggi.Durante(() => shell.apriNodo(nodo)));
             Form f = shell.MdiChildren.Single(m => m.Name == "FrmStampaListeRegistri");
-
-            testi.AddRange(Maschere.Conferma(() =>
+            try
             {
-                Maschere.Campo<CheckBox>(f, "ckPgTutte").Checked = true;
-                Maschere.Campo<CheckBox>(f, "ckAccess").Checked = true;
-                Maschere.Campo<ComboBox>(f, "cboFormatoAccess").SelectedValue = "4";
-                Maschere.Campo<CheckBox>(f, "ckSanzioni").Checked = false;
-                Maschere.Campo<Button>(f, "btnStampa").PerformClick();
-            }));
-            shell.Close();
-
-            Assert.Equal(3, testi.Count);
-            Assert.Equal("ATTENZIONE, è sicuro di trasferire i dati sul sito MELDEREL ?", testi[0]);
-            Assert.StartsWith("Ftp: 226", testi[1]);
-            Assert.Equal("Trasferimento eseguito con successo", testi[2]);
-            string file = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop", "ALBO GENERICO_" + DateTime.Today.ToShortDateString().Replace("/", "_") + ".MDB");
-            var access = new DataSet();
-            access.ReadXml(file);
-            Assert.Contains(access.Tables["ALBO"].Rows.Cast<DataRow>(), r => r["Cognome"].ToString() == "BIANCHI" && r["Numero Iscrizione"].ToString() == "9911");
-            Assert.Equal("Amministratore", access.Tables["TIMESTAMP"].Rows[0]["Operatore"].ToString().Split(' ')[0]);
-            using (var ftp = new WebClient { Credentials = new NetworkCredential((string)Db.Valore("SELECT username FROM ftpAccount WHERE SeAttivo <> 0"), (string)Db.Valore("SELECT Password FROM ftpAccount WHERE SeAttivo <> 0")) })
-                Assert.Equal(File.ReadAllBytes(file), ftp.DownloadData((string)Db.Valore("SELECT IndirizzoFtp + PathImport FROM ftpAccount WHERE SeAttivo <> 0") + "/ALBO.MDB"));
+                testi.AddRange(Maschere.Conferma(() =>
+                {
+                    Maschere.Campo<CheckBox>(f, "ckPgTutte").Checked = true;
+                    opzioni(f);
+                    Maschere.Campo<Button>(f, "btnStampa").PerformClick();
+                }));
+            }
+            finally
+            {
+                Program.prefixTest = "";
+                shell.Close();
+            }
+            return testi;
         }
     }
 }
