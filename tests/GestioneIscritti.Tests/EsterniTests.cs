@@ -73,7 +73,7 @@ namespace GestioneIscritti.Tests
             Assert.Contains("BIANCHI", File.ReadAllText(Desktop("ALBO ELENCO EMAIL_PEC _" + DateTime.Today.ToShortDateString().Replace("/", "_") + ".CSV")));
         }
 
-        // La contabilizzazione pagoPA avvia il programma di contabilizzazione con ente, data e utente.
+        // La contabilizzazione pagoPA avvia il programma di contabilizzazione con ente, data e utente (dopo l'aiuto della maschera).
         [Fact]
         public void ContabilizzazionePagoPAAvviaIlProgrammaConEnteDataEUtente()
         {
@@ -86,6 +86,8 @@ namespace GestioneIscritti.Tests
             testi.AddRange(Messaggi.Durante(() => shell.apriNodo(nodo)));
             Form f = shell.MdiChildren.Single(m => m.Name == "FrmContabilizzazionePagamentipagoPA");
 
+            // l'aiuto della maschera (Help.ShowHelp con il file delle impostazioni) non la interrompe
+            testi.AddRange(Messaggi.Durante(() => ((ToolStripButton)typeof(mdiForm).GetField("helpToolStripButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell)).PerformClick()));
             testi.AddRange(Messaggi.Durante(() => f.GetType().GetMethod("btnContabilizzazione_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty })));
             shell.Close();
 
