@@ -39,6 +39,19 @@ DO $$ BEGIN
   CREATE OPERATOR public.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = tds.plus);
 EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 
+-- T-SQL compares a datetime with a text date by converting the text ('yyyy-MM-dd' columns)
+DO $$ DECLARE o text; n text; BEGIN
+  FOREACH o IN ARRAY ARRAY['<','>','<=','>=','=','<>'] LOOP
+    n := CASE o WHEN '<' THEN 'lt' WHEN '>' THEN 'gt' WHEN '<=' THEN 'le' WHEN '>=' THEN 'ge' WHEN '=' THEN 'eq' ELSE 'ne' END;
+    EXECUTE format('CREATE OR REPLACE FUNCTION tds.ts%s(timestamp, citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS ''SELECT $1 %s $2::text::timestamp''', n, o);
+    EXECUTE format('CREATE OR REPLACE FUNCTION tds.tx%s(citext, timestamp) RETURNS boolean LANGUAGE sql IMMUTABLE AS ''SELECT $1::text::timestamp %s $2''', n, o);
+    BEGIN
+      EXECUTE format('CREATE OPERATOR public.%s (LEFTARG = timestamp, RIGHTARG = citext, FUNCTION = tds.ts%s)', o, n);
+      EXECUTE format('CREATE OPERATOR public.%s (LEFTARG = citext, RIGHTARG = timestamp, FUNCTION = tds.tx%s)', o, n);
+    EXCEPTION WHEN duplicate_function THEN NULL; END;
+  END LOOP;
+END $$;
+
 -- ISNULL: COALESCE; with a '' default the value comes back as text, as the program tests isnull(x,'') = ''
 CREATE OR REPLACE FUNCTION isnull(integer, integer) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2)';
 CREATE OR REPLACE FUNCTION isnull(bigint, bigint) RETURNS bigint LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2)';

@@ -20,9 +20,9 @@ namespace GestioneIscritti.Tests
         {
             List<string> testi = Esporta(f =>
             {
-                Maschere.Campo<CheckBox>(f, "ckAccess").Checked = true;
-                Maschere.Campo<ComboBox>(f, "cboFormatoAccess").SelectedValue = "4";
-                Maschere.Campo<CheckBox>(f, "ckSanzioni").Checked = false;
+                Schede.Campo<CheckBox>(f, "ckAccess").Checked = true;
+                Schede.Campo<ComboBox>(f, "cboFormatoAccess").SelectedValue = "4";
+                Schede.Campo<CheckBox>(f, "ckSanzioni").Checked = false;
             });
 
             Assert.Equal(3, testi.Count);
@@ -46,9 +46,9 @@ namespace GestioneIscritti.Tests
             List<string> testi = Esporta(f =>
             {
                 Program.prefixTest = "Test";
-                Maschere.Campo<CheckBox>(f, "ckAccess").Checked = true;
-                Maschere.Campo<ComboBox>(f, "cboFormatoAccess").SelectedValue = "4";
-                Maschere.Campo<CheckBox>(f, "ckSanzioni").Checked = false;
+                Schede.Campo<CheckBox>(f, "ckAccess").Checked = true;
+                Schede.Campo<ComboBox>(f, "cboFormatoAccess").SelectedValue = "4";
+                Schede.Campo<CheckBox>(f, "ckSanzioni").Checked = false;
             });
 
             Assert.Equal(new[] { "Trasferimento eseguito con successo" }, testi);
@@ -63,8 +63,8 @@ namespace GestioneIscritti.Tests
             string registro = Argomenti("SendEmailClient");
             List<string> testi = Esporta(f =>
             {
-                Maschere.Campo<CheckBox>(f, "ckCSV").Checked = true;
-                Maschere.Campo<ComboBox>(f, "cboFormatoAccess").SelectedValue = "2";
+                Schede.Campo<CheckBox>(f, "ckCSV").Checked = true;
+                Schede.Campo<ComboBox>(f, "cboFormatoAccess").SelectedValue = "2";
             });
 
             Assert.Equal("Attivare il programma INVIO EMAIL ?", testi.Last());
@@ -126,11 +126,11 @@ namespace GestioneIscritti.Tests
             Form f = shell.MdiChildren.Single(m => m.Name == "FrmStampaListeRegistri");
             try
             {
-                testi.AddRange(Maschere.Conferma(() =>
+                testi.AddRange(Schede.Conferma(() =>
                 {
-                    Maschere.Campo<CheckBox>(f, "ckPgTutte").Checked = true;
+                    Schede.Campo<CheckBox>(f, "ckPgTutte").Checked = true;
                     opzioni(f);
-                    Maschere.Campo<Button>(f, "btnStampa").PerformClick();
+                    Schede.Campo<Button>(f, "btnStampa").PerformClick();
                 }));
             }
             finally

@@ -49,6 +49,8 @@ namespace GestioneIscritti.Tests
         // What frmGrid does on the selected row (apriInModifica / functionStrip): the form is shown in the
         // shell, the grid of the section being the active child (the opener Salva refreshes), then loaded
         // with the row. A section of null: no grid open (the inquiry is opened from the grid's menu).
+        // The opener grid is "Utenti": "Gestione Albo" opens its search dialog on load, which a test
+        // under Mono cannot close.
         static childForm Apri(string classe, string sezione, out List<string> testi)
         {
             List<string> accesso;
@@ -66,7 +68,7 @@ namespace GestioneIscritti.Tests
             var griglia = new DataGridView();
             griglia.Columns.Add("IdDatiIscritto", "IdDatiIscritto");
             griglia.Rows.Add(Esegui("SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = @p0", Matricola));
-            form.GridChoice = "gestione albo";
+            form.GridChoice = sezione == null ? "" : sezione.ToLower();
             form.Modalita = "modifica";
             bool caricato = false;
             testi = Messaggi.Durante(() => caricato = shell.ShowNewForm(form) && form.Modifica(griglia.Rows[0]));
@@ -106,7 +108,7 @@ namespace GestioneIscritti.Tests
         {
             Iscritto();
             List<string> testi;
-            childForm form = Apri("FrmAlbo", "Gestione Albo", out testi);
+            childForm form = Apri("FrmAlbo", "Utenti", out testi);
 
             Assert.Empty(testi);
             Assert.Equal("VERDI", C(form, "cognome").Text);
@@ -132,7 +134,7 @@ namespace GestioneIscritti.Tests
         {
             Iscritto();
             List<string> testi;
-            childForm form = Apri("FrmAlbo", "Gestione Albo", out testi);
+            childForm form = Apri("FrmAlbo", "Utenti", out testi);
 
             C(form, "votolaurea").Text = "50";
             C(form, "entedipendente").Text = "NON SALVATO";
