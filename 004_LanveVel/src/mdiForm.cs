@@ -40,6 +40,9 @@ namespace LanveVel
             {
                 DataTable dt = new AlertProvvedimenti().CaricaDati(Program.idutente);
                 if (dt.Rows.Count > 0) new FrmAlertProvvedimenti().Show(dt);
+                // Notifiche degli stessi provvedimenti per workflow ed email, secondo i parametri dell'utente
+                new AlertProvvedimenti().GestioneAlertWorkFlow(Program.idutente, Program.dataSistemaAccesso.ToShortDateString());
+                new AlertProvvedimenti().GestioneAlertEmail(Program.idutente, Program.dataSistemaAccesso.ToShortDateString());
             }
             catch (Exception ex)
             {
@@ -69,6 +72,7 @@ namespace LanveVel
                 "Emissione flusso massivo disposizioni Mav/pagoPA", "Pagamenti/Rimborsi pagoPA", "Cassetto pagamenti non importati");
             aggiungiForm(ramo, "Consolidamento emissioni Mav/pagoPA", "FrmConsolidamentoMavpagoPA");
             aggiungiForm(ramo, "Import flussi pagamento pagoPA", "FrmContabilizzazionePagamentipagoPA");
+            aggiungiForm(ramo, "Flusso disposizioni Mav/pagoPA", "FrmFlussoMavpagoPA");
 
             ramo = aggiungiRamo("Esercizi", Program.menuTopic.esercizi);
             aggiungiSezioni(ramo, "Gestione Esercizi");
@@ -78,6 +82,7 @@ namespace LanveVel
 
             ramo = aggiungiRamo("Medaglie", Program.menuTopic.medaglie);
             aggiungiSezioni(ramo, "Gestione Medaglie");
+            aggiungiForm(ramo, "Calcolo anzianità Medaglie", "FrmCalcoloAnzianitàMedaglie");
 
             ramo = aggiungiRamo("Rientri Postali", Program.menuTopic.rientripostali);
             aggiungiSezioni(ramo, "Gestione Rientri Postali");
@@ -101,9 +106,15 @@ namespace LanveVel
             aggiungiForm(ramo, "Controllo versamenti e morosità Praticanti", "FrmStampaSituazioneMorositàPraticanti");
             aggiungiForm(ramo, "Lista Ricevute/PagoPA", "FrmStampaVersamentiRimborsi");
             aggiungiForm(ramo, "Protocollatura e spedizione documenti", "FrmProtocollaturaDocumentiDRARARIX2");
+            aggiungiForm(ramo, "Controllo Professionisti/Praticanti", "FrmControlloProfessionistiPraticanti");
+            aggiungiForm(ramo, "Ritiro/Consegna Sigilli", "FrmRitiroConsegnaSigilli");
 
             ramo = aggiungiRamo("Anagrafe Nazionale", Program.menuTopic.anagraficanazionale);
             aggiungiForm(ramo, "Verifica Allineamento Iscritti - Anagrafe Unica", "FrmAnagrafeUnica");
+            aggiungiForm(ramo, "Elenco Albo per Anagrafe Nazionale", "FrmAnagrafeNazionale");
+
+            ramo = aggiungiRamo("Anagrafe Tributaria", Program.menuTopic.tributaria);
+            aggiungiForm(ramo, "Fornitura Anagrafe Tributaria", "FrmAnagrafeTributaria");
         }
 
         /// <summary>
