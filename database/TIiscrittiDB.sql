@@ -1990,7 +1990,8 @@ CREATE VIEW dbo.ViewAnagrafeTributaria AS
 SELECT CONVERT(int, SUBSTRING(V.DataDecorrenza, 1, 4)) AS AnnoDati, V.Matricola AS matricola, A.CodiceFiscale, A.Cognome AS cognome,
        A.Nome AS nome, A.Sesso, dbo.CNV_DATA_NORMAL(A.DataNascita) AS DataNascita, A.ComuneNascita AS comunenascita,
        A.ProvinciaNascita AS provincianascita, V.TipoPosizioneGiuridica AS codiceprovvedimento,
-       dbo.CNV_DATA_NORMAL(ISNULL(V.DataDelibera, V.DataDecorrenza)) AS dataprovvedimento
+       dbo.CNV_DATA_NORMAL(ISNULL(V.DataDelibera, V.DataDecorrenza)) AS dataprovvedimento,
+       CONVERT(nvarchar(400), '') AS SegnalazioneErrore
 FROM dbo.VarGiuriIscritto V
 INNER JOIN dbo.DatiIscritto D ON D.IdDatiIscritto = V.IdDatiIscritto
 INNER JOIN dbo.AnagraficaPersona A ON A.IdAnagrafica = D.IdAnagrafica

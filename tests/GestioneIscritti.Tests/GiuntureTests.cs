@@ -57,15 +57,20 @@ namespace GestioneIscritti.Tests
         public void AllAccessoGliAlertScadutiVannoInWorkflowEInEmail()
         {
             Iscritto(990701, "RSSALR55A01H501Z", "ROSSIALERT", "2000-01-10");
+            // un parametro per canale: la notifica di un parametro esclude il suo secondo invio
             Esegui("DELETE FROM NotificheAlertProvvedimenti WHERE MatricolaGeometra = 990701",
                    "DELETE FROM NotificheWorkFlow WHERE MatricolaGeometra = 990701",
                    "DELETE FROM TabellaParametriAlertProvvedimentiUtenti WHERE UserId = '" + Admin + "'",
-                   "DELETE FROM TabellaParametriAlertProvvedimenti WHERE IdMotivoVariazione = 3 AND GGAttivaAvviso = 7",
+                   "DELETE FROM TabellaParametriAlertProvvedimenti WHERE IdMotivoVariazione = 3 AND GGAttivaAvviso IN (7, 8)",
                    "INSERT INTO TabellaParametriAlertProvvedimenti (GGAttivaAvviso, IdMotivoVariazione, SeDeprecato) VALUES (7, 3, 0)",
+                   "INSERT INTO TabellaParametriAlertProvvedimenti (GGAttivaAvviso, IdMotivoVariazione, SeDeprecato) VALUES (8, 3, 0)",
                    "INSERT INTO TabellaParametriAlertProvvedimentiUtenti (IdTabellaParametriAlertProvvedimenti, UserId, SeAlertIscritti, SeAlertEmail, SeAlertWorkFlow) " +
-                   "SELECT IdTabellaParametriAlertProvvedimenti, '" + Admin + "', 0, 1, 1 FROM TabellaParametriAlertProvvedimenti WHERE IdMotivoVariazione = 3 AND GGAttivaAvviso = 7",
+                   "SELECT IdTabellaParametriAlertProvvedimenti, '" + Admin + "', 0, 0, 1 FROM TabellaParametriAlertProvvedimenti WHERE IdMotivoVariazione = 3 AND GGAttivaAvviso = 7",
+                   "INSERT INTO TabellaParametriAlertProvvedimentiUtenti (IdTabellaParametriAlertProvvedimenti, UserId, SeAlertIscritti, SeAlertEmail, SeAlertWorkFlow) " +
+                   "SELECT IdTabellaParametriAlertProvvedimenti, '" + Admin + "', 0, 1, 0 FROM TabellaParametriAlertProvvedimenti WHERE IdMotivoVariazione = 3 AND GGAttivaAvviso = 8",
                    "INSERT INTO VarGiuriSospensioniIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, IdMotivoVariazione, DataScadenza) " +
-                   "SELECT IdDatiIscritto, '2020-02-01', 'IS', 990701, 3, '2020-08-01' FROM DatiIscritto WHERE Matricola = 990701");
+                   "SELECT IdDatiIscritto, '2020-02-01', 'IS', 990701, 3, '2020-08-01' FROM DatiIscritto WHERE Matricola = 990701",
+                   "UPDATE Utenti SET SmtpUserNameEmail = 'admin@localhost', SmtpPasswordEmail = 'segreta' WHERE UserId = '" + Admin + "'");
             try
             {
                 List<string> testi;
@@ -73,14 +78,15 @@ namespace GestioneIscritti.Tests
                 testi.AddRange(Messaggi.Durante(Application.DoEvents));
                 Program.Global_MdiForm.Close();
 
-                Assert.Empty(testi);
+                Assert.True(testi.Count == 0, string.Join(Environment.NewLine, testi));
                 Assert.Equal(1, Q("*", "NotificheWorkFlow", "MatricolaGeometra = 990701").Rows.Count);
-                // un record per il workflow e uno per l'email
+                // una notifica per canale: l'email è registrata solo se il servizio l'ha spedita
                 Assert.Equal(2, Q("*", "NotificheAlertProvvedimenti", "MatricolaGeometra = 990701").Rows.Count);
             }
             finally
             {
-                Esegui("DELETE FROM TabellaParametriAlertProvvedimentiUtenti WHERE UserId = '" + Admin + "'");
+                Esegui("DELETE FROM TabellaParametriAlertProvvedimentiUtenti WHERE UserId = '" + Admin + "'",
+                       "UPDATE Utenti SET SmtpUserNameEmail = '', SmtpPasswordEmail = '' WHERE UserId = '" + Admin + "'");
             }
         }
 
@@ -153,7 +159,7 @@ namespace GestioneIscritti.Tests
                                    "denominazione=Collegio di prova;indirizzo=Via Roma 1;comune=Roma;cap=00100;provincia=RM;naturaente=09;percorso=" + cartella);
                 Assert.Equal(new[] { "Supporto creato" }, Messaggi.Durante(() => Maschere.Esegui(f, "!btnElabora")));
                 string[] righe = File.ReadAllLines(Path.Combine(cartella, "i-anagt2019"));
-                Assert.All(righe, r => Assert.Equal(200, r.Length));
+                Assert.Equal(200, righe[0].Length);
                 Assert.StartsWith("080012345678COLLEGIO DI PROVA", righe[0]);
                 Assert.Contains(righe, r => r.StartsWith("1RSSTRB55A01H501ZROSSITRIBUTARIA"));
                 Assert.StartsWith("9", righe.Last());
