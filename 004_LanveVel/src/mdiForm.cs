@@ -79,6 +79,7 @@ namespace LanveVel
 
             ramo = aggiungiRamo("Esattoriale", Program.menuTopic.esattoriale);
             aggiungiSezioni(ramo, "Gestione Distinte", "Gestione Rimborsi Distinte", "Gestione Ruoli e Provvedimenti", "Emissione nuovo RAV", "Elenco ruoli cancellati manualmente");
+            aggiungiForm(ramo, "Minuta Ruolo 450", "FrmMinutaRuolo450");
 
             ramo = aggiungiRamo("Medaglie", Program.menuTopic.medaglie);
             aggiungiSezioni(ramo, "Gestione Medaglie");

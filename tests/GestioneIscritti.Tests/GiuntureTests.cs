@@ -207,5 +207,32 @@ namespace GestioneIscritti.Tests
             }
             finally { Program.Global_MdiForm.Close(); }
         }
+
+        [Fact]
+        public void MinutaRuolo450DelRuoloVerificatoScrittaSuFile()
+        {
+            Iscritto(990708, "RSSRUO55A01H501Z", "ROSSIRUOLO", "2010-01-01");
+            string id = Q("IdDatiIscritto", "DatiIscritto", "Matricola = 990708").Rows[0][0].ToString();
+            string anagrafica = Q("IdAnagrafica", "DatiIscritto", "Matricola = 990708").Rows[0][0].ToString();
+            Esegui("DELETE FROM Ruoli WHERE TipoRuolo = 'T9'",
+                   "INSERT INTO Indirizzi (IdAnagrafica, CodiceIndirizzo, Denominazione, NumeroCivico, CAP, Comune, Provincia) VALUES (" + anagrafica + ", 'RE', 'VIA APPIA', '12', '00179', 'ROMA', 'RM')",
+                   "INSERT INTO Ruoli (AnnoRuolo, AnnoCompetenza, TipoRuolo, TipoTributo, IdDatiIscritto, CodiceIndirizzo, Importo) VALUES (2024, 2023, 'T9', 'Q', " + id + ", 'RE', 180.25)");
+            string cartella = Path.Combine(Path.GetTempPath(), "minuta" + Sigla);
+            Directory.CreateDirectory(cartella);
+            childForm f = ApriNodo("FrmMinutaRuolo450");
+            try
+            {
+                Maschere.Esegui(f, "annoruolo=2024;tiporuolo=T9");
+                Assert.Equal(new[] { "Soggetti: 1 - Totale ruolo: 180,25" }, Messaggi.Durante(() => Maschere.Esegui(f, "!btnElabora")));
+                Maschere.Esegui(f, "tipoatto=A;campoB=123;campoAA=31/03/2024;percorso=" + cartella);
+                Assert.Equal(new[] { "Supporto creato" }, Messaggi.Durante(() => Maschere.Esegui(f, "!btnCreaSupporto")));
+                string[] righe = File.ReadAllLines(Path.Combine(cartella, "00123" + DateTime.Today.ToString("yy") + ".001"));
+                Assert.Equal(new[] { "M00", "M20", "M21", "M50", "M99" }, righe.Select(r => r.Substring(0, 3)));
+                Assert.All(righe, r => Assert.Equal(450, r.Length));
+                Assert.Contains("RSSRUO55A01H501Z", righe[1]);
+                Assert.Contains("000000000018025", righe[3]);
+            }
+            finally { Program.Global_MdiForm.Close(); }
+        }
     }
 }
