@@ -230,6 +230,7 @@ namespace LanveVel
             this.Load += new System.EventHandler(this.mdiForm_Load);
             this.MdiChildActivate += new System.EventHandler(this.mdiForm_MdiChildActivate);
             this.Shown += new System.EventHandler(this.mdiForm_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.mdiForm_FormClosing);
             this.ToolStripPrincipale.ResumeLayout(false);
             this.ToolStripPrincipale.PerformLayout();
             this.ResumeLayout(false);

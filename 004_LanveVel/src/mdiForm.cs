@@ -50,6 +50,16 @@ namespace LanveVel
             }
         }
 
+        /// <summary>
+        /// Alla chiusura del programma si chiude ogni maschera aperta con i propri controlli: se una
+        /// resta aperta (salvataggio non confermato) il programma resta aperto.
+        /// </summary>
+        private void mdiForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            _utilities.closeAllDisplayedForms();
+            e.Cancel = MdiChildren.Length > 0;
+        }
+
         #region Albero
         private void caricaAlbero()
         {

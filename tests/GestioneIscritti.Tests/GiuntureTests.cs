@@ -142,6 +142,16 @@ namespace GestioneIscritti.Tests
                 DataRow r = Griglia(f).Rows.Cast<DataRow>().Single(x => x["Matricola"].ToString() == "990704");
                 // nessun indirizzo (8-11), nessuna email né pec (12-13)
                 Assert.Equal("0000000111111", r["ProcStatus"]);
+
+                string modello = Path.Combine(Path.GetTempPath(), "anagrafenazionale" + Sigla + ".xlt");
+                File.WriteAllText(modello, "Status\tMatricola\r\n");
+                string desktop = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop");
+                Directory.CreateDirectory(desktop);
+                Maschere.Esegui(f, "modello=" + modello);
+                Assert.Equal(new[] { "Esportazione completata" }, Messaggi.Durante(() => Maschere.Esegui(f, "!btnEsporta")));
+                string esportato = File.ReadAllText(Path.Combine(desktop, "ESPORTAZIONE ANAGRAFICA ENTE ESEMPIO " + DateTime.Today.ToString("dd_MM_yyyy") + ".XLS"));
+                Assert.Contains("ISCRITTO\t990704\t", esportato);
+                Assert.DoesNotContain("0000000111111", esportato);
             }
             finally { Program.Global_MdiForm.Close(); }
         }
