@@ -51,13 +51,11 @@ namespace LanveVel
         }
 
         /// <summary>
-        /// Alla chiusura del programma si chiude ogni maschera aperta con i propri controlli: se una
-        /// resta aperta (salvataggio non confermato) il programma resta aperto.
+        /// Alla chiusura del programma si chiude ogni maschera aperta, ciascuna con i propri controlli.
         /// </summary>
         private void mdiForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             _utilities.closeAllDisplayedForms();
-            e.Cancel = MdiChildren.Length > 0;
         }
 
         #region Albero
