@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using LanveVel;
 using Xunit;
@@ -11,8 +13,14 @@ using static GestioneIscritti.Tests.DataTierTests;
 namespace GestioneIscritti.Tests
 {
     /// <summary>I lavori di 002 raggiunti dall'albero della finestra principale e dall'accesso.</summary>
-    public class GiuntureTests
+    public class GiuntureTests : IDisposable
     {
+        // l'email dell'alert passa da un proxy SOAP, che sotto Mono sostituisce la configurazione letta
+        // da ConfigurationManager (vedi ServiziTests): i test che seguono la vogliono indietro
+        static readonly FieldInfo SistemaConfigurazione = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+        readonly object sistema = SistemaConfigurazione?.GetValue(null);
+        public void Dispose() { SistemaConfigurazione?.SetValue(null, sistema); }
+
         const string Admin = "3f6b9c10-0000-4d2a-8e11-000000000001";
 
         static void Esegui(params string[] sql)
