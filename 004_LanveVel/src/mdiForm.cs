@@ -40,11 +40,22 @@ namespace LanveVel
             {
                 DataTable dt = new AlertProvvedimenti().CaricaDati(Program.idutente);
                 if (dt.Rows.Count > 0) new FrmAlertProvvedimenti().Show(dt);
+                // Notifiche degli stessi provvedimenti per workflow ed email, secondo i parametri dell'utente
+                new AlertProvvedimenti().GestioneAlertWorkFlow(Program.idutente, Program.dataSistemaAccesso.ToShortDateString());
+                new AlertProvvedimenti().GestioneAlertEmail(Program.idutente, Program.dataSistemaAccesso.ToShortDateString());
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Alert provvedimenti", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        /// <summary>
+        /// Alla chiusura del programma si chiude ogni maschera aperta, ciascuna con i propri controlli.
+        /// </summary>
+        private void mdiForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            _utilities.closeAllDisplayedForms();
         }
 
         #region Albero
@@ -69,15 +80,18 @@ namespace LanveVel
                 "Emissione flusso massivo disposizioni Mav/pagoPA", "Pagamenti/Rimborsi pagoPA", "Cassetto pagamenti non importati");
             aggiungiForm(ramo, "Consolidamento emissioni Mav/pagoPA", "FrmConsolidamentoMavpagoPA");
             aggiungiForm(ramo, "Import flussi pagamento pagoPA", "FrmContabilizzazionePagamentipagoPA");
+            aggiungiForm(ramo, "Flusso disposizioni Mav/pagoPA", "FrmFlussoMavpagoPA");
 
             ramo = aggiungiRamo("Esercizi", Program.menuTopic.esercizi);
             aggiungiSezioni(ramo, "Gestione Esercizi");
 
             ramo = aggiungiRamo("Esattoriale", Program.menuTopic.esattoriale);
             aggiungiSezioni(ramo, "Gestione Distinte", "Gestione Rimborsi Distinte", "Gestione Ruoli e Provvedimenti", "Emissione nuovo RAV", "Elenco ruoli cancellati manualmente");
+            aggiungiForm(ramo, "Minuta Ruolo 450", "FrmMinutaRuolo450");
 
             ramo = aggiungiRamo("Medaglie", Program.menuTopic.medaglie);
             aggiungiSezioni(ramo, "Gestione Medaglie");
+            aggiungiForm(ramo, "Calcolo anzianità Medaglie", "FrmCalcoloAnzianitàMedaglie");
 
             ramo = aggiungiRamo("Rientri Postali", Program.menuTopic.rientripostali);
             aggiungiSezioni(ramo, "Gestione Rientri Postali");
@@ -101,9 +115,15 @@ namespace LanveVel
             aggiungiForm(ramo, "Controllo versamenti e morosità Praticanti", "FrmStampaSituazioneMorositàPraticanti");
             aggiungiForm(ramo, "Lista Ricevute/PagoPA", "FrmStampaVersamentiRimborsi");
             aggiungiForm(ramo, "Protocollatura e spedizione documenti", "FrmProtocollaturaDocumentiDRARARIX2");
+            aggiungiForm(ramo, "Controllo Professionisti/Praticanti", "FrmControlloProfessionistiPraticanti");
+            aggiungiForm(ramo, "Ritiro/Consegna Sigilli", "FrmRitiroConsegnaSigilli");
 
             ramo = aggiungiRamo("Anagrafe Nazionale", Program.menuTopic.anagraficanazionale);
             aggiungiForm(ramo, "Verifica Allineamento Iscritti - Anagrafe Unica", "FrmAnagrafeUnica");
+            aggiungiForm(ramo, "Elenco Albo per Anagrafe Nazionale", "FrmAnagrafeNazionale");
+
+            ramo = aggiungiRamo("Anagrafe Tributaria", Program.menuTopic.tributaria);
+            aggiungiForm(ramo, "Fornitura Anagrafe Tributaria", "FrmAnagrafeTributaria");
         }
 
         /// <summary>
