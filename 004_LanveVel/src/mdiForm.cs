@@ -180,6 +180,8 @@ namespace LanveVel
                     return;
                 }
                 if (!ShowNewForm(f)) f.Dispose();
+                // Le maschere aperte dall'albero si preparano (griglie e liste dei filtri) in Edit
+                else if (nodo.Name != "frmGrid" && tipo.GetMethod("Edit").DeclaringType != typeof(childForm)) f.Edit();
             }
             finally
             {
