@@ -148,6 +148,7 @@ CREATE TABLE dbo.VarGiuriSospensioniIscritto (
     IdMotivoVariazione int NULL,
     SeQuotaDovuta nvarchar(10) NULL,
     DataScadenza nvarchar(10) NULL,
+    ProgVariazioneGiuridica int NOT NULL DEFAULT 0,
     CONSTRAINT PK_VarGiuriSospensioniIscritto PRIMARY KEY (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica)
 )
 GO

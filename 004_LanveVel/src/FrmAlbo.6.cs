@@ -603,7 +603,7 @@ namespace LanveVel
                 int iLunghezzaNominativo, iLunghezzaComuneNascita, iMaxNominativo, iCaratteriInEccesso;
                 DateTime dataUltimaStampa, dataOggi;
 
-                if (!File.Exists(pathSalvaFoto + "\\" + mIdAnagrafica + ".jpg"))
+                if (!File.Exists((pathSalvaFoto + "\\" + mIdAnagrafica + ".jpg").Replace('\\', Path.DirectorySeparatorChar)))
                 {
                     MessageBox.Show("Non esiste nessuna foto associata.", this.Text.ToUpper(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;

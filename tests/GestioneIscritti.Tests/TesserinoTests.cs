@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LanveVel;
+using Xunit;
+
+namespace GestioneIscritti.Tests
+{
+    // The member card (FrmAlbo, tab Stampa Tesserino) printed on the Zebra stand-in through the form's own button.
+    public class TesserinoTests
+    {
+        // A member enrolled (IX) with a photo: front, back and stripe go to the card file, the issue is saved in
+        // RilascioTesserini. No printer queue exists here, so the Zebra printer is put in the list the tab fills.
+        [Fact]
+        public void StampaTesserinoScriveLaSchedaERegistraIlRilascio()
+        {
+            const string cf = "BNCLRA70A41H501B";
+            Db.Valore("IF NOT EXISTS (SELECT * FROM TipoAttivita) INSERT INTO TipoAttivita (CodiceAttivita, Descrizione) VALUES ('71.12.10', 'Attività degli studi di geometri')");
+            Db.Valore("IF NOT EXISTS (SELECT * FROM TipoMotivoSanzione) INSERT INTO TipoMotivoSanzione (IdMotivoSanzione, Descrizione) VALUES (1, 'Mancata formazione continua')");
+            Db.Valore("DELETE FROM RilascioTesserini WHERE IdDatiIscritto IN (SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990801)");
+            Db.Valore("DELETE FROM VarGiuriIscritto WHERE Matricola = 990801");
+            Db.Valore("DELETE FROM DatiIscritto WHERE Matricola = 990801");
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita, ComuneNascita) VALUES ('BIANCHI', 'LAURA', 1, @p0, 'F', '1970-01-01', 'ROMA')", cf);
+            Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica, SeGeometraLaureato) SELECT IdAnagrafica, 990801, 'IX', 'N' FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) " +
+                      "SELECT IdDatiIscritto, '2004-06-01', 'IX', 990801, '2004-05-01', '2004-06-01', 3 FROM DatiIscritto WHERE Matricola = 990801");
+            int id = Convert.ToInt32(Db.Valore("SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990801"));
+            object ana = Db.Valore("SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            // the photo where the form looks for it (Q:\TiIscritti300\FotoAnagrafica: under Mono a folder "Q:" of the current one)
+            string foto = Path.Combine("Q:", "TiIscritti300", "FotoAnagrafica");
+            Directory.CreateDirectory(foto);
+            File.WriteAllBytes(Path.Combine(foto, ana + ".jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            string cartella = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cards");
+            string[] prima = Directory.Exists(cartella) ? Directory.GetFiles(cartella, "card_*") : new string[0];
+            List<string> testi;
+            childForm f = Schede.Apri("FrmAlbo", id, "gestione albo", out testi);
+
+            testi.AddRange(Schede.Conferma(() =>
+            {
+                Schede.Campo<TabControl>(f, "Albo").SelectedIndex = 6;
+                var stampanti = Schede.Campo<ComboBox>(f, "cboPrn");
+                stampanti.SelectedIndex = stampanti.Items.Add("Zebra ZXP Series 3");
+                Schede.Campo<Button>(f, "btnStampaTesserino").PerformClick();
+            }));
+
+            Assert.Equal(new[] { "Conferma stampa tesserino ?", "Aggiornamento dati tesserino effettuato con successo." }, testi);
+            string[] scheda = File.ReadAllLines(Directory.GetFiles(cartella, "card_*").Except(prima).Single());
+            Assert.Contains("LAURA BIANCHI", scheda);
+            Assert.Contains("990801", scheda);
+            Assert.Contains("C.F. " + cf, scheda);
+            Assert.Contains("Traccia 2\t0990801" + "20040601", scheda);
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(Db.Valore("SELECT DataRilascio FROM RilascioTesserini WHERE IdDatiIscritto = @p0 AND SeDuplicato = 0", id)));
+            Program.Global_MdiForm.Close();
+        }
+    }
+}
