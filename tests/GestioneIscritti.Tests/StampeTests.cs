@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using LanveVel;
+using Xunit;
+
+namespace GestioneIscritti.Tests
+{
+    // The Stampa entries of the shell's tree: each form opened from the tree (its Edit loads the filters), its
+    // own print button, and the report window (RenviFen.ReportViewer) with the report the program filled.
+    public class StampeTests
+    {
+        static Form Apri(string classe, out mdiForm shell)
+        {
+            Program.Global_MdiForm = null;
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            mdiForm s = shell = Program.Global_MdiForm;
+            TreeNode nodo = ((TreeView)s.Controls["treeViewMenu"]).Nodes.Find(classe, true).Single();
+            testi.AddRange(Messaggi.Durante(() => s.apriNodo(nodo)));
+            Assert.Empty(testi);
+            return s.MdiChildren.Single(m => m.GetType().Name == classe);
+        }
+
+        // The report window opened by the print: its report, and the header the viewer shows (name, formulas).
+        static ReportDocument Rapporto(out string intestazione)
+        {
+            Form finestra = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
+            var viewer = Schede.Sotto<CrystalDecisions.Windows.Forms.CrystalReportViewer>(finestra).Single();
+            intestazione = Schede.Sotto<TextBox>(viewer).Single().Text;
+            finestra.Close();
+            return (ReportDocument)viewer.ReportSource;
+        }
+
+        // The forms that print with the filters their Edit sets: the report window opens on the named report.
+        [Theory]
+        [InlineData("FrmStampaConsegnaTesserini", "ConsegnaTesserini")]
+        [InlineData("FrmStampaListaProvvedimentiEsattoriali", "ListaProvvedimentiEsattorialiSgDis")]
+        [InlineData("FrmStampaListaVersamentiEsattoriali", "ListaVersamentiEsattoriali")]
+        [InlineData("FrmStampaListeControlloFirmeDigitali", "ListaControlloFirmeDigitali")]
+        [InlineData("FrmStampaScadenzarioPraticanti", "ScadenzariorelazioniPraticanti")]
+        [InlineData("FrmStampaSituazioneMorositàPraticanti", "SituazioneContributivaPraticanti")]
+        [InlineData("FrmStampaVersamentiRimborsi", "ListaVersamenti")]
+        public void DallAlberoStampaNellaFinestraDelReport(string classe, string report)
+        {
+            mdiForm shell;
+            Form f = Apri(classe, out shell);
+
+            var testi = Messaggi.Durante(() => Schede.Campo<Button>(f, "btnStampa").PerformClick());
+
+            Assert.Empty(testi);
+            string intestazione;
+            Rapporto(out intestazione);
+            Assert.StartsWith("Report: " + report + "\r\n", intestazione.Replace("\n", "\r\n").Replace("\r\r", "\r"));
+            shell.Close();
+        }
+
+        // The trainees' account check exported for Excel: the file on the desktop holds the trainee the
+        // check computed, with the selection of the chosen filter.
+        [Fact]
+        public void ControlloPraticantiPerExcelScriveIlFileSulDesktop()
+        {
+            Db.Praticante();
+            string desktop = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop");
+            Directory.CreateDirectory(desktop);
+            string file = Path.Combine(desktop, "SituazioneContributivaPraticanti_" + DateTime.Today.ToLongDateString().Replace("/", "_") + ".xls");
+            File.Delete(file);
+            mdiForm shell;
+            Form f = Apri("FrmStampaSituazioneMorositàPraticanti", out shell);
+
+            var testi = Messaggi.Durante(() =>
+            {
+                Schede.Campo<MaskedTextBox>(f, "matricolada").Text = "8801";
+                Schede.Campo<MaskedTextBox>(f, "matricolaa").Text = "8801";
+                Schede.Campo<CheckBox>(f, "ckStampaPerExcel").Checked = true;
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            });
+
+            Assert.Equal(new[] { "File " + Path.GetFileName(file) + " salvato sul desktop." }, testi);
+            string[] righe = File.ReadAllLines(file);
+            Assert.Equal("Report\tSituazioneContributivaPraticantiPerExcel", righe[0]);
+            Assert.Contains(righe, r => r.Split('\t').Contains("8801") && r.Contains("VERDI"));
+            shell.Close();
+        }
+    }
+}
