@@ -35,26 +35,65 @@ namespace GestioneIscritti.Tests
             return (ReportDocument)viewer.ReportSource;
         }
 
-        // The forms that print with the filters their Edit sets: the report window opens on the named report.
+        // Each form with the filters its Edit sets (and the dates it asks for): the report window opens on the
+        // named report.
         [Theory]
-        [InlineData("FrmStampaConsegnaTesserini", "ConsegnaTesserini")]
-        [InlineData("FrmStampaListaProvvedimentiEsattoriali", "ListaProvvedimentiEsattorialiSgDis")]
-        [InlineData("FrmStampaListaVersamentiEsattoriali", "ListaVersamentiEsattoriali")]
-        [InlineData("FrmStampaListeControlloFirmeDigitali", "ListaControlloFirmeDigitali")]
-        [InlineData("FrmStampaScadenzarioPraticanti", "ScadenzariorelazioniPraticanti")]
-        [InlineData("FrmStampaSituazioneMorositàPraticanti", "SituazioneContributivaPraticanti")]
-        [InlineData("FrmStampaVersamentiRimborsi", "ListaVersamenti")]
-        public void DallAlberoStampaNellaFinestraDelReport(string classe, string report)
+        [InlineData("FrmStampaConsegnaTesserini", "ConsegnaTesserini", "")]
+        [InlineData("FrmStampaListaProvvedimentiEsattoriali", "ListaProvvedimentiEsattorialiSgDis", "")]
+        [InlineData("FrmStampaListaVersamentiEsattoriali", "ListaVersamentiEsattoriali", "")]
+        [InlineData("FrmStampaListeControlloFirmeDigitali", "ListaControlloFirmeDigitali", "")]
+        [InlineData("FrmStampaScadenzarioPraticanti", "ScadenzariorelazioniPraticanti", "")]
+        [InlineData("FrmStampaSituazioneMorositàPraticanti", "SituazioneContributivaPraticanti", "")]
+        [InlineData("FrmStampaVersamentiRimborsi", "ListaVersamenti", "")]
+        public void DallAlberoStampaNellaFinestraDelReport(string classe, string report, string filtri)
         {
             mdiForm shell;
             Form f = Apri(classe, out shell);
 
-            var testi = Messaggi.Durante(() => Schede.Campo<Button>(f, "btnStampa").PerformClick());
+            var testi = Messaggi.Durante(() =>
+            {
+                foreach (string filtro in filtri.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                    f.Controls.Find(filtro.Split('=')[0], true).Single().Text = filtro.Split('=')[1];
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            });
 
             Assert.Empty(testi);
             string intestazione;
             Rapporto(out intestazione);
             Assert.StartsWith("Report: " + report + "\r\n", intestazione.Replace("\n", "\r\n").Replace("\r\r", "\r"));
+            shell.Close();
+        }
+
+        // The exemptions of one deliberation: the member exempted reaches the report's table, the date its formula.
+        [Fact]
+        public void EsoneriDeliberatiMostraGliEsoneratiDellaDelibera()
+        {
+            const string cf = "GLLPLA72A01H501X";
+            Db.Valore("DELETE FROM Esoneri WHERE IdDatiIscritto IN (SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990802)");
+            Db.Valore("DELETE FROM DatiIscritto WHERE Matricola = 990802");
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita) VALUES ('GIALLI', 'PAOLA', 1, @p0, 'F', '1972-01-01')", cf);
+            Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT IdAnagrafica, 990802, 'IX' FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO Esoneri (AnnoEsonero, IdDatiIscritto, DataDelibera, NumeroDelibera, IdMotivoEsonero, DataInserimentoEsonero) SELECT 2024, IdDatiIscritto, '2024-03-15', 7, 7, '2024-03-01' FROM DatiIscritto WHERE Matricola = 990802");
+            mdiForm shell;
+            Form f = Apri("FrmStampaElencoControlloEsoneriDeliberati", out shell);
+
+            var testi = Messaggi.Durante(() =>
+            {
+                Schede.Campo<MaskedTextBox>(f, "datainserimentoda").Text = "01/03/2024";
+                Schede.Campo<MaskedTextBox>(f, "datainserimentoa").Text = "01/03/2024";
+                Schede.Campo<MaskedTextBox>(f, "datadelibera").Text = "15/03/2024";
+                Schede.Campo<MaskedTextBox>(f, "datacalcolo").Text = "31/12/2024";
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            });
+
+            Assert.Empty(testi);
+            Form finestra = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
+            var righe = Schede.Sotto<DataGridView>(finestra).Single().Rows.Cast<DataGridViewRow>();
+            Assert.Equal(new[] { 990802 }, righe.Select(r => Convert.ToInt32(r.Cells["Matricola"].Value)));
+            string intestazione;
+            Rapporto(out intestazione);
+            Assert.Contains("DataDelibera: '15/03/2024'", intestazione);
             shell.Close();
         }
 
