@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
 using LanveVel;
 using Xunit;
 
@@ -25,14 +24,14 @@ namespace GestioneIscritti.Tests
             return s.MdiChildren.Single(m => m.GetType().Name == classe);
         }
 
-        // The report window opened by the print: its report, and the header the viewer shows (name, formulas).
-        static ReportDocument Rapporto(out string intestazione)
+        // The report window opened by the print, closed: the header its viewer showed (report name, formulas).
+        static string Intestazione()
         {
             Form finestra = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
             var viewer = Schede.Sotto<CrystalDecisions.Windows.Forms.CrystalReportViewer>(finestra).Single();
-            intestazione = Schede.Sotto<TextBox>(viewer).Single().Text;
+            string testo = Schede.Sotto<TextBox>(viewer).Single().Text.Replace("\r\n", "\n");
             finestra.Close();
-            return (ReportDocument)viewer.ReportSource;
+            return testo;
         }
 
         // Each form with the filters its Edit sets (and the dates it asks for): the report window opens on the
@@ -58,9 +57,7 @@ namespace GestioneIscritti.Tests
             });
 
             Assert.Empty(testi);
-            string intestazione;
-            Rapporto(out intestazione);
-            Assert.StartsWith("Report: " + report + "\r\n", intestazione.Replace("\n", "\r\n").Replace("\r\r", "\r"));
+            Assert.StartsWith("Report: " + report + "\n", Intestazione());
             shell.Close();
         }
 
@@ -91,9 +88,7 @@ namespace GestioneIscritti.Tests
             Form finestra = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
             var righe = Schede.Sotto<DataGridView>(finestra).Single().Rows.Cast<DataGridViewRow>();
             Assert.Equal(new[] { 990802 }, righe.Select(r => Convert.ToInt32(r.Cells["Matricola"].Value)));
-            string intestazione;
-            Rapporto(out intestazione);
-            Assert.Contains("DataDelibera: '15/03/2024'", intestazione);
+            Assert.Contains("DataDelibera: '15/03/2024'", Intestazione());
             shell.Close();
         }
 
