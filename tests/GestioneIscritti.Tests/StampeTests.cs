@@ -92,6 +92,34 @@ namespace GestioneIscritti.Tests
             shell.Close();
         }
 
+        // The summary of one year: the paid total adds the receipts of reasons 04/05 ordered in the year and the
+        // tax of the lists of that year; the year's rows reach the report's DtPosizioni table.
+        [Fact]
+        public void RiepilogoIscrittiSommaIlVersatoDellAnno()
+        {
+            Db.Valore("DELETE FROM DettaglioRicevute WHERE AnnoOrdinativo = 2001");
+            Db.Valore("DELETE FROM DettDistEsat WHERE AnnoCompetenza = 2001");
+            Db.Valore("INSERT INTO DettaglioRicevute (TipoRicevuta, AnnoRicevuta, NumeroRicevuta, AnnoCompetenza, IdCodiceCausali, Importo, AnnoOrdinativo) VALUES ('V', 2001, 990011, 2001, '04', 100, 2001)");
+            Db.Valore("INSERT INTO DettDistEsat (AnnoRuolo, TipoRuolo, ProvinciaCNE, ComuneCNE, DataDistinta, ProgressivoDistinta, AnnoCompetenza, Imposta) VALUES (2001, 'O', 1, 1, '2001-06-30', 990011, 2001, 50.25)");
+            mdiForm shell;
+            Form f = Apri("FrmStampaProspettoRiepilogativoIscritti", out shell);
+
+            var testi = Messaggi.Durante(() =>
+            {
+                Schede.Campo<MaskedTextBox>(f, "annoda").Text = "2001";
+                Schede.Campo<MaskedTextBox>(f, "annoa").Text = "2001";
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            });
+
+            Assert.Empty(testi);
+            Form finestra = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
+            TabPage posizioni = Schede.Sotto<TabControl>(finestra).Single().TabPages.Cast<TabPage>().Single(p => p.Text == "DtPosizioni");
+            DataGridViewRow totale = ((DataGridView)posizioni.Controls[0]).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["PG"].Value == "Totale contributo");
+            Assert.Equal(150.25, Convert.ToDouble(totale.Cells["ContributoVersato"].Value));
+            finestra.Close();
+            shell.Close();
+        }
+
         // The trainees' account check exported for Excel: the file on the desktop holds the trainee the
         // check computed, with the selection of the chosen filter.
         [Fact]
