@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LanveVel;
+using Xunit;
+
+namespace GestioneIscritti.Tests
+{
+    // The Stampa entries of the shell's tree: each form opened from the tree (its Edit loads the filters), its
+    // own print button, and the report window (RenviFen.ReportViewer) with the report the program filled.
+    public class StampeTests
+    {
+        static Form Apri(string classe, out mdiForm shell)
+        {
+            Program.Global_MdiForm = null;
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            mdiForm s = shell = Program.Global_MdiForm;
+            TreeNode nodo = ((TreeView)s.Controls["treeViewMenu"]).Nodes.Find(classe, true).Single();
+            testi.AddRange(Messaggi.Durante(() => s.apriNodo(nodo)));
+            Assert.Empty(testi);
+            return s.MdiChildren.Single(m => m.GetType().Name == classe);
+        }
+
+        // The report window opened by the print, closed: the header its viewer showed (report name, formulas).
+        static string Intestazione()
+        {
+            Form finestra = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
+            var viewer = Schede.Sotto<CrystalDecisions.Windows.Forms.CrystalReportViewer>(finestra).Single();
+            string testo = Schede.Sotto<TextBox>(viewer).Single().Text.Replace("\r\n", "\n");
+            finestra.Close();
+            return testo;
+        }
+
+        // Each form with the filters its Edit sets (and the dates it asks for): the report window opens on the
+        // named report.
+        [Theory]
+        [InlineData("FrmStampaConsegnaTesserini", "ConsegnaTesserini", "")]
+        [InlineData("FrmStampaListaProvvedimentiEsattoriali", "ListaProvvedimentiEsattorialiSgDis", "")]
+        [InlineData("FrmStampaListaVersamentiEsattoriali", "ListaVersamentiEsattoriali", "")]
+        [InlineData("FrmStampaListeControlloFirmeDigitali", "ListaControlloFirmeDigitali", "")]
+        [InlineData("FrmStampaScadenzarioPraticanti", "ScadenzariorelazioniPraticanti", "")]
+        [InlineData("FrmStampaSituazioneMorositàPraticanti", "SituazioneContributivaPraticanti", "")]
+        [InlineData("FrmStampaVersamentiRimborsi", "ListaVersamenti", "")]
+        public void DallAlberoStampaNellaFinestraDelReport(string classe, string report, string filtri)
+        {
+            mdiForm shell;
+            Form f = Apri(classe, out shell);
+
+            var testi = Messaggi.Durante(() =>
+            {
+                foreach (string filtro in filtri.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                    f.Controls.Find(filtro.Split('=')[0], true).Single().Text = filtro.Split('=')[1];
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            });
+
+            Assert.Empty(testi);
+            Assert.StartsWith("Report: " + report + "\n", Intestazione());
+            shell.Close();
+        }
+
+        // The exemptions of one deliberation: the member exempted reaches the report's table, the date its formula.
+        [Fact]
+        public void EsoneriDeliberatiMostraGliEsoneratiDellaDelibera()
+        {
+            const string cf = "GLLPLA72A01H501X";
+            Db.Valore("DELETE FROM Esoneri WHERE IdDatiIscritto IN (SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990802)");
+            Db.Valore("DELETE FROM DatiIscritto WHERE Matricola = 990802");
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita) VALUES ('GIALLI', 'PAOLA', 1, @p0, 'F', '1972-01-01')", cf);
+            Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT IdAnagrafica, 990802, 'IX' FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO Esoneri (AnnoEsonero, IdDatiIscritto, DataDelibera, NumeroDelibera, IdMotivoEsonero, DataInserimentoEsonero) SELECT 2024, IdDatiIscritto, '2024-03-15', 7, 7, '2024-03-01' FROM DatiIscritto WHERE Matricola = 990802");
+            mdiForm shell;
+            Form f = Apri("FrmStampaElencoControlloEsoneriDeliberati", out shell);
+
+            var testi = Messaggi.Durante(() =>
+            {
+                Schede.Campo<MaskedTextBox>(f, "datainserimentoda").Text = "01/03/2024";
+                Schede.Campo<MaskedTextBox>(f, "datainserimentoa").Text = "01/03/2024";
+                Schede.Campo<MaskedTextBox>(f, "datadelibera").Text = "15/03/2024";
+                Schede.Campo<MaskedTextBox>(f, "datacalcolo").Text = "31/12/2024";
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            });
+
+            Assert.Empty(testi);
+            Form finestra = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
+            var righe = Schede.Sotto<DataGridView>(finestra).Single().Rows.Cast<DataGridViewRow>();
+            Assert.Equal(new[] { 990802 }, righe.Select(r => Convert.ToInt32(r.Cells["Matricola"].Value)));
+            Assert.Contains("DataDelibera: '15/03/2024'", Intestazione());
+            shell.Close();
+        }
+
+        // The summary of one year: the paid total adds the receipts of reasons 04/05 ordered in the year and the
+        // tax of the lists of that year; the year's rows reach the report's DtPosizioni table.
+        [Fact]
+        public void RiepilogoIscrittiSommaIlVersatoDellAnno()
+        {
+            Db.Valore("DELETE FROM DettaglioRicevute WHERE AnnoOrdinativo = 2001");
+            Db.Valore("DELETE FROM DettDistEsat WHERE AnnoCompetenza = 2001");
+            Db.Valore("INSERT INTO DettaglioRicevute (TipoRicevuta, AnnoRicevuta, NumeroRicevuta, AnnoCompetenza, IdCodiceCausali, Importo, AnnoOrdinativo) VALUES ('V', 2001, 990011, 2001, '04', 100, 2001)");
+            Db.Valore("INSERT INTO DettDistEsat (AnnoRuolo, TipoRuolo, ProvinciaCNE, ComuneCNE, DataDistinta, ProgressivoDistinta, AnnoCompetenza, Imposta) VALUES (2001, 'O', 1, 1, '2001-06-30', 990011, 2001, 50.25)");
+            mdiForm shell;
+            Form f = Apri("FrmStampaProspettoRiepilogativoIscritti", out shell);
+
+            var testi = Messaggi.Durante(() =>
+            {
+                Schede.Campo<MaskedTextBox>(f, "annoda").Text = "2001";
+                Schede.Campo<MaskedTextBox>(f, "annoa").Text = "2001";
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            });
+
+            Assert.Empty(testi);
+            Form finestra = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
+            TabPage posizioni = Schede.Sotto<TabControl>(finestra).Single().TabPages.Cast<TabPage>().Single(p => p.Text == "DtPosizioni");
+            DataGridViewRow totale = ((DataGridView)posizioni.Controls[0]).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["PG"].Value == "Totale contributo");
+            Assert.Equal(150.25, Convert.ToDouble(totale.Cells["ContributoVersato"].Value));
+            finestra.Close();
+            shell.Close();
+        }
+
+        // The trainees' account check exported for Excel: the file on the desktop holds the trainee the
+        // check computed, with the selection of the chosen filter.
+        [Fact]
+        public void ControlloPraticantiPerExcelScriveIlFileSulDesktop()
+        {
+            Db.Praticante();
+            string desktop = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop");
+            Directory.CreateDirectory(desktop);
+            string file = Path.Combine(desktop, "SituazioneContributivaPraticanti_" + DateTime.Today.ToLongDateString().Replace("/", "_") + ".xls");
+            File.Delete(file);
+            mdiForm shell;
+            Form f = Apri("FrmStampaSituazioneMorositàPraticanti", out shell);
+
+            var testi = Messaggi.Durante(() =>
+            {
+                Schede.Campo<MaskedTextBox>(f, "matricolada").Text = "8801";
+                Schede.Campo<MaskedTextBox>(f, "matricolaa").Text = "8801";
+                Schede.Campo<CheckBox>(f, "ckStampaPerExcel").Checked = true;
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            });
+
+            Assert.Equal(new[] { "File " + Path.GetFileName(file) + " salvato sul desktop." }, testi);
+            string[] righe = File.ReadAllLines(file);
+            Assert.Equal("Report\tSituazioneContributivaPraticantiPerExcel", righe[0]);
+            Assert.Contains(righe, r => r.Split('\t').Contains("8801") && r.Contains("VERDI"));
+            shell.Close();
+        }
+    }
+}
