@@ -213,7 +213,7 @@ namespace GestioneIscritti.Tests
             int id = Iscritto(990503, "VRDNNA80A41H501Y");
             Esegui("DELETE FROM DettDistEsat WHERE AnnoRuolo = @p0 AND ProgressivoDistinta = 77", anno);
             Esegui("DELETE FROM TestaDistEsat WHERE AnnoRuolo = @p0 AND ProgressivoDistinta = 77", anno);
-            Esegui("INSERT INTO Ruoli (AnnoRuolo, AnnoCompetenza, TipoRuolo, IdDatiIscritto) VALUES (@p0, @p0, 'O', @p1)", anno, id);
+            Esegui("INSERT INTO Ruoli (AnnoRuolo, AnnoCompetenza, TipoRuolo, TipoTributo, IdDatiIscritto, Importo) VALUES (@p0, @p0, 'O', 'CA', @p1, 100)", anno, id);
             var form = Apri(new FrmDistinteEsattoriali(false, null), "nuovo");
             ((ComboBox)C(form, "cbotiporuolo")).SelectedValue = "O";
             C(form, "progressivodistinta").Text = "77";
