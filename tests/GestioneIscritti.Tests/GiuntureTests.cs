@@ -121,10 +121,12 @@ namespace GestioneIscritti.Tests
         {
             string id = Iscritto(990703, "RSSPRF55A01H501Z", "ROSSIPROF", "1990-01-01");
             Esegui("DELETE FROM LinkPraticanteProf WHERE IdDatiIscritto = " + id,
+                   "DELETE FROM VarGiuriPraticante WHERE Matricola = 990703",
                    "DELETE FROM DatiPraticante WHERE Matricola = 990703",
                    "DELETE FROM AnagraficaPersona WHERE CodiceFiscale = 'BNCPRT00A01H501Z'",
                    "INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale) VALUES ('BIANCHIPRAT', 'LUCA', 1, 'BNCPRT00A01H501Z')",
                    "INSERT INTO DatiPraticante (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT IdAnagrafica, 990703, 'IP' FROM AnagraficaPersona WHERE CodiceFiscale = 'BNCPRT00A01H501Z'",
+                   "INSERT INTO VarGiuriPraticante (IdDatiPraticante, DataDecorrenza, Progressivo, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) SELECT IdDatiPraticante, '2024-01-01', 1, 'IP', 990703, '2023-12-01', '2024-01-01', 1 FROM DatiPraticante WHERE Matricola = 990703",
                    "INSERT INTO LinkPraticanteProf (IdDatiIscritto, IdDatiPraticante, DataInizioPrat, SePratAttivo) SELECT " + id + ", IdDatiPraticante, '2024-01-01', 'S' FROM DatiPraticante WHERE Matricola = 990703");
             childForm f = ApriNodo("FrmControlloProfessionistiPraticanti");
             try

@@ -167,6 +167,9 @@ namespace GestioneIscritti.Tests
 
             Assert.Contains(dt.Rows.Cast<DataRow>(), x => Convert.ToInt32(x["matricola"]) == m1 && x["idDatiPraticante"] != DBNull.Value);
             Assert.DoesNotContain(dt.Rows.Cast<DataRow>(), x => Convert.ToInt32(x["matricola"]) == m2);
+            // the two trainees have no request date: other jobs over all trainees would report them
+            Modify(new XElement("table1", new XAttribute("name", "DatiPraticante"), new XAttribute("action", ""),
+                new XAttribute("value", "DELETE FROM DatiPraticante WHERE Matricola IN (" + m1 + "," + m2 + ")")));
         }
     }
 }
