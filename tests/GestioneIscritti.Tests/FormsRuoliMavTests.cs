@@ -23,28 +23,12 @@ namespace GestioneIscritti.Tests
 
         static object Leggi(string sql)
         {
-            using (var cn = new SqlConnection(Connessione()))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
+            return Db.Valore(sql);
         }
 
         static void Esegui(string sql)
         {
-            using (var cn = new SqlConnection(Connessione()))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                cn.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        static string Connessione()
-        {
-            return XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Connection.config"))
-                .Descendants("add").First().Attribute("connectionString").Value;
+            Db.Valore(sql);
         }
 
         // A member enrolled (IX) since 2010 with a complete home address and a valid tax code, who

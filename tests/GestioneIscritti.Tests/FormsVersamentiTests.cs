@@ -17,27 +17,14 @@ namespace GestioneIscritti.Tests
     // handlers: receipts, pagoPA payments, manual tax-roll lists and their refunds, financial years.
     public class FormsVersamentiTests
     {
-        static string Connessione()
-        {
-            return XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Connection.config"))
-                .Descendants("add").First().Attribute("connectionString").Value;
-        }
-
         static void Esegui(string sql, params object[] valori)
         {
-            using (var cn = new SqlConnection(Connessione()))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < valori.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, valori[i]);
-                cn.Open();
-                cmd.ExecuteNonQuery();
-            }
+            Db.Valore(sql, valori);
         }
 
         static DataTable Leggi(string sql, params object[] valori)
         {
-            using (var cn = new SqlConnection(Connessione()))
+            using (var cn = new SqlConnection(Db.Connessione()))
             using (var cmd = new SqlCommand(sql, cn))
             {
                 for (int i = 0; i < valori.Length; i++)

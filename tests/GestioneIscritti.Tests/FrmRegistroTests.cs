@@ -80,7 +80,7 @@ namespace GestioneIscritti.Tests
     /// <summary>Righe di prova scritte nel database del programma (valori come parametri).</summary>
     static class Db
     {
-        static string Connessione()
+        public static string Connessione()
         {
             var xml = new XmlDocument();
             xml.Load(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Connection.config"));

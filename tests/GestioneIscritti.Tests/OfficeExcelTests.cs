@@ -14,16 +14,7 @@ namespace GestioneIscritti.Tests
     {
         static object Esegui(string sql, params object[] valori)
         {
-            string connessione = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Connection.config"))
-                .Descendants("add").First().Attribute("connectionString").Value;
-            using (var cn = new SqlConnection(connessione))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < valori.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, valori[i]);
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
+            return Db.Valore(sql, valori);
         }
 
         // The exam-session sheet of a session with one external candidate: written from row 2 of the

@@ -15,14 +15,7 @@ namespace GestioneIscritti.Tests
     {
         static void Esegui(string sql)
         {
-            string connessione = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Connection.config"))
-                .Descendants("add").First().Attribute("connectionString").Value;
-            using (var cn = new SqlConnection(connessione))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                cn.Open();
-                cmd.ExecuteNonQuery();
-            }
+            Db.Valore(sql);
         }
 
         // The grid's "Certificato Iscrizione Albo" for a member: the template of TabDefModelliWord,

@@ -14,16 +14,7 @@ namespace GestioneIscritti.Tests
     {
         static void Esegui(string sql, params object[] valori)
         {
-            string connessione = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Connection.config"))
-                .Descendants("add").First().Attribute("connectionString").Value;
-            using (var cn = new SqlConnection(connessione))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < valori.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, valori[i]);
-                cn.Open();
-                cmd.ExecuteNonQuery();
-            }
+            Db.Valore(sql, valori);
         }
 
         // A member's receipt of 150,005 in two lines: the total rounded half away from zero, the stamp
