@@ -1986,11 +1986,12 @@ FROM dbo.DatiEsterni E
 INNER JOIN dbo.AnagraficaPersona A ON A.IdAnagrafica = E.IdAnagrafica
 GO
 
--- registrations and cancellations of a year, for the tax register (Anagrafe Tributaria)
+-- registrations (event code 1) and cancellations (2) of a year, for the tax register (Anagrafe Tributaria)
 CREATE VIEW dbo.ViewAnagrafeTributaria AS
 SELECT CONVERT(int, SUBSTRING(V.DataDecorrenza, 1, 4)) AS AnnoDati, V.Matricola AS matricola, A.CodiceFiscale, A.Cognome AS cognome,
        A.Nome AS nome, A.Sesso, dbo.CNV_DATA_NORMAL(A.DataNascita) AS DataNascita, A.ComuneNascita AS comunenascita,
-       A.ProvinciaNascita AS provincianascita, V.TipoPosizioneGiuridica AS codiceprovvedimento,
+       A.ProvinciaNascita AS provincianascita,
+       CASE WHEN UPPER(V.TipoPosizioneGiuridica) IN ('CA', 'CS') THEN '2' ELSE '1' END AS codiceprovvedimento,
        dbo.CNV_DATA_NORMAL(ISNULL(V.DataDelibera, V.DataDecorrenza)) AS dataprovvedimento,
        CONVERT(nvarchar(400), '') AS SegnalazioneErrore
 FROM dbo.VarGiuriIscritto V

@@ -179,9 +179,9 @@ namespace GestioneIscritti.Tests
                                    "denominazione=Collegio di prova;indirizzo=Via Roma 1;comune=Roma;cap=00100;provincia=RM;naturaente=09;percorso=" + cartella);
                 Assert.Equal(new[] { "Supporto creato" }, Messaggi.Durante(() => Maschere.Esegui(f, "!btnElabora")));
                 string[] righe = File.ReadAllLines(Path.Combine(cartella, "i-anagt2019"));
-                Assert.Equal(200, righe[0].Length);
+                Assert.All(righe, r => Assert.Equal(200, r.Length));
                 Assert.StartsWith("080012345678COLLEGIO DI PROVA", righe[0]);
-                Assert.Contains(righe, r => r.StartsWith("1RSSTRB55A01H501ZROSSITRIBUTARIA"));
+                Assert.Contains(righe, r => r.StartsWith("1RSSTRB55A01H501ZROSSITRIBUTARIA") && r[114] == '1'); // registration event
                 Assert.StartsWith("9", righe.Last());
             }
             finally { Program.Global_MdiForm.Close(); }
