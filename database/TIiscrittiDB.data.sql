@@ -276,61 +276,61 @@ GO
 
 -- Word templates the code names (TipologiaModello: AL Albo, RE Registro, EP esami praticanti, TT labels);
 -- PathNameModello is relative to the program's folder
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Iscrizione Albo', 'Modelli\CertificatoIscrizioneAlbo.doc', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Iscrizione Albo', 'Modelli\CertificatoIscrizioneAlbo.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Cancellazione Albo', 'Modelli\CertificatoCancellazioneAlbo.doc', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Cancellazione Albo', 'Modelli\CertificatoCancellazioneAlbo.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Iscrizione Elenco Speciale', 'Modelli\CertificatoIscrizioneElencoSpeciale.doc', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Iscrizione Elenco Speciale', 'Modelli\CertificatoIscrizioneElencoSpeciale.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Attestato Iscrizione Albo', 'Modelli\AttestatoIscrizioneAlbo.doc', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Attestato Iscrizione Albo', 'Modelli\AttestatoIscrizioneAlbo.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Richiesta Revoca Firma Digitale Iscritti Sospesi', 'Modelli\RichiestaRevocaFirmaDigitaleIscrittiSospesi.doc', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Richiesta Revoca Firma Digitale Iscritti Sospesi', 'Modelli\RichiestaRevocaFirmaDigitaleIscrittiSospesi.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Richiesta Revoca Firma Digitale Cancellati', 'Modelli\RichiestaRevocaFirmaDigitaleCancellati.doc', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Richiesta Revoca Firma Digitale Cancellati', 'Modelli\RichiestaRevocaFirmaDigitaleCancellati.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Iscrizione Albo S.T.P.', 'Modelli\CertificatoIscrizioneAlboSTP.doc', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Iscrizione Albo S.T.P.', 'Modelli\CertificatoIscrizioneAlboSTP.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Cancellazione Albo S.T.P.', 'Modelli\CertificatoCancellazioneAlboSTP.doc', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Cancellazione Albo S.T.P.', 'Modelli\CertificatoCancellazioneAlboSTP.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Attestato Iscrizione Albo S.T.P.', 'Modelli\AttestatoIscrizioneAlboSTP.doc', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Attestato Iscrizione Albo S.T.P.', 'Modelli\AttestatoIscrizioneAlboSTP.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Ex 818', 'Modelli\CertificatoEx818.doc', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Ex 818', 'Modelli\CertificatoEx818.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Movimento Albo di sintesi', 'Modelli\MovimentoAlboDiSintesi.doc', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Movimento Albo di sintesi', 'Modelli\MovimentoAlboDiSintesi.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione cancellazione Albo per dimissioni', 'Modelli\CancellazioneAlboDimissioni.doc', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione cancellazione Albo per dimissioni', 'Modelli\CancellazioneAlboDimissioni.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione cancellazione Albo per decesso', 'Modelli\CancellazioneAlboDecesso.doc', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione cancellazione Albo per decesso', 'Modelli\CancellazioneAlboDecesso.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Cipag richiesta chiusura PEC', 'Modelli\CipagRichiestaChiusuraPec.doc', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Cipag richiesta chiusura PEC', 'Modelli\CipagRichiestaChiusuraPec.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificazione Praticantato', 'Modelli\CertificazionePraticantato.doc', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificazione Praticantato', 'Modelli\CertificazionePraticantato.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificazione concluso Tirocinio', 'Modelli\CertificazioneConclusoTirocinio.doc', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificazione concluso Tirocinio', 'Modelli\CertificazioneConclusoTirocinio.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera concluso Tirocinio', 'Modelli\LetteraConclusoTirocinio.doc', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera concluso Tirocinio', 'Modelli\LetteraConclusoTirocinio.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera Sollecito Regolarizzazione Tirocinio', 'Modelli\LetteraSollecitoRegolarizzazioneTirocinio.doc', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera Sollecito Regolarizzazione Tirocinio', 'Modelli\LetteraSollecitoRegolarizzazioneTirocinio.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Scandenza Semestrale', 'Modelli\ScadenzaSemestrale.doc', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Scandenza Semestrale', 'Modelli\ScadenzaSemestrale.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Scadenza Curriculum', 'Modelli\ScadenzaCurriculum.doc', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Scadenza Curriculum', 'Modelli\ScadenzaCurriculum.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Sollecito pagamento rate praticanti', 'Modelli\SollecitoPagamentoRatePraticanti.doc', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Sollecito pagamento rate praticanti', 'Modelli\SollecitoPagamentoRatePraticanti.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione nuova iscrizione Registro', 'Modelli\ComunicazioneIscrizioneRegistro.doc', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione nuova iscrizione Registro', 'Modelli\ComunicazioneIscrizioneRegistro.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera regolare esami praticanti', 'Modelli\LetteraRegolareEsamiPraticanti.doc', 'EP')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera regolare esami praticanti', 'Modelli\LetteraRegolareEsamiPraticanti.dot', 'EP')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione ammissione orali esami praticanti', 'Modelli\AmmissioneOraliEsamiPraticanti.doc', 'EP')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione ammissione orali esami praticanti', 'Modelli\AmmissioneOraliEsamiPraticanti.dot', 'EP')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Consegna domande per commissione esami praticanti', 'Modelli\ConsegnaDomandeCommissione.doc', 'EP')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Consegna domande per commissione esami praticanti', 'Modelli\ConsegnaDomandeCommissione.dot', 'EP')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Consegna domande definitive per commissione esami', 'Modelli\ConsegnaDomandeDefinitive.doc', 'EP')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Consegna domande definitive per commissione esami', 'Modelli\ConsegnaDomandeDefinitive.dot', 'EP')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione numero ammessi I', 'Modelli\ComunicazioneNumeroAmmessi.doc', 'EP')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione numero ammessi I', 'Modelli\ComunicazioneNumeroAmmessi.dot', 'EP')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Etichette', 'Modelli\Etichette.doc', 'TT')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Etichette', 'Modelli\Etichette.dot', 'TT')
 GO
 INSERT INTO dbo.ftpAccount (IndirizzoFtp, IndirizzoHttp, username, Password, PathImport, PathprocessAsp, SeAttivo) VALUES ('ftp://127.0.0.1:14321', 'http://127.0.0.1:14390/', 'albo', 'albo-ftp', '/import', 'MeldeRelAdmin', 1)
 GO
