@@ -312,6 +312,8 @@ INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaMode
 GO
 INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera Sollecito Regolarizzazione Tirocinio', 'Modelli\LetteraSollecitoRegolarizzazioneTirocinio.dot', 'RE')
 GO
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Cancellazione per irregolarità', 'Modelli\CancellazionePerIrregolarita.dot', 'RE')
+GO
 INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Scandenza Semestrale', 'Modelli\ScadenzaSemestrale.dot', 'RE')
 GO
 INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Scadenza Curriculum', 'Modelli\ScadenzaCurriculum.dot', 'RE')

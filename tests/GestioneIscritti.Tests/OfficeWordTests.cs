@@ -1,52 +1,148 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
-using System.Xml.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using DataEntityThier;
 using LanveVel;
 using Xunit;
 
 namespace GestioneIscritti.Tests
 {
-    // Letters and certificates merged through the Word stand-in (stubs/Office).
+    // Letters and certificates merged through the Word stand-in (stubs/Office): the template of
+    // TabDefModelliWord with the program's data file, in the Word left open for the user.
     public class OfficeWordTests
     {
-        static void Esegui(string sql)
+        // The documents the Word left open writes while the action runs (<temp>/Word), as lines.
+        static string[] Lettera(Action azione)
         {
-            Db.Valore(sql);
-        }
-
-        // The grid's "Certificato Iscrizione Albo" for a member: the template of TabDefModelliWord,
-        // the member's ViewAlboWord row (birth date written out), merged in the Word left open for
-        // the user.
-        [Fact]
-        public void CertificatoIscrizioneAlboUnisceIDatiDellIscritto()
-        {
-            Esegui("DELETE FROM VarGiuriIscritto WHERE Matricola = 990301");
-            Esegui("DELETE FROM DatiIscritto WHERE Matricola = 990301");
-            Esegui("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = 'BNCNNA85H55F205Z'");
-            Esegui("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita, ComuneNascita, ProvinciaNascita) " +
-                   "VALUES ('BIANCHI', 'ANNA', 1, 'BNCNNA85H55F205Z', 'F', '1985-06-15', 'MILANO', 'MI')");
-            Esegui("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT IdAnagrafica, 990301, 'IX' FROM AnagraficaPersona WHERE CodiceFiscale = 'BNCNNA85H55F205Z'");
-            Esegui("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataDelibera) " +
-                   "SELECT IdDatiIscritto, '2010-03-01', 'IX', 990301, '2010-02-20' FROM DatiIscritto WHERE Matricola = 990301");
-            DataInterface dati = new DataInterface();
-            string idIscritto = dati.returnData("IdDatiIscritto", "DatiIscritto", "Matricola = 990301", "").Rows[0][0].ToString();
-            DataTable dtModelloWord = dati.returnData("PathNameModello, TipologiaModello", "TabDefModelliWord", "Lower(CodiceModello) = 'certificato iscrizione albo'", "");
             string cartella = Path.Combine(Path.GetTempPath(), "Word");
             string[] prima = Directory.Exists(cartella) ? Directory.GetFiles(cartella) : new string[0];
+            azione();
+            return File.ReadAllLines(Directory.GetFiles(cartella).Except(prima).Single());
+        }
 
-            new LettereCertificatiWord().CreaMailmerge("IdDatiIscritto = " + idIscritto, dtModelloWord.Rows[0][0].ToString().Trim(),
-                dtModelloWord.Rows[0][1].ToString().Trim().ToUpper() == "RE", dtModelloWord.Rows[0][1].ToString().Trim().ToUpper() == "AL", false, true, "", "*", "");
+        // frmGrid over a section as the user has it: the section's context menu (activatedToolStrip), the
+        // rows of the section's view, the person's row selected; the entry clicked, Yes to each question.
+        static List<string> DalMenu(string sezione, string vista, string where, string voce)
+        {
+            var griglia = new frmGrid { BindingContext = new BindingContext() };
+            var dgv = (DataGridView)griglia.Controls["dataGridView1"];
+            dgv.DataSource = new DataInterface().returnData("*", vista, where, "");
+            typeof(frmGrid).GetMethod("activatedToolStrip", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(griglia, new object[] { sezione });
+            dgv.Rows[0].Selected = true;
+            var menu = (ContextMenuStrip)typeof(frmGrid).GetField("contextMenuStrip1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(griglia);
+            ToolStripItem item = menu.Items.Cast<ToolStripItem>().Single(i => i.Text == voce);
+            return Schede.Conferma(() => item.PerformClick());
+        }
 
-            string[] righe = File.ReadAllLines(Directory.GetFiles(cartella).Except(prima).Single());
-            Assert.Equal("Certificato Iscrizione Albo", righe[0]);
+        // A member (BIANCHI ANNA, 990301) in the given legal position since 1/3/2010 (enrolled in 2001 if not IX).
+        static void Iscritto(string posizione)
+        {
+            Db.Valore("DELETE FROM FirmaDigitale WHERE IdDatiIscritto IN (SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990301)");
+            Db.Valore("DELETE FROM VarGiuriIscritto WHERE Matricola = 990301");
+            Db.Valore("DELETE FROM DatiIscritto WHERE Matricola = 990301");
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = 'BNCNNA85H55F205Z'");
+            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita, ComuneNascita, ProvinciaNascita) " +
+                      "VALUES ('BIANCHI', 'ANNA', 1, 'BNCNNA85H55F205Z', 'F', '1985-06-15', 'MILANO', 'MI')");
+            Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT IdAnagrafica, 990301, @p0 FROM AnagraficaPersona WHERE CodiceFiscale = 'BNCNNA85H55F205Z'", posizione);
+            Db.Valore("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataDelibera) " +
+                      "SELECT IdDatiIscritto, '2010-03-01', @p0, 990301, '2010-02-20' FROM DatiIscritto WHERE Matricola = 990301", posizione);
+            if (posizione != "IX")
+                Db.Valore("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataDelibera) " +
+                          "SELECT IdDatiIscritto, '2001-05-10', 'IX', 990301, '2001-05-02' FROM DatiIscritto WHERE Matricola = 990301");
+            Db.Valore("INSERT INTO FirmaDigitale (IdDatiIscritto, DataConsegnaFirma) SELECT IdDatiIscritto, '2011-01-10' FROM DatiIscritto WHERE Matricola = 990301");
+        }
+
+        // The member's certificates and letters of the "gestione albo" menu, each for a member in the
+        // position it is allowed for: the member's ViewAlboWord row (dates written out) in the template.
+        [Theory]
+        [InlineData("Certificato Iscrizione Albo", "IX", "Iscritto all'Albo")]
+        [InlineData("Certificato Cancellazione Albo", "CA", "Cancellato dall'Albo")]
+        [InlineData("Certificato Iscrizione Elenco Speciale", "ES", "Iscritto all'Elenco Speciale")]
+        [InlineData("Attestato Iscrizione Albo", "IX", "Iscritto all'Albo")]
+        [InlineData("Richiesta Revoca Firma Digitale Iscritti Sospesi", "IS", "Iscritto sospeso")]
+        public void IlMenuDellAlboUnisceIDatiDellIscritto(string voce, string posizione, string descrizione)
+        {
+            Iscritto(posizione);
+            List<string> testi = null;
+
+            string[] righe = Lettera(() => testi = DalMenu("gestione albo", "ViewAnagraficaAlbo", "Matricola = 990301", voce));
+
+            Assert.Empty(testi);
+            Assert.Equal(voce, righe[0]);
             Assert.Contains("Alla Geom. BIANCHI ANNA", righe);
             Assert.Contains("Matricola: 990301", righe);
             Assert.Contains("Nato/a a MILANO (MI) il 15 giugno 1985", righe);
-            Assert.Contains("Posizione: Iscritto all'Albo dal 1 marzo 2010 (delibera del 20 febbraio 2010)", righe);
+            Assert.Contains("Posizione: " + descrizione + " dal 1 marzo 2010 (delibera del 20 febbraio 2010)", righe);
+        }
+
+        // A trainee (ROSSI MARCO, 99302) in the given legal position since 1/9/2020, traineeship from
+        // 1/9/2020 (to 1/9/2022 when concluded, BP).
+        static void Praticante(string posizione)
+        {
+            const string cf = "RSSMRC94D02H501Y";
+            Db.Valore("DELETE FROM VarGiuriPraticante WHERE Matricola = 99302");
+            Db.Valore("DELETE FROM DatiPraticante WHERE Matricola = 99302");
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita, ComuneNascita, ProvinciaNascita) VALUES ('ROSSI', 'MARCO', 1, @p0, 'M', '1994-04-02', 'ROMA', 'RM')", cf);
+            Db.Valore("INSERT INTO DatiPraticante (IdAnagrafica, Matricola, TipoPosizioneGiuridica, AnnoEsameAbilitazione, VotazioneEsameAbilitazione, IstitutoDiploma, AnnoDiploma, VotoDiploma, BaseVotoDiploma, GiornidiPratica, DataInizioTirocinio, DataFineTirocinio, EsitoTirocinio, SeRateizzVersamento) " +
+                      "SELECT IdAnagrafica, 99302, @p1, 0, 0, 'ITG Roma', 2013, 80, 100, 0, '2020-09-01', @p2, 'N', 'N' FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf, posizione, posizione == "BP" ? (object)"2022-09-01" : DBNull.Value);
+            Db.Valore("INSERT INTO VarGiuriPraticante (IdDatiPraticante, DataDecorrenza, Progressivo, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) " +
+                      "SELECT IdDatiPraticante, '2020-09-01', 1, @p0, 99302, '2020-08-20', '2020-09-01', 3 FROM DatiPraticante WHERE Matricola = 99302", posizione);
+        }
+
+        // The trainee's certificates and letters of the "gestione registro" menu: the ViewRegistroWord row.
+        [Theory]
+        [InlineData("Certificazione Praticantato", "IP", "Praticante in tirocinio", "")]
+        [InlineData("Certificazione concluso Tirocinio", "BP", "Tirocinio concluso", "1 settembre 2022")]
+        [InlineData("Lettera concluso Tirocinio", "BP", "Tirocinio concluso", "1 settembre 2022")]
+        [InlineData("Cancellazione per irregolarità", "IP", "Praticante in tirocinio", "")]
+        [InlineData("Lettera Sollecito Regolarizzazione Tirocinio", "IP", "Praticante in tirocinio", "")]
+        public void IlMenuDelRegistroUnisceIDatiDelPraticante(string voce, string posizione, string descrizione, string fine)
+        {
+            Praticante(posizione);
+            List<string> testi = null;
+
+            string[] righe = Lettera(() => testi = DalMenu("gestione registro", "ViewAnagraficaRegistro", "Matricola = 99302", voce));
+
+            Assert.Empty(testi);
+            Assert.Equal(voce, righe[0]);
+            Assert.Contains("Al praticante ROSSI MARCO", righe);
+            Assert.Contains("Matricola: 99302", righe);
+            Assert.Contains("Nato/a a ROMA il 2 aprile 1994", righe);
+            Assert.Contains("Posizione: " + descrizione + " dal 1 settembre 2020", righe);
+            Assert.Contains(("Tirocinio dal 1 settembre 2020 al " + fine).Trim(), righe.Select(r => r.Trim()));
+        }
+
+        // The company's certificates of the "gestione albo s.t.p." menu: the ViewAlboWordSocProf row.
+        [Theory]
+        [InlineData("Certificato Iscrizione Albo S.T.P.", "SX", "S.T.P. iscritta all'Albo")]
+        [InlineData("Certificato Cancellazione Albo S.T.P.", "SC", "S.T.P. cancellata")]
+        [InlineData("Attestato Iscrizione Albo S.T.P.", "SX", "S.T.P. iscritta all'Albo")]
+        public void IlMenuDelleSTPUnisceIDatiDellaSocieta(string voce, string posizione, string descrizione)
+        {
+            const string cf = "09876543210";
+            Db.Valore("DELETE FROM VarGiuriSocProf WHERE Matricola = 59302");
+            Db.Valore("DELETE FROM DatiSocProf WHERE Matricola = 59302");
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO AnagraficaPersona (DenominazioneAna, SePersonaFisica, CodiceFiscale) VALUES ('STUDIO TECNICO LETTERE STP', 0, @p0)", cf);
+            Db.Valore("INSERT INTO DatiSocProf (IdAnagrafica, Matricola, TipoPosizioneGiuridica, PartitaIva) SELECT IdAnagrafica, 59302, @p1, @p0 FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf, posizione);
+            if (posizione != "SX")
+                Db.Valore("INSERT INTO VarGiuriSocProf (IdDatiSocProf, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) SELECT IdDatiSocProf, '2012-01-10', 'SX', 59302, '2011-12-01', '2012-01-05', 1 FROM DatiSocProf WHERE Matricola = 59302");
+            Db.Valore("INSERT INTO VarGiuriSocProf (IdDatiSocProf, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) SELECT IdDatiSocProf, '2015-06-01', @p0, 59302, '2015-05-01', '2015-05-20', 7 FROM DatiSocProf WHERE Matricola = 59302", posizione);
+            List<string> testi = null;
+
+            string[] righe = Lettera(() => testi = DalMenu("gestione albo s.t.p.", "ViewAnagraficaSocProf", "Matricola = 59302", voce));
+
+            Assert.Empty(testi);
+            Assert.Equal(voce, righe[0]);
+            Assert.Contains("STUDIO TECNICO LETTERE STP", righe);
+            Assert.Contains("Matricola: 59302", righe);
+            Assert.Contains("Codice fiscale: 09876543210  Partita IVA: 09876543210", righe);
+            Assert.Contains("Posizione: " + descrizione + " dal 1 giugno 2015 (delibera del 20 maggio 2015)", righe);
         }
     }
 }
