@@ -1701,7 +1701,7 @@ FROM dbo.ViewAlbo V
 LEFT JOIN dbo.TipoPosGiuridiche P ON P.TipoPosizioneGiuridica = V.TipoPosizioneGiuridica
 GO
 
--- member data for Word letters and certificates
+-- member data for Word letters and certificates (the Ex 818 columns are the names WordClass fills for the certificate)
 CREATE VIEW dbo.ViewAlboWord AS
 SELECT V.IdDatiIscritto, V.Matricola, V.Cognome, V.Nome, V.CodiceFiscale, V.Sesso, V.DataNascita, V.ComuneNascita, V.ProvinciaNascita,
        V.TipoPosizioneGiuridica, P.Descrizione AS PosizioneGiuridica, V.IdMotivoVariazionePG, V.DataDecorrenza, V.DataDelibera,
@@ -1711,7 +1711,9 @@ SELECT V.IdDatiIscritto, V.Matricola, V.Cognome, V.Nome, V.CodiceFiscale, V.Sess
        V.IndirizzoStudio, V.CapStudio, V.ComuneStudio, V.ProvinciaStudio,
        V.Email, V.Pec,
        V.NumIscrizioneVigilidelFuoco, V.DatascrizioneVigilidelFuoco, V.emissionecertvigilidelfuoco, V.annoprotvigilidelfuoco, V.numeroprotvigilidelfuoco,
-       CASE WHEN V.Sesso = 'F' THEN 'Alla Geom.' ELSE 'Al Geom.' END AS Titolo
+       CASE WHEN V.Sesso = 'F' THEN 'Alla Geom.' ELSE 'Al Geom.' END AS Titolo,
+       V.NumIscrizioneVigilidelFuoco AS CodiceEx818, V.annoprotvigilidelfuoco AS AnnoProtocolloEx818, V.numeroprotvigilidelfuoco AS NumProtocolloEx818,
+       V.emissionecertvigilidelfuoco AS DataEmissioneCertificatoEx818, V.DatascrizioneVigilidelFuoco AS DataDomandaEx818
 FROM dbo.ViewAlbo V
 LEFT JOIN dbo.TipoPosGiuridiche P ON P.TipoPosizioneGiuridica = V.TipoPosizioneGiuridica
 GO

@@ -26,7 +26,8 @@ namespace GestioneIscritti.Tests
 
         // frmGrid over a section as the user has it: the section's context menu (activatedToolStrip), the
         // rows of the section's view, the person's row selected; the entry clicked, Yes to each question.
-        static List<string> DalMenu(string sezione, string vista, string where, string voce)
+        // No message is shown; the letter (lines) opens with the template's title, the entry's name.
+        static string[] DalMenu(string sezione, string vista, string where, string voce)
         {
             var griglia = new frmGrid { BindingContext = new BindingContext() };
             var dgv = (DataGridView)griglia.Controls["dataGridView1"];
@@ -35,7 +36,11 @@ namespace GestioneIscritti.Tests
             dgv.Rows[0].Selected = true;
             var menu = (ContextMenuStrip)typeof(frmGrid).GetField("contextMenuStrip1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(griglia);
             ToolStripItem item = menu.Items.Cast<ToolStripItem>().Single(i => i.Text == voce);
-            return Schede.Conferma(() => item.PerformClick());
+            List<string> testi = null;
+            string[] righe = Lettera(() => testi = Schede.Conferma(() => item.PerformClick()));
+            Assert.Empty(testi);
+            Assert.Equal(voce, righe[0]);
+            return righe;
         }
 
         // A member (BIANCHI ANNA, 990301) in the given legal position since 1/3/2010 (enrolled in 2001 if not IX).
@@ -67,12 +72,8 @@ namespace GestioneIscritti.Tests
         public void IlMenuDellAlboUnisceIDatiDellIscritto(string voce, string posizione, string descrizione)
         {
             Iscritto(posizione);
-            List<string> testi = null;
+            string[] righe = DalMenu("gestione albo", "ViewAnagraficaAlbo", "Matricola = 990301", voce);
 
-            string[] righe = Lettera(() => testi = DalMenu("gestione albo", "ViewAnagraficaAlbo", "Matricola = 990301", voce));
-
-            Assert.Empty(testi);
-            Assert.Equal(voce, righe[0]);
             Assert.Contains("Alla Geom. BIANCHI ANNA", righe);
             Assert.Contains("Matricola: 990301", righe);
             Assert.Contains("Nato/a a MILANO (MI) il 15 giugno 1985", righe);
@@ -104,12 +105,8 @@ namespace GestioneIscritti.Tests
         public void IlMenuDelRegistroUnisceIDatiDelPraticante(string voce, string posizione, string descrizione, string fine)
         {
             Praticante(posizione);
-            List<string> testi = null;
+            string[] righe = DalMenu("gestione registro", "ViewAnagraficaRegistro", "Matricola = 99302", voce);
 
-            string[] righe = Lettera(() => testi = DalMenu("gestione registro", "ViewAnagraficaRegistro", "Matricola = 99302", voce));
-
-            Assert.Empty(testi);
-            Assert.Equal(voce, righe[0]);
             Assert.Contains("Al praticante ROSSI MARCO", righe);
             Assert.Contains("Matricola: 99302", righe);
             Assert.Contains("Nato/a a ROMA il 2 aprile 1994", righe);
@@ -133,16 +130,34 @@ namespace GestioneIscritti.Tests
             if (posizione != "SX")
                 Db.Valore("INSERT INTO VarGiuriSocProf (IdDatiSocProf, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) SELECT IdDatiSocProf, '2012-01-10', 'SX', 59302, '2011-12-01', '2012-01-05', 1 FROM DatiSocProf WHERE Matricola = 59302");
             Db.Valore("INSERT INTO VarGiuriSocProf (IdDatiSocProf, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) SELECT IdDatiSocProf, '2015-06-01', @p0, 59302, '2015-05-01', '2015-05-20', 7 FROM DatiSocProf WHERE Matricola = 59302", posizione);
-            List<string> testi = null;
+            string[] righe = DalMenu("gestione albo s.t.p.", "ViewAnagraficaSocProf", "Matricola = 59302", voce);
 
-            string[] righe = Lettera(() => testi = DalMenu("gestione albo s.t.p.", "ViewAnagraficaSocProf", "Matricola = 59302", voce));
-
-            Assert.Empty(testi);
-            Assert.Equal(voce, righe[0]);
             Assert.Contains("STUDIO TECNICO LETTERE STP", righe);
             Assert.Contains("Matricola: 59302", righe);
             Assert.Contains("Codice fiscale: 09876543210  Partita IVA: 09876543210", righe);
             Assert.Contains("Posizione: " + descrizione + " dal 1 giugno 2015 (delibera del 20 maggio 2015)", righe);
+        }
+
+        // FrmAlbo's Ex 818 certificate issued for a member: the next code of TabellaParametriex818, the
+        // protocol and the dates typed in reach the certificate with the member's data.
+        [Fact]
+        public void IlCertificatoEx818PortaIlNuovoCodiceEIlProtocollo()
+        {
+            Iscritto("IX");
+            int codice = Convert.ToInt32(Db.Valore("SELECT MAX(UltimoCodiceAssegnato) FROM TabellaParametriex818 WHERE DataTermine >= '2099-12-31'")) + 1;
+            List<string> testi;
+            childForm f = Schede.Apri("FrmAlbo", Db.Valore("SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990301"), "utenti", out testi);
+
+            string[] righe = Lettera(() => testi = Schede.Conferma(() => Maschere.Esegui(f,
+                "annoprotvigilidelfuoco=2025;numeroprotvigilidelfuoco=417;emissionecertvigilidelfuoco=10/01/2025;dataiscrizionevigilidelfuoco=05/12/2024;!btnEmettiCertex818")));
+
+            Assert.Single(testi, t => t.StartsWith("Attenzione il codice di individuazione ex 818 è stato aggiornato"));
+            Assert.Equal("Certificato Ex 818", righe[0]);
+            Assert.Contains("Alla Geom. BIANCHI ANNA", righe);
+            Assert.Contains("Codice di individuazione: " + codice.ToString("D5"), righe);
+            Assert.Contains("Domanda del 5 dicembre 2024, protocollo n. 417/2025", righe);
+            Assert.Contains("Rilasciato il 10 gennaio 2025", righe);
+            Program.Global_MdiForm.Close();
         }
     }
 }
