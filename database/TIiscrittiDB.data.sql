@@ -312,8 +312,6 @@ INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaMode
 GO
 INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera Sollecito Regolarizzazione Tirocinio', 'Modelli\LetteraSollecitoRegolarizzazioneTirocinio.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Cancellazione per irregolarità', 'Modelli\CancellazionePerIrregolarita.dot', 'RE')
-GO
 INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Scandenza Semestrale', 'Modelli\ScadenzaSemestrale.dot', 'RE')
 GO
 INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Scadenza Curriculum', 'Modelli\ScadenzaCurriculum.dot', 'RE')
@@ -333,6 +331,8 @@ GO
 INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione numero ammessi I', 'Modelli\ComunicazioneNumeroAmmessi.dot', 'EP')
 GO
 INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Etichette', 'Modelli\Etichette.dot', 'TT')
+GO
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Cancellazione per irregolarità', 'Modelli\CancellazionePerIrregolarita.dot', 'RE')
 GO
 INSERT INTO dbo.ftpAccount (IndirizzoFtp, IndirizzoHttp, username, Password, PathImport, PathprocessAsp, SeAttivo) VALUES ('ftp://127.0.0.1:14321', 'http://127.0.0.1:14390/', 'albo', 'albo-ftp', '/import', 'MeldeRelAdmin', 1)
 GO

@@ -1701,7 +1701,8 @@ FROM dbo.ViewAlbo V
 LEFT JOIN dbo.TipoPosGiuridiche P ON P.TipoPosizioneGiuridica = V.TipoPosizioneGiuridica
 GO
 
--- member data for Word letters and certificates (the Ex 818 columns are the names WordClass fills for the certificate)
+-- member data for Word letters and certificates; WordClass fills the Ex 818 columns for the certificate, Protocollo and
+-- Foglio with the numbers of the letters' run, ElencoAnniMorosità/AnnoMorosità with the years owed (cancellation letters)
 CREATE VIEW dbo.ViewAlboWord AS
 SELECT V.IdDatiIscritto, V.Matricola, V.Cognome, V.Nome, V.CodiceFiscale, V.Sesso, V.DataNascita, V.ComuneNascita, V.ProvinciaNascita,
        V.TipoPosizioneGiuridica, P.Descrizione AS PosizioneGiuridica, V.IdMotivoVariazionePG, V.DataDecorrenza, V.DataDelibera,
@@ -1713,7 +1714,9 @@ SELECT V.IdDatiIscritto, V.Matricola, V.Cognome, V.Nome, V.CodiceFiscale, V.Sess
        V.NumIscrizioneVigilidelFuoco, V.DatascrizioneVigilidelFuoco, V.emissionecertvigilidelfuoco, V.annoprotvigilidelfuoco, V.numeroprotvigilidelfuoco,
        CASE WHEN V.Sesso = 'F' THEN 'Alla Geom.' ELSE 'Al Geom.' END AS Titolo,
        V.NumIscrizioneVigilidelFuoco AS CodiceEx818, V.annoprotvigilidelfuoco AS AnnoProtocolloEx818, V.numeroprotvigilidelfuoco AS NumProtocolloEx818,
-       V.emissionecertvigilidelfuoco AS DataEmissioneCertificatoEx818, V.DatascrizioneVigilidelFuoco AS DataDomandaEx818
+       V.emissionecertvigilidelfuoco AS DataEmissioneCertificatoEx818, V.DatascrizioneVigilidelFuoco AS DataDomandaEx818,
+       CONVERT(int, NULL) AS Protocollo, CONVERT(int, NULL) AS Foglio,
+       CONVERT(nvarchar(200), '') AS ElencoAnniMorosità, CONVERT(nvarchar(200), '') AS AnnoMorosità
 FROM dbo.ViewAlbo V
 LEFT JOIN dbo.TipoPosGiuridiche P ON P.TipoPosizioneGiuridica = V.TipoPosizioneGiuridica
 GO
@@ -1817,7 +1820,7 @@ FROM dbo.ViewRegistro R
 LEFT JOIN dbo.TipoPosGiuridiche PG ON PG.TipoPosizioneGiuridica = R.TipoPosizioneGiuridica
 GO
 
--- trainee data for Word letters
+-- trainee data for Word letters (Protocollo and Foglio filled by WordClass with the numbers of the letters' run)
 CREATE VIEW dbo.ViewRegistroWord AS
 SELECT R.IdDatiPraticante, R.Matricola, R.Cognome, R.Nome, R.Sesso, R.DataNascita, R.ComuneNascita, R.ProvinciaNascita,
        R.TipoPosizioneGiuridica, PG.Descrizione AS PosizioneGiuridica, R.IdMotivoVariazionePG, R.DataDecorrenza, R.DataDelibera,
@@ -1826,7 +1829,8 @@ SELECT R.IdDatiPraticante, R.Matricola, R.Cognome, R.Nome, R.Sesso, R.DataNascit
        R.IndirizzoPostale, R.CapPostale, R.ComunePostale, R.ProvinciaPostale,
        R.IndirizzoStudio, R.CapStudio, R.ComuneStudio, R.ProvinciaStudio,
        R.email AS emailPraticante, R.Pec,
-       CASE WHEN R.Sesso = 'F' THEN 'Alla praticante' ELSE 'Al praticante' END AS Titolo
+       CASE WHEN R.Sesso = 'F' THEN 'Alla praticante' ELSE 'Al praticante' END AS Titolo,
+       CONVERT(int, NULL) AS Protocollo, CONVERT(int, NULL) AS Foglio
 FROM dbo.ViewRegistro R
 LEFT JOIN dbo.TipoPosGiuridiche PG ON PG.TipoPosizioneGiuridica = R.TipoPosizioneGiuridica
 GO

@@ -49,6 +49,7 @@ namespace GestioneIscritti.Tests
             Db.Valore("DELETE FROM FirmaDigitale WHERE IdDatiIscritto IN (SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990301)");
             Db.Valore("DELETE FROM VarGiuriIscritto WHERE Matricola = 990301");
             Db.Valore("DELETE FROM DatiIscritto WHERE Matricola = 990301");
+            Db.Valore("DELETE FROM Indirizzi WHERE IdAnagrafica IN (SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = 'BNCNNA85H55F205Z')");
             Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = 'BNCNNA85H55F205Z'");
             Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita, ComuneNascita, ProvinciaNascita) " +
                       "VALUES ('BIANCHI', 'ANNA', 1, 'BNCNNA85H55F205Z', 'F', '1985-06-15', 'MILANO', 'MI')");
@@ -158,6 +159,67 @@ namespace GestioneIscritti.Tests
             Assert.Contains("Domanda del 5 dicembre 2024, protocollo n. 417/2025", righe);
             Assert.Contains("Rilasciato il 10 gennaio 2025", righe);
             Program.Global_MdiForm.Close();
+        }
+
+        // FrmStampaListeRegistri opened from the tree, the choices made, Stampa clicked: the letters
+        // Word shows (lines); no message.
+        static string[] DalleListe(params string[] scelte)
+        {
+            Program.Global_MdiForm = null;
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            mdiForm shell = Program.Global_MdiForm;
+            TreeNode nodo = ((TreeView)shell.Controls["treeViewMenu"]).Nodes.Find("FrmStampaListeRegistri", true).Single();
+            testi.AddRange(Messaggi.Durante(() => shell.apriNodo(nodo)));
+            Form f = shell.MdiChildren.Single(m => m.Name == "FrmStampaListeRegistri");
+
+            string[] righe = Lettera(() => testi.AddRange(Messaggi.Durante(() =>
+            {
+                foreach (string scelta in scelte)
+                    if (!scelta.Contains("=")) Schede.Campo<RadioButton>(f, scelta).Checked = true;
+                    else Maschere.Esegui(f, scelta);
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            })));
+
+            Assert.Empty(testi);
+            shell.Close();
+            return righe;
+        }
+
+        // Letters of the lists (StampaLettere) to the members or trainees in the range: the view's row with
+        // the protocol and sheet numbers of the run; the Albo cancellation letter takes only the members
+        // cancelled for that reason.
+        [Theory]
+        [InlineData("rdAlbo", "Comunicazione cancellazione Albo per dimissioni", 990301, "Alla Geom. BIANCHI ANNA")]
+        [InlineData("rdRegistro", "Comunicazione nuova iscrizione Registro", 99302, "Al praticante ROSSI MARCO")]
+        public void LeLettereDelleListeNumeranoProtocolloEFoglio(string registro, string modello, int matricola, string intestazione)
+        {
+            Iscritto("CA");
+            Db.Valore("UPDATE VarGiuriIscritto SET IdMotivoVariazione = 2 WHERE Matricola = 990301 AND TipoPosizioneGiuridica = 'CA'");
+            Praticante("IP");
+            object idModello = Db.Valore("SELECT IdModelli FROM TabDefModelliWord WHERE CodiceModello = @p0", modello);
+
+            string[] righe = DalleListe(registro, "ckLettere=1;cboModelli=" + idModello + ";ckProtocollazioneAutomatica=0;ckPgTutte=1",
+                "matricolada=" + matricola + ";matricolaa=" + matricola + ";protocolloda=501;protocolloa=501;foglioda=7");
+
+            Assert.Equal(modello, righe[0]);
+            Assert.Contains("Prot. n. 501 - foglio 7", righe);
+            Assert.Contains(intestazione, righe);
+            Assert.Contains("Matricola: " + matricola, righe);
+        }
+
+        // The labels of the lists (StampaTarghette): name and residence address of the member in the range.
+        [Fact]
+        public void LeEtichetteRiportanoNominativoEIndirizzo()
+        {
+            Iscritto("IX");
+            Db.Valore("INSERT INTO Indirizzi (IdAnagrafica, CodiceIndirizzo, Denominazione, NumeroCivico, CAP, Comune, Provincia) SELECT IdAnagrafica, 'RE', 'VIA DEI MILLE', '5', '20121', 'MILANO', 'MI' FROM AnagraficaPersona WHERE CodiceFiscale = 'BNCNNA85H55F205Z'");
+
+            string[] righe = DalleListe("rdTarghette", "rdResidenza", "ckPgTutte=1;matricolada=990301;matricolaa=990301");
+
+            Assert.Equal("BIANCHI ANNA", righe[0]);
+            Assert.Contains("VIA DEI MILLE", righe[1]);
+            Assert.Equal("20121 MILANO MI", righe[2]);
         }
     }
 }
