@@ -275,64 +275,65 @@ INSERT INTO dbo.TabellaEventiNotificheWorkFlow (IdTabellaEventi, Descrizione, Se
 GO
 
 -- Word templates the code names (TipologiaModello: AL Albo, RE Registro, EP esami praticanti, TT labels);
--- PathNameModello is relative to the program's folder
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Iscrizione Albo', 'Modelli\CertificatoIscrizioneAlbo.dot', 'AL')
+-- PathNameModello is relative to the program's folder, in lower case: FrmTabellaR's test button lower-cases it
+-- (Windows paths ignore case, Linux file names do not)
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Iscrizione Albo', 'modelli\certificatoiscrizionealbo.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Cancellazione Albo', 'Modelli\CertificatoCancellazioneAlbo.dot', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Cancellazione Albo', 'modelli\certificatocancellazionealbo.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Iscrizione Elenco Speciale', 'Modelli\CertificatoIscrizioneElencoSpeciale.dot', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Iscrizione Elenco Speciale', 'modelli\certificatoiscrizioneelencospeciale.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Attestato Iscrizione Albo', 'Modelli\AttestatoIscrizioneAlbo.dot', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Attestato Iscrizione Albo', 'modelli\attestatoiscrizionealbo.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Richiesta Revoca Firma Digitale Iscritti Sospesi', 'Modelli\RichiestaRevocaFirmaDigitaleIscrittiSospesi.dot', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Richiesta Revoca Firma Digitale Iscritti Sospesi', 'modelli\richiestarevocafirmadigitaleiscrittisospesi.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Richiesta Revoca Firma Digitale Cancellati', 'Modelli\RichiestaRevocaFirmaDigitaleCancellati.dot', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Richiesta Revoca Firma Digitale Cancellati', 'modelli\richiestarevocafirmadigitalecancellati.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Iscrizione Albo S.T.P.', 'Modelli\CertificatoIscrizioneAlboSTP.dot', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Iscrizione Albo S.T.P.', 'modelli\certificatoiscrizionealbostp.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Cancellazione Albo S.T.P.', 'Modelli\CertificatoCancellazioneAlboSTP.dot', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Cancellazione Albo S.T.P.', 'modelli\certificatocancellazionealbostp.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Attestato Iscrizione Albo S.T.P.', 'Modelli\AttestatoIscrizioneAlboSTP.dot', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Attestato Iscrizione Albo S.T.P.', 'modelli\attestatoiscrizionealbostp.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Ex 818', 'Modelli\CertificatoEx818.dot', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Ex 818', 'modelli\certificatoex818.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Movimento Albo di sintesi', 'Modelli\MovimentoAlboDiSintesi.dot', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Movimento Albo di sintesi', 'modelli\movimentoalbodisintesi.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione cancellazione Albo per dimissioni', 'Modelli\CancellazioneAlboDimissioni.dot', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione cancellazione Albo per dimissioni', 'modelli\cancellazionealbodimissioni.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione cancellazione Albo per decesso', 'Modelli\CancellazioneAlboDecesso.dot', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione cancellazione Albo per decesso', 'modelli\cancellazionealbodecesso.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Cipag richiesta chiusura PEC', 'Modelli\CipagRichiestaChiusuraPec.dot', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Cipag richiesta chiusura PEC', 'modelli\cipagrichiestachiusurapec.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificazione Praticantato', 'Modelli\CertificazionePraticantato.dot', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificazione Praticantato', 'modelli\certificazionepraticantato.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificazione concluso Tirocinio', 'Modelli\CertificazioneConclusoTirocinio.dot', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificazione concluso Tirocinio', 'modelli\certificazioneconclusotirocinio.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera concluso Tirocinio', 'Modelli\LetteraConclusoTirocinio.dot', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera concluso Tirocinio', 'modelli\letteraconclusotirocinio.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera Sollecito Regolarizzazione Tirocinio', 'Modelli\LetteraSollecitoRegolarizzazioneTirocinio.dot', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera Sollecito Regolarizzazione Tirocinio', 'modelli\letterasollecitoregolarizzazionetirocinio.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Scandenza Semestrale', 'Modelli\ScadenzaSemestrale.dot', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Scandenza Semestrale', 'modelli\scadenzasemestrale.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Scadenza Curriculum', 'Modelli\ScadenzaCurriculum.dot', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Scadenza Curriculum', 'modelli\scadenzacurriculum.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Sollecito pagamento rate praticanti', 'Modelli\SollecitoPagamentoRatePraticanti.dot', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Sollecito pagamento rate praticanti', 'modelli\sollecitopagamentoratepraticanti.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione nuova iscrizione Registro', 'Modelli\ComunicazioneIscrizioneRegistro.dot', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione nuova iscrizione Registro', 'modelli\comunicazioneiscrizioneregistro.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera regolare esami praticanti', 'Modelli\LetteraRegolareEsamiPraticanti.dot', 'EP')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera regolare esami praticanti', 'modelli\letteraregolareesamipraticanti.dot', 'EP')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione ammissione orali esami praticanti', 'Modelli\AmmissioneOraliEsamiPraticanti.dot', 'EP')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione ammissione orali esami praticanti', 'modelli\ammissioneoraliesamipraticanti.dot', 'EP')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Consegna domande per commissione esami praticanti', 'Modelli\ConsegnaDomandeCommissione.dot', 'EP')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Consegna domande per commissione esami praticanti', 'modelli\consegnadomandecommissione.dot', 'EP')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Consegna domande definitive per commissione esami', 'Modelli\ConsegnaDomandeDefinitive.dot', 'EP')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Consegna domande definitive per commissione esami', 'modelli\consegnadomandedefinitive.dot', 'EP')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione numero ammessi I', 'Modelli\ComunicazioneNumeroAmmessi.dot', 'EP')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Comunicazione numero ammessi I', 'modelli\comunicazionenumeroammessi.dot', 'EP')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Etichette', 'Modelli\Etichette.dot', 'TT')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Etichette', 'modelli\etichette.dot', 'TT')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Cancellazione per irregolarità', 'Modelli\CancellazionePerIrregolarita.dot', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Cancellazione per irregolarità', 'modelli\cancellazioneperirregolarita.dot', 'RE')
 GO
 INSERT INTO dbo.ftpAccount (IndirizzoFtp, IndirizzoHttp, username, Password, PathImport, PathprocessAsp, SeAttivo) VALUES ('ftp://127.0.0.1:14321', 'http://127.0.0.1:14390/', 'albo', 'albo-ftp', '/import', 'MeldeRelAdmin', 1)
 GO

@@ -165,21 +165,17 @@ namespace GestioneIscritti.Tests
         // Word shows (lines); no message.
         static string[] DalleListe(params string[] scelte)
         {
-            Program.Global_MdiForm = null;
-            List<string> testi;
-            Messaggi.Accedi("admin", "admin", out testi);
-            mdiForm shell = Program.Global_MdiForm;
-            TreeNode nodo = ((TreeView)shell.Controls["treeViewMenu"]).Nodes.Find("FrmStampaListeRegistri", true).Single();
-            testi.AddRange(Messaggi.Durante(() => shell.apriNodo(nodo)));
-            Form f = shell.MdiChildren.Single(m => m.Name == "FrmStampaListeRegistri");
+            mdiForm shell;
+            Form f = StampeTests.Apri("FrmStampaListeRegistri", out shell);
+            List<string> testi = null;
 
-            string[] righe = Lettera(() => testi.AddRange(Messaggi.Durante(() =>
+            string[] righe = Lettera(() => testi = Messaggi.Durante(() =>
             {
                 foreach (string scelta in scelte)
                     if (!scelta.Contains("=")) Schede.Campo<RadioButton>(f, scelta).Checked = true;
                     else Maschere.Esegui(f, scelta);
                 Schede.Campo<Button>(f, "btnStampa").PerformClick();
-            })));
+            }));
 
             Assert.Empty(testi);
             shell.Close();
@@ -220,6 +216,31 @@ namespace GestioneIscritti.Tests
             Assert.Equal("BIANCHI ANNA", righe[0]);
             Assert.Contains("VIA DEI MILLE", righe[1]);
             Assert.Equal("20121 MILANO MI", righe[2]);
+        }
+
+        // The templates table's test button (FrmTabellaR.btnWord) on each template: the view's columns are
+        // written beside the template (.txt, the path lower-cased), Word opens the .dot itself on them and
+        // finds every merge field. The S.T.P. templates are left out: the button merges AL templates from
+        // ViewAlboWord, theirs come from ViewAlboWordSocProf (frmGrid).
+        [Fact]
+        public void OgniModelloTrovaIsuoiCampiNellOrigineDati()
+        {
+            DataTable modelli = new DataInterface().returnData("IdModelli, CodiceModello, PathNameModello", "TabDefModelliWord", "CodiceModello NOT LIKE '%S.T.P.%'", "IdModelli");
+            Assert.True(modelli.Rows.Count > 20);
+            foreach (DataRow modello in modelli.Rows)
+            {
+                List<string> testi;
+                childForm f = Schede.Apri("FrmTabellaR", modello["IdModelli"], "tabella modelli word", out testi);
+
+                string[] righe = Lettera(() => testi = Messaggi.Durante(() => Maschere.Esegui(f, "!btnWord")));
+
+                Assert.Empty(testi);
+                Assert.True(File.Exists(Path.GetFullPath(modello["PathNameModello"].ToString().Replace(".dot", ".txt"))), modello["CodiceModello"].ToString());
+                Assert.DoesNotContain(righe, r => r.Contains("«"));
+                Assert.Contains(righe, r => r.Contains("<valore>"));
+                f.Close();
+            }
+            Program.Global_MdiForm.Close();
         }
     }
 }

@@ -12,7 +12,7 @@ namespace GestioneIscritti.Tests
     // own print button, and the report window (RenviFen.ReportViewer) with the report the program filled.
     public class StampeTests
     {
-        static Form Apri(string classe, out mdiForm shell)
+        internal static Form Apri(string classe, out mdiForm shell)
         {
             Program.Global_MdiForm = null;
             List<string> testi;
