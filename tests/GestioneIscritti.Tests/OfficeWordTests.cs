@@ -13,8 +13,28 @@ namespace GestioneIscritti.Tests
 {
     // Letters and certificates merged through the Word stand-in (stubs/Office): the template of
     // TabDefModelliWord with the program's data file, in the Word left open for the user.
-    public class OfficeWordTests
+    public class OfficeWordTests : IDisposable
     {
+        // The member, trainee, company and session the tests add: removed before and after each test.
+        public OfficeWordTests()
+        {
+            Dispose();
+        }
+
+        public void Dispose()
+        {
+            Db.Valore("DELETE FROM FirmaDigitale WHERE IdDatiIscritto IN (SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990301)");
+            Db.Valore("DELETE FROM VarGiuriIscritto WHERE Matricola = 990301");
+            Db.Valore("DELETE FROM DatiIscritto WHERE Matricola = 990301");
+            Db.Valore("DELETE FROM VarGiuriPraticante WHERE Matricola = 99302");
+            Db.Valore("DELETE FROM DatiPraticante WHERE Matricola = 99302");
+            Db.Valore("DELETE FROM VarGiuriSocProf WHERE Matricola = 59302");
+            Db.Valore("DELETE FROM DatiSocProf WHERE Matricola = 59302");
+            Db.Valore("DELETE FROM Indirizzi WHERE IdAnagrafica IN (SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale IN ('BNCNNA85H55F205Z', 'RSSMRC94D02H501Y', '09876543210'))");
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale IN ('BNCNNA85H55F205Z', 'RSSMRC94D02H501Y', '09876543210')");
+            Db.Valore("DELETE FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'PROVA GRIGLIA LETTERE'");
+        }
+
         // The documents the Word left open writes while the action runs (<temp>/Word), as lines.
         static string[] Lettera(Action azione)
         {
@@ -25,9 +45,8 @@ namespace GestioneIscritti.Tests
         }
 
         // frmGrid over a section as the user has it: the section's context menu (activatedToolStrip), the
-        // rows of the section's view, the person's row selected; the entry clicked, Yes to each question.
-        // No message is shown; the letter (lines) opens with the template's title, the entry's name.
-        static string[] DalMenu(string sezione, string vista, string where, string voce)
+        // rows of the section's view, the row selected; the entry clicked, Yes to each question; the messages.
+        static List<string> Menu(string sezione, string vista, string where, string voce)
         {
             var griglia = new frmGrid { BindingContext = new BindingContext() };
             var dgv = (DataGridView)griglia.Controls["dataGridView1"];
@@ -36,8 +55,14 @@ namespace GestioneIscritti.Tests
             dgv.Rows[0].Selected = true;
             var menu = (ContextMenuStrip)typeof(frmGrid).GetField("contextMenuStrip1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(griglia);
             ToolStripItem item = menu.Items.Cast<ToolStripItem>().Single(i => i.Text == voce);
+            return Schede.Conferma(() => item.PerformClick());
+        }
+
+        // The letter of the grid's entry (lines): no message, the template's title is the entry's name.
+        static string[] DalMenu(string sezione, string vista, string where, string voce)
+        {
             List<string> testi = null;
-            string[] righe = Lettera(() => testi = Schede.Conferma(() => item.PerformClick()));
+            string[] righe = Lettera(() => testi = Menu(sezione, vista, where, voce));
             Assert.Empty(testi);
             Assert.Equal(voce, righe[0]);
             return righe;
@@ -46,11 +71,6 @@ namespace GestioneIscritti.Tests
         // A member (BIANCHI ANNA, 990301) in the given legal position since 1/3/2010 (enrolled in 2001 if not IX).
         static void Iscritto(string posizione)
         {
-            Db.Valore("DELETE FROM FirmaDigitale WHERE IdDatiIscritto IN (SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990301)");
-            Db.Valore("DELETE FROM VarGiuriIscritto WHERE Matricola = 990301");
-            Db.Valore("DELETE FROM DatiIscritto WHERE Matricola = 990301");
-            Db.Valore("DELETE FROM Indirizzi WHERE IdAnagrafica IN (SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = 'BNCNNA85H55F205Z')");
-            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = 'BNCNNA85H55F205Z'");
             Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita, ComuneNascita, ProvinciaNascita) " +
                       "VALUES ('BIANCHI', 'ANNA', 1, 'BNCNNA85H55F205Z', 'F', '1985-06-15', 'MILANO', 'MI')");
             Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT IdAnagrafica, 990301, @p0 FROM AnagraficaPersona WHERE CodiceFiscale = 'BNCNNA85H55F205Z'", posizione);
@@ -86,9 +106,6 @@ namespace GestioneIscritti.Tests
         static void Praticante(string posizione)
         {
             const string cf = "RSSMRC94D02H501Y";
-            Db.Valore("DELETE FROM VarGiuriPraticante WHERE Matricola = 99302");
-            Db.Valore("DELETE FROM DatiPraticante WHERE Matricola = 99302");
-            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
             Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita, ComuneNascita, ProvinciaNascita) VALUES ('ROSSI', 'MARCO', 1, @p0, 'M', '1994-04-02', 'ROMA', 'RM')", cf);
             Db.Valore("INSERT INTO DatiPraticante (IdAnagrafica, Matricola, TipoPosizioneGiuridica, AnnoEsameAbilitazione, VotazioneEsameAbilitazione, IstitutoDiploma, AnnoDiploma, VotoDiploma, BaseVotoDiploma, GiornidiPratica, DataInizioTirocinio, DataFineTirocinio, EsitoTirocinio, SeRateizzVersamento) " +
                       "SELECT IdAnagrafica, 99302, @p1, 0, 0, 'ITG Roma', 2013, 80, 100, 0, '2020-09-01', @p2, 'N', 'N' FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf, posizione, posizione == "BP" ? (object)"2022-09-01" : DBNull.Value);
@@ -123,9 +140,6 @@ namespace GestioneIscritti.Tests
         public void IlMenuDelleSTPUnisceIDatiDellaSocieta(string voce, string posizione, string descrizione)
         {
             const string cf = "09876543210";
-            Db.Valore("DELETE FROM VarGiuriSocProf WHERE Matricola = 59302");
-            Db.Valore("DELETE FROM DatiSocProf WHERE Matricola = 59302");
-            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
             Db.Valore("INSERT INTO AnagraficaPersona (DenominazioneAna, SePersonaFisica, CodiceFiscale) VALUES ('STUDIO TECNICO LETTERE STP', 0, @p0)", cf);
             Db.Valore("INSERT INTO DatiSocProf (IdAnagrafica, Matricola, TipoPosizioneGiuridica, PartitaIva) SELECT IdAnagrafica, 59302, @p1, @p0 FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf, posizione);
             if (posizione != "SX")
@@ -241,6 +255,23 @@ namespace GestioneIscritti.Tests
                 f.Close();
             }
             Program.Global_MdiForm.Close();
+        }
+
+        // The grid's "Prospetto Sessione Esami Stato Praticanti" on a session: the template is found in the
+        // PathModelli folder and the sheet saved on the desktop.
+        [Fact]
+        public void IlProspettoDellaGrigliaTrovaIlModelloESalvaSulDesktop()
+        {
+            Db.Valore("INSERT INTO TestaSessioniEsamiPraticanti (Anno, Progressivo, Descrizione) VALUES (2098, 1, 'PROVA GRIGLIA LETTERE')");
+            string data = Program.dataSistemaAccesso.ToShortDateString().Replace("/", "_");
+            string salvato = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop", "PROSPETTO SESSIONE ESAMI STATO PRATICANTI " + data + ".XLS");
+            Directory.CreateDirectory(Path.GetDirectoryName(salvato));
+            File.Delete(salvato);
+
+            List<string> testi = Menu("candidati esami stato praticanti", "TestaSessioniEsamiPraticanti", "Descrizione = 'PROVA GRIGLIA LETTERE'", "Prospetto Sessione Esami Stato Praticanti");
+
+            Assert.Equal(new[] { "Prospetto Sessione Esami Stato Praticanti " + data + ".xls salvato sul desktop." }, testi);
+            Assert.Equal(File.ReadAllLines(Path.Combine("Modelli", "prospetto sessione esami stato praticanti.xlt"))[0], File.ReadAllLines(salvato)[0]);
         }
     }
 }
