@@ -1114,12 +1114,13 @@ CREATE TABLE dbo.TabellaTestaRateizzazionePraticanti (
 )
 GO
 
+-- (no DataRichiesta column: the trainees' check sums the instalments of the year of the trainee's DataRichiesta
+-- in a subquery over this table, ControlloContributivoPraticante.cs:189)
 CREATE TABLE dbo.TabellaDettaglioRateizzazionePraticanti (
     Anno int NOT NULL,
     ScadenzaGG int NOT NULL,
     Importo money NULL,
-    NumeroRate int NULL,
-    DataRichiesta nvarchar(10) NULL
+    NumeroRate int NULL
 )
 GO
 
@@ -1820,7 +1821,8 @@ FROM dbo.ViewRegistro R
 LEFT JOIN dbo.TipoPosGiuridiche PG ON PG.TipoPosizioneGiuridica = R.TipoPosizioneGiuridica
 GO
 
--- trainee data for Word letters (Protocollo and Foglio filled by WordClass with the numbers of the letters' run)
+-- trainee data for Word letters (Protocollo and Foglio filled by WordClass with the numbers of the letters' run;
+-- DaPagare and ImportoBollo by the trainees' arrears check for its reminders)
 CREATE VIEW dbo.ViewRegistroWord AS
 SELECT R.IdDatiPraticante, R.Matricola, R.Cognome, R.Nome, R.Sesso, R.DataNascita, R.ComuneNascita, R.ProvinciaNascita,
        R.TipoPosizioneGiuridica, PG.Descrizione AS PosizioneGiuridica, R.IdMotivoVariazionePG, R.DataDecorrenza, R.DataDelibera,
@@ -1830,7 +1832,8 @@ SELECT R.IdDatiPraticante, R.Matricola, R.Cognome, R.Nome, R.Sesso, R.DataNascit
        R.IndirizzoStudio, R.CapStudio, R.ComuneStudio, R.ProvinciaStudio,
        R.email AS emailPraticante, R.Pec,
        CASE WHEN R.Sesso = 'F' THEN 'Alla praticante' ELSE 'Al praticante' END AS Titolo,
-       CONVERT(int, NULL) AS Protocollo, CONVERT(int, NULL) AS Foglio
+       CONVERT(int, NULL) AS Protocollo, CONVERT(int, NULL) AS Foglio,
+       CONVERT(decimal(10, 2), NULL) AS DaPagare, CONVERT(decimal(10, 2), NULL) AS ImportoBollo
 FROM dbo.ViewRegistro R
 LEFT JOIN dbo.TipoPosGiuridiche PG ON PG.TipoPosizioneGiuridica = R.TipoPosizioneGiuridica
 GO

@@ -33,6 +33,7 @@ namespace GestioneIscritti.Tests
             Db.Valore("DELETE FROM Indirizzi WHERE IdAnagrafica IN (SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale IN ('BNCNNA85H55F205Z', 'RSSMRC94D02H501Y', '09876543210'))");
             Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale IN ('BNCNNA85H55F205Z', 'RSSMRC94D02H501Y', '09876543210')");
             Db.Valore("DELETE FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'PROVA GRIGLIA LETTERE'");
+            Db.Valore("DELETE FROM TabellaDettaglioRateizzazionePraticanti WHERE Anno = 2020");
         }
 
         // The documents the Word left open writes while the action runs (<temp>/Word), as lines.
@@ -272,6 +273,34 @@ namespace GestioneIscritti.Tests
 
             Assert.Equal(new[] { "Prospetto Sessione Esami Stato Praticanti " + data + ".xls salvato sul desktop." }, testi);
             Assert.Equal(File.ReadAllLines(Path.Combine("Modelli", "prospetto sessione esami stato praticanti.xlt"))[0], File.ReadAllLines(salvato)[0]);
+        }
+
+        // The trainees' arrears check with "Stampa lettere sollecito" (frmStampaSituazioneMorositàPraticanti):
+        // the reminder to the trainee behind with the instalments (2 x 40 due, nothing paid), with the
+        // amount due plus the stamp duty and the protocol number.
+        [Fact]
+        public void IlSollecitoAlPraticanteMorosoPortaImportoEProtocollo()
+        {
+            Praticante("IP");
+            Db.Valore("UPDATE DatiPraticante SET SeRateizzVersamento = 'S' WHERE Matricola = 99302");
+            Db.Valore("INSERT INTO TabellaDettaglioRateizzazionePraticanti (Anno, ScadenzaGG, Importo) VALUES (2020, 30, 40.00)");
+            Db.Valore("INSERT INTO TabellaDettaglioRateizzazionePraticanti (Anno, ScadenzaGG, Importo) VALUES (2020, 90, 40.00)");
+            mdiForm shell;
+            Form f = StampeTests.Apri("FrmStampaSituazioneMorositàPraticanti", out shell);
+            List<string> testi = null;
+
+            string[] righe = Lettera(() => testi = Messaggi.Durante(() =>
+            {
+                Maschere.Esegui(f, "matricolada=99302;matricolaa=99302;stampalettere=1;protocolloda=301");
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            }));
+
+            Assert.Empty(testi);
+            Assert.Equal("Sollecito pagamento rate praticanti", righe[0]);
+            Assert.Contains("Prot. n. 301", righe);
+            Assert.Contains("Al praticante ROSSI MARCO", righe);
+            Assert.Contains("Importo da versare: euro 82,00 (imposta di bollo euro 2,00)", righe);
+            shell.Close();
         }
     }
 }
