@@ -34,6 +34,7 @@ namespace GestioneIscritti.Tests
             Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale IN ('BNCNNA85H55F205Z', 'RSSMRC94D02H501Y', '09876543210')");
             Db.Valore("DELETE FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'PROVA GRIGLIA LETTERE'");
             Db.Valore("DELETE FROM TabellaDettaglioRateizzazionePraticanti WHERE Anno = 2020");
+            Db.Valore("DELETE FROM TabellaContributi WHERE AnnoContributo = 2009");
         }
 
         // The documents the Word left open writes while the action runs (<temp>/Word), as lines.
@@ -69,7 +70,7 @@ namespace GestioneIscritti.Tests
             return righe;
         }
 
-        // A member (BIANCHI ANNA, 990301) in the given legal position since 1/3/2010 (enrolled in 2001 if not IX).
+        // A member (BIANCHI ANNA, 990301) in the given legal position since 1/3/2010 (enrolled on 15/1/2009 if not IX).
         static void Iscritto(string posizione)
         {
             Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita, ComuneNascita, ProvinciaNascita) " +
@@ -79,7 +80,7 @@ namespace GestioneIscritti.Tests
                       "SELECT IdDatiIscritto, '2010-03-01', @p0, 990301, '2010-02-20' FROM DatiIscritto WHERE Matricola = 990301", posizione);
             if (posizione != "IX")
                 Db.Valore("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataDelibera) " +
-                          "SELECT IdDatiIscritto, '2001-05-10', 'IX', 990301, '2001-05-02' FROM DatiIscritto WHERE Matricola = 990301");
+                          "SELECT IdDatiIscritto, '2009-01-15', 'IX', 990301, '2009-01-10' FROM DatiIscritto WHERE Matricola = 990301");
             Db.Valore("INSERT INTO FirmaDigitale (IdDatiIscritto, DataConsegnaFirma) SELECT IdDatiIscritto, '2011-01-10' FROM DatiIscritto WHERE Matricola = 990301");
         }
 
@@ -199,14 +200,17 @@ namespace GestioneIscritti.Tests
 
         // Letters of the lists (StampaLettere) to the members or trainees in the range: the view's row with
         // the protocol and sheet numbers of the run; the Albo cancellation letter takes only the members
-        // cancelled for that reason.
+        // cancelled for that reason, with the year they owe (2009's contribution, not paid).
         [Theory]
-        [InlineData("rdAlbo", "Comunicazione cancellazione Albo per dimissioni", 990301, "Alla Geom. BIANCHI ANNA")]
-        [InlineData("rdRegistro", "Comunicazione nuova iscrizione Registro", 99302, "Al praticante ROSSI MARCO")]
-        public void LeLettereDelleListeNumeranoProtocolloEFoglio(string registro, string modello, int matricola, string intestazione)
+        [InlineData("rdAlbo", "Comunicazione cancellazione Albo per dimissioni", 990301, "Alla Geom. BIANCHI ANNA", "Contributi non versati relativa all'anno 2009")]
+        [InlineData("rdRegistro", "Comunicazione nuova iscrizione Registro", 99302, "Al praticante ROSSI MARCO", "Posizione: Praticante in tirocinio dal 1 settembre 2020")]
+        public void LeLettereDelleListeNumeranoProtocolloEFoglio(string registro, string modello, int matricola, string intestazione, string riga)
         {
             Iscritto("CA");
             Db.Valore("UPDATE VarGiuriIscritto SET IdMotivoVariazione = 2 WHERE Matricola = 990301 AND TipoPosizioneGiuridica = 'CA'");
+            Db.Valore("INSERT INTO TabellaContributi (AnnoContributo, QuotaAssociativaIscritti, QuotaAssociativaPraticanti, QuotaAssociativaES, QuotaIscrizione, QuotaIscrizionePraticanti, QuotaIscrizioneEs, " +
+                      "QuotaTessera, QuotaTimbro, QuotaRilascioCertif, QuotaSpeseSospensione, DataLimIscritti, DataLimEs, PercMoraIscritti, PercMoraEs, QuotaAssociativaSTP, QuotaIscrizioneSTP) " +
+                      "VALUES (2009, 250.00, 100.00, 150.00, 100.00, 60.00, 80.00, 15.00, 30.00, 10.00, 50.00, '2009-03-31', '2009-03-31', 5.00, 5.00, 400.00, 150.00)");
             Praticante("IP");
             object idModello = Db.Valore("SELECT IdModelli FROM TabDefModelliWord WHERE CodiceModello = @p0", modello);
 
@@ -217,6 +221,7 @@ namespace GestioneIscritti.Tests
             Assert.Contains("Prot. n. 501 - foglio 7", righe);
             Assert.Contains(intestazione, righe);
             Assert.Contains("Matricola: " + matricola, righe);
+            Assert.Contains(riga, righe);
         }
 
         // The labels of the lists (StampaTarghette): name and residence address of the member in the range.
