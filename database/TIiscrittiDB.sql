@@ -1114,12 +1114,13 @@ CREATE TABLE dbo.TabellaTestaRateizzazionePraticanti (
 )
 GO
 
+-- (no DataRichiesta column: the trainees' check sums the instalments of the year of the trainee's DataRichiesta
+-- in a subquery over this table, ControlloContributivoPraticante.cs:189)
 CREATE TABLE dbo.TabellaDettaglioRateizzazionePraticanti (
     Anno int NOT NULL,
     ScadenzaGG int NOT NULL,
     Importo money NULL,
-    NumeroRate int NULL,
-    DataRichiesta nvarchar(10) NULL
+    NumeroRate int NULL
 )
 GO
 
@@ -1701,7 +1702,8 @@ FROM dbo.ViewAlbo V
 LEFT JOIN dbo.TipoPosGiuridiche P ON P.TipoPosizioneGiuridica = V.TipoPosizioneGiuridica
 GO
 
--- member data for Word letters and certificates
+-- member data for Word letters and certificates; WordClass fills the Ex 818 columns for the certificate, Protocollo and
+-- Foglio with the numbers of the letters' run, ElencoAnniMorosità/AnnoMorosità with the years owed (cancellation letters)
 CREATE VIEW dbo.ViewAlboWord AS
 SELECT V.IdDatiIscritto, V.Matricola, V.Cognome, V.Nome, V.CodiceFiscale, V.Sesso, V.DataNascita, V.ComuneNascita, V.ProvinciaNascita,
        V.TipoPosizioneGiuridica, P.Descrizione AS PosizioneGiuridica, V.IdMotivoVariazionePG, V.DataDecorrenza, V.DataDelibera,
@@ -1711,7 +1713,11 @@ SELECT V.IdDatiIscritto, V.Matricola, V.Cognome, V.Nome, V.CodiceFiscale, V.Sess
        V.IndirizzoStudio, V.CapStudio, V.ComuneStudio, V.ProvinciaStudio,
        V.Email, V.Pec,
        V.NumIscrizioneVigilidelFuoco, V.DatascrizioneVigilidelFuoco, V.emissionecertvigilidelfuoco, V.annoprotvigilidelfuoco, V.numeroprotvigilidelfuoco,
-       CASE WHEN V.Sesso = 'F' THEN 'Alla Geom.' ELSE 'Al Geom.' END AS Titolo
+       CASE WHEN V.Sesso = 'F' THEN 'Alla Geom.' ELSE 'Al Geom.' END AS Titolo,
+       V.NumIscrizioneVigilidelFuoco AS CodiceEx818, V.annoprotvigilidelfuoco AS AnnoProtocolloEx818, V.numeroprotvigilidelfuoco AS NumProtocolloEx818,
+       V.emissionecertvigilidelfuoco AS DataEmissioneCertificatoEx818, V.DatascrizioneVigilidelFuoco AS DataDomandaEx818,
+       CONVERT(int, NULL) AS Protocollo, CONVERT(int, NULL) AS Foglio,
+       CONVERT(nvarchar(200), '') AS ElencoAnniMorosità, CONVERT(nvarchar(200), '') AS AnnoMorosità
 FROM dbo.ViewAlbo V
 LEFT JOIN dbo.TipoPosGiuridiche P ON P.TipoPosizioneGiuridica = V.TipoPosizioneGiuridica
 GO
@@ -1815,7 +1821,8 @@ FROM dbo.ViewRegistro R
 LEFT JOIN dbo.TipoPosGiuridiche PG ON PG.TipoPosizioneGiuridica = R.TipoPosizioneGiuridica
 GO
 
--- trainee data for Word letters
+-- trainee data for Word letters (Protocollo and Foglio filled by WordClass with the numbers of the letters' run;
+-- DaPagare and ImportoBollo by the trainees' arrears check for its reminders)
 CREATE VIEW dbo.ViewRegistroWord AS
 SELECT R.IdDatiPraticante, R.Matricola, R.Cognome, R.Nome, R.Sesso, R.DataNascita, R.ComuneNascita, R.ProvinciaNascita,
        R.TipoPosizioneGiuridica, PG.Descrizione AS PosizioneGiuridica, R.IdMotivoVariazionePG, R.DataDecorrenza, R.DataDelibera,
@@ -1824,7 +1831,9 @@ SELECT R.IdDatiPraticante, R.Matricola, R.Cognome, R.Nome, R.Sesso, R.DataNascit
        R.IndirizzoPostale, R.CapPostale, R.ComunePostale, R.ProvinciaPostale,
        R.IndirizzoStudio, R.CapStudio, R.ComuneStudio, R.ProvinciaStudio,
        R.email AS emailPraticante, R.Pec,
-       CASE WHEN R.Sesso = 'F' THEN 'Alla praticante' ELSE 'Al praticante' END AS Titolo
+       CASE WHEN R.Sesso = 'F' THEN 'Alla praticante' ELSE 'Al praticante' END AS Titolo,
+       CONVERT(int, NULL) AS Protocollo, CONVERT(int, NULL) AS Foglio,
+       CONVERT(decimal(10, 2), NULL) AS DaPagare, CONVERT(decimal(10, 2), NULL) AS ImportoBollo
 FROM dbo.ViewRegistro R
 LEFT JOIN dbo.TipoPosGiuridiche PG ON PG.TipoPosizioneGiuridica = R.TipoPosizioneGiuridica
 GO
