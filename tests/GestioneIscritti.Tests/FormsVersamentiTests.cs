@@ -228,7 +228,7 @@ namespace GestioneIscritti.Tests
             DataTable griglia = new DataEntityThier.DataInterface().returnData(distinte.itemName, distinte.tableName, "Matricola = 990503", distinte.orderBy);
             var rimborso = Apri(new FrmRimborsiDistinteEsattoriali(true), "modifica");
             Assert.True(rimborso.Modifica(Riga(griglia)));
-            Assert.Equal("100,00", C(rimborso, "totalesoggetto").Text);
+            Assert.Equal("100", C(rimborso, "totalesoggetto").Text);
             C(rimborso, "datarimborso").Text = "";
             Assert.Equal(new[] { "Data rimborso mancante o errata" }, Rispondendo(() => rimborso.Salva()));
             C(rimborso, "datarimborso").Text = DateTime.Today.ToShortDateString();

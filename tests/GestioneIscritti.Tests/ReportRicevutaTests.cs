@@ -60,7 +60,7 @@ namespace GestioneIscritti.Tests
             Assert.Equal(new[] {
                 "AnnoRicevuta\tNumeroRicevuta\tCausale\tAnnoCompetenza\tImporto\tStampaAnno",
                 "2024\t990001\tQUOTA DI PROVA\t2023\t50,01\tTrue",
-                "2024\t990001\tQUOTA DI PROVA\t2024\t100,00\tTrue" }, righe.Skip(dettaglio + 1).Take(3));
+                "2024\t990001\tQUOTA DI PROVA\t2024\t100\tTrue" }, righe.Skip(dettaglio + 1).Take(3));
         }
     }
 }

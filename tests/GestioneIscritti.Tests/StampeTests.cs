@@ -24,6 +24,25 @@ namespace GestioneIscritti.Tests
             return s.MdiChildren.Single(m => m.GetType().Name == classe);
         }
 
+        // The form opened from the tree, its filters set ("name=value" a text; a bare name a box or button checked)
+        // and its print button pressed, without a message: the report window the print opened.
+        static Form Stampa(string classe, string filtri, out mdiForm shell)
+        {
+            Form f = Apri(classe, out shell);
+            var testi = Messaggi.Durante(() =>
+            {
+                foreach (string filtro in filtri.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    Control campo = f.Controls.Find(filtro.Split('=')[0], true).Single();
+                    if (!filtro.Contains("=")) campo.GetType().GetProperty("Checked").SetValue(campo, true);
+                    else campo.Text = filtro.Split('=')[1];
+                }
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            });
+            Assert.Empty(testi);
+            return Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
+        }
+
         // The report window opened by the print, closed: the header its viewer showed (report name, formulas).
         static string Intestazione()
         {
@@ -47,16 +66,8 @@ namespace GestioneIscritti.Tests
         public void DallAlberoStampaNellaFinestraDelReport(string classe, string report, string filtri)
         {
             mdiForm shell;
-            Form f = Apri(classe, out shell);
+            Stampa(classe, filtri, out shell);
 
-            var testi = Messaggi.Durante(() =>
-            {
-                foreach (string filtro in filtri.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
-                    f.Controls.Find(filtro.Split('=')[0], true).Single().Text = filtro.Split('=')[1];
-                Schede.Campo<Button>(f, "btnStampa").PerformClick();
-            });
-
-            Assert.Empty(testi);
             Assert.StartsWith("Report: " + report + "\n", Intestazione());
             shell.Close();
         }
@@ -73,19 +84,8 @@ namespace GestioneIscritti.Tests
             Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT IdAnagrafica, 990802, 'IX' FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
             Db.Valore("INSERT INTO Esoneri (AnnoEsonero, IdDatiIscritto, DataDelibera, NumeroDelibera, IdMotivoEsonero, DataInserimentoEsonero) SELECT 2024, IdDatiIscritto, '2024-03-15', 7, 7, '2024-03-01' FROM DatiIscritto WHERE Matricola = 990802");
             mdiForm shell;
-            Form f = Apri("FrmStampaElencoControlloEsoneriDeliberati", out shell);
+            Form finestra = Stampa("FrmStampaElencoControlloEsoneriDeliberati", "datainserimentoda=01/03/2024;datainserimentoa=01/03/2024;datadelibera=15/03/2024;datacalcolo=31/12/2024", out shell);
 
-            var testi = Messaggi.Durante(() =>
-            {
-                Schede.Campo<MaskedTextBox>(f, "datainserimentoda").Text = "01/03/2024";
-                Schede.Campo<MaskedTextBox>(f, "datainserimentoa").Text = "01/03/2024";
-                Schede.Campo<MaskedTextBox>(f, "datadelibera").Text = "15/03/2024";
-                Schede.Campo<MaskedTextBox>(f, "datacalcolo").Text = "31/12/2024";
-                Schede.Campo<Button>(f, "btnStampa").PerformClick();
-            });
-
-            Assert.Empty(testi);
-            Form finestra = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
             var righe = Schede.Sotto<DataGridView>(finestra).Single().Rows.Cast<DataGridViewRow>();
             Assert.Equal(new[] { 990802 }, righe.Select(r => Convert.ToInt32(r.Cells["Matricola"].Value)));
             Assert.Contains("DataDelibera: '15/03/2024'", Intestazione());
@@ -102,21 +102,36 @@ namespace GestioneIscritti.Tests
             Db.Valore("INSERT INTO DettaglioRicevute (TipoRicevuta, AnnoRicevuta, NumeroRicevuta, AnnoCompetenza, IdCodiceCausali, Importo, AnnoOrdinativo) VALUES ('V', 2001, 990011, 2001, '04', 100, 2001)");
             Db.Valore("INSERT INTO DettDistEsat (AnnoRuolo, TipoRuolo, ProvinciaCNE, ComuneCNE, DataDistinta, ProgressivoDistinta, AnnoCompetenza, Imposta) VALUES (2001, 'O', 1, 1, '2001-06-30', 990011, 2001, 50.25)");
             mdiForm shell;
-            Form f = Apri("FrmStampaProspettoRiepilogativoIscritti", out shell);
+            Form finestra = Stampa("FrmStampaProspettoRiepilogativoIscritti", "annoda=2001;annoa=2001", out shell);
 
-            var testi = Messaggi.Durante(() =>
-            {
-                Schede.Campo<MaskedTextBox>(f, "annoda").Text = "2001";
-                Schede.Campo<MaskedTextBox>(f, "annoa").Text = "2001";
-                Schede.Campo<Button>(f, "btnStampa").PerformClick();
-            });
-
-            Assert.Empty(testi);
-            Form finestra = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
             TabPage posizioni = Schede.Sotto<TabControl>(finestra).Single().TabPages.Cast<TabPage>().Single(p => p.Text == "DtPosizioni");
             DataGridViewRow totale = ((DataGridView)posizioni.Controls[0]).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["PG"].Value == "Totale contributo");
             Assert.Equal(150.25, Convert.ToDouble(totale.Cells["ContributoVersato"].Value));
             finestra.Close();
+            shell.Close();
+        }
+
+        // The collections of a period: the receipts and the lists' payments and refunds merged in one table, the
+        // lists' totals computed (tax - fee - VAT + late charge + interest, negated for a refund).
+        [Fact]
+        public void ContabileIncassiQuoteUnisceRicevuteEDistinte()
+        {
+            const string togli = "DELETE FROM DettaglioRicevute WHERE NumeroRicevuta = 990021; DELETE FROM TestaRicevuta WHERE NumeroRicevuta = 990021; " +
+                                 "DELETE FROM DettDistEsat WHERE ProgressivoDistinta = 990021; DELETE FROM RimborsoDistEsat WHERE ProgressivoDistinta = 990021";
+            Db.Valore(togli);
+            Db.Valore("INSERT INTO TestaRicevuta (TipoRicevuta, AnnoRicevuta, NumeroRicevuta, DataValuta, ImportoTotale) VALUES ('V', 2001, 990021, '2001-05-10', 100)");
+            Db.Valore("INSERT INTO DettaglioRicevute (TipoRicevuta, AnnoRicevuta, NumeroRicevuta, AnnoCompetenza, IdCodiceCausali, Importo) VALUES ('V', 2001, 990021, 2001, '90', 100)");
+            Db.Valore("INSERT INTO DettDistEsat (AnnoRuolo, TipoRuolo, ProvinciaCNE, ComuneCNE, DataDistinta, ProgressivoDistinta, AnnoCompetenza, Imposta, Mora, Interessi, Compenso, Iva) VALUES (2001, 'O', 1, 1, '2001-06-30', 990021, 2001, 100, 3, 1, 10, 2)");
+            Db.Valore("INSERT INTO RimborsoDistEsat (AnnoRuolo, TipoRuolo, DataDistinta, ProgressivoDistinta, AnnoCompetenza, Imposta, Mora, Interessi, Compenso, Iva) VALUES (2001, 'O', '2001-07-31', 990021, 2001, 20, 0, 0, 0, 0)");
+            mdiForm shell;
+            Form finestra = Stampa("FrmStampaContabileIncassiQuote", "dataincassoda=01/01/2001;dataincassoa=31/12/2001", out shell);
+            Db.Valore(togli);
+
+            var righe = Schede.Sotto<DataGridView>(finestra).Single().Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Tipo"].Value + ":" + r.Cells["Totale"].Value).ToList();
+            Assert.Contains("VD:100", righe);
+            Assert.Contains("VE:92", righe);
+            Assert.Contains("RE:-20", righe);
+            Assert.Contains("Periodo: 'Periodo dal 01/01/2001 al 31/12/2001'", Intestazione());
             shell.Close();
         }
 
