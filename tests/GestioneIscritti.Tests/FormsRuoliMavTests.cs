@@ -187,6 +187,11 @@ namespace GestioneIscritti.Tests
             Assert.Equal("TST401" + Anno + Anno + "90  VRDGPP70A01H501X", Leggi("SELECT IdDisposizione FROM EmissioneMavpagoPA WHERE AnnoEmissione = " + Anno + " AND IdCodiceCausali = '90' AND IdDatiIscritto = " + id));
             Assert.Equal(0, Convert.ToInt32(Leggi("SELECT COUNT(*) FROM TmpEmissioneMavpagoPA WHERE IdDatiIscritto = " + id)));
             Assert.Equal(240m, Convert.ToDecimal(Leggi("SELECT Importo FROM EmissioneMavpagoPA WHERE IdDatiIscritto = " + id)));
+            // the consolidated notices printed (ElencoDisposizioniMav)
+            Assert.Empty(Premi(consolida, "btnStampa"));
+            Form elenco = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
+            Assert.Equal(new[] { Matricola }, Schede.Sotto<DataGridView>(elenco).Single().Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["Matricola"].Value)));
+            elenco.Close();
 
             // the consolidated notice changed from its grid row (FrmDisposizioneMav)
             var disposizione = Apri<FrmDisposizioneMav>(shell, "modifica", RigaGriglia(new DisposizioniMav().generaQueryGrid(""), "EmissioneMavpagoPA.IdDatiIscritto = " + id));

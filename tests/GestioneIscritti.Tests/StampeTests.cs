@@ -26,7 +26,7 @@ namespace GestioneIscritti.Tests
 
         // The form opened from the tree, its filters set ("name=value" a text; a bare name a box or button checked)
         // and its print button pressed, without a message: the report window the print opened.
-        static Form Stampa(string classe, string filtri, out mdiForm shell)
+        static Form Stampa(string classe, string filtri, out mdiForm shell, string domanda = null)
         {
             Form f = Apri(classe, out shell);
             var testi = Messaggi.Durante(() =>
@@ -39,7 +39,7 @@ namespace GestioneIscritti.Tests
                 }
                 Schede.Campo<Button>(f, "btnStampa").PerformClick();
             });
-            Assert.Empty(testi);
+            Assert.Equal(domanda == null ? new string[0] : new[] { domanda }, testi);
             return Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
         }
 
@@ -53,20 +53,34 @@ namespace GestioneIscritti.Tests
             return testo;
         }
 
-        // Each form with the filters its Edit sets (and the dates it asks for): the report window opens on the
-        // named report.
+        // Each form with the filters its Edit sets (and the dates, boxes and buttons given; the question it asks):
+        // the report window opens on the named report.
         [Theory]
         [InlineData("FrmStampaConsegnaTesserini", "ConsegnaTesserini", "")]
+        [InlineData("FrmStampaConsegnaTesserini", "ConsegnaTesseriniElencoNonRilasciati", "ckNonRilasciati")]
+        [InlineData("FrmStampaConsegnaTesserini", "ConsegnaTesserini2", "rdDataRilascio")]
         [InlineData("FrmStampaListaProvvedimentiEsattoriali", "ListaProvvedimentiEsattorialiSgDis", "")]
+        [InlineData("FrmStampaListaProvvedimentiEsattoriali", "ListaProvvedimentiEsattorialiVerbali", "rdVerbali")]
+        [InlineData("FrmStampaListaProvvedimentiEsattoriali", "ListaProvvedimentiEsattorialiRimb", "rdRimborsi")]
         [InlineData("FrmStampaListaVersamentiEsattoriali", "ListaVersamentiEsattoriali", "")]
+        [InlineData("FrmStampaListaVersamentiEsattoriali", "ListaVersamentiEsattorialiTotali", "ckSoloTotali")]
         [InlineData("FrmStampaListeControlloFirmeDigitali", "ListaControlloFirmeDigitali", "")]
+        [InlineData("FrmStampaListeRegistri", "ListaAnagrafica", "ckPgTutte")]
+        [InlineData("FrmStampaListeRegistri", "ListaAnagraficaRiepilogo", "ckRiepilogo;ckPgTutte")]
+        [InlineData("FrmStampaListeRegistri", "ListaPosizioniAnno", "ckPosizioniAnno;ckPgTutte", "Includere nel conteggio anche i sospesi?")]
+        [InlineData("FrmStampaListeRegistri", "ListaPraticantiAbilitati", "ckPratAbilitati")]
+        [InlineData("FrmStampaListeRegistri", "Albo", "rdAlbo;ckPgTutte")]
+        [InlineData("FrmStampaListeRegistri", "AlboVVFF", "rdAlbo;ckVVFF;ckPgTutte")]
+        [InlineData("FrmStampaListeRegistri", "Registro", "rdRegistro;ckPgTutte")]
         [InlineData("FrmStampaScadenzarioPraticanti", "ScadenzariorelazioniPraticanti", "")]
+        [InlineData("FrmStampaScadenzarioPraticanti", "ScadenzarioCurriculumPraticanti", "ckControlloCurriculum")]
         [InlineData("FrmStampaSituazioneMorositàPraticanti", "SituazioneContributivaPraticanti", "")]
         [InlineData("FrmStampaVersamentiRimborsi", "ListaVersamenti", "")]
-        public void DallAlberoStampaNellaFinestraDelReport(string classe, string report, string filtri)
+        [InlineData("FrmStampaVersamentiRimborsi", "ListaVersamentiOrdAnagrafica", "ckOrdina")]
+        public void DallAlberoStampaNellaFinestraDelReport(string classe, string report, string filtri, string domanda = null)
         {
             mdiForm shell;
-            Stampa(classe, filtri, out shell);
+            Stampa(classe, filtri, out shell, domanda);
 
             Assert.StartsWith("Report: " + report + "\n", Intestazione());
             shell.Close();
