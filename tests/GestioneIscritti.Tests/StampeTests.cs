@@ -118,10 +118,21 @@ namespace GestioneIscritti.Tests
             mdiForm shell;
             Form finestra = Stampa("FrmStampaProspettoRiepilogativoIscritti", "annoda=2001;annoa=2001", out shell);
 
-            TabPage posizioni = Schede.Sotto<TabControl>(finestra).Single().TabPages.Cast<TabPage>().Single(p => p.Text == "DtPosizioni");
-            DataGridViewRow totale = ((DataGridView)posizioni.Controls[0]).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["PG"].Value == "Totale contributo");
-            Assert.Equal(150.25, Convert.ToDouble(totale.Cells["ContributoVersato"].Value));
-            finestra.Close();
+            Func<Form, double> versato = w =>
+            {
+                TabPage posizioni = Schede.Sotto<TabControl>(w).Single().TabPages.Cast<TabPage>().Single(p => p.Text == "DtPosizioni");
+                DataGridViewRow totale = ((DataGridView)posizioni.Controls[0]).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["PG"].Value == "Totale contributo");
+                double valore = Convert.ToDouble(totale.Cells["ContributoVersato"].Value);
+                w.Close();
+                return valore;
+            };
+            Assert.Equal(150.25, versato(finestra));
+
+            // shown again from the data saved by the computation
+            Schede.Campo<Button>(shell.MdiChildren.Single(m => m.GetType().Name == "FrmStampaProspettoRiepilogativoIscritti"), "usaidatisalvati").PerformClick();
+            Form salvati = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
+            Assert.StartsWith("(Dati salvati alle ", salvati.Text);
+            Assert.Equal(150.25, versato(salvati));
             shell.Close();
         }
 
