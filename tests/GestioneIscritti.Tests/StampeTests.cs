@@ -24,6 +24,25 @@ namespace GestioneIscritti.Tests
             return s.MdiChildren.Single(m => m.GetType().Name == classe);
         }
 
+        // The form opened from the tree, its filters set ("name=value" a text; a bare name a box or button checked)
+        // and its print button pressed, without a message: the report window the print opened.
+        static Form Stampa(string classe, string filtri, out mdiForm shell, string domanda = null)
+        {
+            Form f = Apri(classe, out shell);
+            var testi = Messaggi.Durante(() =>
+            {
+                foreach (string filtro in filtri.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    Control campo = f.Controls.Find(filtro.Split('=')[0], true).Single();
+                    if (!filtro.Contains("=")) campo.GetType().GetProperty("Checked").SetValue(campo, true);
+                    else campo.Text = filtro.Split('=')[1];
+                }
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            });
+            Assert.Equal(domanda == null ? new string[0] : new[] { domanda }, testi);
+            return Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
+        }
+
         // The report window opened by the print, closed: the header its viewer showed (report name, formulas).
         static string Intestazione()
         {
@@ -34,29 +53,35 @@ namespace GestioneIscritti.Tests
             return testo;
         }
 
-        // Each form with the filters its Edit sets (and the dates it asks for): the report window opens on the
-        // named report.
+        // Each form with the filters its Edit sets (and the dates, boxes and buttons given; the question it asks):
+        // the report window opens on the named report.
         [Theory]
         [InlineData("FrmStampaConsegnaTesserini", "ConsegnaTesserini", "")]
+        [InlineData("FrmStampaConsegnaTesserini", "ConsegnaTesseriniElencoNonRilasciati", "ckNonRilasciati")]
+        [InlineData("FrmStampaConsegnaTesserini", "ConsegnaTesserini2", "rdDataRilascio")]
         [InlineData("FrmStampaListaProvvedimentiEsattoriali", "ListaProvvedimentiEsattorialiSgDis", "")]
-        [InlineData("FrmStampaListaVersamentiEsattoriali", "ListaVersamentiEsattoriali", "")]
+        [InlineData("FrmStampaListaProvvedimentiEsattoriali", "ListaProvvedimentiEsattorialiVerbali", "rdVerbali")]
+        [InlineData("FrmStampaListaProvvedimentiEsattoriali", "ListaProvvedimentiEsattorialiRimb", "rdRimborsi")]
+        [InlineData("FrmStampaListaVersamentiEsattoriali", "ListaVersamentiEsattoriali", "matricolada=1;matricolaa=999999")]
+        [InlineData("FrmStampaListaVersamentiEsattoriali", "ListaVersamentiEsattorialiTotali", "ckSoloTotali")]
         [InlineData("FrmStampaListeControlloFirmeDigitali", "ListaControlloFirmeDigitali", "")]
+        [InlineData("FrmStampaListeRegistri", "ListaAnagrafica", "ckPgTutte")]
+        [InlineData("FrmStampaListeRegistri", "ListaAnagraficaRiepilogo", "ckRiepilogo;ckPgTutte")]
+        [InlineData("FrmStampaListeRegistri", "ListaPosizioniAnno", "ckPosizioniAnno;ckPgTutte", "Includere nel conteggio anche i sospesi?")]
+        [InlineData("FrmStampaListeRegistri", "ListaPraticantiAbilitati", "ckPratAbilitati")]
+        [InlineData("FrmStampaListeRegistri", "Albo", "rdAlbo;matricolada=1;matricolaa=999999;ckPgTutte")]
+        [InlineData("FrmStampaListeRegistri", "AlboVVFF", "rdAlbo;ckVVFF;ckPgTutte")]
+        [InlineData("FrmStampaListeRegistri", "Registro", "rdRegistro;matricolada=1;matricolaa=999999;ckPgTutte")]
         [InlineData("FrmStampaScadenzarioPraticanti", "ScadenzariorelazioniPraticanti", "")]
+        [InlineData("FrmStampaScadenzarioPraticanti", "ScadenzarioCurriculumPraticanti", "ckControlloCurriculum")]
         [InlineData("FrmStampaSituazioneMorositàPraticanti", "SituazioneContributivaPraticanti", "")]
         [InlineData("FrmStampaVersamentiRimborsi", "ListaVersamenti", "")]
-        public void DallAlberoStampaNellaFinestraDelReport(string classe, string report, string filtri)
+        [InlineData("FrmStampaVersamentiRimborsi", "ListaVersamentiOrdAnagrafica", "ckOrdina")]
+        public void DallAlberoStampaNellaFinestraDelReport(string classe, string report, string filtri, string domanda = null)
         {
             mdiForm shell;
-            Form f = Apri(classe, out shell);
+            Stampa(classe, filtri, out shell, domanda);
 
-            var testi = Messaggi.Durante(() =>
-            {
-                foreach (string filtro in filtri.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
-                    f.Controls.Find(filtro.Split('=')[0], true).Single().Text = filtro.Split('=')[1];
-                Schede.Campo<Button>(f, "btnStampa").PerformClick();
-            });
-
-            Assert.Empty(testi);
             Assert.StartsWith("Report: " + report + "\n", Intestazione());
             shell.Close();
         }
@@ -73,19 +98,8 @@ namespace GestioneIscritti.Tests
             Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT IdAnagrafica, 990802, 'IX' FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
             Db.Valore("INSERT INTO Esoneri (AnnoEsonero, IdDatiIscritto, DataDelibera, NumeroDelibera, IdMotivoEsonero, DataInserimentoEsonero) SELECT 2024, IdDatiIscritto, '2024-03-15', 7, 7, '2024-03-01' FROM DatiIscritto WHERE Matricola = 990802");
             mdiForm shell;
-            Form f = Apri("FrmStampaElencoControlloEsoneriDeliberati", out shell);
+            Form finestra = Stampa("FrmStampaElencoControlloEsoneriDeliberati", "datainserimentoda=01/03/2024;datainserimentoa=01/03/2024;datadelibera=15/03/2024;datacalcolo=31/12/2024", out shell);
 
-            var testi = Messaggi.Durante(() =>
-            {
-                Schede.Campo<MaskedTextBox>(f, "datainserimentoda").Text = "01/03/2024";
-                Schede.Campo<MaskedTextBox>(f, "datainserimentoa").Text = "01/03/2024";
-                Schede.Campo<MaskedTextBox>(f, "datadelibera").Text = "15/03/2024";
-                Schede.Campo<MaskedTextBox>(f, "datacalcolo").Text = "31/12/2024";
-                Schede.Campo<Button>(f, "btnStampa").PerformClick();
-            });
-
-            Assert.Empty(testi);
-            Form finestra = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
             var righe = Schede.Sotto<DataGridView>(finestra).Single().Rows.Cast<DataGridViewRow>();
             Assert.Equal(new[] { 990802 }, righe.Select(r => Convert.ToInt32(r.Cells["Matricola"].Value)));
             Assert.Contains("DataDelibera: '15/03/2024'", Intestazione());
@@ -102,21 +116,76 @@ namespace GestioneIscritti.Tests
             Db.Valore("INSERT INTO DettaglioRicevute (TipoRicevuta, AnnoRicevuta, NumeroRicevuta, AnnoCompetenza, IdCodiceCausali, Importo, AnnoOrdinativo) VALUES ('V', 2001, 990011, 2001, '04', 100, 2001)");
             Db.Valore("INSERT INTO DettDistEsat (AnnoRuolo, TipoRuolo, ProvinciaCNE, ComuneCNE, DataDistinta, ProgressivoDistinta, AnnoCompetenza, Imposta) VALUES (2001, 'O', 1, 1, '2001-06-30', 990011, 2001, 50.25)");
             mdiForm shell;
-            Form f = Apri("FrmStampaProspettoRiepilogativoIscritti", out shell);
+            Form finestra = Stampa("FrmStampaProspettoRiepilogativoIscritti", "annoda=2001;annoa=2001", out shell);
 
-            var testi = Messaggi.Durante(() =>
+            Func<Form, double> versato = w =>
             {
-                Schede.Campo<MaskedTextBox>(f, "annoda").Text = "2001";
-                Schede.Campo<MaskedTextBox>(f, "annoa").Text = "2001";
-                Schede.Campo<Button>(f, "btnStampa").PerformClick();
-            });
+                TabPage posizioni = Schede.Sotto<TabControl>(w).Single().TabPages.Cast<TabPage>().Single(p => p.Text == "DtPosizioni");
+                DataGridViewRow totale = ((DataGridView)posizioni.Controls[0]).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["PG"].Value == "Totale contributo");
+                double valore = Convert.ToDouble(totale.Cells["ContributoVersato"].Value);
+                w.Close();
+                return valore;
+            };
+            Assert.Equal(150.25, versato(finestra));
+
+            // shown again from the data saved by the computation
+            Schede.Campo<Button>(shell.MdiChildren.Single(m => m.GetType().Name == "FrmStampaProspettoRiepilogativoIscritti"), "usaidatisalvati").PerformClick();
+            Form salvati = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
+            Assert.StartsWith("(Dati salvati alle ", salvati.Text);
+            Assert.Equal(150.25, versato(salvati));
+            shell.Close();
+        }
+
+        // The collections of a period: the receipts and the lists' payments and refunds merged in one table, the
+        // lists' totals computed (tax - fee - VAT + late charge + interest, negated for a refund).
+        [Fact]
+        public void ContabileIncassiQuoteUnisceRicevuteEDistinte()
+        {
+            const string togli = "DELETE FROM DettaglioRicevute WHERE NumeroRicevuta = 990021; DELETE FROM TestaRicevuta WHERE NumeroRicevuta = 990021; " +
+                                 "DELETE FROM DettDistEsat WHERE ProgressivoDistinta = 990021; DELETE FROM RimborsoDistEsat WHERE ProgressivoDistinta = 990021";
+            Db.Valore(togli);
+            Db.Valore("INSERT INTO TestaRicevuta (TipoRicevuta, AnnoRicevuta, NumeroRicevuta, DataValuta, ImportoTotale) VALUES ('V', 2001, 990021, '2001-05-10', 100)");
+            Db.Valore("INSERT INTO DettaglioRicevute (TipoRicevuta, AnnoRicevuta, NumeroRicevuta, AnnoCompetenza, IdCodiceCausali, Importo) VALUES ('V', 2001, 990021, 2001, '90', 100)");
+            Db.Valore("INSERT INTO DettDistEsat (AnnoRuolo, TipoRuolo, ProvinciaCNE, ComuneCNE, DataDistinta, ProgressivoDistinta, AnnoCompetenza, Imposta, Mora, Interessi, Compenso, Iva) VALUES (2001, 'O', 1, 1, '2001-06-30', 990021, 2001, 100, 3, 1, 10, 2)");
+            Db.Valore("INSERT INTO RimborsoDistEsat (AnnoRuolo, TipoRuolo, DataDistinta, ProgressivoDistinta, AnnoCompetenza, Imposta, Mora, Interessi, Compenso, Iva) VALUES (2001, 'O', '2001-07-31', 990021, 2001, 20, 0, 0, 0, 0)");
+            mdiForm shell;
+            Form finestra = Stampa("FrmStampaContabileIncassiQuote", "dataincassoda=01/01/2001;dataincassoa=31/12/2001", out shell);
+            Db.Valore(togli);
+
+            var righe = Schede.Sotto<DataGridView>(finestra).Single().Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Tipo"].Value + ":" + r.Cells["Totale"].Value).ToList();
+            Assert.Contains("VD:100", righe);
+            Assert.Contains("VE:92", righe);
+            Assert.Contains("RE:-20", righe);
+            Assert.Contains("Periodo: 'Periodo dal 01/01/2001 al 31/12/2001'", Intestazione());
+            shell.Close();
+        }
+
+        // The print button of the shell over a section's grid: the print preview of the grid, laid out on the
+        // machine's printer (stubs/start), goes through every row of the grid.
+        [Fact]
+        public void LaStampaDellaGrigliaMostraLAnteprimaDiTutteLeRighe()
+        {
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            mdiForm shell = Program.Global_MdiForm;
+            TreeNode utenti = ((TreeView)shell.Controls["treeViewMenu"]).Nodes.Find("frmGrid", true).First(n => n.Text == "Utenti");
+            testi.AddRange(Messaggi.Durante(() => shell.apriNodo(utenti)));
+            var righe = (DataGridView)shell.MdiChildren.Single(f => f.GetType().Name == "frmGrid").Controls["dataGridView1"];
+            var stampata = typeof(PrintDGV).GetField("_riga", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            int volte = 0;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                Form anteprima = Application.OpenForms.OfType<PrintPreviewDialog>().SingleOrDefault();
+                if (anteprima != null && ((int)stampata.GetValue(null) == righe.Rows.Count || ++volte > 25)) anteprima.Close();
+            };
+            timer.Start();
+            testi.AddRange(Messaggi.Durante(() => shell.ToolStripPrincipale.Items["printToolStripButton"].PerformClick()));
+            timer.Stop();
 
             Assert.Empty(testi);
-            Form finestra = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
-            TabPage posizioni = Schede.Sotto<TabControl>(finestra).Single().TabPages.Cast<TabPage>().Single(p => p.Text == "DtPosizioni");
-            DataGridViewRow totale = ((DataGridView)posizioni.Controls[0]).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["PG"].Value == "Totale contributo");
-            Assert.Equal(150.25, Convert.ToDouble(totale.Cells["ContributoVersato"].Value));
-            finestra.Close();
+            Assert.True(righe.Rows.Count > 0);
+            Assert.Equal(righe.Rows.Count, (int)stampata.GetValue(null));
             shell.Close();
         }
 
