@@ -305,6 +305,7 @@ namespace GestioneIscritti.Tests
             Assert.Contains("Prot. n. 301", righe);
             Assert.Contains("Al praticante ROSSI MARCO", righe);
             Assert.Contains("Importo da versare: euro 82,00 (imposta di bollo euro 2,00)", righe);
+            Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer").Close(); // the check's report, shown after the letters
             shell.Close();
         }
     }
