@@ -29,7 +29,7 @@ namespace GestioneIscritti.Tests
         }
 
         /// <summary>Un iscritto all'Albo (IX dalla data indicata, nato il 01/01/1955, maschio); ritorna IdDatiIscritto.</summary>
-        static string Iscritto(int matricola, string codiceFiscale, string cognome, string iscrittoDal)
+        internal static string Iscritto(int matricola, string codiceFiscale, string cognome, string iscrittoDal)
         {
             Esegui("DELETE FROM ProvvedimentiSigilli WHERE IdDatiIscritto IN (SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = " + matricola + ")",
                    "DELETE FROM VarGiuriSospensioniIscritto WHERE Matricola = " + matricola,
@@ -45,7 +45,7 @@ namespace GestioneIscritti.Tests
         }
 
         /// <summary>Accede come admin e apre dall'albero la maschera del nodo (Name = classe).</summary>
-        static childForm ApriNodo(string classe)
+        internal static childForm ApriNodo(string classe)
         {
             List<string> testi;
             Messaggi.Accedi("admin", "admin", out testi);

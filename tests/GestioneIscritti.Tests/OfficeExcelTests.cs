@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Linq;
 using DataEntityThier;
 using Xunit;
@@ -83,6 +85,80 @@ namespace GestioneIscritti.Tests
 
             string file = Directory.GetFiles(cartella).Except(prima).Single();
             Assert.Equal(new[] { "Matricola\tCognome\tDataIscrizione", "1234\tROSSI\t05/03/2020", "1235\tBIANCHI\t" }, File.ReadAllLines(file));
+        }
+
+        // "Verifica Allineamento Iscritti - Anagrafe Unica" from the tree: the members in the checked
+        // positions written from row 4 of the chosen template (its headings stay), the helper columns left
+        // out, the first registration date computed, the residence address joined; saved on the desktop.
+        [Fact]
+        public void AnagrafeUnicaScriveGliIscrittiNelModello()
+        {
+            string anagrafica = Esegui("SELECT IdAnagrafica FROM DatiIscritto WHERE IdDatiIscritto = @p0",
+                Convert.ToInt32(GiuntureTests.Iscritto(990801, "BNCUNI55A01H501Z", "BIANCHIUNICA", "1995-05-01"))).ToString();
+            Esegui("INSERT INTO Indirizzi (IdAnagrafica, CodiceIndirizzo, Denominazione, NumeroCivico, Lettera, CAP, Comune, Provincia, Presso) VALUES (@p0, 'RE', 'VIA APPIA', '12', 'B', '00179', 'ROMA', 'RM', 'STUDIO')", Convert.ToInt32(anagrafica));
+            string modello = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Modelli", "Anagrafe Unica.XLTX");
+            string salvato = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop", "Verifica allineamento iscritti - Anagrafe Unica " + DateTime.Today.ToString("dd_MM_yyyy") + ".XLSX");
+            Directory.CreateDirectory(Path.GetDirectoryName(salvato));
+            File.Delete(salvato);
+            LanveVel.childForm f = GiuntureTests.ApriNodo("FrmAnagrafeUnica");
+            try
+            {
+                Maschere.Esegui(f, "pathnamemodello=" + modello + ";ckIS=0");
+                Assert.Equal(new[] { "Esportazione terminata con successo" }, Messaggi.Durante(() => Maschere.Esegui(f, "!btnesporta")));
+
+                string[] righe = File.ReadAllLines(salvato);
+                Assert.Equal(File.ReadAllLines(modello)[2], righe[2]);
+                Assert.Equal("BNCUNI55A01H501Z\t\tBIANCHIUNICA\tMARIO\tM\t01/01/1955\tROMA\tRM\t01/05/1995\t990801\t1\t0\tC/O STUDIO - VIA APPIA\t12/B\tROMA\t00179\tRM\t\t",
+                             righe.Single(r => r.StartsWith("BNCUNI55A01H501Z")));
+            }
+            finally { LanveVel.Program.Global_MdiForm.Close(); }
+        }
+
+        // Picks the file in the program's open-file dialog as a user does: its name typed in, Open pressed.
+        static void ScegliFile(string file, Action azione)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                    if (f.GetType().Name == "DialogForm")
+                    {
+                        timer.Stop();
+                        object dialogo = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                        ((System.Windows.Forms.ComboBox)typeof(System.Windows.Forms.FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).Text = file;
+                        typeof(System.Windows.Forms.FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialogo, new object[] { null, EventArgs.Empty });
+                        break;
+                    }
+            };
+            timer.Start();
+            try { azione(); } finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        // "Seminari on line" of Stampa Liste/Registri: the chosen Excel list (Nominativo, CodiceFiscale) read
+        // back, each tax code looked up among the members, a CSV for SendEmail written beside the list; a
+        // name not found keeps its line with matricola 999999999.
+        [Fact]
+        public void ElencoSeminariOnLineDalFoglioScelto()
+        {
+            string anagrafica = Esegui("SELECT IdAnagrafica FROM DatiIscritto WHERE IdDatiIscritto = @p0",
+                Convert.ToInt32(GiuntureTests.Iscritto(990802, "BNCSEM55A01H501Z", "BIANCHISEMINARI", "1995-05-01"))).ToString();
+            Esegui("INSERT INTO Contatti (IdAnagraficaCnt, Email, Pec) VALUES (@p0, 'bianchi@localhost.it', 'bianchi@pec.localhost.it')", Convert.ToInt32(anagrafica));
+            string cartella = Path.Combine(Path.GetTempPath(), "seminari");
+            Directory.CreateDirectory(cartella);
+            string elenco = Path.Combine(cartella, "iscritti seminario.xlsx");
+            File.WriteAllText(elenco, "Nominativo\tCodiceFiscale\r\nBIANCHI MARIO\tBNCSEM55A01H501Z\r\nSENZA CODICE\t\r\nNERI ESTERNO\tNRESTR70A01H501X\r\n");
+            LanveVel.childForm f = GiuntureTests.ApriNodo("FrmStampaListeRegistri");
+            try
+            {
+                Maschere.Esegui(f, "ckSeminariOnline=1");
+                List<string> testi = null;
+                ScegliFile(elenco, () => testi = Messaggi.Durante(() => Maschere.Esegui(f, "!btnStampa")));
+
+                Assert.Equal("Elaborazione terminata con successo. Sono stati esportati 2 nominativi.", testi.Last());
+                Assert.Equal(new[] { "990802;BIANCHISEMINARI;MARIO;BNCSEM55A01H501Z;bianchi@localhost.it;bianchi@pec.localhost.it;", "999999999;NERI ESTERNO;;NRESTR70A01H501X;;;" },
+                             File.ReadAllLines(Path.Combine(cartella, "iscritti seminario.csv")));
+            }
+            finally { LanveVel.Program.Global_MdiForm.Close(); }
         }
     }
 }
