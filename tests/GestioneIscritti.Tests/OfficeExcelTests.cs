@@ -5,8 +5,10 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using DataEntityThier;
+using LanveVel;
 using Xunit;
 
 namespace GestioneIscritti.Tests
@@ -19,9 +21,10 @@ namespace GestioneIscritti.Tests
             return Db.Valore(sql, valori);
         }
 
-        // The exam-session sheet of a session with one external candidate: written from row 2 of the
-        // template's sheet (its headings stay), numbered, name joined, school address, marks and oral time
-        // formatted, the helper columns left out, the missing declaration noted; saved on the desktop.
+        // "Prospetto Sessione Esami Stato Praticanti" of the candidates grid's menu, on the row of a session
+        // with one external candidate: the PathModelli template written from row 2 (its headings stay),
+        // numbered, name joined, school address, marks and oral time formatted, the helper columns left out,
+        // the missing declaration noted; saved on the desktop.
         [Fact]
         public void ProspettoSessioneEsamiScriveICandidatiSulDesktop()
         {
@@ -35,7 +38,7 @@ namespace GestioneIscritti.Tests
             Esegui("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita, ComuneNascita) VALUES ('VERDI', 'LUCA', 1, 'VRDLCU90A01H501X', 'M', '1990-01-01', 'ROMA')");
             Esegui("INSERT INTO DatiEsterni (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT IdAnagrafica, 990201, 'ES' FROM AnagraficaPersona WHERE CodiceFiscale = 'VRDLCU90A01H501X'");
             Esegui("INSERT INTO IstitutiEsamiPraticanti (Denominazione, DenominazioneIndirizzo, NumeroCivico, CAP, Comune) VALUES ('ISTITUTO PROVA OFFICE', 'VIA ROMA', '1', '00100', 'ROMA')");
-            Esegui("INSERT INTO TestaSessioniEsamiPraticanti (Anno, Progressivo, Descrizione) VALUES (2099, 1, 'PROVA OFFICE')");
+            Esegui("INSERT INTO TestaSessioniEsamiPraticanti (Anno, Progressivo, Descrizione) VALUES (@p0, 8, 'PROVA OFFICE')", DateTime.Today.Year);
             string idTesta = Esegui("SELECT IdTesta FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'PROVA OFFICE'").ToString();
             Esegui("INSERT INTO TestaSessioniEsamiPraticantiIstituti (IdTestaSessioniEsamiPraticanti, IdDecodificaIstituti) SELECT @p0, IdIstituto FROM IstitutiEsamiPraticanti WHERE Denominazione = 'ISTITUTO PROVA OFFICE'", Convert.ToInt32(idTesta));
             Esegui("INSERT INTO DettaglioSessioniEsamiPraticanti (IdTestaSessioniIstituti, IdDatiEsterno, DataDomanda, DataMaturazioneRequisito, NumeroCommissione, VotoScritti, VotoFinale, OraOrali, MinutiOrali, ProfEsternoDantePratica) " +
@@ -44,10 +47,22 @@ namespace GestioneIscritti.Tests
             string modello = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Modelli", "prospetto sessione esami stato praticanti.xlt");
             string desktop = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop");
             Directory.CreateDirectory(desktop);
-            string salvato = Path.Combine(desktop, "PROSPETTO SESSIONE ESAMI STATO PRATICANTI 15_01_2099.XLS");
+            string salvato = Path.Combine(desktop, "PROSPETTO SESSIONE ESAMI STATO PRATICANTI " + DateTime.Today.ToString("dd_MM_yyyy") + ".XLS");
             File.Delete(salvato);
-
-            new ProspettoSessioneEsamiStatoPraticanti() { IdTesta = idTesta }.ElaboraProspettoSessioneEsami(modello, new DateTime(2099, 1, 15));
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            mdiForm shell = Program.Global_MdiForm;
+            try
+            {
+                TreeNode nodo = ((TreeView)shell.Controls["treeViewMenu"]).Nodes.Find("frmGrid", true).First(n => n.Text == "Candidati Esami Stato Praticanti");
+                Assert.Empty(Messaggi.Durante(() => shell.apriNodo(nodo)));
+                var griglia = (DataGridView)shell.MdiChildren.Single(f => f.GetType().Name == "frmGrid").Controls["dataGridView1"];
+                griglia.ClearSelection();
+                griglia.Rows.Cast<DataGridViewRow>().First(r => r.Cells["IdTesta"].Value.ToString() == idTesta).Selected = true;
+                Assert.Equal(new[] { "Prospetto Sessione Esami Stato Praticanti " + DateTime.Today.ToString("dd_MM_yyyy") + ".xls salvato sul desktop." },
+                             Messaggi.Durante(() => griglia.ContextMenuStrip.Items["ProspettoSessioneEsamiStatoPraticanti"].PerformClick()));
+            }
+            finally { shell.Close(); }
 
             string[] righe = File.ReadAllLines(salvato);
             string[] intestazioni = File.ReadAllLines(modello)[0].Split('\t');
@@ -100,7 +115,7 @@ namespace GestioneIscritti.Tests
             string salvato = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop", "Verifica allineamento iscritti - Anagrafe Unica " + DateTime.Today.ToString("dd_MM_yyyy") + ".XLSX");
             Directory.CreateDirectory(Path.GetDirectoryName(salvato));
             File.Delete(salvato);
-            LanveVel.childForm f = GiuntureTests.ApriNodo("FrmAnagrafeUnica");
+            childForm f = GiuntureTests.ApriNodo("FrmAnagrafeUnica");
             try
             {
                 Maschere.Esegui(f, "pathnamemodello=" + modello + ";ckIS=0");
@@ -111,22 +126,22 @@ namespace GestioneIscritti.Tests
                 Assert.Equal("BNCUNI55A01H501Z\t\tBIANCHIUNICA\tMARIO\tM\t01/01/1955\tROMA\tRM\t01/05/1995\t990801\t1\t0\tC/O STUDIO - VIA APPIA\t12/B\tROMA\t00179\tRM\t\t",
                              righe.Single(r => r.StartsWith("BNCUNI55A01H501Z")));
             }
-            finally { LanveVel.Program.Global_MdiForm.Close(); }
+            finally { Program.Global_MdiForm.Close(); }
         }
 
         // Picks the file in the program's open-file dialog as a user does: its name typed in, Open pressed.
         static void ScegliFile(string file, Action azione)
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            var timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                foreach (Form f in Application.OpenForms)
                     if (f.GetType().Name == "DialogForm")
                     {
                         timer.Stop();
                         object dialogo = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                        ((System.Windows.Forms.ComboBox)typeof(System.Windows.Forms.FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).Text = file;
-                        typeof(System.Windows.Forms.FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialogo, new object[] { null, EventArgs.Empty });
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).Text = file;
+                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialogo, new object[] { null, EventArgs.Empty });
                         break;
                     }
             };
@@ -147,7 +162,7 @@ namespace GestioneIscritti.Tests
             Directory.CreateDirectory(cartella);
             string elenco = Path.Combine(cartella, "iscritti seminario.xlsx");
             File.WriteAllText(elenco, "Nominativo\tCodiceFiscale\r\nBIANCHI MARIO\tBNCSEM55A01H501Z\r\nSENZA CODICE\t\r\nNERI ESTERNO\tNRESTR70A01H501X\r\n");
-            LanveVel.childForm f = GiuntureTests.ApriNodo("FrmStampaListeRegistri");
+            childForm f = GiuntureTests.ApriNodo("FrmStampaListeRegistri");
             try
             {
                 Maschere.Esegui(f, "ckSeminariOnline=1");
@@ -158,7 +173,7 @@ namespace GestioneIscritti.Tests
                 Assert.Equal(new[] { "990802;BIANCHISEMINARI;MARIO;BNCSEM55A01H501Z;bianchi@localhost.it;bianchi@pec.localhost.it;", "999999999;NERI ESTERNO;;NRESTR70A01H501X;;;" },
                              File.ReadAllLines(Path.Combine(cartella, "iscritti seminario.csv")));
             }
-            finally { LanveVel.Program.Global_MdiForm.Close(); }
+            finally { Program.Global_MdiForm.Close(); }
         }
     }
 }
