@@ -105,10 +105,12 @@ namespace GestioneIscritti.Tests
             Esegui("DELETE FROM RimborsoDistEsat WHERE IdDatiIscritto IN " + suoi, matricola);
             Esegui("DELETE FROM DettDistEsat WHERE IdDatiIscritto IN " + suoi, matricola);
             Esegui("DELETE FROM Ruoli WHERE IdDatiIscritto IN " + suoi, matricola);
+            Esegui("DELETE FROM VarGiuriIscritto WHERE Matricola = @p0", matricola);
             Esegui("DELETE FROM DatiIscritto WHERE Matricola = @p0", matricola);
             Esegui("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", codiceFiscale);
             Esegui("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale) VALUES ('VERDI', 'ANNA', 1, @p0)", codiceFiscale);
             Esegui("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT IdAnagrafica, @p0, 'IX' FROM AnagraficaPersona WHERE CodiceFiscale = @p1", matricola, codiceFiscale);
+            Esegui("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataDelibera) SELECT IdDatiIscritto, '2000-01-10', 'IX', @p0, '2000-01-10' FROM DatiIscritto WHERE Matricola = @p0", matricola);
             return Convert.ToInt32(Leggi("SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = @p0", matricola).Rows[0][0]);
         }
 

@@ -118,7 +118,7 @@ namespace GestioneIscritti.Tests
             childForm f = GiuntureTests.ApriNodo("FrmAnagrafeUnica");
             try
             {
-                Maschere.Esegui(f, "pathnamemodello=" + modello + ";ckIS=0");
+                ScegliFile(modello, () => Maschere.Esegui(f, "!btnricercamodello;ckIS=0"));
                 Assert.Equal(new[] { "Esportazione terminata con successo" }, Messaggi.Durante(() => Maschere.Esegui(f, "!btnesporta")));
 
                 string[] righe = File.ReadAllLines(salvato);
