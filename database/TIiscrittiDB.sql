@@ -1817,7 +1817,7 @@ GO
 
 -- trainee data for Word letters
 CREATE VIEW dbo.ViewRegistroWord AS
-SELECT R.IdDatiPraticante, R.Matricola, R.Cognome, R.Nome, R.Sesso, R.DataNascita, R.ComuneNascita, R.ProvinciaNascita,
+SELECT R.IdDatiPraticante, R.Matricola, R.Cognome, R.Nome, R.CodiceFiscale, R.Sesso, R.DataNascita, R.ComuneNascita, R.ProvinciaNascita,
        R.TipoPosizioneGiuridica, PG.Descrizione AS PosizioneGiuridica, R.IdMotivoVariazionePG, R.DataDecorrenza, R.DataDelibera,
        R.DataInizioTirocinio, R.DataFineTirocinio, R.GGPratica,
        R.IndirizzoResidenza, R.CapResidenza, R.ComuneResidenza, R.ProvinciaResidenza,

@@ -129,24 +129,30 @@ namespace GestioneIscritti.Tests
             finally { Program.Global_MdiForm.Close(); }
         }
 
-        // Picks the file in the program's open-file dialog as a user does: its name typed in, Open pressed.
-        static void ScegliFile(string file, Action azione)
+        // Runs the action; the first window that is the one awaited (chi) gets the user's answer (risposta).
+        static void Rispondendo(Func<Form, bool> chi, Action<Form> risposta, Action azione)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name == "DialogForm")
-                    {
-                        timer.Stop();
-                        object dialogo = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).Text = file;
-                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialogo, new object[] { null, EventArgs.Empty });
-                        break;
-                    }
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(chi);
+                if (f == null) return;
+                timer.Stop();
+                risposta(f);
             };
             timer.Start();
             try { azione(); } finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        // Picks the file in the program's open-file dialog as a user does: its name typed in, Open pressed.
+        static void ScegliFile(string file, Action azione)
+        {
+            Rispondendo(f => f.GetType().Name == "DialogForm", f =>
+            {
+                object dialogo = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).Text = file;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialogo, new object[] { null, EventArgs.Empty });
+            }, azione);
         }
 
         // "Seminari on line" of Stampa Liste/Registri: the chosen Excel list (Nominativo, CodiceFiscale) read
@@ -172,6 +178,40 @@ namespace GestioneIscritti.Tests
                 Assert.Equal("Elaborazione terminata con successo. Sono stati esportati 2 nominativi.", testi.Last());
                 Assert.Equal(new[] { "990802;BIANCHISEMINARI;MARIO;BNCSEM55A01H501Z;bianchi@localhost.it;bianchi@pec.localhost.it;", "999999999;NERI ESTERNO;;NRESTR70A01H501X;;;" },
                              File.ReadAllLines(Path.Combine(cartella, "iscritti seminario.csv")));
+            }
+            finally { Program.Global_MdiForm.Close(); }
+        }
+
+        // "RE - Comunicazione nuova ordinanza esami stato" of Stampa Liste/Registri: the trainees with no exam
+        // whose training ended between the start of last year's last session and the exam start date asked
+        // for (today, as offered) are listed in a visible Excel workbook.
+        [Fact]
+        public void NuovaOrdinanzaEsamiElencaIPraticantiInExcel()
+        {
+            int anno = DateTime.Today.Year - 1;
+            Esegui("DELETE FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'PROVA ORDINANZA'");
+            Esegui("INSERT INTO TestaSessioniEsamiPraticanti (Anno, Progressivo, Descrizione, DataInizioEsami) VALUES (@p0, 99, 'PROVA ORDINANZA', @p1)", anno, anno + "-06-15");
+            Esegui("UPDATE DatiPraticante SET DataFineTirocinio = @p1 WHERE IdDatiPraticante = @p0", Db.Praticante(), anno + "-09-01");
+            string cartella = Path.Combine(Path.GetTempPath(), "Excel");
+            Directory.CreateDirectory(cartella);
+            string[] prima = Directory.GetFiles(cartella);
+            childForm f = GiuntureTests.ApriNodo("FrmStampaListeRegistri");
+            try
+            {
+                Maschere.Esegui(f, "rdRegistro=1;ckLettere=1;cboModelli=1002;ckProtocollazioneAutomatica=0");
+                // the IP position ticked with a double click on its row
+                var posizioni = Schede.Campo<DataGridView>(f, "dataGridPg");
+                posizioni.CurrentCell = posizioni.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["TipoPosizioneGiuridica"].Value.ToString().Trim() == "IP").Cells[0];
+                posizioni.CurrentRow.Selected = true;
+                f.GetType().GetMethod("dataGridPg_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                List<string> testi = null;
+                Rispondendo(m => m.Text == "Inserire la data inizio esami per la sessione corrente", m => m.Controls.OfType<Button>().Single(b => b.Text == "Ok").PerformClick(),
+                            () => testi = Messaggi.Durante(() => Maschere.Esegui(f, "!btnStampa")));
+
+                Assert.StartsWith("Tot. nominativi trovati: ", testi.Single());
+                string[] righe = File.ReadAllLines(Directory.GetFiles(cartella).Except(prima).Single());
+                Assert.Equal("Matricola\tCognome\tNome\tCodiceFiscale\tDataFineTirocinio\tDataDecorrenza\tTipoPosizioneGiuridica\tEmail", righe[0]);
+                Assert.Contains(righe, r => r.StartsWith("8801\tVERDI\tLUCA\tVRDLCU90A01H501X\t01/09/" + anno + "\t"));
             }
             finally { Program.Global_MdiForm.Close(); }
         }
