@@ -1824,7 +1824,7 @@ GO
 -- trainee data for Word letters (Protocollo and Foglio filled by WordClass with the numbers of the letters' run;
 -- DaPagare and ImportoBollo by the trainees' arrears check for its reminders)
 CREATE VIEW dbo.ViewRegistroWord AS
-SELECT R.IdDatiPraticante, R.Matricola, R.Cognome, R.Nome, R.Sesso, R.DataNascita, R.ComuneNascita, R.ProvinciaNascita,
+SELECT R.IdDatiPraticante, R.Matricola, R.Cognome, R.Nome, R.CodiceFiscale, R.Sesso, R.DataNascita, R.ComuneNascita, R.ProvinciaNascita,
        R.TipoPosizioneGiuridica, PG.Descrizione AS PosizioneGiuridica, R.IdMotivoVariazionePG, R.DataDecorrenza, R.DataDelibera,
        R.DataInizioTirocinio, R.DataFineTirocinio, R.GGPratica,
        R.IndirizzoResidenza, R.CapResidenza, R.ComuneResidenza, R.ProvinciaResidenza,
