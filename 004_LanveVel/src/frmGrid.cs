@@ -3057,7 +3057,7 @@ namespace LanveVel
                             // The template path is built from the PathModelli setting plus the
                             // lower-cased menu text with ".xlt" appended.
                             string pathFile = System.Configuration.ConfigurationManager.AppSettings[Program.prefixTest + "PathModelli"] + "\\\\" + sender.ToString().ToLower() + ".xlt";
-                            if (System.IO.File.Exists(System.IO.Path.GetFullPath(pathFile)))
+                            if (System.IO.File.Exists(pathFile))
                             {
                                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                                 new DataEntityThier.ProspettoSessioneEsamiStatoPraticanti() { IdTesta = dataGridView1.SelectedRows[0].Cells["IdTesta"].Value.ToString() }.ElaboraProspettoSessioneEsami(pathFile, Program.dataSistemaAccesso);

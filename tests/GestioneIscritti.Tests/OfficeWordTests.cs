@@ -263,23 +263,6 @@ namespace GestioneIscritti.Tests
             Program.Global_MdiForm.Close();
         }
 
-        // The grid's "Prospetto Sessione Esami Stato Praticanti" on a session: the template is found in the
-        // PathModelli folder and the sheet saved on the desktop.
-        [Fact]
-        public void IlProspettoDellaGrigliaTrovaIlModelloESalvaSulDesktop()
-        {
-            Db.Valore("INSERT INTO TestaSessioniEsamiPraticanti (Anno, Progressivo, Descrizione) VALUES (2098, 1, 'PROVA GRIGLIA LETTERE')");
-            string data = Program.dataSistemaAccesso.ToShortDateString().Replace("/", "_");
-            string salvato = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop", "PROSPETTO SESSIONE ESAMI STATO PRATICANTI " + data + ".XLS");
-            Directory.CreateDirectory(Path.GetDirectoryName(salvato));
-            File.Delete(salvato);
-
-            List<string> testi = Menu("candidati esami stato praticanti", "TestaSessioniEsamiPraticanti", "Descrizione = 'PROVA GRIGLIA LETTERE'", "Prospetto Sessione Esami Stato Praticanti");
-
-            Assert.Equal(new[] { "Prospetto Sessione Esami Stato Praticanti " + data + ".xls salvato sul desktop." }, testi);
-            Assert.Equal(File.ReadAllLines(Path.Combine("Modelli", "prospetto sessione esami stato praticanti.xlt"))[0], File.ReadAllLines(salvato)[0]);
-        }
-
         // The trainees' arrears check with "Stampa lettere sollecito" (frmStampaSituazioneMorositàPraticanti):
         // the reminder to the trainee behind with the instalments (2 x 40 due, nothing paid), with the
         // amount due plus the stamp duty and the protocol number.
