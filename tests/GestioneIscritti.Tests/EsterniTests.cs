@@ -128,7 +128,7 @@ namespace GestioneIscritti.Tests
             Form f = shell.MdiChildren.Single(m => m.Name == "FrmStampaListeRegistri");
             try
             {
-                testi.AddRange(Schede.Conferma(() =>
+                testi.AddRange(Maschere.Rispondi(() =>
                 {
                     Schede.Campo<CheckBox>(f, "ckPgTutte").Checked = true;
                     opzioni(f);

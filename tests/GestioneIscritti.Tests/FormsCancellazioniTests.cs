@@ -52,28 +52,6 @@ namespace GestioneIscritti.Tests
             return griglia.Rows[0];
         }
 
-        // Closes every MessageBox the action opens, answering Yes where it asks, and returns the texts.
-        static List<string> RispondendoSi(Action azione)
-        {
-            var testi = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        var campo = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                        testi.Add(campo == null ? f.Text : (string)campo.GetValue(f));
-                        Button si = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text == "Yes" || b.Text == "Sì");
-                        if (si != null) si.PerformClick(); else f.Close();
-                        break;
-                    }
-            };
-            timer.Start();
-            try { azione(); } finally { timer.Stop(); timer.Dispose(); }
-            return testi;
-        }
-
         // The forms that refresh frmGrid after saving are compiled with frmGrid; they are created by name
         // as frmGrid.functionStrip creates them: GridChoice "" (no grid to refresh), "modifica", shown in
         // the shell, then Modifica of the selected row.
@@ -137,7 +115,7 @@ namespace GestioneIscritti.Tests
             Scrivi(form, "datadelibera", delibera);
             Scrivi(form, "numerodelibera", "12");
 
-            testi = RispondendoSi(() => form.Salva());
+            testi = Maschere.Rispondi(() => form.Salva());
 
             Assert.Equal(new[] { "Conferma salvataggio?" }, testi);
             Assert.True(form.IsDisposed);
@@ -171,7 +149,7 @@ namespace GestioneIscritti.Tests
             if (campo != "") Scrivi(form, campo, testo);
             string posizione = Valore("TipoPosizioneGiuridica", tabella, "Matricola = " + matricola);
 
-            testi = RispondendoSi(() => form.Salva());
+            testi = Maschere.Rispondi(() => form.Salva());
 
             Assert.Equal(new[] { messaggio }, testi);
             Assert.False(form.IsDisposed);

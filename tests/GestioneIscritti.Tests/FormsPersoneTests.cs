@@ -18,28 +18,6 @@ namespace GestioneIscritti.Tests
     /// </summary>
     public class FormsPersoneTests
     {
-        // answers the form's message boxes: Yes to a question, OK to a message; returns their texts
-        static List<string> Rispondendo(Action azione)
-        {
-            var testi = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        var campo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        testi.Add(campo == null ? f.Text : (string)campo.GetValue(f));
-                        var pulsanti = f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
-                        if (pulsanti != null && pulsanti.GetValue(f).ToString().StartsWith("YesNo")) f.DialogResult = DialogResult.Yes; else f.Close();
-                        break;
-                    }
-            };
-            timer.Start();
-            try { azione(); } finally { timer.Stop(); timer.Dispose(); }
-            return testi;
-        }
-
         static mdiForm Shell()
         {
             List<string> testi;
@@ -57,7 +35,7 @@ namespace GestioneIscritti.Tests
             form.Modalita = "modifica";
             Assert.True(shell.ShowNewForm(form));
             form.OpenerForm = shell;
-            return Rispondendo(() => Assert.True(form.Modifica(riga)));
+            return Maschere.Rispondi(() => Assert.True(form.Modifica(riga)));
         }
 
         // one row of the section's grid, as frmGrid loads it
@@ -137,7 +115,7 @@ namespace GestioneIscritti.Tests
             Campo<MaskedTextBox>(form, "annodiploma").Text = "2010";
             Campo<MaskedTextBox>(form, "votodiploma").Text = "70";
             Campo<RadioButton>(form, "basevoto100").Checked = true;
-            List<string> testi = Rispondendo(() => form.Salva());
+            List<string> testi = Maschere.Rispondi(() => form.Salva());
 
             Assert.Equal(new[] { "Conferma salvataggio?" }, testi);
             Assert.True(form.IsDisposed);
@@ -208,7 +186,7 @@ namespace GestioneIscritti.Tests
             Campo<MaskedTextBox>(form, "annodiploma").Text = "2010";
             Campo<MaskedTextBox>(form, "votodiploma").Text = "70";
 
-            Assert.Equal(new[] { "Valorizzare il campo" }, Rispondendo(() => form.Salva()));
+            Assert.Equal(new[] { "Valorizzare il campo" }, Maschere.Rispondi(() => form.Salva()));
             Assert.False(form.IsDisposed);
             Assert.Null(Valore("IdDatiIscritto", "DatiIscritto", "IdAnagrafica = " + id));
             shell.Close();
@@ -236,7 +214,7 @@ namespace GestioneIscritti.Tests
             var form = RichiestaRegistro(shell, id, "ITG ROMA");
             string matricola = Campo<MaskedTextBox>(form, "matricola").Text;
 
-            Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => form.Salva()));
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => form.Salva()));
             Assert.True(form.IsDisposed);
             Assert.Equal("AP", Valore("TipoPosizioneGiuridica", "DatiPraticante", "IdAnagrafica = " + id).ToString().Trim());
             Assert.Equal(matricola, Valore("Matricola", "DatiPraticante", "IdAnagrafica = " + id).ToString());
@@ -251,7 +229,7 @@ namespace GestioneIscritti.Tests
             int id = Persona("NERI");
             var form = RichiestaRegistro(shell, id, "");
 
-            Assert.Equal(new[] { "Valorizzare il campo" }, Rispondendo(() => form.Salva()));
+            Assert.Equal(new[] { "Valorizzare il campo" }, Maschere.Rispondi(() => form.Salva()));
             Assert.False(form.IsDisposed);
             Assert.Null(Valore("IdDatiPraticante", "DatiPraticante", "IdAnagrafica = " + id));
             shell.Close();
@@ -261,7 +239,7 @@ namespace GestioneIscritti.Tests
         static FrmIscrizioneRegistro IscrizioneRegistro(mdiForm shell, int id)
         {
             var richiesta = RichiestaRegistro(shell, id, "ITG ROMA");
-            Rispondendo(() => richiesta.Salva());
+            Maschere.Rispondi(() => richiesta.Salva());
             object praticante = Valore("IdDatiPraticante", "DatiPraticante", "IdAnagrafica = " + id);
             var form = new FrmIscrizioneRegistro();
             Assert.Empty(Apri(shell, form, "gestione registro", Riga(new generaQuery { itemName = "*", tableName = "ViewAnagraficaRegistro", whereCond = "", orderBy = "" }, "IdDatiPraticante = " + praticante)));
@@ -283,7 +261,7 @@ namespace GestioneIscritti.Tests
             Assert.NotEqual(Campo<MaskedTextBox>(form, "matricolaProvv").Text, matricola);
             Campo<MaskedTextBox>(form, "datainiziotirocinio").Text = DateTime.Today.ToString("dd/MM/yyyy");
 
-            Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => form.Salva()));
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => form.Salva()));
             Assert.True(form.IsDisposed);
             Assert.Equal("IP", Valore("TipoPosizioneGiuridica", "DatiPraticante", "IdAnagrafica = " + id).ToString().Trim());
             Assert.Equal(matricola, Valore("Matricola", "DatiPraticante", "IdAnagrafica = " + id).ToString());
@@ -300,7 +278,7 @@ namespace GestioneIscritti.Tests
             var form = IscrizioneRegistro(shell, id);
             Clic(form, "generamatricola_Click");
 
-            Assert.Equal(new[] { "Campo non valorizzato o errato" }, Rispondendo(() => form.Salva()));
+            Assert.Equal(new[] { "Campo non valorizzato o errato" }, Maschere.Rispondi(() => form.Salva()));
             Assert.False(form.IsDisposed);
             Assert.Equal("AP", Valore("TipoPosizioneGiuridica", "DatiPraticante", "IdAnagrafica = " + id).ToString().Trim());
             shell.Close();
@@ -342,7 +320,7 @@ namespace GestioneIscritti.Tests
             var form = RichiestaSocProf(shell, "STUDIO ALFA STP " + DateTime.Now.Ticks, "RM-123", out id);
             string matricola = Campo<MaskedTextBox>(form, "matricola").Text;
 
-            Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => form.Salva()));
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => form.Salva()));
             Assert.True(form.IsDisposed);
             Assert.Equal("SA", Valore("TipoPosizioneGiuridica", "DatiSocProf", "IdAnagrafica = " + id + " AND Matricola = " + matricola).ToString().Trim());
             Assert.Equal("RM-123", Valore("NumeroregistrazioneCCIAA", "DatiSocProf", "IdAnagrafica = " + id + " AND Matricola = " + matricola).ToString().Trim());
@@ -356,7 +334,7 @@ namespace GestioneIscritti.Tests
             int id;
             var form = RichiestaSocProf(shell, "STUDIO BETA STP " + DateTime.Now.Ticks, "", out id);
 
-            Assert.Equal(new[] { "Campo non valorizzato" }, Rispondendo(() => form.Salva()));
+            Assert.Equal(new[] { "Campo non valorizzato" }, Maschere.Rispondi(() => form.Salva()));
             Assert.False(form.IsDisposed);
             Assert.Equal(1, new DataInterface().returnData("IdDatiSocProf", "DatiSocProf", "IdAnagrafica = " + id, "").Rows.Count);
             shell.Close();
@@ -368,7 +346,7 @@ namespace GestioneIscritti.Tests
             var form = new FrmAnagraficaPersona(esterno, false, false);
             form.GridChoice = sezione;
             form.Modalita = "nuovo";
-            Assert.Empty(Rispondendo(() => Assert.True(shell.ShowNewForm(form))));
+            Assert.Empty(Maschere.Rispondi(() => Assert.True(shell.ShowNewForm(form))));
             form.OpenerForm = shell;
             Campo<TextBox>(form, "cognome").Text = "ROSSI";
             Campo<TextBox>(form, "nome").Text = nome;
@@ -395,10 +373,10 @@ namespace GestioneIscritti.Tests
             Campo<TextBox>(form, "comune").Text = "ROMA";
             Campo<TextBox>(form, "provincia").Text = "RM";
             Campo<TextBox>(form, "codicebelfiore").Text = "H501";
-            Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => Clic(form, "saveToolStripButton_Click")));
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => Clic(form, "saveToolStripButton_Click")));
             Assert.Equal(1, Campo<DataGridView>(form, "dataGridindirizzi").Rows.Count);
 
-            Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => form.Salva()));
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => form.Salva()));
             Assert.True(form.IsDisposed);
             object id = Valore("IdAnagraficaCnt", "Contatti", "Email = '" + email + "'");
             Assert.Equal("ROSSI", Valore("Cognome", "AnagraficaPersona", "IdAnagrafica = " + id).ToString().Trim());
@@ -417,7 +395,7 @@ namespace GestioneIscritti.Tests
             Assert.Equal("EX", Campo<ComboBox>(form, "cboposizionegiuridica").SelectedValue);
             Clic(form, "generamatricola_Click");
             string matricola = Campo<MaskedTextBox>(form, "matricola").Text;
-            Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => form.Salva()));
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => form.Salva()));
             object id = Valore("IdAnagraficaCnt", "Contatti", "Email = '" + email + "'");
             object esterno = Valore("IdDatiEsterno", "DatiEsterni", "IdAnagrafica = " + id);
             Assert.Equal(matricola, Valore("Matricola", "DatiEsterni", "IdAnagrafica = " + id).ToString());
@@ -428,7 +406,7 @@ namespace GestioneIscritti.Tests
             Assert.Equal(matricola, Campo<MaskedTextBox>(modifica, "matricola").Text);
             Campo<MaskedTextBox>(modifica, "partitaiva").Text = "01234567890";
             Campo<TextBox>(modifica, "numeromobile").Text = "3331234567";
-            Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => modifica.Salva()));
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => modifica.Salva()));
             Assert.True(modifica.IsDisposed);
             Assert.Equal("01234567890", Valore("PartitaIva", "DatiEsterni", "IdDatiEsterno = " + esterno).ToString().Trim());
             Assert.Equal("3331234567", Valore("NumeroMobile", "Contatti", "IdAnagraficaCnt = " + id).ToString().Trim());
@@ -442,7 +420,7 @@ namespace GestioneIscritti.Tests
             string email = "senzanome." + DateTime.Now.Ticks + "@example.it";
             var form = NuovaPersona(shell, false, "altre anagrafiche", "", email);
 
-            Assert.Equal(new[] { "Valorizzare il campo Nome" }, Rispondendo(() => form.Salva()));
+            Assert.Equal(new[] { "Valorizzare il campo Nome" }, Maschere.Rispondi(() => form.Salva()));
             Assert.False(form.IsDisposed);
             Assert.Null(Valore("IdAnagraficaCnt", "Contatti", "Email = '" + email + "'"));
             shell.Close();

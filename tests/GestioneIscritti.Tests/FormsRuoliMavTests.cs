@@ -92,27 +92,6 @@ namespace GestioneIscritti.Tests
             return Messaggi.Durante(() => click.Invoke(form, new object[] { Campo(form, pulsante), EventArgs.Empty }));
         }
 
-        // Runs the action answering Yes to its confirmation; returns every message shown.
-        static List<string> ConSi(Action azione)
-        {
-            var testi = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        var campo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        testi.Add(campo == null ? f.Text : (string)campo.GetValue(f));
-                        f.DialogResult = DialogResult.Yes;
-                        break;
-                    }
-            };
-            timer.Start();
-            try { azione(); } finally { timer.Stop(); timer.Dispose(); }
-            return testi;
-        }
-
         // Emissione nuovo RAV: the roll of this year for the member is generated (not a simulation)
         // into TmpRuoli with this year's contribution, its line changed (FrmNuovoRuolo), then
         // consolidated into Ruoli and its summary; the provisional rows are gone.
@@ -138,7 +117,7 @@ namespace GestioneIscritti.Tests
             // the provisional line, changed from its grid row, goes into the roll with its new amount
             var riga = Apri<FrmNuovoRuolo>(shell, "modifica", RigaGriglia(new NuovoRuolo().generaQueryGrid(""), "TmpRuoli.IdDatiIscritto = " + id));
             Campo(riga, "importo").Text = "200,50";
-            Assert.Equal(new[] { "Conferma salvataggio?" }, ConSi(() => riga.Salva()));
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => riga.Salva()));
             Assert.True(riga.IsDisposed);
 
             Assert.Empty(Premi(form, "btnConsolida"));
@@ -172,7 +151,7 @@ namespace GestioneIscritti.Tests
             // the prepared notice changed from its grid row (FrmNuovoMavMassivo)
             var avviso = Apri<FrmNuovoMavMassivo>(shell, "modifica", RigaGriglia(new NuovoMav().generaQueryGrid(""), "TmpEmissioneMavpagoPA.IdDatiIscritto = " + id));
             Campo(avviso, "importo").Text = "240,00";
-            Assert.Equal(new[] { "Conferma salvataggio?" }, ConSi(() => avviso.Salva()));
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => avviso.Salva()));
 
             var consolida = new FrmConsolidamentoMavpagoPA();
             Assert.True(shell.ShowNewForm(consolida));
@@ -196,7 +175,7 @@ namespace GestioneIscritti.Tests
             // the consolidated notice changed from its grid row (FrmDisposizioneMav)
             var disposizione = Apri<FrmDisposizioneMav>(shell, "modifica", RigaGriglia(new DisposizioniMav().generaQueryGrid(""), "EmissioneMavpagoPA.IdDatiIscritto = " + id));
             Campo(disposizione, "importo").Text = "230,00";
-            Assert.Equal(new[] { "Conferma salvataggio?" }, ConSi(() => disposizione.Salva()));
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => disposizione.Salva()));
             Assert.Equal(230m, Convert.ToDecimal(Leggi("SELECT Importo FROM EmissioneMavpagoPA WHERE IdDatiIscritto = " + id)));
             shell.Close();
         }
@@ -215,11 +194,11 @@ namespace GestioneIscritti.Tests
             ((ComboBox)Campo(form, "cboesito")).SelectedValue = "A";
             Campo(form, "importoprovvedimento").Text = "50,00";
 
-            Assert.Equal(new[] { "Conferma salvataggio?" }, ConSi(() => form.Salva()));
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => form.Salva()));
             Assert.Equal(50m, Convert.ToDecimal(Leggi("SELECT Importo FROM SgraviDiscarichi WHERE TipoProvvedimento = 'SG' AND AnnoRuolo = " + Anno + " AND IdDatiIscritto = " + id)));
             Assert.Equal(1, ((DataGridView)Campo(form, "dgvProvvedimenti")).Rows.Count);
 
-            Assert.Equal(new[] { "Conferma eliminazione del ruolo?" }, ConSi(() => form.Elimina()));
+            Assert.Equal(new[] { "Conferma eliminazione del ruolo?" }, Maschere.Rispondi(() => form.Elimina()));
             Assert.Equal(0, Convert.ToInt32(Leggi("SELECT COUNT(*) FROM Ruoli WHERE IdDatiIscritto = " + id)));
             DataTable log = new DataInterface().returnData("idLog, UserId, 0 As IdDatiIscritto, 0 As Matricola, '' As Cognome, '' As Nome, 0 As AnnoRuolo, '' As TipoTributo, datiXml", "LogOperazioni", "tipoOperazione = 'D' And Convert(varchar(max), DatiXml) Like '%Ruoli%'", "");
             Assert.Contains(new ElencoRuoliCancellatiManualmente().dtIntegratoXml(log).Rows.Cast<DataRow>(), r => r["Matricola"].ToString() == Matricola.ToString() && r["AnnoRuolo"].ToString() == Anno.ToString());

@@ -18,23 +18,7 @@ namespace GestioneIscritti.Tests
         /// <summary>Esegue l'azione rispondendo Sì a ogni MessageBox; ritorna i testi mostrati.</summary>
         public static List<string> Rispondi(Action azione)
         {
-            var testi = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        var campo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        testi.Add(campo == null ? f.Text : (string)campo.GetValue(f));
-                        f.DialogResult = DialogResult.Yes;
-                        f.Close();
-                        break;
-                    }
-            };
-            timer.Start();
-            try { azione(); } finally { timer.Stop(); timer.Dispose(); }
-            return testi;
+            return Messaggi.Durante(azione, testo => DialogResult.Yes);
         }
 
         /// <summary>La maschera come la crea frmGrid (Modalita, GridChoice) e la mostra la finestra principale.</summary>

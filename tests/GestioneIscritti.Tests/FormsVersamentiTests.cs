@@ -39,24 +39,7 @@ namespace GestioneIscritti.Tests
         /// confirmation unless the text is in no), and returns the texts shown.</summary>
         static List<string> Rispondendo(Action azione, params string[] no)
         {
-            var testi = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        var campo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        string testo = campo == null ? f.Text : (string)campo.GetValue(f);
-                        testi.Add(testo);
-                        f.DialogResult = no.Any(n => testo.StartsWith(n)) ? DialogResult.No : DialogResult.Yes;
-                        f.Close();
-                        break;
-                    }
-            };
-            timer.Start();
-            try { azione(); } finally { timer.Stop(); timer.Dispose(); }
-            return testi;
+            return Messaggi.Durante(azione, testo => no.Any(n => testo.StartsWith(n)) ? DialogResult.No : DialogResult.Yes);
         }
 
         static T Apri<T>(T form, string modalita) where T : childForm

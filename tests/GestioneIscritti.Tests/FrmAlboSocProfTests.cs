@@ -48,7 +48,7 @@ namespace GestioneIscritti.Tests
             Assert.Equal(1, Schede.Campo<DataGridView>(f, "dataGridSoci").Rows.Count);
 
             Schede.Campo<TextBox>(f, "NumeroregistrazioneCCIAA").Text = "RM-200";
-            testi = Schede.Conferma(() => f.Salva());
+            testi = Maschere.Rispondi(() => f.Salva());
 
             Assert.Contains("Conferma salvataggio finale?", testi);
             Assert.True(f.IsDisposed, string.Join(" | ", testi));
@@ -64,7 +64,7 @@ namespace GestioneIscritti.Tests
             childForm f = Schede.Apri("FrmAlboSocProf", id, "gestione albo s.t.p.", out testi);
 
             Schede.Campo<MaskedTextBox>(f, "AnnoCostituzione").Text = "";
-            testi = Schede.Conferma(() => f.Salva());
+            testi = Maschere.Rispondi(() => f.Salva());
 
             Assert.Equal(new[] { "Campo non valorizzato o errato" }, testi);
             Assert.False(f.IsDisposed);

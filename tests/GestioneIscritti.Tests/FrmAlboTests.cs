@@ -72,28 +72,6 @@ namespace GestioneIscritti.Tests
             return form.Controls.Find(nome, true).Single();
         }
 
-        // Closes each message box the action opens with the given answer; returns the texts.
-        static List<string> Rispondendo(string risposta, Action azione)
-        {
-            var testi = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        var campo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        testi.Add(campo == null ? f.Text : (string)campo.GetValue(f));
-                        Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == risposta);
-                        if (b != null) b.PerformClick(); else f.Close();
-                        break;
-                    }
-            };
-            timer.Start();
-            try { azione(); } finally { timer.Stop(); timer.Dispose(); }
-            return testi;
-        }
-
         [Fact]
         public void SchedaIscrittoMostraIDatiESalvaUnaModifica()
         {
@@ -110,7 +88,7 @@ namespace GestioneIscritti.Tests
             Assert.Equal(1, ((DataGridView)C(form, "dataGridprovvedimenti")).Rows.Count);
 
             C(form, "entedipendente").Text = "COMUNE DI PROVA";
-            testi = Rispondendo("Yes", () => form.Salva());
+            testi = Maschere.Rispondi(() => form.Salva());
 
             Assert.Equal(new[] { "Conferma salvataggio finale?" }, testi);
             Assert.Equal("COMUNE DI PROVA", Esegui("SELECT EnteDipendente FROM DatiIscritto WHERE Matricola = @p0", Matricola));
@@ -129,7 +107,7 @@ namespace GestioneIscritti.Tests
 
             C(form, "votolaurea").Text = "50";
             C(form, "entedipendente").Text = "NON SALVATO";
-            testi = Rispondendo("Yes", () => form.Salva());
+            testi = Maschere.Rispondi(() => form.Salva());
 
             Assert.Equal(new[] { "Voto Laurea sotto il minimo (66)" }, testi);
             Assert.Equal(DBNull.Value, Esegui("SELECT EnteDipendente FROM DatiIscritto WHERE Matricola = @p0", Matricola));

@@ -30,7 +30,7 @@ namespace GestioneIscritti.Tests
             griglia.Columns.Add("id", "id");
             griglia.Rows.Add(id);
             bool aperta = false;
-            testi = Conferma(() =>
+            testi = Maschere.Rispondi(() =>
             {
                 aperta = Program.Global_MdiForm.ShowNewForm(f);
                 if (f.OpenerForm == null) f.OpenerForm = Program.Global_MdiForm;
@@ -54,27 +54,6 @@ namespace GestioneIscritti.Tests
             }
         }
 
-        /// <summary>Risponde Sì alle domande e chiude gli altri messaggi; restituisce i testi.</summary>
-        public static List<string> Conferma(Action azione)
-        {
-            var testi = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        var campo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        testi.Add(campo == null ? f.Text : (string)campo.GetValue(f));
-                        Button si = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text == "Yes" || b.Text == "Sì");
-                        if (si != null) si.PerformClick(); else f.Close();
-                        break;
-                    }
-            };
-            timer.Start();
-            try { azione(); } finally { timer.Stop(); timer.Dispose(); }
-            return testi;
-        }
     }
 
     /// <summary>Righe di prova scritte nel database del programma (valori come parametri).</summary>
@@ -132,7 +111,7 @@ namespace GestioneIscritti.Tests
             Assert.Equal(DateTime.Today.AddMonths(-6), Convert.ToDateTime(Schede.Campo<MaskedTextBox>(f, "datainiziotirocinio").Text));
 
             Schede.Campo<TextBox>(f, "istitutodiploma").Text = "ITG Milano";
-            testi = Schede.Conferma(() => f.Salva());
+            testi = Maschere.Rispondi(() => f.Salva());
 
             Assert.Contains("Conferma salvataggio finale?", testi);
             Assert.True(f.IsDisposed, string.Join(" | ", testi));
@@ -148,7 +127,7 @@ namespace GestioneIscritti.Tests
             childForm f = Schede.Apri("FrmRegistro", id, "gestione registro", out testi);
 
             Schede.Campo<MaskedTextBox>(f, "annodiploma").Text = (DateTime.Today.Year + 1).ToString();
-            testi = Schede.Conferma(() => f.Salva());
+            testi = Maschere.Rispondi(() => f.Salva());
 
             Assert.Contains("Anno diploma maggiore dell'anno corrente", testi);
             Assert.False(f.IsDisposed);

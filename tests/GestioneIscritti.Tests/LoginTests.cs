@@ -14,6 +14,12 @@ namespace GestioneIscritti.Tests
     {
         public static List<string> Durante(Action azione)
         {
+            return Durante(azione, null);
+        }
+
+        /// <summary>Come sopra, dando a ogni messaggio la risposta che la funzione sceglie dal testo.</summary>
+        public static List<string> Durante(Action azione, Func<string, DialogResult> risposta)
+        {
             var testi = new List<string>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += delegate
@@ -23,6 +29,7 @@ namespace GestioneIscritti.Tests
                     {
                         var campo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         testi.Add(campo == null ? f.Text : (string)campo.GetValue(f));
+                        if (risposta != null) f.DialogResult = risposta(testi[testi.Count - 1]);
                         f.Close();
                         break;
                     }

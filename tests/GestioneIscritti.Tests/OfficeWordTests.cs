@@ -57,7 +57,7 @@ namespace GestioneIscritti.Tests
             dgv.Rows[0].Selected = true;
             var menu = (ContextMenuStrip)typeof(frmGrid).GetField("contextMenuStrip1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(griglia);
             ToolStripItem item = menu.Items.Cast<ToolStripItem>().Single(i => i.Text == voce);
-            return Schede.Conferma(() => item.PerformClick());
+            return Maschere.Rispondi(() => item.PerformClick());
         }
 
         // The letter of the grid's entry (lines): no message, the template's title is the entry's name.
@@ -165,7 +165,7 @@ namespace GestioneIscritti.Tests
             List<string> testi;
             childForm f = Schede.Apri("FrmAlbo", Db.Valore("SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990301"), "utenti", out testi);
 
-            string[] righe = Lettera(() => testi = Schede.Conferma(() => Maschere.Esegui(f,
+            string[] righe = Lettera(() => testi = Maschere.Rispondi(() => Maschere.Esegui(f,
                 "annoprotvigilidelfuoco=2025;numeroprotvigilidelfuoco=417;emissionecertvigilidelfuoco=10/01/2025;dataiscrizionevigilidelfuoco=05/12/2024;!btnEmettiCertex818")));
 
             Assert.Single(testi, t => t.StartsWith("Attenzione il codice di individuazione ex 818 è stato aggiornato"));

@@ -38,7 +38,7 @@ namespace GestioneIscritti.Tests
             List<string> testi;
             childForm f = Schede.Apri("FrmAlbo", id, "gestione albo", out testi);
 
-            testi.AddRange(Schede.Conferma(() =>
+            testi.AddRange(Maschere.Rispondi(() =>
             {
                 Schede.Campo<TabControl>(f, "Albo").SelectedIndex = 6;
                 var stampanti = Schede.Campo<ComboBox>(f, "cboPrn");
