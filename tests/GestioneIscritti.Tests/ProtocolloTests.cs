@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LanveVel;
+using Xunit;
+
+namespace GestioneIscritti.Tests
+{
+    /// <summary>
+    /// The protocol and e-mail jobs of the print forms, opened from the shell's tree and run through their own
+    /// handlers against the services stand-in (numbers in run/protocolli.txt, documents in run/archivio, mail in run/outbox).
+    /// </summary>
+    public class ProtocolloTests : IDisposable
+    {
+        // as in ServiziTests: the first SOAP proxy of a test host swaps ConfigurationManager's system
+        static readonly FieldInfo SistemaConfigurazione = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+        readonly object sistema = SistemaConfigurazione?.GetValue(null);
+        const string Admin = "3f6b9c10-0000-4d2a-8e11-000000000001";
+
+        // the user's mail and PEC accounts, as FrmUtenti stores them, for the length of a test
+        public ProtocolloTests()
+        {
+            // the swap happens once per process: done here and undone, so the forms read this assembly's settings
+            new DataEntityThier.EmailDRARARIX2(ConfigurationManager.AppSettings["ServerServiziWCF"]);
+            SistemaConfigurazione?.SetValue(null, sistema);
+            Db.Valore("UPDATE Utenti SET SmtpUserNameEmail = 'admin@localhost', SmtpPasswordEmail = 'segreta', SmtpUserNamePEC = 'admin.pec@localhost', SmtpPasswordPEC = 'segreta' WHERE UserId = @p0", Admin);
+        }
+
+        readonly List<int> iscritti = new List<int>();
+
+        static void Togli(int matricola)
+        {
+            object ana = Db.Valore("SELECT MAX(IdAnagrafica) FROM DatiIscritto WHERE Matricola = @p0", matricola);
+            Db.Valore("DELETE FROM VarGiuriIscritto WHERE IdDatiIscritto IN (SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = @p0)", matricola);
+            Db.Valore("DELETE FROM DatiIscritto WHERE Matricola = @p0", matricola);
+            if (ana is DBNull) return;
+            Db.Valore("DELETE FROM Contatti WHERE IdAnagraficaCnt = @p0", ana);
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE IdAnagrafica = @p0", ana);
+        }
+
+        public void Dispose()
+        {
+            iscritti.ForEach(Togli);
+            SistemaConfigurazione?.SetValue(null, sistema);
+            Program.Global_MdiForm?.Close();
+            Db.Valore("UPDATE Utenti SET SmtpUserNameEmail = '', SmtpPasswordEmail = '', SmtpUserNamePEC = '', SmtpPasswordPEC = '' WHERE UserId = @p0", Admin);
+        }
+
+        static string Run(string cartella)
+        {
+            var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(d.FullName, "GestioneIscritti.sln"))) d = d.Parent;
+            return Path.Combine(d.FullName, "run", cartella);
+        }
+
+        /// <summary>The messages of the outbox whose text holds the given words.</summary>
+        static List<string> Posta(string testo)
+        {
+            return Directory.GetFiles(Run("outbox"), "*.eml").Select(File.ReadAllText).Where(t => t.Contains(testo)).ToList();
+        }
+
+        /// <summary>A member (AnagraficaPersona, DatiIscritto IX, its variation and contacts), made afresh.</summary>
+        void Iscritto(int matricola, string cognome, string email)
+        {
+            string cf = cognome.PadRight(6, 'X').Substring(0, 6) + "80A01H501" + (matricola % 10);
+            Togli(matricola);
+            iscritti.Add(matricola);
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita) VALUES (@p0, 'MARIO', 1, @p1, 'M', '1980-01-01')", cognome, cf);
+            int ana = Convert.ToInt32(Db.Valore("SELECT MAX(IdAnagrafica) FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf));
+            Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica) VALUES (@p0, @p1, 'IX')", ana, matricola);
+            Db.Valore("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) " +
+                      "SELECT IdDatiIscritto, '2010-02-03', 'IX', @p0, '2010-01-10', '2010-02-03', 4 FROM DatiIscritto WHERE Matricola = @p0", matricola);
+            Db.Valore("INSERT INTO Contatti (IdAnagraficaCnt, Email, Pec, NumeroMobile) VALUES (@p0, @p1, '', '')", ana, email);
+        }
+
+        /// <summary>Runs the action answering the program as the user does: the protocol parameters dialog filled
+        /// by compila and confirmed, Yes to the questions but No to saving the PDFs locally, the closing lists read
+        /// and closed. Returns the texts shown.</summary>
+        static List<string> Esegui(Action azione, Action<Form> compila)
+        {
+            var testi = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible) continue;
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        var campo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        string testo = campo == null ? f.Text : (string)campo.GetValue(f);
+                        testi.Add(testo);
+                        f.DialogResult = testo.Contains("percorso locale") ? DialogResult.No : DialogResult.Yes;
+                        f.Close();
+                        return;
+                    }
+                    if (f.GetType().Name.StartsWith("FrmProtocollazioneAutomatica") && f.Tag == null)
+                    {
+                        f.Tag = "compilata";
+                        compila(f);
+                        f.GetType().GetMethod("btnConfermaParamProt_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                        return;
+                    }
+                    if (f.Modal && f.GetType() == typeof(Form))
+                    {
+                        testi.Add(f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        f.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try { azione(); } finally { timer.Stop(); timer.Dispose(); }
+            return testi;
+        }
+
+        static Form ApriDallAlbero(string nome)
+        {
+            Program.Global_MdiForm = null;
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            mdiForm shell = Program.Global_MdiForm;
+            TreeNode nodo = ((TreeView)shell.Controls["treeViewMenu"]).Nodes.Find(nome, true).Single();
+            testi.AddRange(Messaggi.Durante(() => shell.apriNodo(nodo)));
+            Assert.Empty(testi);
+            return shell.MdiChildren.Single(m => m.Name == nome);
+        }
+
+        static void Parametri(Form dlg, string trasmissione, string oggetto)
+        {
+            Schede.Campo<ComboBox>(dlg, "cboTrasmissione").SelectedValue = trasmissione;
+            Schede.Campo<Control>(dlg, "txtOggetto").Text = oggetto;
+            Schede.Campo<Control>(dlg, "txtMessaggio").Text = "Si comunica quanto in oggetto.";
+        }
+
+        [Fact]
+        public void ComunicazioneRitiroTesseraProtocollataESpeditaAgliIscritti()
+        {
+            Iscritto(9911, "ROSSIPROT", "rossi.prot@localhost");
+            Iscritto(9912, "BIANCHIPROT", "bianchi.prot@localhost");
+            Iscritto(9913, "VERDIPROT", "");
+            Form f = ApriDallAlbero("FrmStampaListeRegistri");
+            string oggetto = "Ritiro tessera " + DataTierTests.Sigla;
+            List<string> testi = Esegui(() =>
+            {
+                Schede.Campo<RadioButton>(f, "rdAlbo").Checked = true;
+                Schede.Campo<CheckBox>(f, "ckPgTutte").Checked = true;
+                Schede.Campo<CheckBox>(f, "ckLettere").Checked = true;
+                Schede.Campo<ComboBox>(f, "cboModelli").SelectedValue = "1001";
+                Schede.Campo<MaskedTextBox>(f, "matricolada").Text = "9911";
+                Schede.Campo<MaskedTextBox>(f, "matricolaa").Text = "9913";
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            }, dlg => Parametri(dlg, "EM", oggetto));
+
+            // one number each, following on, in the message of each member; the member without address is listed
+            Assert.Contains("Elaborazione terminata con errori.", testi);
+            Assert.Contains(testi, t => t.Contains("Matricola:9913"));
+            string rossi = Posta("To: rossi.prot@localhost").Single(t => t.Contains(oggetto));
+            string bianchi = Posta("To: bianchi.prot@localhost").Single(t => t.Contains(oggetto));
+            int nBianchi = int.Parse(bianchi.Split(new[] { "Prot. Uscita N. " }, StringSplitOptions.None)[1].Substring(0, 7));
+            int nRossi = int.Parse(rossi.Split(new[] { "Prot. Uscita N. " }, StringSplitOptions.None)[1].Substring(0, 7));
+            Assert.Equal(nBianchi + 1, nRossi);
+            Assert.Contains("matricola 9911", rossi);
+        }
+    }
+}
