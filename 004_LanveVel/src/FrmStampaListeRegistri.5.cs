@@ -56,7 +56,7 @@ namespace LanveVel
                 {
                     dlg.TipoFunzione = "con invio email";
                 }
-                dlg.ShowDialog();
+                dlg.Show();
                 dlg.Dispose();
                 // The dialog's choices are still read after Dispose, here and inside the loop.
                 if (!dlg.ConfermaProt)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -64,7 +65,7 @@ namespace GestioneIscritti.Tests
         }
 
         /// <summary>A member (AnagraficaPersona, DatiIscritto IX, its variation and contacts), made afresh.</summary>
-        void Iscritto(int matricola, string cognome, string email)
+        void Iscritto(int matricola, string cognome, string email, string pec = "", string posizione = "IX")
         {
             string cf = cognome.PadRight(6, 'X').Substring(0, 6) + "80A01H501" + (matricola % 10);
             Togli(matricola);
@@ -72,10 +73,10 @@ namespace GestioneIscritti.Tests
             Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
             Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita) VALUES (@p0, 'MARIO', 1, @p1, 'M', '1980-01-01')", cognome, cf);
             int ana = Convert.ToInt32(Db.Valore("SELECT MAX(IdAnagrafica) FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf));
-            Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica) VALUES (@p0, @p1, 'IX')", ana, matricola);
-            Db.Valore("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) " +
-                      "SELECT IdDatiIscritto, '2010-02-03', 'IX', @p0, '2010-01-10', '2010-02-03', 4 FROM DatiIscritto WHERE Matricola = @p0", matricola);
-            Db.Valore("INSERT INTO Contatti (IdAnagraficaCnt, Email, Pec, NumeroMobile) VALUES (@p0, @p1, '', '')", ana, email);
+            Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica) VALUES (@p0, @p1, @p2)", ana, matricola, posizione);
+            Db.Valore("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera, IdMotivoVariazione) " +
+                      "SELECT IdDatiIscritto, '2010-02-03', @p1, @p0, '2010-01-10', '2010-02-03', 4, @p2 FROM DatiIscritto WHERE Matricola = @p0", matricola, posizione, posizione == "CA" ? (object)2 : DBNull.Value);
+            Db.Valore("INSERT INTO Contatti (IdAnagraficaCnt, Email, Pec, NumeroMobile) VALUES (@p0, @p1, @p2, '')", ana, email, pec);
         }
 
         /// <summary>Runs the action answering the program as the user does: the protocol parameters dialog filled
@@ -131,6 +132,18 @@ namespace GestioneIscritti.Tests
             return shell.MdiChildren.Single(m => m.Name == nome);
         }
 
+        /// <summary>The protocol number given in the X-Protocollo line the service writes into a message.</summary>
+        static int Numero(string messaggio)
+        {
+            return int.Parse(messaggio.Split(new[] { "X-Protocollo: " + DateTime.Now.Year + "/uscita/" }, StringSplitOptions.None)[1].Split(' ', '\n')[0]);
+        }
+
+        /// <summary>The one document archived under a number of the current register.</summary>
+        static string Archiviato(int numero)
+        {
+            return Directory.GetFiles(Path.Combine(Run("archivio"), "2", DateTime.Now.Year.ToString(), "uscita", numero.ToString())).Single();
+        }
+
         static void Parametri(Form dlg, string trasmissione, string oggetto)
         {
             Schede.Campo<ComboBox>(dlg, "cboTrasmissione").SelectedValue = trasmissione;
@@ -166,6 +179,52 @@ namespace GestioneIscritti.Tests
             int nRossi = int.Parse(rossi.Split(new[] { "Prot. Uscita N. " }, StringSplitOptions.None)[1].Substring(0, 7));
             Assert.Equal(nBianchi + 1, nRossi);
             Assert.Contains("matricola 9911", rossi);
+        }
+    
+        /// <summary>Only the given legal position ticked in the form's grid, as a double click on its row does.</summary>
+        static void Posizione(Form f, string posizione)
+        {
+            Schede.Campo<CheckBox>(f, "ckPgTutte").Checked = false;
+            foreach (DataRow r in ((DataTable)Schede.Campo<DataGridView>(f, "dataGridPg").DataSource).Rows)
+                r["Selezionato"] = r["TipoPosizioneGiuridica"].ToString().Trim() == posizione;
+            Schede.Campo<TextBox>(f, "posizioniSelezionate").Text = "(" + posizione + ") ";
+        }
+
+        [Fact]
+        public void RichiestaChiusuraPecProtocollataArchiviataESpeditaAllEnte()
+        {
+            Iscritto(9921, "NERIPROT", "", "neri@geopec.it", "CA");
+            Iscritto(9922, "GIALLIPROT", "", "gialli@geopec.it", "CA");
+            Form f = ApriDallAlbero("FrmStampaListeRegistri");
+            string oggetto = "Chiusura PEC " + DataTierTests.Sigla;
+            List<string> testi = Esegui(() =>
+            {
+                Schede.Campo<RadioButton>(f, "rdAlbo").Checked = true;
+                Schede.Campo<CheckBox>(f, "ckLettere").Checked = true;
+                Schede.Campo<ComboBox>(f, "cboModelli").SelectedValue = "14";
+                Posizione(f, "CA");
+                Schede.Campo<MaskedTextBox>(f, "matricolada").Text = "9921";
+                Schede.Campo<MaskedTextBox>(f, "matricolaa").Text = "9922";
+                Schede.Campo<MaskedTextBox>(f, "foglioda").Text = "1";
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            }, dlg =>
+            {
+                Parametri(dlg, "PEC", oggetto);
+                Schede.Campo<ComboBox>(dlg, "cboEnteEsterno").SelectedValue = "101";
+            });
+
+            // each letter: its own number, following on, completed in the register, archived there and sent to the body chosen
+            Assert.Contains("Elaborazione terminata con successo.", testi);
+            List<string> posta = Posta("Subject: " + oggetto);
+            Assert.Equal(2, posta.Count);
+            Assert.All(posta, m => Assert.Contains("To: consiglio@localhost", m));
+            string neri = posta.Single(m => m.Contains("/9921 NERIPROT MARIO.pdf")), gialli = posta.Single(m => m.Contains("/9922 GIALLIPROT MARIO.pdf"));
+            Assert.Equal(Numero(neri) + 1, Numero(gialli));
+            Assert.Contains("Matricola: 9921", File.ReadAllText(Archiviato(Numero(neri))));
+            Assert.Contains("Matricola: 9922", File.ReadAllText(Archiviato(Numero(gialli))));
+            var prot = new DataEntityThier.ProtocollazioneAutomaticaDRARARIX2(ConfigurationManager.AppSettings["ServerServiziWCF"], "admin");
+            prot.ControlloPrenotazioneProtocollo(DateTime.Now.Year.ToString(), "uscita", prot.GuidUserDRARARIX2, "2", Numero(neri).ToString(), Numero(gialli).ToString(), "", "", "");
+            Assert.Equal(Numero(neri) + ";" + Numero(gialli), prot.ElencoNumProtUtilizzati);
         }
     }
 }
