@@ -103,8 +103,16 @@ namespace GestioneIscritti.Tests
                     if (f.GetType().Name.StartsWith("FrmProtocollazioneAutomatica") && f.Tag == null)
                     {
                         f.Tag = "compilata";
-                        compila(f);
-                        f.GetType().GetMethod("btnConfermaParamProt_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                        try
+                        {
+                            compila(f);
+                            f.GetType().GetMethod("btnConfermaParamProt_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                        }
+                        catch (Exception ex)
+                        {
+                            testi.Add(f.GetType().Name + ": " + ex);
+                            f.BeginInvoke(new Action(f.Close));
+                        }
                         return;
                     }
                     if (f.Modal && f.GetType() == typeof(Form))
@@ -144,6 +152,22 @@ namespace GestioneIscritti.Tests
             return Directory.GetFiles(Path.Combine(Run("archivio"), "2", DateTime.Now.Year.ToString(), "uscita", numero.ToString())).Single();
         }
 
+        /// <summary>The number under which a register last archived a document holding the given text.</summary>
+        static int UltimoArchiviato(string registro, string testo)
+        {
+            return Directory.GetFiles(Path.Combine(Run("archivio"), registro, DateTime.Now.Year.ToString(), "uscita"), "*", SearchOption.AllDirectories)
+                .Where(d => File.ReadAllText(d).Contains(testo)).OrderByDescending(File.GetLastWriteTime).Select(d => int.Parse(Path.GetFileName(Path.GetDirectoryName(d)))).First();
+        }
+
+        /// <summary>The protocol register the setting SetVerDraraRix chooses, changed in the configuration the running
+        /// program has read (Mono reads it once and does not refresh it).</summary>
+        static void Registro(string versione)
+        {
+            object sistema = SistemaConfigurazione.GetValue(null);
+            var letta = (Configuration)sistema.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sistema);
+            letta.AppSettings.Settings["SetVerDraraRix"].Value = versione;
+        }
+
         static void Parametri(Form dlg, string trasmissione, string oggetto)
         {
             Schede.Campo<ComboBox>(dlg, "cboTrasmissione").SelectedValue = trasmissione;
@@ -161,12 +185,7 @@ namespace GestioneIscritti.Tests
             string oggetto = "Ritiro tessera " + DataTierTests.Sigla;
             List<string> testi = Esegui(() =>
             {
-                Schede.Campo<RadioButton>(f, "rdAlbo").Checked = true;
-                Schede.Campo<CheckBox>(f, "ckPgTutte").Checked = true;
-                Schede.Campo<CheckBox>(f, "ckLettere").Checked = true;
-                Schede.Campo<ComboBox>(f, "cboModelli").SelectedValue = "1001";
-                Schede.Campo<MaskedTextBox>(f, "matricolada").Text = "9911";
-                Schede.Campo<MaskedTextBox>(f, "matricolaa").Text = "9913";
+                LettereAgliIscritti(f, "1001", null, 9911, 9913);
                 Schede.Campo<Button>(f, "btnStampa").PerformClick();
             }, dlg => Parametri(dlg, "EM", oggetto));
 
@@ -181,13 +200,23 @@ namespace GestioneIscritti.Tests
             Assert.Contains("matricola 9911", rossi);
         }
     
-        /// <summary>Only the given legal position ticked in the form's grid, as a double click on its row does.</summary>
-        static void Posizione(Form f, string posizione)
+        /// <summary>Letters of a model to the members from da to a with protocol numbers, as the user asks for them:
+        /// only the given legal position ticked (as a double click on its row does), or all of them.</summary>
+        static void LettereAgliIscritti(Form f, string modello, string posizione, int da, int a)
         {
-            Schede.Campo<CheckBox>(f, "ckPgTutte").Checked = false;
-            foreach (DataRow r in ((DataTable)Schede.Campo<DataGridView>(f, "dataGridPg").DataSource).Rows)
-                r["Selezionato"] = r["TipoPosizioneGiuridica"].ToString().Trim() == posizione;
-            Schede.Campo<TextBox>(f, "posizioniSelezionate").Text = "(" + posizione + ") ";
+            Schede.Campo<RadioButton>(f, "rdAlbo").Checked = true;
+            Schede.Campo<CheckBox>(f, "ckLettere").Checked = true;
+            Schede.Campo<ComboBox>(f, "cboModelli").SelectedValue = modello;
+            Schede.Campo<CheckBox>(f, "ckPgTutte").Checked = posizione == null;
+            if (posizione != null)
+            {
+                foreach (DataRow r in ((DataTable)Schede.Campo<DataGridView>(f, "dataGridPg").DataSource).Rows)
+                    r["Selezionato"] = r["TipoPosizioneGiuridica"].ToString().Trim() == posizione;
+                Schede.Campo<TextBox>(f, "posizioniSelezionate").Text = "(" + posizione + ") ";
+            }
+            Schede.Campo<MaskedTextBox>(f, "matricolada").Text = da.ToString();
+            Schede.Campo<MaskedTextBox>(f, "matricolaa").Text = a.ToString();
+            Schede.Campo<MaskedTextBox>(f, "foglioda").Text = "1";
         }
 
         [Fact]
@@ -199,13 +228,7 @@ namespace GestioneIscritti.Tests
             string oggetto = "Chiusura PEC " + DataTierTests.Sigla;
             List<string> testi = Esegui(() =>
             {
-                Schede.Campo<RadioButton>(f, "rdAlbo").Checked = true;
-                Schede.Campo<CheckBox>(f, "ckLettere").Checked = true;
-                Schede.Campo<ComboBox>(f, "cboModelli").SelectedValue = "14";
-                Posizione(f, "CA");
-                Schede.Campo<MaskedTextBox>(f, "matricolada").Text = "9921";
-                Schede.Campo<MaskedTextBox>(f, "matricolaa").Text = "9922";
-                Schede.Campo<MaskedTextBox>(f, "foglioda").Text = "1";
+                LettereAgliIscritti(f, "14", "CA", 9921, 9922);
                 Schede.Campo<Button>(f, "btnStampa").PerformClick();
             }, dlg =>
             {
@@ -225,6 +248,43 @@ namespace GestioneIscritti.Tests
             var prot = new DataEntityThier.ProtocollazioneAutomaticaDRARARIX2(ConfigurationManager.AppSettings["ServerServiziWCF"], "admin");
             prot.ControlloPrenotazioneProtocollo(DateTime.Now.Year.ToString(), "uscita", prot.GuidUserDRARARIX2, "2", Numero(neri).ToString(), Numero(gialli).ToString(), "", "", "");
             Assert.Equal(Numero(neri) + ";" + Numero(gialli), prot.ElencoNumProtUtilizzati);
+        }
+    
+        [Fact]
+        public void ConIlRegistroPrecedenteLeLettereDiCancellazioneSonoValidateEArchiviate()
+        {
+            Iscritto(9931, "ROSAPROT", "", "", "CA");
+            Iscritto(9932, "ARANCIOPROT", "", "", "CA");
+            Form f = ApriDallAlbero("FrmStampaListeRegistri");
+            try
+            {
+                List<string> testi = Esegui(() =>
+                {
+                    LettereAgliIscritti(f, "12", "CA", 9931, 9932);
+                    Registro("DraraRix1");
+                    Schede.Campo<Button>(f, "btnStampa").PerformClick();
+                }, dlg =>
+                {
+                    // the register's sector, then its topic, subject and transmission, as the user picks them
+                    Schede.Campo<ComboBox>(dlg, "cboCategorie").SelectedValue = "01";
+                    dlg.GetType().GetMethod("cboCategorie_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                    Schede.Campo<ComboBox>(dlg, "cboArgomenti1").SelectedValue = "002";
+                    Schede.Campo<ComboBox>(dlg, "cboOggetti").SelectedValue = "1";
+                    Schede.Campo<ComboBox>(dlg, "cboTrasmissione").SelectedValue = "RAC";
+                });
+
+                // the numbers reserved in one go follow on, one per letter in name order, each completed and archived
+                Assert.Contains("Elaborazione terminata con successo.", testi);
+                int arancio = UltimoArchiviato("1", "Matricola: 9932"), rosa = UltimoArchiviato("1", "Matricola: 9931");
+                Assert.Equal(arancio + 1, rosa);
+                string registro = "\n" + File.ReadAllText(Run("protocolli.txt"));
+                Assert.Contains("\n1;" + DateTime.Now.Year + ";uscita;" + arancio + ";C;", registro);
+                Assert.Contains("\n1;" + DateTime.Now.Year + ";uscita;" + rosa + ";C;", registro);
+            }
+            finally
+            {
+                Registro("DRARARIX2");
+            }
         }
     }
 }
