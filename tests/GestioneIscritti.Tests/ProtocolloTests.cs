@@ -286,5 +286,41 @@ namespace GestioneIscritti.Tests
                 Registro("DRARARIX2");
             }
         }
+    
+        [Fact]
+        public void ProtocollaturaDocumentiDellaCartellaSpeditiPerEmailConIlLog()
+        {
+            Iscritto(9941, "BLUPROT", "blu.prot@localhost");
+            Iscritto(9942, "CELESTEPROT", "celeste.prot@localhost");
+            string cartella = Path.Combine(Path.GetTempPath(), "protocollatura" + DataTierTests.Sigla);
+            Directory.CreateDirectory(cartella);
+            File.WriteAllText(Path.Combine(cartella, "BLUPRO80A01H5011.pdf"), "documento di BLU");
+            File.WriteAllText(Path.Combine(cartella, "CELEST80A01H5012.pdf"), "documento di CELESTE");
+            File.WriteAllText(Path.Combine(cartella, "SCNSCN80A01H501X.pdf"), "documento di nessuno");
+            Form f = ApriDallAlbero("FrmProtocollaturaDocumentiDRARARIX2");
+            string oggetto = "Documento " + DataTierTests.Sigla;
+            List<string> testi = Esegui(() =>
+            {
+                Schede.Campo<TextBox>(f, "pathnamefile").Text = cartella;
+                Schede.Campo<RadioButton>(f, "seAlbo").Checked = true;
+                Schede.Campo<RadioButton>(f, "seEmail").Checked = true;
+                Schede.Campo<Button>(f, "btnAnalizzaDocumenti").PerformClick();
+                Schede.Campo<CheckBox>(f, "ckTestInvio").Checked = false;
+                Schede.Campo<Button>(f, "btnElaboraProtocolliSpedizioni").PerformClick();
+            }, dlg => Parametri(dlg, "EM", oggetto));
+
+            // the analysis sets aside the document of nobody; each member's document is registered under its own
+            // number, archived and mailed to the member, and the log says so
+            Assert.Contains(testi, t => t.Contains("SCNSCN80A01H501X.pdf Impossibile reperire i dati anagrafici o la matricola per la protocollazione, documento scartato"));
+            Assert.True(File.Exists(Path.Combine(cartella, "SCARTATI", "SCNSCN80A01H501X.pdf")));
+            Assert.Contains("Elaborazione terminata, nella cartella LOG sono presenti i file di log con i risultati dell'elaborazione", testi);
+            string log = File.ReadAllText(Directory.GetFiles(Path.Combine(cartella, "LOG")).Single());
+            string blu = Posta("To: blu.prot@localhost").Single(t => t.Contains(oggetto)), celeste = Posta("To: celeste.prot@localhost").Single(t => t.Contains(oggetto));
+            Assert.Equal(1, Math.Abs(Numero(blu) - Numero(celeste)));
+            Assert.Contains("BLUPRO80A01H5011.pdf - Protocollatura ed eventuale spedizione eseguita con successo, numero di protocollo assegnato: " + Numero(blu), log);
+            Assert.Contains("Prot. Uscita N. " + Numero(blu).ToString().PadLeft(7, '0'), blu);
+            Assert.Equal("documento di CELESTE", File.ReadAllText(Archiviato(Numero(celeste))));
+            Directory.Delete(cartella, true);
+        }
     }
 }
