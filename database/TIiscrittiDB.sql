@@ -1824,9 +1824,17 @@ SELECT R.IdDatiPraticante, R.Matricola, R.Cognome, R.Nome, R.Sesso, R.DataNascit
        R.IndirizzoPostale, R.CapPostale, R.ComunePostale, R.ProvinciaPostale,
        R.IndirizzoStudio, R.CapStudio, R.ComuneStudio, R.ProvinciaStudio,
        R.email AS emailPraticante, R.Pec,
-       CASE WHEN R.Sesso = 'F' THEN 'Alla praticante' ELSE 'Al praticante' END AS Titolo
+       CASE WHEN R.Sesso = 'F' THEN 'Alla praticante' ELSE 'Al praticante' END AS Titolo,
+       ISNULL(DI.Matricola, DP.NumeroProfessionista) AS MatricolaProf, AP.Cognome AS CognomeProf, AP.Nome AS NomeProf, CP.Pec AS PecProf
 FROM dbo.ViewRegistro R
 LEFT JOIN dbo.TipoPosGiuridiche PG ON PG.TipoPosizioneGiuridica = R.TipoPosizioneGiuridica
+-- the professional the trainee practises with now (the latest active link), whom the trainee letters reach by PEC
+LEFT JOIN dbo.LinkPraticanteProf L ON L.IdLinkPraticantiProf = (SELECT MAX(X.IdLinkPraticantiProf) FROM dbo.LinkPraticanteProf X
+                                                               WHERE X.IdDatiPraticante = R.IdDatiPraticante AND UPPER(X.SePratAttivo) IN ('S', '*'))
+LEFT JOIN dbo.DatiIscritto DI ON DI.IdDatiIscritto = L.IdDatiIscritto
+LEFT JOIN dbo.DatiProfessionista DP ON DP.IdDatiProfessionisti = L.IdDatiProfessionisti
+LEFT JOIN dbo.AnagraficaPersona AP ON AP.IdAnagrafica = ISNULL(DP.IdAnagrafica, DI.IdAnagrafica)
+LEFT JOIN dbo.Contatti CP ON CP.IdAnagraficaCnt = AP.IdAnagrafica
 GO
 
 -- members and trainees in one list (IdDatiIscritto holds the trainee's IdDatiPraticante on trainee rows);

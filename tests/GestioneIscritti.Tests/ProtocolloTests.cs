@@ -322,5 +322,51 @@ namespace GestioneIscritti.Tests
             Assert.Equal("documento di CELESTE", File.ReadAllText(Archiviato(Numero(celeste))));
             Directory.Delete(cartella, true);
         }
+    
+        [Fact]
+        public void RichiestaCurriculumProtocollataEInviataAlProfessionistaEAlPraticante()
+        {
+            // a trainee whose practice ended without curriculum, practising with a member who has a PEC
+            Iscritto(9951, "TUTORPROT", "", "tutor.pec@localhost");
+            const string cf = "GRGPRT90A01H501K";
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita) VALUES ('GRIGIOPROT', 'LUCA', 1, @p0, 'M', '1990-01-01')", cf);
+            object ana = Db.Valore("SELECT MAX(IdAnagrafica) FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO Contatti (IdAnagraficaCnt, Email, Pec, NumeroMobile) VALUES (@p0, 'grigio@localhost', '', '')", ana);
+            Db.Valore("INSERT INTO DatiPraticante (IdAnagrafica, Matricola, TipoPosizioneGiuridica, DataInizioTirocinio, DataFineTirocinio, EsitoTirocinio) VALUES (@p0, 8851, 'IP', '2020-01-10', '2021-07-10', 'N')", ana);
+            object prat = Db.Valore("SELECT IdDatiPraticante FROM DatiPraticante WHERE IdAnagrafica = @p0", ana);
+            Db.Valore("INSERT INTO LinkPraticanteProf (IdDatiIscritto, IdDatiPraticante, DataInizioPrat, SePratAttivo) SELECT IdDatiIscritto, @p0, '2020-01-10', 'S' FROM DatiIscritto WHERE Matricola = 9951", prat);
+            try
+            {
+                Form f = ApriDallAlbero("FrmStampaScadenzarioPraticanti");
+                string oggetto = "Curriculum " + DataTierTests.Sigla;
+                List<string> testi = Esegui(() =>
+                {
+                    Schede.Campo<CheckBox>(f, "ckControlloCurriculum").Checked = true;
+                    Schede.Campo<CheckBox>(f, "ckRichiesta").Checked = true;
+                    Schede.Campo<CheckBox>(f, "ckProtocollazioneAutomatica").Checked = true;
+                    Schede.Campo<MaskedTextBox>(f, "dataProvv").Text = "01/01/2020";
+                    Schede.Campo<MaskedTextBox>(f, "matricolada").Text = "8851";
+                    Schede.Campo<MaskedTextBox>(f, "matricolaa").Text = "8851";
+                    Schede.Campo<Button>(f, "btnStampa").PerformClick();
+                }, dlg => Parametri(dlg, "PEC", oggetto));
+
+                // one number for the letter, archived, the letter by PEC to the professional and by e-mail to the trainee
+                Assert.Contains("Elaborazione terminata con successo.", testi);
+                string pec = Posta("To: tutor.pec@localhost").Single(t => t.Contains(oggetto));
+                Assert.Contains("From: \"admin.pec@localhost\" <admin.pec@localhost>", pec);
+                Assert.Contains("X-Attachment: ", pec);
+                Assert.Contains("X-Attachment: ", Posta("To: grigio@localhost").Single(t => t.Contains(oggetto)));
+                Assert.Contains("GRIGIOPROT", File.ReadAllText(Archiviato(UltimoArchiviato("2", "GRIGIOPROT"))));
+                Application.OpenForms.Cast<Form>().Single(m => m.GetType().Name == "ReportViewer").Close();
+            }
+            finally
+            {
+                Db.Valore("DELETE FROM LinkPraticanteProf WHERE IdDatiPraticante = @p0", prat);
+                Db.Valore("DELETE FROM DatiPraticante WHERE IdDatiPraticante = @p0", prat);
+                Db.Valore("DELETE FROM Contatti WHERE IdAnagraficaCnt = @p0", ana);
+                Db.Valore("DELETE FROM AnagraficaPersona WHERE IdAnagrafica = @p0", ana);
+            }
+        }
     }
 }
