@@ -123,13 +123,14 @@ namespace ServiziStandIn
         public Outbox(string cartella) { this.cartella = cartella; }
 
         /// <summary>Writes the message; "OK", or the reason it cannot be sent (no sender, a recipient that is no address,
-        /// an attachment that is not there), as the mail server would refuse it.</summary>
+        /// an attachment that is not there), as the mail server would refuse it. Without a sender address the message
+        /// goes out from the account that logs in (utente), as the mail server sends it.</summary>
         public string Invia(string server, string porta, string ssl, string utente, string nomeMitt, string indMitt, string dest, string cc,
             string oggetto, string testo, string tipo, IList<string> allegati, IList<string> nomiAllegati)
         {
             try
             {
-                var da = new MailAddress(indMitt, nomeMitt ?? "");
+                var da = new MailAddress(string.IsNullOrEmpty(indMitt) ? utente : indMitt, nomeMitt ?? "");
                 var a = Indirizzi(dest);
                 if (a.Count == 0) throw new FormatException("nessun destinatario");
                 var copia = Indirizzi(cc);

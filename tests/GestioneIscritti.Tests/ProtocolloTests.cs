@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DataEntityThier;
 using LanveVel;
 using Xunit;
 
@@ -168,6 +169,17 @@ namespace GestioneIscritti.Tests
             letta.AppSettings.Settings["SetVerDraraRix"].Value = versione;
         }
 
+        /// <summary>The old register's parameters: its sector, then its topic, subject and transmission, as the user picks them.</summary>
+        static void ParametriRegistroPrecedente(Form dlg, string settore, string argomento, string oggetto, string trasmissione, string oggettoEmail)
+        {
+            Schede.Campo<ComboBox>(dlg, "cboCategorie").SelectedValue = settore;
+            dlg.GetType().GetMethod("cboCategorie_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { null, EventArgs.Empty });
+            Schede.Campo<ComboBox>(dlg, "cboArgomenti1").SelectedValue = argomento;
+            Schede.Campo<ComboBox>(dlg, "cboOggetti").SelectedValue = oggetto;
+            if (oggettoEmail != null) Parametri(dlg, trasmissione, oggettoEmail);
+            else Schede.Campo<ComboBox>(dlg, "cboTrasmissione").SelectedValue = trasmissione;
+        }
+
         static void Parametri(Form dlg, string trasmissione, string oggetto)
         {
             Schede.Campo<ComboBox>(dlg, "cboTrasmissione").SelectedValue = trasmissione;
@@ -263,15 +275,7 @@ namespace GestioneIscritti.Tests
                     LettereAgliIscritti(f, "12", "CA", 9931, 9932);
                     Registro("DraraRix1");
                     Schede.Campo<Button>(f, "btnStampa").PerformClick();
-                }, dlg =>
-                {
-                    // the register's sector, then its topic, subject and transmission, as the user picks them
-                    Schede.Campo<ComboBox>(dlg, "cboCategorie").SelectedValue = "01";
-                    dlg.GetType().GetMethod("cboCategorie_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { null, EventArgs.Empty });
-                    Schede.Campo<ComboBox>(dlg, "cboArgomenti1").SelectedValue = "002";
-                    Schede.Campo<ComboBox>(dlg, "cboOggetti").SelectedValue = "1";
-                    Schede.Campo<ComboBox>(dlg, "cboTrasmissione").SelectedValue = "RAC";
-                });
+                }, dlg => ParametriRegistroPrecedente(dlg, "01", "002", "1", "RAC", null));
 
                 // the numbers reserved in one go follow on, one per letter in name order, each completed and archived
                 Assert.Contains("Elaborazione terminata con successo.", testi);
@@ -366,6 +370,69 @@ namespace GestioneIscritti.Tests
                 Db.Valore("DELETE FROM DatiPraticante WHERE IdDatiPraticante = @p0", prat);
                 Db.Valore("DELETE FROM Contatti WHERE IdAnagraficaCnt = @p0", ana);
                 Db.Valore("DELETE FROM AnagraficaPersona WHERE IdAnagrafica = @p0", ana);
+            }
+        }
+    
+        [Theory]
+        [InlineData("DRARARIX2", "2")]
+        [InlineData("DraraRix1", "1")]
+        public void LetteraRegolareEsamiProtocollataEInviataAlCandidato(string versione, string registro)
+        {
+            DateTime inizio = DateTime.Now.AddSeconds(-1);
+            // a session of this year with one candidate, a trainee with an e-mail address
+            int prat = Db.Praticante();
+            object ana = Db.Valore("SELECT IdAnagrafica FROM DatiPraticante WHERE IdDatiPraticante = @p0", prat);
+            Db.Valore("DELETE FROM Contatti WHERE IdAnagraficaCnt = @p0", ana);
+            Db.Valore("INSERT INTO Contatti (IdAnagraficaCnt, Email, Pec, NumeroMobile) VALUES (@p0, 'verdi.esami@localhost', '', '')", ana);
+            Db.Valore("INSERT INTO TestaSessioniEsamiPraticanti (Anno, Progressivo, Descrizione) VALUES (@p0, 8, 'Sessione protocollo')", DateTime.Today.Year);
+            Db.Valore("INSERT INTO IstitutiEsamiPraticanti (Denominazione, Comune) VALUES ('Istituto protocollo', 'ROMA')");
+            Db.Valore("INSERT INTO TestaSessioniEsamiPraticantiIstituti (IdTestaSessioniEsamiPraticanti, IdDecodificaIstituti) SELECT IdTesta, IdIstituto FROM TestaSessioniEsamiPraticanti, IstitutiEsamiPraticanti " +
+                      "WHERE Descrizione = 'Sessione protocollo' AND Denominazione = 'Istituto protocollo'");
+            Db.Valore("INSERT INTO DettaglioSessioniEsamiPraticanti (IdTestaSessioniIstituti, IdDatiPraticante) SELECT IdTestaSessioniIstituti, @p0 FROM TestaSessioniEsamiPraticantiIstituti " +
+                      "INNER JOIN TestaSessioniEsamiPraticanti ON IdTesta = IdTestaSessioniEsamiPraticanti WHERE Descrizione = 'Sessione protocollo'", prat);
+            try
+            {
+                // opened on the session as the grid's menu item does
+                List<string> testi;
+                Messaggi.Accedi("admin", "admin", out testi);
+                childForm f = Maschere.Apri("FrmStampaLettereEsamiPraticanti", "modifica");
+                var griglia = new DataGridView();
+                foreach (string c in new[] { "IdTesta", "Anno", "Progressivo" }) griglia.Columns.Add(c, c);
+                griglia.Rows.Add(Db.Valore("SELECT IdTesta FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'Sessione protocollo'"), DateTime.Today.Year, 8);
+                Assert.True(f.Modifica(griglia.Rows[0]));
+                string oggetto = "Esami " + versione + " " + DataTierTests.Sigla;
+                testi = Esegui(() =>
+                {
+                    Schede.Campo<RadioButton>(f, "rd1").Checked = true;
+                    Schede.Campo<CheckBox>(f, "ckProtocollazioneAutomatica").Checked = true;
+                    Schede.Campo<MaskedTextBox>(f, "matricolada").Text = "8801";
+                    Schede.Campo<MaskedTextBox>(f, "matricolaa").Text = "8801";
+                    Registro(versione);
+                    Schede.Campo<Button>(f, "btnStampa").PerformClick();
+                }, dlg =>
+                {
+                    if (registro == "2") Parametri(dlg, "EM", oggetto);
+                    else ParametriRegistroPrecedente(dlg, "02", "001", "2", "EM", oggetto);
+                });
+
+                // the letter numbered in the register the setting chooses, archived there and sent to the candidate with the
+                // letter attached (the current register's message names its number, from the PEC account)
+                Assert.Contains("Elaborazione terminata con successo.", testi);
+                string lettera = Posta("To: verdi.esami@localhost").Single(t => t.Contains(oggetto));
+                Assert.Contains("/8801 VERDI LUCA.pdf", lettera);
+                int numero = UltimoArchiviato(registro, "VERDI");
+                Assert.True(Directory.GetLastWriteTime(Path.Combine(Run("archivio"), registro, DateTime.Now.Year.ToString(), "uscita", numero.ToString())) >= inizio);
+                if (registro == "2") Assert.Contains("From: admin.pec@localhost\nTo: verdi.esami@localhost", lettera.Replace("\r", ""));
+                if (registro == "2") Assert.Equal(numero, Numero(lettera));
+            }
+            finally
+            {
+                Registro("DRARARIX2");
+                Db.Valore("DELETE FROM DettaglioSessioniEsamiPraticanti WHERE IdDatiPraticante = @p0", prat);
+                Db.Valore("DELETE FROM TestaSessioniEsamiPraticantiIstituti WHERE IdTestaSessioniEsamiPraticanti IN (SELECT IdTesta FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'Sessione protocollo')");
+                Db.Valore("DELETE FROM TestaSessioniEsamiPraticanti WHERE Descrizione = 'Sessione protocollo'");
+                Db.Valore("DELETE FROM IstitutiEsamiPraticanti WHERE Denominazione = 'Istituto protocollo'");
+                Db.Valore("DELETE FROM Contatti WHERE IdAnagraficaCnt = @p0", ana);
             }
         }
     }
