@@ -193,25 +193,29 @@ namespace GestioneIscritti.Tests
             Iscritto(9911, "ROSSIPROT", "rossi.prot@localhost");
             Iscritto(9912, "BIANCHIPROT", "bianchi.prot@localhost");
             Iscritto(9913, "VERDIPROT", "");
+            Iscritto(9914, "NEROPROT", "nero-senza-chiocciola");
             Form f = ApriDallAlbero("FrmStampaListeRegistri");
             string oggetto = "Ritiro tessera " + DataTierTests.Sigla;
             List<string> testi = Esegui(() =>
             {
-                LettereAgliIscritti(f, "1001", null, 9911, 9913);
+                LettereAgliIscritti(f, "1001", null, 9911, 9914);
                 Schede.Campo<Button>(f, "btnStampa").PerformClick();
             }, dlg => Parametri(dlg, "EM", oggetto));
 
-            // one number each, following on, in the message of each member; the member without address is listed
+            // one number each, following on, in the message of each member; the member without address is listed, the
+            // number of the message that could not go is annulled
             Assert.Contains("Elaborazione terminata con errori.", testi);
             Assert.Contains(testi, t => t.Contains("Matricola:9913"));
+            Assert.Contains(testi, t => t.Contains("Indirizzo:nero-senza-chiocciola Impossibile inviare il messaggio di posta"));
             string rossi = Posta("To: rossi.prot@localhost").Single(t => t.Contains(oggetto));
             string bianchi = Posta("To: bianchi.prot@localhost").Single(t => t.Contains(oggetto));
-            int nBianchi = int.Parse(bianchi.Split(new[] { "Prot. Uscita N. " }, StringSplitOptions.None)[1].Substring(0, 7));
-            int nRossi = int.Parse(rossi.Split(new[] { "Prot. Uscita N. " }, StringSplitOptions.None)[1].Substring(0, 7));
-            Assert.Equal(nBianchi + 1, nRossi);
+            int nBianchi = Numero(bianchi), nRossi = Numero(rossi);
+            Assert.Contains("Prot. Uscita N. " + nRossi.ToString().PadLeft(7, '0'), rossi);
+            Assert.Equal(nBianchi + 2, nRossi);
+            Assert.Contains("\n2;" + DateTime.Now.Year + ";uscita;" + (nBianchi + 1) + ";A;", "\n" + File.ReadAllText(Run("protocolli.txt")));
             Assert.Contains("matricola 9911", rossi);
         }
-    
+
         /// <summary>Letters of a model to the members from da to a with protocol numbers, as the user asks for them:
         /// only the given legal position ticked (as a double click on its row does), or all of them.</summary>
         static void LettereAgliIscritti(Form f, string modello, string posizione, int da, int a)
@@ -261,7 +265,7 @@ namespace GestioneIscritti.Tests
             prot.ControlloPrenotazioneProtocollo(DateTime.Now.Year.ToString(), "uscita", prot.GuidUserDRARARIX2, "2", Numero(neri).ToString(), Numero(gialli).ToString(), "", "", "");
             Assert.Equal(Numero(neri) + ";" + Numero(gialli), prot.ElencoNumProtUtilizzati);
         }
-    
+
         [Fact]
         public void ConIlRegistroPrecedenteLeLettereDiCancellazioneSonoValidateEArchiviate()
         {
@@ -290,7 +294,7 @@ namespace GestioneIscritti.Tests
                 Registro("DRARARIX2");
             }
         }
-    
+
         [Fact]
         public void ProtocollaturaDocumentiDellaCartellaSpeditiPerEmailConIlLog()
         {
@@ -326,7 +330,7 @@ namespace GestioneIscritti.Tests
             Assert.Equal("documento di CELESTE", File.ReadAllText(Archiviato(Numero(celeste))));
             Directory.Delete(cartella, true);
         }
-    
+
         [Fact]
         public void RichiestaCurriculumProtocollataEInviataAlProfessionistaEAlPraticante()
         {
@@ -372,7 +376,7 @@ namespace GestioneIscritti.Tests
                 Db.Valore("DELETE FROM AnagraficaPersona WHERE IdAnagrafica = @p0", ana);
             }
         }
-    
+
         [Theory]
         [InlineData("DRARARIX2", "2")]
         [InlineData("DraraRix1", "1")]
