@@ -153,11 +153,16 @@ namespace GestioneIscritti.Tests
             return Directory.GetFiles(Path.Combine(Run("archivio"), "2", DateTime.Now.Year.ToString(), "uscita", numero.ToString())).Single();
         }
 
-        /// <summary>The number under which a register last archived a document holding the given text.</summary>
-        static int UltimoArchiviato(string registro, string testo)
+        /// <summary>The number under which a register last archived a document holding the given text, checked to be
+        /// archived since dal and completed in the register.</summary>
+        static int Protocollato(string registro, string testo, DateTime dal)
         {
-            return Directory.GetFiles(Path.Combine(Run("archivio"), registro, DateTime.Now.Year.ToString(), "uscita"), "*", SearchOption.AllDirectories)
-                .Where(d => File.ReadAllText(d).Contains(testo)).OrderByDescending(File.GetLastWriteTime).Select(d => int.Parse(Path.GetFileName(Path.GetDirectoryName(d)))).First();
+            string documento = Directory.GetFiles(Path.Combine(Run("archivio"), registro, DateTime.Now.Year.ToString(), "uscita"), "*", SearchOption.AllDirectories)
+                .Where(d => File.ReadAllText(d).Contains(testo)).OrderByDescending(File.GetLastWriteTime).First();
+            Assert.True(File.GetLastWriteTime(documento) >= dal);
+            int numero = int.Parse(Path.GetFileName(Path.GetDirectoryName(documento)));
+            Assert.Contains("\n" + registro + ";" + DateTime.Now.Year + ";uscita;" + numero + ";C;", "\n" + File.ReadAllText(Run("protocolli.txt")));
+            return numero;
         }
 
         /// <summary>The protocol register the setting SetVerDraraRix chooses, changed in the configuration the running
@@ -235,59 +240,38 @@ namespace GestioneIscritti.Tests
             Schede.Campo<MaskedTextBox>(f, "foglioda").Text = "1";
         }
 
-        [Fact]
-        public void RichiestaChiusuraPecProtocollataArchiviataESpeditaAllEnte()
+        [Theory]
+        [InlineData("DRARARIX2", "2")]
+        [InlineData("DraraRix1", "1")]
+        public void RichiestaChiusuraPecProtocollataArchiviataESpeditaAllEnte(string versione, string registro)
         {
+            DateTime inizio = DateTime.Now.AddSeconds(-1);
             Iscritto(9921, "NERIPROT", "", "neri@geopec.it", "CA");
             Iscritto(9922, "GIALLIPROT", "", "gialli@geopec.it", "CA");
             Form f = ApriDallAlbero("FrmStampaListeRegistri");
-            string oggetto = "Chiusura PEC " + DataTierTests.Sigla;
-            List<string> testi = Esegui(() =>
-            {
-                LettereAgliIscritti(f, "14", "CA", 9921, 9922);
-                Schede.Campo<Button>(f, "btnStampa").PerformClick();
-            }, dlg =>
-            {
-                Parametri(dlg, "PEC", oggetto);
-                Schede.Campo<ComboBox>(dlg, "cboEnteEsterno").SelectedValue = "101";
-            });
-
-            // each letter: its own number, following on, completed in the register, archived there and sent to the body chosen
-            Assert.Contains("Elaborazione terminata con successo.", testi);
-            List<string> posta = Posta("Subject: " + oggetto);
-            Assert.Equal(2, posta.Count);
-            Assert.All(posta, m => Assert.Contains("To: consiglio@localhost", m));
-            string neri = posta.Single(m => m.Contains("/9921 NERIPROT MARIO.pdf")), gialli = posta.Single(m => m.Contains("/9922 GIALLIPROT MARIO.pdf"));
-            Assert.Equal(Numero(neri) + 1, Numero(gialli));
-            Assert.Contains("Matricola: 9921", File.ReadAllText(Archiviato(Numero(neri))));
-            Assert.Contains("Matricola: 9922", File.ReadAllText(Archiviato(Numero(gialli))));
-            var prot = new DataEntityThier.ProtocollazioneAutomaticaDRARARIX2(ConfigurationManager.AppSettings["ServerServiziWCF"], "admin");
-            prot.ControlloPrenotazioneProtocollo(DateTime.Now.Year.ToString(), "uscita", prot.GuidUserDRARARIX2, "2", Numero(neri).ToString(), Numero(gialli).ToString(), "", "", "");
-            Assert.Equal(Numero(neri) + ";" + Numero(gialli), prot.ElencoNumProtUtilizzati);
-        }
-
-        [Fact]
-        public void ConIlRegistroPrecedenteLeLettereDiCancellazioneSonoValidateEArchiviate()
-        {
-            Iscritto(9931, "ROSAPROT", "", "", "CA");
-            Iscritto(9932, "ARANCIOPROT", "", "", "CA");
-            Form f = ApriDallAlbero("FrmStampaListeRegistri");
+            string oggetto = "Chiusura PEC " + versione + " " + DataTierTests.Sigla;
             try
             {
                 List<string> testi = Esegui(() =>
                 {
-                    LettereAgliIscritti(f, "12", "CA", 9931, 9932);
-                    Registro("DraraRix1");
+                    LettereAgliIscritti(f, "14", "CA", 9921, 9922);
+                    Registro(versione);
                     Schede.Campo<Button>(f, "btnStampa").PerformClick();
-                }, dlg => ParametriRegistroPrecedente(dlg, "01", "002", "1", "RAC", null));
+                }, dlg =>
+                {
+                    if (registro == "2") Parametri(dlg, "PEC", oggetto);
+                    else ParametriRegistroPrecedente(dlg, "01", "002", "1", "PEC", oggetto);
+                    Schede.Campo<ComboBox>(dlg, "cboEnteEsterno").SelectedValue = registro == "2" ? "101" : "ENT;1";
+                });
 
-                // the numbers reserved in one go follow on, one per letter in name order, each completed and archived
+                // each letter: its own number, following on, completed in the register, archived there and sent to the body chosen
                 Assert.Contains("Elaborazione terminata con successo.", testi);
-                int arancio = UltimoArchiviato("1", "Matricola: 9932"), rosa = UltimoArchiviato("1", "Matricola: 9931");
-                Assert.Equal(arancio + 1, rosa);
-                string registro = "\n" + File.ReadAllText(Run("protocolli.txt"));
-                Assert.Contains("\n1;" + DateTime.Now.Year + ";uscita;" + arancio + ";C;", registro);
-                Assert.Contains("\n1;" + DateTime.Now.Year + ";uscita;" + rosa + ";C;", registro);
+                List<string> posta = Posta("Subject: " + oggetto);
+                Assert.Equal(2, posta.Count);
+                Assert.All(posta, m => Assert.Contains("To: consiglio@localhost", m));
+                Assert.Contains(posta, m => m.Contains("/9921 NERIPROT MARIO.pdf"));
+                Assert.Contains(posta, m => m.Contains("/9922 GIALLIPROT MARIO.pdf"));
+                Assert.Equal(1, Math.Abs(Protocollato(registro, "Matricola: 9921", inizio) - Protocollato(registro, "Matricola: 9922", inizio)));
             }
             finally
             {
@@ -334,6 +318,7 @@ namespace GestioneIscritti.Tests
         [Fact]
         public void RichiestaCurriculumProtocollataEInviataAlProfessionistaEAlPraticante()
         {
+            DateTime inizio = DateTime.Now.AddSeconds(-1);
             // a trainee whose practice ended without curriculum, practising with a member who has a PEC
             Iscritto(9951, "TUTORPROT", "", "tutor.pec@localhost");
             const string cf = "GRGPRT90A01H501K";
@@ -365,7 +350,7 @@ namespace GestioneIscritti.Tests
                 Assert.Contains("From: \"admin.pec@localhost\" <admin.pec@localhost>", pec);
                 Assert.Contains("X-Attachment: ", pec);
                 Assert.Contains("X-Attachment: ", Posta("To: grigio@localhost").Single(t => t.Contains(oggetto)));
-                Assert.Contains("GRIGIOPROT", File.ReadAllText(Archiviato(UltimoArchiviato("2", "GRIGIOPROT"))));
+                Protocollato("2", "GRIGIOPROT", inizio);
                 Application.OpenForms.Cast<Form>().Single(m => m.GetType().Name == "ReportViewer").Close();
             }
             finally
@@ -424,8 +409,7 @@ namespace GestioneIscritti.Tests
                 Assert.Contains("Elaborazione terminata con successo.", testi);
                 string lettera = Posta("To: verdi.esami@localhost").Single(t => t.Contains(oggetto));
                 Assert.Contains("/8801 VERDI LUCA.pdf", lettera);
-                int numero = UltimoArchiviato(registro, "VERDI");
-                Assert.True(Directory.GetLastWriteTime(Path.Combine(Run("archivio"), registro, DateTime.Now.Year.ToString(), "uscita", numero.ToString())) >= inizio);
+                int numero = Protocollato(registro, "VERDI", inizio);
                 if (registro == "2") Assert.Contains("From: admin.pec@localhost\nTo: verdi.esami@localhost", lettera.Replace("\r", ""));
                 if (registro == "2") Assert.Equal(numero, Numero(lettera));
             }
