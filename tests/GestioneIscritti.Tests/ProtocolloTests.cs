@@ -174,15 +174,14 @@ namespace GestioneIscritti.Tests
             letta.AppSettings.Settings["SetVerDraraRix"].Value = versione;
         }
 
-        /// <summary>The old register's parameters: its sector, then its topic, subject and transmission, as the user picks them.</summary>
+        /// <summary>The old register's parameters: its sector, then its topic, subject, transmission and message, as the user picks them.</summary>
         static void ParametriRegistroPrecedente(Form dlg, string settore, string argomento, string oggetto, string trasmissione, string oggettoEmail)
         {
             Schede.Campo<ComboBox>(dlg, "cboCategorie").SelectedValue = settore;
             dlg.GetType().GetMethod("cboCategorie_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { null, EventArgs.Empty });
             Schede.Campo<ComboBox>(dlg, "cboArgomenti1").SelectedValue = argomento;
             Schede.Campo<ComboBox>(dlg, "cboOggetti").SelectedValue = oggetto;
-            if (oggettoEmail != null) Parametri(dlg, trasmissione, oggettoEmail);
-            else Schede.Campo<ComboBox>(dlg, "cboTrasmissione").SelectedValue = trasmissione;
+            Parametri(dlg, trasmissione, oggettoEmail);
         }
 
         static void Parametri(Form dlg, string trasmissione, string oggetto)
