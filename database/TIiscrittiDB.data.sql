@@ -277,6 +277,8 @@ GO
 -- Word templates the code names (TipologiaModello: AL Albo, RE Registro, EP esami praticanti, TT labels);
 -- PathNameModello is relative to the program's folder, in lower case: FrmTabellaR's test button lower-cases it
 -- (Windows paths ignore case, Linux file names do not)
+-- The trainees' lists offer the RE templates with IdModelli 6 and 25 besides the 'comunicazione' ones
+-- (FrmStampaListeRegistri.cs), so 'Lettera concluso Tirocinio' is the sixth row.
 INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Iscrizione Albo', 'modelli\certificatoiscrizionealbo.dot', 'AL')
 GO
 INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Cancellazione Albo', 'modelli\certificatocancellazionealbo.dot', 'AL')
@@ -287,7 +289,7 @@ INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaMode
 GO
 INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Richiesta Revoca Firma Digitale Iscritti Sospesi', 'modelli\richiestarevocafirmadigitaleiscrittisospesi.dot', 'AL')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Richiesta Revoca Firma Digitale Cancellati', 'modelli\richiestarevocafirmadigitalecancellati.dot', 'AL')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera concluso Tirocinio', 'modelli\letteraconclusotirocinio.dot', 'RE')
 GO
 INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificato Iscrizione Albo S.T.P.', 'modelli\certificatoiscrizionealbostp.dot', 'AL')
 GO
@@ -309,7 +311,7 @@ INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaMode
 GO
 INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Certificazione concluso Tirocinio', 'modelli\certificazioneconclusotirocinio.dot', 'RE')
 GO
-INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera concluso Tirocinio', 'modelli\letteraconclusotirocinio.dot', 'RE')
+INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Richiesta Revoca Firma Digitale Cancellati', 'modelli\richiestarevocafirmadigitalecancellati.dot', 'AL')
 GO
 INSERT INTO dbo.TabDefModelliWord (CodiceModello, PathNameModello, TipologiaModello) VALUES ('Lettera Sollecito Regolarizzazione Tirocinio', 'modelli\letterasollecitoregolarizzazionetirocinio.dot', 'RE')
 GO

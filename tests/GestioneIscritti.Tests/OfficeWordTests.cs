@@ -43,7 +43,7 @@ namespace GestioneIscritti.Tests
             string cartella = Path.Combine(Path.GetTempPath(), "Word");
             string[] prima = Directory.Exists(cartella) ? Directory.GetFiles(cartella) : new string[0];
             azione();
-            return File.ReadAllLines(Directory.GetFiles(cartella).Except(prima).Single());
+            return Directory.GetFiles(cartella).Except(prima).OrderBy(File.GetLastWriteTimeUtc).SelectMany(File.ReadAllLines).ToArray();
         }
 
         // frmGrid over a section as the user has it: the section's context menu (activatedToolStrip), the
@@ -200,10 +200,12 @@ namespace GestioneIscritti.Tests
 
         // Letters of the lists (StampaLettere) to the members or trainees in the range: the view's row with
         // the protocol and sheet numbers of the run; the Albo cancellation letter takes only the members
-        // cancelled for that reason, with the year they owe (2009's contribution, not paid).
+        // cancelled for that reason, with the year they owe (2009's contribution, not paid); the trainees'
+        // concluded-training letter (one of the RE templates 6 and 25 the trainees' lists offer) brings its certification.
         [Theory]
         [InlineData("rdAlbo", "Comunicazione cancellazione Albo per dimissioni", 990301, "Alla Geom. BIANCHI ANNA", "Contributi non versati relativa all'anno 2009")]
         [InlineData("rdRegistro", "Comunicazione nuova iscrizione Registro", 99302, "Al praticante ROSSI MARCO", "Posizione: Praticante in tirocinio dal 1 settembre 2020")]
+        [InlineData("rdRegistro", "Lettera concluso Tirocinio", 99302, "Al praticante ROSSI MARCO", "Certificazione concluso Tirocinio")]
         public void LeLettereDelleListeNumeranoProtocolloEFoglio(string registro, string modello, int matricola, string intestazione, string riga)
         {
             Iscritto("CA");
