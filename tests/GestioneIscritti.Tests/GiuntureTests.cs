@@ -47,13 +47,7 @@ namespace GestioneIscritti.Tests
         /// <summary>Accede come admin e apre dall'albero la maschera del nodo (Name = classe).</summary>
         internal static childForm ApriNodo(string classe)
         {
-            List<string> testi;
-            Messaggi.Accedi("admin", "admin", out testi);
-            Assert.Empty(testi);
-            mdiForm shell = Program.Global_MdiForm;
-            TreeNode nodo = ((TreeView)shell.Controls["treeViewMenu"]).Nodes.Find(classe, true).Single();
-            Assert.Empty(Messaggi.Durante(() => shell.apriNodo(nodo)));
-            return (childForm)shell.MdiChildren.Single(f => f.GetType().Name == classe);
+            return (childForm)StampeTests.Apri(classe, out _);
         }
 
         static DataTable Griglia(Form f)

@@ -129,18 +129,6 @@ namespace GestioneIscritti.Tests
             return testi;
         }
 
-        static Form ApriDallAlbero(string nome)
-        {
-            Program.Global_MdiForm = null;
-            List<string> testi;
-            Messaggi.Accedi("admin", "admin", out testi);
-            mdiForm shell = Program.Global_MdiForm;
-            TreeNode nodo = ((TreeView)shell.Controls["treeViewMenu"]).Nodes.Find(nome, true).Single();
-            testi.AddRange(Messaggi.Durante(() => shell.apriNodo(nodo)));
-            Assert.Empty(testi);
-            return shell.MdiChildren.Single(m => m.Name == nome);
-        }
-
         /// <summary>The protocol number given in the X-Protocollo line the service writes into a message.</summary>
         static int Numero(string messaggio)
         {
@@ -198,7 +186,7 @@ namespace GestioneIscritti.Tests
             Iscritto(9912, "BIANCHIPROT", "bianchi.prot@localhost");
             Iscritto(9913, "VERDIPROT", "");
             Iscritto(9914, "NEROPROT", "nero-senza-chiocciola");
-            Form f = ApriDallAlbero("FrmStampaListeRegistri");
+            Form f = StampeTests.Apri("FrmStampaListeRegistri", out _);
             string oggetto = "Ritiro tessera " + DataTierTests.Sigla;
             List<string> testi = Esegui(() =>
             {
@@ -247,7 +235,7 @@ namespace GestioneIscritti.Tests
             DateTime inizio = DateTime.Now.AddSeconds(-1);
             Iscritto(9921, "NERIPROT", "", "neri@geopec.it", "CA");
             Iscritto(9922, "GIALLIPROT", "", "gialli@geopec.it", "CA");
-            Form f = ApriDallAlbero("FrmStampaListeRegistri");
+            Form f = StampeTests.Apri("FrmStampaListeRegistri", out _);
             string oggetto = "Chiusura PEC " + versione + " " + DataTierTests.Sigla;
             try
             {
@@ -288,7 +276,7 @@ namespace GestioneIscritti.Tests
             File.WriteAllText(Path.Combine(cartella, "BLUPRO80A01H5011.pdf"), "documento di BLU");
             File.WriteAllText(Path.Combine(cartella, "CELEST80A01H5012.pdf"), "documento di CELESTE");
             File.WriteAllText(Path.Combine(cartella, "SCNSCN80A01H501X.pdf"), "documento di nessuno");
-            Form f = ApriDallAlbero("FrmProtocollaturaDocumentiDRARARIX2");
+            Form f = StampeTests.Apri("FrmProtocollaturaDocumentiDRARARIX2", out _);
             string oggetto = "Documento " + DataTierTests.Sigla;
             List<string> testi = Esegui(() =>
             {
@@ -330,7 +318,7 @@ namespace GestioneIscritti.Tests
             Db.Valore("INSERT INTO LinkPraticanteProf (IdDatiIscritto, IdDatiPraticante, DataInizioPrat, SePratAttivo) SELECT IdDatiIscritto, @p0, '2020-01-10', 'S' FROM DatiIscritto WHERE Matricola = 9951", prat);
             try
             {
-                Form f = ApriDallAlbero("FrmStampaScadenzarioPraticanti");
+                Form f = StampeTests.Apri("FrmStampaScadenzarioPraticanti", out _);
                 string oggetto = "Curriculum " + DataTierTests.Sigla;
                 List<string> testi = Esegui(() =>
                 {
