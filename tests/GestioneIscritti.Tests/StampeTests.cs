@@ -160,6 +160,28 @@ namespace GestioneIscritti.Tests
             shell.Close();
         }
 
+        // The print button of the shell over a form (childForm.Stampa): the form captured from the screen and its
+        // print preview shown, without a message.
+        [Fact]
+        public void LaStampaDellaMascheraNeMostraLAnteprima()
+        {
+            mdiForm shell;
+            Form f = Apri("FrmStampaConsegnaTesserini", out shell);
+            bool anteprima = false;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (PrintPreviewDialog d in Application.OpenForms.OfType<PrintPreviewDialog>().ToList()) { anteprima = true; d.Close(); }
+            };
+            timer.Start();
+            var testi = Messaggi.Durante(() => shell.ToolStripPrincipale.Items["printToolStripButton"].PerformClick());
+            timer.Stop();
+
+            Assert.Empty(testi);
+            Assert.True(anteprima);
+            shell.Close();
+        }
+
         // The print button of the shell over a section's grid: the print preview of the grid, laid out on the
         // machine's printer (stubs/start), goes through every row of the grid.
         [Fact]
