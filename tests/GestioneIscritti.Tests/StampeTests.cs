@@ -167,6 +167,7 @@ namespace GestioneIscritti.Tests
         {
             mdiForm shell;
             Form f = Apri("FrmStampaConsegnaTesserini", out shell);
+            shell.Location = f.Location = System.Drawing.Point.Empty; // on screen, as the user sees it
             bool anteprima = false;
             var timer = new Timer { Interval = 200 };
             timer.Tick += delegate
