@@ -14,8 +14,15 @@ namespace LanveVel
         UtilitiesSupport utilitiesSupport = new UtilitiesSupport();
         DataRow dr;
 
+        // La disposizione, la sua tabella e la sua chiave: qui le disposizioni consolidate (EmissioneMavpagoPA),
+        // in FrmNuovoMavMassivo quelle del flusso massivo in preparazione (TmpEmissioneMavpagoPA)
+        protected ITable mav = new DisposizioniMav();
+        protected string tabella = "EmissioneMavpagoPA";
+        protected string chiave = "IdEmissioneMavpagoPA";
+        protected string chiaveItem = "mIdEmissioneMavpagoPA";
+
         // Chiave della disposizione in modifica
-        private string mIdEmissioneMavpagoPA;
+        private string mIdDisposizione;
 
         public FrmDisposizioneMav()
         {
@@ -26,8 +33,8 @@ namespace LanveVel
         {
             try
             {
-                dr = new DisposizioniMav().query("", "EmissioneMavpagoPA.IdEmissioneMavpagoPA = " + Convert.ToInt32(recordDaModificare.Cells["IdEmissioneMavpagoPA"].Value).ToString());
-                mIdEmissioneMavpagoPA = dr["IdEmissioneMavpagoPA"].ToString();
+                dr = mav.query("", tabella + "." + chiave + " = " + Convert.ToInt32(recordDaModificare.Cells[chiave].Value).ToString());
+                mIdDisposizione = dr[chiave].ToString();
 
                 CaricaComboBox carica = new CaricaComboBox();
                 cbocausale.DataSource = carica.CboCausaliVersamento("naturaGiuridica in ('I') and AttivoSelezione <> 0");
@@ -61,7 +68,7 @@ namespace LanveVel
         {
             item.Clear();
             item = utilitiesSupport.setHashTableItem(item, Controls, false);
-            item["mIdEmissioneMavpagoPA"] = mIdEmissioneMavpagoPA;
+            item[chiaveItem] = mIdDisposizione;
             // L'identificativo della disposizione si ricompone come nell'emissione:
             // identificativo, anno emissione, anno competenza, causale su 4 caratteri, codice fiscale
             item["mNewDisposizione"] = identificativo.Text.Trim() + annoemissione.Text + annocompetenza.Text + item["cbocausale"].ToString().Trim().PadRight(4, ' ') + codicefiscale.Text.Trim();
@@ -69,7 +76,6 @@ namespace LanveVel
 
         private bool ControlloDati()
         {
-            DisposizioniMav mav = new DisposizioniMav();
             impostaHashTableCampi();
             if (mav.controlloDati(item, out string msg, out string TextBoxName, out bool visualizzaMsg)) return true;
 
@@ -104,11 +110,10 @@ namespace LanveVel
         {
             try
             {
-                DisposizioniMav mav = new DisposizioniMav();
                 impostaHashTableCampi();
                 if (mav.generaXmlUpdate(item, dr, out XDocument xdoc, out string msg))
                 {
-                    if (_dataInterface.ModifyTable(xdoc, Program.idutente, "EmissioneMavpagoPA")) return true;
+                    if (_dataInterface.ModifyTable(xdoc, Program.idutente, tabella)) return true;
                 }
                 else
                     MessageBox.Show(msg, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -125,11 +130,10 @@ namespace LanveVel
         {
             if (MessageBox.Show("Conferma eliminazione?", "Conferma", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                DisposizioniMav mav = new DisposizioniMav();
                 impostaHashTableCampi();
                 if (mav.generaXmlDelete(item, out XDocument xdoc, out string msg))
                 {
-                    if (_dataInterface.ModifyTable(xdoc, Program.idutente, "EmissioneMavpagoPA"))
+                    if (_dataInterface.ModifyTable(xdoc, Program.idutente, tabella))
                     {
                         AggiornaGriglia();
                         this.Dispose();
