@@ -19,8 +19,7 @@ namespace GestioneIscritti.Tests
     public class ProtocolloTests : IDisposable
     {
         // as in ServiziTests: the first SOAP proxy of a test host swaps ConfigurationManager's system
-        static readonly FieldInfo SistemaConfigurazione = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
-        readonly object sistema = SistemaConfigurazione?.GetValue(null);
+        readonly object sistema = ServiziTests.SistemaConfigurazione?.GetValue(null);
         const string Admin = "3f6b9c10-0000-4d2a-8e11-000000000001";
 
         // the user's mail and PEC accounts, as FrmUtenti stores them, for the length of a test
@@ -28,7 +27,7 @@ namespace GestioneIscritti.Tests
         {
             // the swap happens once per process: done here and undone, so the forms read this assembly's settings
             new DataEntityThier.EmailDRARARIX2(ConfigurationManager.AppSettings["ServerServiziWCF"]);
-            SistemaConfigurazione?.SetValue(null, sistema);
+            ServiziTests.SistemaConfigurazione?.SetValue(null, sistema);
             Db.Valore("UPDATE Utenti SET SmtpUserNameEmail = 'admin@localhost', SmtpPasswordEmail = 'segreta', SmtpUserNamePEC = 'admin.pec@localhost', SmtpPasswordPEC = 'segreta' WHERE UserId = @p0", Admin);
         }
 
@@ -47,22 +46,15 @@ namespace GestioneIscritti.Tests
         public void Dispose()
         {
             iscritti.ForEach(Togli);
-            SistemaConfigurazione?.SetValue(null, sistema);
+            ServiziTests.SistemaConfigurazione?.SetValue(null, sistema);
             Program.Global_MdiForm?.Close();
             Db.Valore("UPDATE Utenti SET SmtpUserNameEmail = '', SmtpPasswordEmail = '', SmtpUserNamePEC = '', SmtpPasswordPEC = '' WHERE UserId = @p0", Admin);
-        }
-
-        static string Run(string cartella)
-        {
-            var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(d.FullName, "GestioneIscritti.sln"))) d = d.Parent;
-            return Path.Combine(d.FullName, "run", cartella);
         }
 
         /// <summary>The messages of the outbox whose text holds the given words.</summary>
         static List<string> Posta(string testo)
         {
-            return Directory.GetFiles(Run("outbox"), "*.eml").Select(File.ReadAllText).Where(t => t.Contains(testo)).ToList();
+            return Directory.GetFiles(ServiziTests.Run("outbox"), "*.eml").Select(File.ReadAllText).Where(t => t.Contains(testo)).ToList();
         }
 
         /// <summary>A member (AnagraficaPersona, DatiIscritto IX, its variation and contacts), made afresh.</summary>
@@ -138,18 +130,18 @@ namespace GestioneIscritti.Tests
         /// <summary>The one document archived under a number of the current register.</summary>
         static string Archiviato(int numero)
         {
-            return Directory.GetFiles(Path.Combine(Run("archivio"), "2", DateTime.Now.Year.ToString(), "uscita", numero.ToString())).Single();
+            return Directory.GetFiles(Path.Combine(ServiziTests.Run("archivio"), "2", DateTime.Now.Year.ToString(), "uscita", numero.ToString())).Single();
         }
 
         /// <summary>The number under which a register last archived a document holding the given text, checked to be
         /// archived since dal and completed in the register.</summary>
         static int Protocollato(string registro, string testo, DateTime dal)
         {
-            string documento = Directory.GetFiles(Path.Combine(Run("archivio"), registro, DateTime.Now.Year.ToString(), "uscita"), "*", SearchOption.AllDirectories)
+            string documento = Directory.GetFiles(Path.Combine(ServiziTests.Run("archivio"), registro, DateTime.Now.Year.ToString(), "uscita"), "*", SearchOption.AllDirectories)
                 .Where(d => File.ReadAllText(d).Contains(testo)).OrderByDescending(File.GetLastWriteTime).First();
             Assert.True(File.GetLastWriteTime(documento) >= dal);
             int numero = int.Parse(Path.GetFileName(Path.GetDirectoryName(documento)));
-            Assert.Contains("\n" + registro + ";" + DateTime.Now.Year + ";uscita;" + numero + ";C;", "\n" + File.ReadAllText(Run("protocolli.txt")));
+            Assert.Contains("\n" + registro + ";" + DateTime.Now.Year + ";uscita;" + numero + ";C;", "\n" + File.ReadAllText(ServiziTests.Run("protocolli.txt")));
             return numero;
         }
 
@@ -157,7 +149,7 @@ namespace GestioneIscritti.Tests
         /// program has read (Mono reads it once and does not refresh it).</summary>
         static void Registro(string versione)
         {
-            object sistema = SistemaConfigurazione.GetValue(null);
+            object sistema = ServiziTests.SistemaConfigurazione.GetValue(null);
             var letta = (Configuration)sistema.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sistema);
             letta.AppSettings.Settings["SetVerDraraRix"].Value = versione;
         }
@@ -204,7 +196,7 @@ namespace GestioneIscritti.Tests
             int nBianchi = Numero(bianchi), nRossi = Numero(rossi);
             Assert.Contains("Prot. Uscita N. " + nRossi.ToString().PadLeft(7, '0'), rossi);
             Assert.Equal(nBianchi + 2, nRossi);
-            Assert.Contains("\n2;" + DateTime.Now.Year + ";uscita;" + (nBianchi + 1) + ";A;", "\n" + File.ReadAllText(Run("protocolli.txt")));
+            Assert.Contains("\n2;" + DateTime.Now.Year + ";uscita;" + (nBianchi + 1) + ";A;", "\n" + File.ReadAllText(ServiziTests.Run("protocolli.txt")));
             Assert.Contains("matricola 9911", rossi);
         }
 

@@ -22,18 +22,19 @@ namespace GestioneIscritti.Tests
     {
         // Under Mono the first SOAP proxy hooks System.Web's configuration into ConfigurationManager, which in a test
         // host then reads the runner's config instead of this assembly's; the tests that follow need it back.
-        static readonly FieldInfo SistemaConfigurazione = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+        internal static readonly FieldInfo SistemaConfigurazione = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
         readonly object sistema = SistemaConfigurazione?.GetValue(null);
         public void Dispose() { SistemaConfigurazione?.SetValue(null, sistema); }
 
         static readonly string Server = ConfigurationManager.AppSettings["ServerServiziWCF"];
         static readonly string Anno = DateTime.Now.Year.ToString();
 
-        static string Outbox()
+        // a folder or file of the stand-ins' run/ folder in this checkout
+        internal static string Run(string cartella)
         {
             var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(d.FullName, "GestioneIscritti.sln"))) d = d.Parent;
-            return Path.Combine(d.FullName, "run", "outbox");
+            return Path.Combine(d.FullName, "run", cartella);
         }
 
         // a user of the program with its SMTP account, as FrmUtenti stores it
@@ -92,7 +93,7 @@ namespace GestioneIscritti.Tests
             List<WF.DataSendEmailReturn> esito = email.SendEmail(prot.GuidUserDRARARIX2, Messaggio(email, primo.NumeroProtocollo_XML, "mario.rossi@localhost", oggetto, pdf), "", "", "");
             Assert.Equal("OK", esito[0].RetEsitoInvio_XML);
 
-            string eml = Directory.GetFiles(Outbox(), "*.eml").Select(File.ReadAllText).Single(t => t.Contains("Subject: " + oggetto));
+            string eml = Directory.GetFiles(Run("outbox"), "*.eml").Select(File.ReadAllText).Single(t => t.Contains("Subject: " + oggetto));
             Assert.Contains("To: mario.rossi@localhost", eml);
             Assert.Contains("From: \"segreteria@localhost\" <segreteria@localhost>", eml);
             Assert.Contains("Prot. Uscita N. " + primo.NumeroProtocollo_XML.PadLeft(7, '0'), eml);
@@ -129,7 +130,7 @@ namespace GestioneIscritti.Tests
             string ris = new EmailDRARARIX2(Server).SendEmailNoProtocollo("segreteria", "segreta", "127.0.0.1", 25, false, "prova@localhost", "prova@localhost", "prova@localhost",
                 "Prova invio Email " + DataTierTests.Sigla, "Messaggio di prova", "", @"\\fileserver.example\\Applicazioni\TiIscritti300\PathModelli\ExternalParms.XML", "AllegatoTest.XML", "");
             Assert.Equal("OK", ris);
-            string eml = Directory.GetFiles(Outbox(), "*.eml").Select(File.ReadAllText).Single(t => t.Contains("Subject: Prova invio Email " + DataTierTests.Sigla));
+            string eml = Directory.GetFiles(Run("outbox"), "*.eml").Select(File.ReadAllText).Single(t => t.Contains("Subject: Prova invio Email " + DataTierTests.Sigla));
             Assert.Contains("/AllegatoTest.XML", eml);
 
             // a sender that is no address is refused by the service, and the form shows its text
