@@ -7,6 +7,7 @@ dotnet build GestioneIscritti.sln -nologo -v:q
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=tests/GestioneIscritti.Tests/bin/Debug/net48
 rc=0
+mkdir -p "$out/desktop"
 (cd "$out" && LANG=it_IT.UTF-8 MONO_IOMAP=all userprofile="$PWD" xvfb-run -a -s "-screen 0 1600x1200x24" mono "$runner" GestioneIscritti.Tests.dll -xml results.xml -parallel none "$@") || rc=$?
 python3 - "$out/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as E

@@ -118,7 +118,6 @@ namespace GestioneIscritti.Tests
             Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita) VALUES ('BIANCHI', 'MARIO', 1, @p0, 'M', '1975-01-01')", cf);
             Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT MAX(IdAnagrafica), 9911, 'IX' FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
             Db.Valore("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataDelibera) SELECT IdDatiIscritto, '2000-01-10', 'IX', 9911, '2000-01-10' FROM DatiIscritto WHERE Matricola = 9911");
-            Directory.CreateDirectory(Desktop(""));
             Program.Global_MdiForm = null;
             List<string> testi;
             Messaggi.Accedi("admin", "admin", out testi);

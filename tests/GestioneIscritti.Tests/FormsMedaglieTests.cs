@@ -214,7 +214,6 @@ namespace GestioneIscritti.Tests
             Esegui("INSERT INTO DettaglioCommissioniEsamiPraticanti (IdTestaSessioniIstituti, NumeroCommissione, IdDatiIscritto, SeEffettivo, SeSupplente, SePosizioneRegolare, Materia, ProgInserimento) " +
                    "SELECT IdTestaSessioniIstituti, 2, " + id + ", 1, 0, 1, 'Topografia', 1 FROM TestaSessioniEsamiPraticantiIstituti WHERE IdTestaSessioniEsamiPraticanti = " + idSessione);
             string file = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop", nome + " " + DateTime.Today.ToShortDateString().Replace("/", "_") + ".XLSX");
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
             File.Delete(file);
             List<string> testi;
             Messaggi.Accedi("admin", "admin", out testi);

@@ -150,7 +150,6 @@ namespace GestioneIscritti.Tests
                 string modello = Path.Combine(Path.GetTempPath(), "anagrafenazionale" + Sigla + ".xlt");
                 File.WriteAllText(modello, "Status\tMatricola\r\n");
                 string desktop = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop");
-                Directory.CreateDirectory(desktop);
                 Maschere.Esegui(f, "modello=" + modello);
                 Assert.Equal(new[] { "Esportazione completata" }, Messaggi.Durante(() => Maschere.Esegui(f, "!btnEsporta")));
                 string esportato = File.ReadAllText(Path.Combine(desktop, "ESPORTAZIONE ANAGRAFICA ENTE ESEMPIO " + DateTime.Today.ToString("dd_MM_yyyy") + ".XLS"));

@@ -46,7 +46,6 @@ namespace GestioneIscritti.Tests
                    "WHERE TSI.IdTestaSessioniEsamiPraticanti = @p0 AND E.Matricola = 990201", Convert.ToInt32(idTesta));
             string modello = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Modelli", "prospetto sessione esami stato praticanti.xlt");
             string desktop = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop");
-            Directory.CreateDirectory(desktop);
             string salvato = Path.Combine(desktop, "PROSPETTO SESSIONE ESAMI STATO PRATICANTI " + DateTime.Today.ToString("dd_MM_yyyy") + ".XLS");
             File.Delete(salvato);
             List<string> testi;
@@ -113,7 +112,6 @@ namespace GestioneIscritti.Tests
             Esegui("INSERT INTO Indirizzi (IdAnagrafica, CodiceIndirizzo, Denominazione, NumeroCivico, Lettera, CAP, Comune, Provincia, Presso) VALUES (@p0, 'RE', 'VIA APPIA', '12', 'B', '00179', 'ROMA', 'RM', 'STUDIO')", Convert.ToInt32(anagrafica));
             string modello = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Modelli", "Anagrafe Unica.XLTX");
             string salvato = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop", "Verifica allineamento iscritti - Anagrafe Unica " + DateTime.Today.ToString("dd_MM_yyyy") + ".XLSX");
-            Directory.CreateDirectory(Path.GetDirectoryName(salvato));
             File.Delete(salvato);
             childForm f = GiuntureTests.ApriNodo("FrmAnagrafeUnica");
             try

@@ -219,7 +219,6 @@ namespace GestioneIscritti.Tests
         {
             Db.Praticante();
             string desktop = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop");
-            Directory.CreateDirectory(desktop);
             string file = Path.Combine(desktop, "SituazioneContributivaPraticanti_" + DateTime.Today.ToLongDateString().Replace("/", "_") + ".xls");
             File.Delete(file);
             mdiForm shell;

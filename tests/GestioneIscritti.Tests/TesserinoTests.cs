@@ -12,7 +12,7 @@ namespace GestioneIscritti.Tests
     public class TesserinoTests
     {
         // A member enrolled (IX) with a photo: front, back and stripe go to the card file, the issue is saved in
-        // RilascioTesserini. No printer queue exists here, so the Zebra printer is put in the list the tab fills.
+        // RilascioTesserini, on the card printer's queue that the tab preselects (stubs/start installs it).
         [Fact]
         public void StampaTesserinoScriveLaSchedaERegistraIlRilascio()
         {
@@ -41,8 +41,7 @@ namespace GestioneIscritti.Tests
             testi.AddRange(Maschere.Rispondi(() =>
             {
                 Schede.Campo<TabControl>(f, "Albo").SelectedIndex = 6;
-                var stampanti = Schede.Campo<ComboBox>(f, "cboPrn");
-                stampanti.SelectedIndex = stampanti.Items.Add("Zebra ZXP Series 3");
+                Assert.Equal("Zebra_ZXP_Series_3", Schede.Campo<ComboBox>(f, "cboPrn").Text);
                 Schede.Campo<Button>(f, "btnStampaTesserino").PerformClick();
             }));
 
