@@ -650,10 +650,10 @@ namespace LanveVel
                 if (_filterDataSet != null)
                 {
                     dataGridView1.Refresh();
-                    dataGridView1.Columns["IdLog"].Visible = false;
+                    dataGridView1.Columns[0].Visible = false;
                     dataGridView1.Columns["UserId"].Visible = false;
                     dataGridView1.Columns["IdDatiIscritto"].Visible = false;
-                    dataGridView1.Columns["datiXml"].Visible = false;
+                    dataGridView1.Columns[9].Visible = false;
                     dataGridView1.Columns["Matricola"].HeaderText = "Num.Iscr.";
                     dataGridView1.Columns["Matricola"].AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
                     dataGridView1.Columns["Cognome"].AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;

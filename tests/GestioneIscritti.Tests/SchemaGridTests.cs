@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using DataAccessTier;
 using DataEntityThier;
+using LanveVel;
 using Xunit;
 
 namespace GestioneIscritti.Tests
@@ -140,6 +142,23 @@ namespace GestioneIscritti.Tests
             generaQuery q = Griglia(sezione);
             DataTable dt = new GetTable().GetDatiTable(q.itemName, q.tableName, q.whereCond, q.orderBy).Tables[0];
             Assert.NotNull(dt);
+        }
+
+        // Esattoriale > Elenco ruoli cancellati manualmente from the tree: the loader finds the columns it hides and
+        // heads by name (Mono's grid looks a column up by its exact name).
+        [Fact]
+        public void ElencoRuoliCancellatiManualmenteSiApreDallAlbero()
+        {
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            mdiForm shell = Program.Global_MdiForm;
+            TreeNode nodo = ((TreeView)shell.Controls["treeViewMenu"]).Nodes.Find("frmGrid", true).First(n => n.Text == "Elenco ruoli cancellati manualmente");
+            testi.AddRange(Messaggi.Durante(() => shell.apriNodo(nodo)));
+            var griglia = (DataGridView)shell.MdiChildren.Single(f => f.GetType().Name == "frmGrid").Controls["dataGridView1"];
+            Assert.Empty(testi);
+            Assert.Equal(new[] { "Num.Iscr.", "Cognome", "Nome", "AnnoRuolo", "TipoTributo", "DataCancellazione" },
+                         griglia.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+            shell.Close();
         }
     }
 }
