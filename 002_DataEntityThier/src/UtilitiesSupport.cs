@@ -84,12 +84,13 @@ namespace DataEntityThier
             return d.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
         }
 
-        /// <summary>True when the text is a number: an integer or a decimal with '.'.</summary>
+        /// <summary>True when the text is a number as the program writes it (it-IT): an integer or a
+        /// decimal with ',' and '.' between thousands.</summary>
         public bool isNumeric(string value)
         {
             double n;
             if (value == null || value.Trim() == "") return false;
-            return double.TryParse(value.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out n);
+            return double.TryParse(value.Trim(), NumberStyles.Float | NumberStyles.AllowThousands, _it, out n);
         }
 
         /// <summary>

@@ -29,6 +29,9 @@ CREATE OR REPLACE FUNCTION ltrim(citext) RETURNS citext LANGUAGE sql IMMUTABLE A
 CREATE OR REPLACE FUNCTION left(citext, integer) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT left($1::text, $2)::citext';
 CREATE OR REPLACE FUNCTION right(citext, integer) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT right($1::text, $2)::citext';
 CREATE OR REPLACE FUNCTION "substring"(citext, integer, integer) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT substring($1::text, $2, $3)::citext';
+-- = and <> on text ignore trailing blanks ('90' = '90  '): in dbo, ahead of citext's own in the search path
+CREATE OR REPLACE FUNCTION tds.citexteq(citext, citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT public.citext_eq(rtrim($1), rtrim($2))';
+CREATE OR REPLACE FUNCTION tds.citextne(citext, citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT public.citext_ne(rtrim($1), rtrim($2))';
 DO $$ BEGIN
   CREATE OPERATOR public.= (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = tds.booleq);
   CREATE OPERATOR public.<> (LEFTARG = boolean, RIGHTARG = integer, FUNCTION = tds.boolne);
@@ -37,6 +40,8 @@ DO $$ BEGIN
   CREATE OPERATOR public.= (LEFTARG = text, RIGHTARG = integer, FUNCTION = tds.textinteq);
   CREATE OPERATOR public.<> (LEFTARG = text, RIGHTARG = integer, FUNCTION = tds.textintne);
   CREATE OPERATOR public.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = tds.plus);
+  CREATE OPERATOR dbo.= (LEFTARG = citext, RIGHTARG = citext, FUNCTION = tds.citexteq, COMMUTATOR = OPERATOR(dbo.=), NEGATOR = OPERATOR(dbo.<>), RESTRICT = eqsel, JOIN = eqjoinsel);
+  CREATE OPERATOR dbo.<> (LEFTARG = citext, RIGHTARG = citext, FUNCTION = tds.citextne, COMMUTATOR = OPERATOR(dbo.<>), NEGATOR = OPERATOR(dbo.=), RESTRICT = neqsel, JOIN = neqjoinsel);
 EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 
 -- T-SQL compares a datetime with a text date by converting the text ('yyyy-MM-dd' columns)

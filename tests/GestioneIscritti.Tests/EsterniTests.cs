@@ -73,25 +73,37 @@ namespace GestioneIscritti.Tests
             Assert.Contains("BIANCHI", File.ReadAllText(Desktop("ALBO ELENCO EMAIL_PEC _" + DateTime.Today.ToShortDateString().Replace("/", "_") + ".CSV")));
         }
 
-        // La contabilizzazione pagoPA avvia il programma di contabilizzazione con ente, data e utente (dopo l'aiuto della maschera).
+        // Il flusso pagoPA importato dalla maschera (importo con la virgola, causale "90  " con i blank del tracciato):
+        // il pagamento acquisito, registrato in TestapagoPA/DettagliopagoPA, e la contabilizzazione (dopo l'aiuto della
+        // maschera) avvia il programma con ente, data e utente.
         [Fact]
-        public void ContabilizzazionePagoPAAvviaIlProgrammaConEnteDataEUtente()
+        public void FlussoPagoPARegistratoEContabilizzato()
         {
             string registro = Argomenti("ContabilizzapagoPA");
-            Program.Global_MdiForm = null;
-            List<string> testi;
-            Messaggi.Accedi("admin", "admin", out testi);
-            mdiForm shell = Program.Global_MdiForm;
-            TreeNode nodo = ((TreeView)shell.Controls["treeViewMenu"]).Nodes.Find("FrmContabilizzazionePagamentipagoPA", true).Single();
-            testi.AddRange(Messaggi.Durante(() => shell.apriNodo(nodo)));
-            Form f = shell.MdiChildren.Single(m => m.Name == "FrmContabilizzazionePagamentipagoPA");
+            const string cf = "VRDNNA80A41H501Y";
+            int id = FormsVersamentiTests.Iscritto(990511, cf);
+            Db.Valore("DELETE FROM CassettorecuperopagoPA WHERE CodiceFiscale = @p0", cf);
+            string id51 = ("TST511".PadRight(18) + DateTime.Today.Year + DateTime.Today.Year + "90  " + cf).PadRight(85);
+            string flusso = Path.GetTempFileName();
+            File.WriteAllLines(flusso, new[] {
+                " 140000001" + DateTime.Today.ToString("ddMMyy") + new string(' ', 17) + "00000000250" + "00" + "-",
+                " 510000001" + id51,
+                " 700000001" });
+            mdiForm shell;
+            Form f = StampeTests.Apri("FrmContabilizzazionePagamentipagoPA", out shell);
+            f.Controls.Find("pathnamefile", true).Single().Text = flusso;
+            ((ComboBox)f.Controls.Find("cboformapagamento", true).Single()).SelectedValue = "BPS";
+            Func<string, List<string>> clic = gestore => Messaggi.Durante(() => f.GetType().GetMethod(gestore, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty }), t => DialogResult.Yes);
 
-            // l'aiuto della maschera (Help.ShowHelp con il file delle impostazioni) non la interrompe
+            List<string> testi = clic("btnElabora_Click");
+            testi.AddRange(clic("btnCreazione_Click"));
             testi.AddRange(Messaggi.Durante(() => ((ToolStripButton)typeof(mdiForm).GetField("helpToolStripButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell)).PerformClick()));
-            testi.AddRange(Messaggi.Durante(() => f.GetType().GetMethod("btnContabilizzazione_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty })));
+            testi.AddRange(clic("btnContabilizzazione_Click"));
             shell.Close();
 
-            Assert.Empty(testi);
+            Assert.Equal(new[] { "Conferma la registrazione dei pagamenti e il salvataggio dei pagamenti scartati nel cassetto di recupero?" }, testi);
+            Assert.Equal(id51.Trim(), Convert.ToString(Db.Valore("SELECT IdDisposizione FROM TestapagoPA WHERE ImportoTotale = 250 AND IdDatiIscritto = @p0", id)).Trim());
+            Assert.Equal(250m, Convert.ToDecimal(Db.Valore("SELECT D.Importo FROM TestapagoPA T INNER JOIN DettagliopagoPA D ON D.TipopagoPA = T.TipopagoPA AND D.AnnopagoPA = T.AnnopagoPA AND D.NumeropagoPA = T.NumeropagoPA WHERE T.IdDatiIscritto = @p0 AND D.IdCodiceCausali = '90'", id)));
             Assert.Equal("1 | " + DateTime.Today.ToShortDateString() + " | " + Program.idutente, File.ReadAllText(registro).Trim());
         }
 

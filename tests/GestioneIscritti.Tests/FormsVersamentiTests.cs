@@ -78,7 +78,7 @@ namespace GestioneIscritti.Tests
 
         // A member of the test range (matricola 9905xx) with an Albo position, made afresh with
         // nothing of an earlier run (receipts, payments, roles, list lines, refunds).
-        static int Iscritto(int matricola, string codiceFiscale)
+        internal static int Iscritto(int matricola, string codiceFiscale)
         {
             string suoi = "(SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = @p0)";
             Esegui("DELETE FROM DettaglioRicevute WHERE EXISTS (SELECT * FROM TestaRicevuta t WHERE t.TipoRicevuta = DettaglioRicevute.TipoRicevuta AND t.AnnoRicevuta = DettaglioRicevute.AnnoRicevuta AND t.NumeroRicevuta = DettaglioRicevute.NumeroRicevuta AND t.IdDatiIscritto IN " + suoi + ")", matricola);
