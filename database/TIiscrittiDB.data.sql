@@ -178,7 +178,12 @@ INSERT INTO dbo.TipoFormePagamento (IdFormePagamento, Descrizione, SeBolloGeneri
 GO
 
 -- payment reasons, with the FlagControllo codes the checks compare with (QI, CA, MO, SS, CERT, TB, TE)
--- and '82'/'90' named by the code
+-- and '82'/'90' named by the code; '04'/'05' the annual contributions of the Albo and the Elenco Speciale
+-- (QuotaAssociativaIscritti/QuotaAssociativaES) that the summary of the members totals as paid
+INSERT INTO dbo.TabellaCausaliVer (IdCodiceCausali, CodiceTipologia, Descrizione, NaturaGiuridica, CompResidui, Capitolo, FlagControllo, AttivoSelezione, AnnoVisibileinStampa, SeResiduoComeCompetenza) VALUES ('04', '2', 'Quota associativa Albo', 'I', 'C', '103', 'CA', 1, 1, 0)
+GO
+INSERT INTO dbo.TabellaCausaliVer (IdCodiceCausali, CodiceTipologia, Descrizione, NaturaGiuridica, CompResidui, Capitolo, FlagControllo, AttivoSelezione, AnnoVisibileinStampa, SeResiduoComeCompetenza) VALUES ('05', '2', 'Quota associativa Elenco Speciale', 'S', 'C', '103', 'CA', 1, 1, 0)
+GO
 INSERT INTO dbo.TabellaCausaliVer (IdCodiceCausali, CodiceTipologia, Descrizione, NaturaGiuridica, CompResidui, Capitolo, FlagControllo, AttivoSelezione, AnnoVisibileinStampa, SeResiduoComeCompetenza) VALUES ('10', '1', 'Quota di prima iscrizione Albo', 'I', 'C', '101', 'QI', 1, 1, 0)
 GO
 INSERT INTO dbo.TabellaCausaliVer (IdCodiceCausali, CodiceTipologia, Descrizione, NaturaGiuridica, CompResidui, Capitolo, FlagControllo, AttivoSelezione, AnnoVisibileinStampa, SeResiduoComeCompetenza) VALUES ('11', '1', 'Quota di prima iscrizione Elenco Speciale', 'S', 'C', '101', 'QI', 1, 1, 0)

@@ -175,14 +175,12 @@ namespace DataEntityThier
                     // part is rounded to 2 places.
                     DataTable tbDare = _dataInterface.returnData("sum(case when tiporicevuta = 'V' then importo else importo * -1 end) as Totale", " [DettaglioRicevute]", "annoordinativo = " + anno.ToString() + " and idcodicecausali in ('04','05')", "");
                     totaleDareRicevute = 0;
-                    if (tbDare.Rows.Count > 0)
+                    if (tbDare.Rows.Count > 0 && !tbDare.Rows[0].IsNull("Totale"))
                     {
-                        // If SUM has no rows to add it returns NULL, and converting that empty
-                        // string throws.
                         totaleDareRicevute = totaleDareRicevute + Math.Round(Convert.ToDouble(tbDare.Rows[0]["Totale"].ToString()), 2, MidpointRounding.AwayFromZero);
                     }
                     tbDare = _dataInterface.returnData("sum(imposta) as Totale", " [DettDistEsat]", "annocompetenza = " + anno.ToString() + " and year(dataDistinta) = " + anno.ToString(), "");
-                    if (tbDare.Rows.Count > 0)
+                    if (tbDare.Rows.Count > 0 && !tbDare.Rows[0].IsNull("Totale"))
                     {
                         totaleDareRicevute = totaleDareRicevute + Math.Round(Convert.ToDouble(tbDare.Rows[0]["Totale"].ToString()), 2, MidpointRounding.AwayFromZero);
                     }

@@ -106,33 +106,33 @@ namespace GestioneIscritti.Tests
             shell.Close();
         }
 
-        // The summary of one year: the paid total adds the receipts of reasons 04/05 ordered in the year and the
-        // tax of the lists of that year; the year's rows reach the report's DtPosizioni table.
+        // The summary of two years: the paid total adds the receipts of reasons 04/05 ordered in the year and the
+        // tax of the lists of that year (a year with neither pays 0); the years' rows reach the report's DtPosizioni table.
         [Fact]
         public void RiepilogoIscrittiSommaIlVersatoDellAnno()
         {
-            Db.Valore("DELETE FROM DettaglioRicevute WHERE AnnoOrdinativo = 2001");
-            Db.Valore("DELETE FROM DettDistEsat WHERE AnnoCompetenza = 2001");
+            Db.Valore("DELETE FROM DettaglioRicevute WHERE AnnoOrdinativo IN (2001, 2002)");
+            Db.Valore("DELETE FROM DettDistEsat WHERE AnnoCompetenza IN (2001, 2002)");
             Db.Valore("INSERT INTO DettaglioRicevute (TipoRicevuta, AnnoRicevuta, NumeroRicevuta, AnnoCompetenza, IdCodiceCausali, Importo, AnnoOrdinativo) VALUES ('V', 2001, 990011, 2001, '04', 100, 2001)");
             Db.Valore("INSERT INTO DettDistEsat (AnnoRuolo, TipoRuolo, ProvinciaCNE, ComuneCNE, DataDistinta, ProgressivoDistinta, AnnoCompetenza, Imposta) VALUES (2001, 'O', 1, 1, '2001-06-30', 990011, 2001, 50.25)");
             mdiForm shell;
-            Form finestra = Stampa("FrmStampaProspettoRiepilogativoIscritti", "annoda=2001;annoa=2001", out shell);
+            Form finestra = Stampa("FrmStampaProspettoRiepilogativoIscritti", "annoda=2001;annoa=2002", out shell);
 
-            Func<Form, double> versato = w =>
+            Func<Form, string> versato = w =>
             {
                 TabPage posizioni = Schede.Sotto<TabControl>(w).Single().TabPages.Cast<TabPage>().Single(p => p.Text == "DtPosizioni");
-                DataGridViewRow totale = ((DataGridView)posizioni.Controls[0]).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["PG"].Value == "Totale contributo");
-                double valore = Convert.ToDouble(totale.Cells["ContributoVersato"].Value);
+                var totali = ((DataGridView)posizioni.Controls[0]).Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells["PG"].Value == "Totale contributo");
+                string valori = string.Join(" ", totali.Select(r => r.Cells["Anno"].Value + ":" + r.Cells["ContributoVersato"].Value));
                 w.Close();
-                return valore;
+                return valori;
             };
-            Assert.Equal(150.25, versato(finestra));
+            Assert.Equal("2001:150,25 2002:0", versato(finestra));
 
             // shown again from the data saved by the computation
             Schede.Campo<Button>(shell.MdiChildren.Single(m => m.GetType().Name == "FrmStampaProspettoRiepilogativoIscritti"), "usaidatisalvati").PerformClick();
             Form salvati = Application.OpenForms.Cast<Form>().Single(m => m.GetType().FullName == "RenviFen.ReportViewer");
             Assert.StartsWith("(Dati salvati alle ", salvati.Text);
-            Assert.Equal(150.25, versato(salvati));
+            Assert.Equal("2001:150,25 2002:0", versato(salvati));
             shell.Close();
         }
 
