@@ -3,6 +3,7 @@ using System.Data;
 using System.Xml.Linq;
 using System.Windows.Forms;
 using System.Configuration;
+using System.Threading.Tasks;
 using DataAccessTier;
 
 namespace DataEntityThier
@@ -27,7 +28,9 @@ namespace DataEntityThier
                 {
                     case "Service":
                         WcfServiceIscritti.Service1Client c = new WcfServiceIscritti.Service1Client();
-                        dt = c.GetDatiUser(u, p).Tables[0];
+                        // la chiamata al servizio su un thread del pool: sotto Mono, fatta dal thread della finestra, la
+                        // risposta può restare in coda al contesto di sincronizzazione della finestra, che attende (timeout)
+                        dt = Task.Run(() => c.GetDatiUser(u, p)).GetAwaiter().GetResult().Tables[0];
                         c.Close();
                         break;
                     default:
@@ -67,7 +70,7 @@ namespace DataEntityThier
                 {
                     case "Service":
                         WcfServiceIscritti.Service1Client c = new WcfServiceIscritti.Service1Client();
-                        dt = c.GetTable(itemName, tableName, whereCond, orderBy).Tables[0];
+                        dt = Task.Run(() => c.GetTable(itemName, tableName, whereCond, orderBy)).GetAwaiter().GetResult().Tables[0];
                         c.Close();
                         break;
                     default:
@@ -92,9 +95,9 @@ namespace DataEntityThier
                     case "Service":
                         WcfServiceIscritti.Service1Client c = new WcfServiceIscritti.Service1Client();
                         if (entità.Substring(0,4)=="LocX")
-                            statusInsert = c.ModifyTable(xsql.ToString(), idutente,true);
+                            statusInsert = Task.Run(() => c.ModifyTable(xsql.ToString(), idutente,true)).GetAwaiter().GetResult();
                         else
-                            statusInsert = c.ModifyTable(xsql.ToString(), idutente,false);
+                            statusInsert = Task.Run(() => c.ModifyTable(xsql.ToString(), idutente,false)).GetAwaiter().GetResult();
                         break;
                     default:
                         ModifyTable mtable = new ModifyTable();

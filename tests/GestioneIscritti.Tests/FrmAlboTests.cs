@@ -17,13 +17,13 @@ namespace GestioneIscritti.Tests
     {
         const int Matricola = 990701;
 
-        static object Esegui(string sql, params object[] valori)
+        internal static object Esegui(string sql, params object[] valori)
         {
             return Db.Valore(sql, valori);
         }
 
         // A member enrolled (IX) on 15/03/2005, with no other rows; the look-up tables the screen lists.
-        static void Iscritto()
+        internal static void Iscritto()
         {
             Esegui("IF NOT EXISTS (SELECT * FROM TipoAttivita) INSERT INTO TipoAttivita (CodiceAttivita, Descrizione) VALUES ('71.12.10', 'Attività degli studi di geometri')");
             Esegui("IF NOT EXISTS (SELECT * FROM TipoMotivoSanzione) INSERT INTO TipoMotivoSanzione (IdMotivoSanzione, Descrizione) VALUES (1, 'Mancata formazione continua')");
@@ -42,7 +42,7 @@ namespace GestioneIscritti.Tests
         // with the row. A section of null: no grid open (the inquiry is opened from the grid's menu).
         // The opener grid is "Utenti": "Gestione Albo" opens its search dialog on load, which a test
         // under Mono cannot close.
-        static childForm Apri(string classe, string sezione, out List<string> testi)
+        internal static childForm Apri(string classe, string sezione, out List<string> testi)
         {
             List<string> accesso;
             Messaggi.Accedi("admin", "admin", out accesso);
@@ -67,7 +67,7 @@ namespace GestioneIscritti.Tests
             return form;
         }
 
-        static Control C(Form form, string nome)
+        internal static Control C(Form form, string nome)
         {
             return form.Controls.Find(nome, true).Single();
         }

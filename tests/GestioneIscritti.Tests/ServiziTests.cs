@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using DataEntityThier;
+using LanveVel;
 using Xunit;
 using P2 = DataEntityThier.ServizioProtocolloDRARARIX2;
 using WF = DataEntityThier.ServizioWorkFlow;
@@ -137,8 +138,8 @@ namespace GestioneIscritti.Tests
             Assert.NotEqual("OK", new EmailDRARARIX2(Server).SendEmailNoProtocollo("u", "p", "127.0.0.1", 25, false, "prova", "prova", "prova@localhost", "x", "y", "", "", "", ""));
         }
 
-        [Fact]
-        public void AccessoEGrigliaAttraversoIlServizioDati()
+        // the action with the settings Utenti, ReturnAllTable and entità saying "Service" (the WCF data service)
+        static void AttraversoIlServizioDati(Action azione)
         {
             NameValueCollection impostazioni = ConfigurationManager.AppSettings;
             PropertyInfo solaLettura = typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -146,6 +147,20 @@ namespace GestioneIscritti.Tests
             try
             {
                 foreach (string k in new[] { "Utenti", "ReturnAllTable", "entità" }) impostazioni[k] = "Service";
+                azione();
+            }
+            finally
+            {
+                // the settings as the file has them
+                ConfigurationManager.RefreshSection("appSettings");
+            }
+        }
+
+        [Fact]
+        public void AccessoEGrigliaAttraversoIlServizioDati()
+        {
+            AttraversoIlServizioDati(() =>
+            {
                 var di = new DataInterface();
                 Assert.True(di.isValidAccess("admin", "admin", out Guid idutente, out string ruolo));
                 Assert.Equal("3f6b9c10-0000-4d2a-8e11-000000000001", idutente.ToString());
@@ -161,12 +176,31 @@ namespace GestioneIscritti.Tests
                 generaQuery griglia = new Utenti().generaQueryGrid("utenti");
                 DataTable dt = di.returnData(griglia.itemName, griglia.tableName, griglia.whereCond, griglia.orderBy);
                 Assert.Contains(dt.Rows.Cast<DataRow>(), r => r.ItemArray.Contains(nome));
-            }
-            finally
+            });
+        }
+
+        // the member's record opened from the grid several times in a row, then saved, each call through the data
+        // service from the window's thread (Mono left the answer waiting on the window's synchronisation context: timeout)
+        [Fact]
+        public void SchedaIscrittoApertaPiuVolteESalvataAttraversoIlServizioDati()
+        {
+            FrmAlboTests.Iscritto();
+            AttraversoIlServizioDati(() =>
             {
-                // the settings as the file has them
-                ConfigurationManager.RefreshSection("appSettings");
-            }
+                List<string> testi;
+                childForm form = null;
+                for (int i = 0; i < 4; i++)
+                {
+                    if (form != null) Program.Global_MdiForm.Close();
+                    form = FrmAlboTests.Apri("FrmAlbo", "Utenti", out testi);
+                    Assert.Empty(testi);
+                    Assert.Equal("VERDI", FrmAlboTests.C(form, "cognome").Text);
+                }
+                FrmAlboTests.C(form, "entedipendente").Text = "ENTE DEL SERVIZIO";
+                Assert.Equal(new[] { "Conferma salvataggio finale?" }, Maschere.Rispondi(() => form.Salva()));
+                Assert.Equal("ENTE DEL SERVIZIO", FrmAlboTests.Esegui("SELECT EnteDipendente FROM DatiIscritto WHERE Matricola = 990701"));
+                Program.Global_MdiForm.Close();
+            });
         }
     }
 }
