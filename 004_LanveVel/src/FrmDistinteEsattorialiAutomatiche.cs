@@ -278,6 +278,8 @@ namespace LanveVel
             {
                 // Builds one row for each distinct pair of role year and role type found in the
                 // imported data. The user then picks one pair by double click.
+                // The current row's Segnalazione, written through the grid, is committed first.
+                BindingContext[dt].EndCurrentEdit();
                 DataView viewCerchia = new DataView(dt);
                 DataTable dtRuoli = viewCerchia.ToTable(true, new string[] { "annoruolo", "tipoRuolo" });
                 dataGridselezione.DataSource = dtRuoli;

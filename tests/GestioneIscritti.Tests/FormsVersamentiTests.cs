@@ -278,6 +278,36 @@ namespace GestioneIscritti.Tests
             Assert.Equal(new object[] { id, anno - 1, 103.5m }, new object[] { Convert.ToInt32(riga[0]), Convert.ToInt32(riga[1]), Convert.ToDecimal(riga[2]) });
         }
 
+        // A RendiWeb file of two good rows imported and its list built straight away (no other row
+        // clicked): both rows are in the list, saved without a warning.
+        [Fact]
+        public void DistintaAutomaticaConTutteLeRigheDelFile()
+        {
+            int anno = DateTime.Today.Year;
+            string[] codici = { "VRDNNA80A41H501U", "VRDNNA80A41H501T" };
+            for (int i = 0; i < 2; i++)
+                Esegui("INSERT INTO Ruoli (AnnoRuolo, AnnoCompetenza, TipoRuolo, TipoTributo, IdDatiIscritto, Importo) VALUES (@p0, @p0, 'O', 'CA', @p1, 100)", anno, Iscritto(990506 + i, codici[i]));
+            Esegui("DELETE FROM DettDistEsat WHERE AnnoRuolo = @p0 AND ProgressivoDistinta = 79", anno);
+            Esegui("DELETE FROM TestaDistEsat WHERE AnnoRuolo = @p0 AND ProgressivoDistinta = 79", anno);
+            string file = Path.Combine(Path.GetTempPath(), "rendiweb-prova.txt");
+            Esegui("DELETE FROM LogImportazioniDistinteEsattoriali WHERE FileName = @p0", file);
+            string campi = ";;;;;;;;;;" + anno + ";;{0};VERDI;;;563;" + anno + ";;;;;10000;0;0;0;0;10000";
+            File.WriteAllLines(file, new[] { "Codice agente della riscossione", string.Format(campi, codici[0]), string.Format(campi, codici[1]) });
+            // the section's grid (its search dialog on load cannot be closed under Mono) as NuovoRecord reads it
+            Program.lastOpenedNodeInGrid = "Gestione Distinte";
+            var form = Apri(new FrmDistinteEsattorialiAutomatiche(), "nuovo");
+            ((RadioButton)C(form, "rendiweb")).Checked = true;
+            C(form, "pathnamefile").Text = file;
+            var scelta = (DataGridView)C(form, "dataGridselezione");
+            var testi = Rispondendo(() => { Clic(form, "btnElabora_Click"); Clic(form, "btnCreazione_Click"); scelta.CurrentCell = scelta.Rows[0].Cells[0]; scelta.Rows[0].Selected = true; Clic(form, "dataGridselezione_DoubleClick"); });
+            var distinta = Program.Global_MdiForm.MdiChildren.OfType<FrmDistinteEsattoriali>().Single();
+            C(distinta, "progressivodistinta").Text = "79";
+            testi.AddRange(Rispondendo(() => distinta.Salva()));
+
+            Assert.Equal(new[] { "Conferma salvataggio?" }, testi);
+            Assert.Equal(2, Leggi("SELECT * FROM DettDistEsat WHERE AnnoRuolo = @p0 AND ProgressivoDistinta = 79", anno).Rows.Count);
+        }
+
         // A new financial year opened with its counters at zero; more receipts posted than issued
         // is refused first.
         [Fact]
