@@ -81,6 +81,7 @@ namespace LanveVel
             // Cognome Like 'Ro%' and  0=0".
             string criteri = "";
 
+            if (_controlloDati())
                 {
                     RicercaAnagrafica RA = new RicercaAnagrafica();
  

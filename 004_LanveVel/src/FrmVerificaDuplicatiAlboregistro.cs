@@ -64,6 +64,7 @@ namespace LanveVel
 
         private void btnricerca_Click(object sender, System.EventArgs e)
         {
+            if (!_controlloDati()) return;
             try
             {
                 string _where = "";

@@ -425,5 +425,31 @@ namespace GestioneIscritti.Tests
             Assert.Null(Valore("IdAnagraficaCnt", "Contatti", "Email = '" + email + "'"));
             shell.Close();
         }
+
+        // The toolbar's "Ricerca persona" (shown modal there, which a test under Mono cannot close) searched
+        // with no field filled: it says so and lists nobody.
+        [Fact]
+        public void RicercaPersonaSenzaCampiLoDiceENonElenca()
+        {
+            mdiForm shell = Shell();
+            var form = new FrmRicercaAnagrafica();
+            form.Show();
+            Assert.Equal(new[] { "Valorizzare almeno un campo per la ricerca" }, Maschere.Rispondi(() => Clic(form, "btnricerca_Click")));
+            Assert.Null(Campo<DataGridView>(form, "dataGriddettagli").DataSource);
+            form.Close();
+            shell.Close();
+        }
+
+        // "Verifica duplicati posizioni provvisorie" from the tree, searched with no field filled: it says so
+        // and lists nobody.
+        [Fact]
+        public void VerificaDuplicatiSenzaCampiLoDiceENonElenca()
+        {
+            mdiForm shell;
+            Form form = StampeTests.Apri("FrmVerificaDuplicatiAlboregistro", out shell);
+            Assert.Equal(new[] { "Valorizzare almeno un campo per la ricerca" }, Maschere.Rispondi(() => Clic(form, "btnricerca_Click")));
+            Assert.Null(Campo<DataGridView>(form, "dataGriddettagli").DataSource);
+            shell.Close();
+        }
     }
 }
