@@ -1865,7 +1865,7 @@ namespace LanveVel
             // mskTxtQuotaSocio
             // 
             this.mskTxtQuotaSocio.Location = new System.Drawing.Point(310, 157);
-            this.mskTxtQuotaSocio.Mask = "999,99";
+            this.mskTxtQuotaSocio.Mask = "999.99";
             this.mskTxtQuotaSocio.Name = "mskTxtQuotaSocio";
             this.mskTxtQuotaSocio.Size = new System.Drawing.Size(50, 20);
             // 

@@ -70,5 +70,29 @@ namespace GestioneIscritti.Tests
             Assert.False(f.IsDisposed);
             Program.Global_MdiForm.Close();
         }
+
+        // A second partner (an external person, as the legal representatives' search leaves it in datiLink)
+        // added with his quota typed in, then the company saved: the partner is saved with his quota.
+        [Fact]
+        public void UnSocioAggiuntoConLaQuotaSiSalva()
+        {
+            int id = Societa();
+            const string cfSocio = "VRDPLA75A01H501X";
+            Db.Valore("UPDATE LinkSociSocProf SET QuotaSocio = 60 WHERE IdDatiSocProf = @p0", id);
+            Db.Valore("DELETE FROM DatiEsterni WHERE IdAnagrafica IN (SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = @p0)", cfSocio);
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cfSocio);
+            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale) VALUES ('VERDI', 'PAOLO', 1, @p0)", cfSocio);
+            Db.Valore("INSERT INTO DatiEsterni (IdAnagrafica, Matricola) SELECT IdAnagrafica, 0 FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cfSocio);
+            datiLink._tableType = "E";
+            datiLink._idTable = Convert.ToInt32(Db.Valore("SELECT IdDatiEsterno FROM DatiEsterni D INNER JOIN AnagraficaPersona A ON A.IdAnagrafica = D.IdAnagrafica WHERE A.CodiceFiscale = @p0", cfSocio));
+            List<string> testi;
+            childForm f = Schede.Apri("FrmAlboSocProf", id, "gestione albo s.t.p.", out testi);
+
+            testi = Maschere.Rispondi(() => { Maschere.Esegui(f, "!newtoolStripProfessionisti;!RecuperaProfessionista;mskTxtQuotaSocio=04000;!savetoolStripProfessionisti"); f.Salva(); });
+
+            Assert.Equal(new[] { "Conferma il salvataggio della scheda?", "Conferma salvataggio finale?" }, testi);
+            Assert.Equal(40m, Convert.ToDecimal(Db.Valore("SELECT QuotaSocio FROM LinkSociSocProf WHERE IdDatiSocProf = @p0 AND IdDatiEsterno = @p1", id, datiLink._idTable)));
+            Program.Global_MdiForm.Close();
+        }
     }
 }
