@@ -311,7 +311,7 @@ namespace LanveVel
             // This fires on every keystroke in the masked field. The reasons are reloaded only
             // once four digits are present. Until then the reason list is emptied and disabled, so
             // a list built for another year cannot stay selectable.
-            if (annoiniziale.Text.Length == 4)
+            if (annoiniziale.MaskFull)
             {
                 CaricaCboCausali();
                 cbocausale.Enabled = true;

@@ -105,7 +105,7 @@ namespace LanveVel
 
         private void annoiniziale_TextChanged(object sender, EventArgs e)
         {
-            if (annoiniziale.Text.Length == 4)
+            if (annoiniziale.MaskFull)
             {
                 CaricaCboCausali();
                 cbocausale.Enabled = true;

@@ -180,6 +180,22 @@ namespace GestioneIscritti.Tests
             shell.Close();
         }
 
+        // The competence year typed digit by digit in the consolidation (from the tree) and in the batch
+        // preparation: no message on the way, the payment reasons loaded once the year is complete.
+        [Fact]
+        public void AnnoDigitatoCaricaLeCausaliACompleto()
+        {
+            mdiForm shell;
+            Form consolida = StampeTests.Apri("FrmConsolidamentoMavpagoPA", out shell);
+            foreach (Form form in new[] { consolida, Apri<FrmPredisposizioneNuovoMavMassivo>(shell, "nuovo") })
+            {
+                for (int cifre = 1; cifre <= 4; cifre++)
+                    Assert.Empty(Messaggi.Durante(() => Campo(form, "annoiniziale").Text = Anno.ToString().Substring(0, cifre)));
+                Assert.NotEmpty(((ComboBox)Campo(form, "cbocausale")).Items);
+            }
+            shell.Close();
+        }
+
         // Gestione ruoli e provvedimenti: a sgravio recorded on a roll line shows among its
         // measures; the line deleted by hand is listed in "elenco ruoli cancellati manualmente".
         [Fact]
