@@ -244,12 +244,13 @@ namespace LanveVel
         }
 
         /// <summary>
-        /// Chiamata da ogni childForm alla sua chiusura: se era l'ultima aperta la barra torna allo
-        /// stato iniziale, altrimenti la imposta la maschera che si attiva.
+        /// Chiamata da ogni childForm alla sua chiusura (dal suo Dispose, quando può essere ancora tra le
+        /// MdiChildren): chiusa la maschera, la barra la imposta la maschera che resta attiva (Mono non
+        /// la riattiva con MdiChildActivate), o torna allo stato iniziale se non ne resta nessuna.
         /// </summary>
         public void chiusuraChildForm()
         {
-            if (MdiChildren.Length <= 1) impostaToolBarIniziale();
+            BeginInvoke((MethodInvoker)delegate { if (figliaAttiva() != null) figliaAttiva().setToolBarButtons(); else impostaToolBarIniziale(); });
         }
 
         private void mdiForm_MdiChildActivate(object sender, EventArgs e)

@@ -8,16 +8,27 @@ namespace GestioneIscritti.Tests
 {
     public class ShellTests
     {
-        [Fact]
-        public void UnaSezioneDellAlberoApreLaGrigliaConLeSueRighe()
+        // Access as admin, without a message: the main window.
+        static mdiForm Accedi()
         {
             List<string> testi;
             Messaggi.Accedi("admin", "admin", out testi);
-            mdiForm shell = Program.Global_MdiForm;
-            var albero = (TreeView)shell.Controls["treeViewMenu"];
-            TreeNode utenti = albero.Nodes.Find("frmGrid", true).First(n => n.Text == "Utenti");
+            Assert.Empty(testi);
+            return Program.Global_MdiForm;
+        }
 
-            testi.AddRange(Messaggi.Durante(() => shell.apriNodo(utenti)));
+        // The tree's node of the section Utenti (frmGrid).
+        static TreeNode Utenti(mdiForm shell)
+        {
+            return ((TreeView)shell.Controls["treeViewMenu"]).Nodes.Find("frmGrid", true).First(n => n.Text == "Utenti");
+        }
+
+        [Fact]
+        public void UnaSezioneDellAlberoApreLaGrigliaConLeSueRighe()
+        {
+            mdiForm shell = Accedi();
+
+            var testi = Messaggi.Durante(() => shell.apriNodo(Utenti(shell)));
 
             Assert.Empty(testi);
             Assert.Equal("Utenti", Program.lastSelectedNode);
@@ -25,6 +36,31 @@ namespace GestioneIscritti.Tests
             var righe = ((DataGridView)griglia.Controls["dataGridView1"]).Rows.Cast<DataGridViewRow>();
             Assert.Contains(righe, r => r.Cells.Cast<DataGridViewCell>().Any(c => "admin".Equals(c.Value)));
             Assert.True(shell.ToolStripPrincipale.Items["newToolStripButton"].Enabled);
+            shell.Close();
+        }
+
+        // A record opened from the grid (Apri) and closed (Chiudi): the grid that stays open sets the toolbar again.
+        [Fact]
+        public void ChiusaLaMascheraLaGrigliaRimetteLaSuaBarra()
+        {
+            mdiForm shell = Accedi();
+            ToolStripItemCollection barra = shell.ToolStripPrincipale.Items;
+
+            var testi = Messaggi.Durante(() =>
+            {
+                shell.apriNodo(Utenti(shell));
+                ((DataGridView)shell.ActiveMdiChild.Controls["dataGridView1"]).Rows[0].Selected = true;
+                barra["openToolStripButton"].PerformClick();
+                Assert.True(barra["saveToolStripButton"].Enabled);
+                barra["closeToolStripButton"].PerformClick();
+                Application.DoEvents();
+            });
+
+            Assert.Empty(testi);
+            Assert.Equal("frmGrid", shell.MdiChildren.Single().GetType().Name);
+            Assert.True(barra["newToolStripButton"].Enabled);
+            Assert.True(barra["openToolStripButton"].Enabled);
+            Assert.False(barra["saveToolStripButton"].Enabled);
             shell.Close();
         }
     }
