@@ -64,7 +64,6 @@ namespace LanveVel
             TreeNode ramo = aggiungiRamo("Albo", Program.menuTopic.iscritti);
             aggiungiSezioni(ramo, "Gestione Albo", "Annullamento Sospensione Iscritti Albo", "Storico cancellazioni VVFF");
             aggiungiForm(ramo, "Verifica duplicati posizioni provvisorie", "FrmVerificaDuplicatiAlboregistro");
-            aggiungiForm(ramo, "Sospensione/Revoca", "FrmSospensioneRipresaAlbo");
 
             ramo = aggiungiRamo("Albo S.T.P.", Program.menuTopic.socprof);
             aggiungiSezioni(ramo, "Gestione Albo S.T.P.", "S.T.P.");

@@ -63,5 +63,18 @@ namespace GestioneIscritti.Tests
             Assert.False(barra["saveToolStripButton"].Enabled);
             shell.Close();
         }
+
+        // The suspensions of the register are in Gestione Albo's "Sospensioni" tab: the tree no longer offers
+        // FrmSospensioneRipresaAlbo, which opens without a member.
+        [Fact]
+        public void LAlberoNonApreLaVecchiaSospensioneRevoca()
+        {
+            mdiForm shell = Accedi();
+            TreeView albero = (TreeView)shell.Controls["treeViewMenu"];
+
+            Assert.Empty(albero.Nodes.Find("FrmSospensioneRipresaAlbo", true));
+            Assert.Contains(albero.Nodes["ROOTAlbo"].Nodes.Cast<TreeNode>(), n => n.Text == "Gestione Albo");
+            shell.Close();
+        }
     }
 }
