@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace LanveVel
@@ -26,12 +27,28 @@ namespace LanveVel
             printDoc.PrintPage += new PrintPageEventHandler(printDoc_PrintPage);
             PrintPreviewDialog anteprima = new PrintPreviewDialog();
             anteprima.Document = printDoc;
+            // Mono: il pulsante di stampa dell'anteprima (il primo della sua ToolBar) non stampa, la stampa parte qui
+            // con il PrintController della stampante (l'anteprima lascia al documento il suo)
+            foreach (ToolBar barra in anteprima.Controls.OfType<ToolBar>())
+                barra.ButtonClick += delegate(object s, ToolBarButtonClickEventArgs e)
+                {
+                    if (e.Button != barra.Buttons[0]) return;
+                    printDoc.PrintController = new StandardPrintController();
+                    printDoc.Print();
+                };
             anteprima.ShowDialog();
         }
 
         private static void printDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
             Rectangle area = e.MarginBounds;
+            // Mono scrive il testo nelle unità del dispositivo qualunque sia la PageUnit: sulla stampante (punti) le righe
+            // non entravano nelle celle, la pagina stampata si disegna in punti (i margini sono in centesimi di pollice)
+            if (!((PrintDocument)sender).PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                area = new Rectangle(area.X * 72 / 100, area.Y * 72 / 100, area.Width * 72 / 100, area.Height * 72 / 100);
+            }
             Font carattere = new Font("Microsoft Sans Serif", 8F);
             Font grassetto = new Font("Microsoft Sans Serif", 8F, FontStyle.Bold);
             float altezza = carattere.GetHeight(e.Graphics) + 4;

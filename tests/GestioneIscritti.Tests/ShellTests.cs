@@ -1,5 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using LanveVel;
 using Xunit;
@@ -74,6 +78,44 @@ namespace GestioneIscritti.Tests
 
             Assert.Empty(albero.Nodes.Find("FrmSospensioneRipresaAlbo", true));
             Assert.Contains(albero.Nodes["ROOTAlbo"].Nodes.Cast<TreeNode>(), n => n.Text == "Gestione Albo");
+            shell.Close();
+        }
+
+        // The toolbar's Stampa over a grid and the print button of its preview: the job in the printer's queue
+        // (Stampante, stubs/start) holds the grid's rows (the PostScript's text without its kerning).
+        [Fact]
+        public void LaStampaDellaGrigliaArrivaAllaStampanteConLeRighe()
+        {
+            mdiForm shell = Accedi();
+            string coda = "/var/tmp/gestione-iscritti-stampa/stampa.out";
+            DateTime prima = File.GetLastWriteTime(coda);
+            int volte = 0;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (PrintPreviewDialog anteprima in Application.OpenForms.OfType<PrintPreviewDialog>().ToList())
+                {
+                    if (!anteprima.Document.PrintController.IsPreview && ++volte < 25) continue; // the preview drawn first, as the user sees it
+                    ToolBar barra = anteprima.Controls.OfType<ToolBar>().Single();
+                    typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(barra, new object[] { new ToolBarButtonClickEventArgs(barra.Buttons[0]) });
+                    anteprima.Close();
+                }
+            };
+            timer.Start();
+            var testi = Messaggi.Durante(() =>
+            {
+                shell.apriNodo(Utenti(shell));
+                shell.ToolStripPrincipale.Items["printToolStripButton"].PerformClick();
+            });
+            timer.Stop();
+            for (int i = 0; i < 100 && File.GetLastWriteTime(coda) == prima; i++) System.Threading.Thread.Sleep(100);
+            System.Threading.Thread.Sleep(500);
+
+            Assert.Empty(testi);
+            Assert.NotEqual(prima, File.GetLastWriteTime(coda));
+            string stampa = Regex.Replace(File.ReadAllText(coda), @"\)-?\d+\(", "");
+            Assert.Contains("(admin)", stampa);
+            Assert.Contains("(Amministr", stampa);
             shell.Close();
         }
     }
