@@ -64,7 +64,6 @@ namespace LanveVel
             TreeNode ramo = aggiungiRamo("Albo", Program.menuTopic.iscritti);
             aggiungiSezioni(ramo, "Gestione Albo", "Annullamento Sospensione Iscritti Albo", "Storico cancellazioni VVFF");
             aggiungiForm(ramo, "Verifica duplicati posizioni provvisorie", "FrmVerificaDuplicatiAlboregistro");
-            aggiungiForm(ramo, "Sospensione/Revoca", "FrmSospensioneRipresaAlbo");
 
             ramo = aggiungiRamo("Albo S.T.P.", Program.menuTopic.socprof);
             aggiungiSezioni(ramo, "Gestione Albo S.T.P.", "S.T.P.");
@@ -244,12 +243,13 @@ namespace LanveVel
         }
 
         /// <summary>
-        /// Chiamata da ogni childForm alla sua chiusura: se era l'ultima aperta la barra torna allo
-        /// stato iniziale, altrimenti la imposta la maschera che si attiva.
+        /// Chiamata da ogni childForm alla sua chiusura (dal suo Dispose, quando può essere ancora tra le
+        /// MdiChildren): chiusa la maschera, la barra la imposta la maschera che resta attiva (Mono non
+        /// la riattiva con MdiChildActivate), o torna allo stato iniziale se non ne resta nessuna.
         /// </summary>
         public void chiusuraChildForm()
         {
-            if (MdiChildren.Length <= 1) impostaToolBarIniziale();
+            BeginInvoke((MethodInvoker)delegate { if (figliaAttiva() != null) figliaAttiva().setToolBarButtons(); else impostaToolBarIniziale(); });
         }
 
         private void mdiForm_MdiChildActivate(object sender, EventArgs e)
