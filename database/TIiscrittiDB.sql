@@ -2017,7 +2017,7 @@ INNER JOIN dbo.AnagraficaPersona A ON A.IdAnagrafica = D.IdAnagrafica
 WHERE UPPER(V.TipoPosizioneGiuridica) IN ('IX', 'ES', 'CA', 'CS') AND ISNULL(V.DataDecorrenza, '') <> ''
 GO
 
--- exam sessions with their institutes and candidates (trainees or external persons)
+-- exam sessions (a new one still without institutes too) with their institutes and candidates (trainees or external persons)
 CREATE VIEW dbo.ViewCandidatiEffettiviEsami AS
 SELECT TS.IdTesta, TS.Anno, TS.Progressivo, TS.Descrizione, dbo.CNV_DATA_NORMAL(TS.DataTerminePresentazDomande) AS DataTerminePresentazDomande,
        IST.IdIstituto, IST.Denominazione AS Istituto,
@@ -2046,8 +2046,8 @@ SELECT TS.IdTesta, TS.Anno, TS.Progressivo, TS.Descrizione, dbo.CNV_DATA_NORMAL(
        CONVERT(nvarchar(10), NULL) AS emissionecertvigilidelfuoco, CONVERT(int, NULL) AS annoprotvigilidelfuoco,
        CONVERT(int, NULL) AS numeroprotvigilidelfuoco, CONVERT(nvarchar(20), NULL) AS TipoIncarico
 FROM dbo.TestaSessioniEsamiPraticanti TS
-INNER JOIN dbo.TestaSessioniEsamiPraticantiIstituti TSI ON TSI.IdTestaSessioniEsamiPraticanti = TS.IdTesta
-INNER JOIN dbo.IstitutiEsamiPraticanti IST ON IST.IdIstituto = TSI.IdDecodificaIstituti
+LEFT JOIN dbo.TestaSessioniEsamiPraticantiIstituti TSI ON TSI.IdTestaSessioniEsamiPraticanti = TS.IdTesta
+LEFT JOIN dbo.IstitutiEsamiPraticanti IST ON IST.IdIstituto = TSI.IdDecodificaIstituti
 LEFT JOIN dbo.DettaglioSessioniEsamiPraticanti DS ON DS.IdTestaSessioniIstituti = TSI.IdTestaSessioniIstituti
 LEFT JOIN dbo.DatiPraticante P ON P.IdDatiPraticante = DS.IdDatiPraticante
 LEFT JOIN dbo.DatiEsterni E ON E.IdDatiEsterno = DS.IdDatiEsterno

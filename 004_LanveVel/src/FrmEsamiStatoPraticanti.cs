@@ -1071,6 +1071,10 @@ namespace LanveVel
         private void GestioneRowsDataGridRighe()
         {
             //visualizzazione righe per ID di select istituto
+            // The current row cannot be made invisible, so it moves first to a row of the chosen
+            // institute.
+            DataGridViewRow rigaIstituto = dataGridRighe.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["IdIstituto"].Value.ToString() == cboIstituti.SelectedValue.ToString());
+            if (rigaIstituto != null) { rigaIstituto.Visible = true; dataGridRighe.CurrentCell = rigaIstituto.Cells["Cognome"]; }
             foreach (DataGridViewRow row in dataGridRighe.Rows)
             {
                 // Rows of the other institutes are hidden, not removed. Loops over

@@ -134,5 +134,96 @@ namespace GestioneIscritti.Tests
             Assert.Equal(2009, Convert.ToInt32(Db.Valore("SELECT AnnoDiploma FROM DatiPraticante WHERE IdDatiPraticante = @p0", id)));
             Program.Global_MdiForm.Close();
         }
+
+        /// <summary>Le sessioni di prova e i loro istituti cancellati, gli istituti indicati creati.</summary>
+        static void SessioniDiProva(params string[] istituti)
+        {
+            Db.Valore("DELETE FROM DettaglioSessioniEsamiPraticanti WHERE IdTestaSessioniIstituti IN (SELECT IdTestaSessioniIstituti FROM TestaSessioniEsamiPraticantiIstituti " +
+                      "WHERE IdTestaSessioniEsamiPraticanti IN (SELECT IdTesta FROM TestaSessioniEsamiPraticanti WHERE Descrizione LIKE 'PROVA SESSIONE%'))");
+            Db.Valore("DELETE FROM TestaSessioniEsamiPraticantiIstituti WHERE IdTestaSessioniEsamiPraticanti IN (SELECT IdTesta FROM TestaSessioniEsamiPraticanti WHERE Descrizione LIKE 'PROVA SESSIONE%')");
+            Db.Valore("DELETE FROM TestaSessioniEsamiPraticanti WHERE Descrizione LIKE 'PROVA SESSIONE%'");
+            Db.Valore("DELETE FROM IstitutiEsamiPraticanti WHERE Denominazione LIKE 'ISTITUTO SESSIONE%'");
+            foreach (string istituto in istituti) Db.Valore("INSERT INTO IstitutiEsamiPraticanti (Denominazione) VALUES (@p0)", istituto);
+        }
+
+        /// <summary>Registro Praticanti > Candidati Esami Stato Praticanti aperta dall'albero: la sua griglia.</summary>
+        static DataGridView GrigliaSessioni(out mdiForm shell)
+        {
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            mdiForm s = shell = Program.Global_MdiForm;
+            TreeNode nodo = ((TreeView)s.Controls["treeViewMenu"]).Nodes.Find("frmGrid", true).First(n => n.Text == "Candidati Esami Stato Praticanti");
+            Assert.Empty(Messaggi.Durante(() => s.apriNodo(nodo)));
+            return (DataGridView)s.MdiChildren.Single(f => f.GetType().Name == "frmGrid").Controls["dataGridView1"];
+        }
+
+        /// <summary>La riga della griglia con colonna = valore aperta con Apri della barra: la maschera della sessione.</summary>
+        static childForm ApriSessione(mdiForm shell, DataGridView griglia, string colonna, string valore)
+        {
+            griglia.ClearSelection();
+            griglia.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[colonna].Value.ToString() == valore).Selected = true;
+            Assert.Empty(Maschere.Rispondi(() => shell.ToolStripPrincipale.Items["openToolStripButton"].PerformClick()));
+            return (childForm)shell.MdiChildren.Single(f => f is FrmEsamiStatoPraticanti && !f.IsDisposed);
+        }
+
+        // Una sessione nuova (Nuovo dalla griglia) si salva senza istituti: compare nella griglia e, riaperta da
+        // questa, prende l'istituto scelto nell'elenco.
+        [Fact]
+        public void UnaSessioneNuovaCompareNellaGrigliaERiapertaPrendeLIstituto()
+        {
+            SessioniDiProva("ISTITUTO SESSIONE A");
+            mdiForm shell;
+            DataGridView griglia = GrigliaSessioni(out shell);
+            try
+            {
+                Assert.Empty(Maschere.Rispondi(() => shell.ToolStripPrincipale.Items["newToolStripButton"].PerformClick()));
+                var f = (childForm)shell.MdiChildren.Single(m => m is FrmEsamiStatoPraticanti);
+                Maschere.Esegui(f, "Anno=" + DateTime.Today.Year + ";Progressivo=7;Descrizione=PROVA SESSIONE NUOVA");
+                Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => f.Salva()));
+
+                f = ApriSessione(shell, griglia, "Descrizione", "PROVA SESSIONE NUOVA");
+                Maschere.Esegui(f, "!btnAggiungi");
+                var istituti = Schede.Campo<DataGridView>(f, "datagridIstituti");
+                DataGridViewRow scelto = istituti.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Denominazione"].Value.ToString() == "ISTITUTO SESSIONE A");
+                istituti.CurrentCell = scelto.Cells["Denominazione"];
+                scelto.Selected = true;
+                Assert.Empty(Maschere.Rispondi(() => f.GetType().GetMethod("datagridIstituti_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { istituti, EventArgs.Empty })));
+
+                Assert.Equal("ISTITUTO SESSIONE A", Schede.Campo<ComboBox>(f, "cboIstituti").Text);
+                Assert.Equal("ISTITUTO SESSIONE A", Db.Valore("SELECT I.Denominazione FROM TestaSessioniEsamiPraticantiIstituti T INNER JOIN IstitutiEsamiPraticanti I ON I.IdIstituto = T.IdDecodificaIstituti " +
+                                                              "INNER JOIN TestaSessioniEsamiPraticanti S ON S.IdTesta = T.IdTestaSessioniEsamiPraticanti WHERE S.Descrizione = 'PROVA SESSIONE NUOVA'"));
+                f.Dispose(); // l'uscita è ferma finché l'istituto non ha candidati
+            }
+            finally { Maschere.Rispondi(() => shell.Close()); }
+        }
+
+        // Una sessione con un candidato in ciascuno di due istituti, aperta dalla griglia sul primo: scelto
+        // l'altro istituto nell'elenco, la griglia dei candidati mostra solo il suo.
+        [Fact]
+        public void SceltoLAltroIstitutoSiVedonoISuoiCandidati()
+        {
+            int praticante = Db.Praticante();
+            SessioniDiProva("ISTITUTO SESSIONE A", "ISTITUTO SESSIONE B");
+            Db.Valore("INSERT INTO TestaSessioniEsamiPraticanti (Anno, Progressivo, Descrizione) VALUES (@p0, 6, 'PROVA SESSIONE DUE ISTITUTI')", DateTime.Today.Year);
+            Db.Valore("INSERT INTO TestaSessioniEsamiPraticantiIstituti (IdTestaSessioniEsamiPraticanti, IdDecodificaIstituti) SELECT IdTesta, IdIstituto FROM TestaSessioniEsamiPraticanti, IstitutiEsamiPraticanti " +
+                      "WHERE Descrizione = 'PROVA SESSIONE DUE ISTITUTI' AND Denominazione LIKE 'ISTITUTO SESSIONE%'");
+            Db.Valore("INSERT INTO DettaglioSessioniEsamiPraticanti (IdTestaSessioniIstituti, IdDatiPraticante) SELECT IdTestaSessioniIstituti, @p0 FROM TestaSessioniEsamiPraticantiIstituti " +
+                      "INNER JOIN TestaSessioniEsamiPraticanti ON IdTesta = IdTestaSessioniEsamiPraticanti WHERE Descrizione = 'PROVA SESSIONE DUE ISTITUTI'", praticante);
+            mdiForm shell;
+            DataGridView griglia = GrigliaSessioni(out shell);
+            try
+            {
+                childForm f = ApriSessione(shell, griglia, "Istituto", "ISTITUTO SESSIONE A");
+                var cbo = Schede.Campo<ComboBox>(f, "cboIstituti");
+                Assert.Equal("ISTITUTO SESSIONE A", cbo.Text);
+
+                cbo.SelectedIndex = cbo.FindStringExact("ISTITUTO SESSIONE B");
+                Assert.Empty(Maschere.Rispondi(() => f.GetType().GetMethod("cboIstituti_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { cbo, EventArgs.Empty })));
+
+                var visibili = Schede.Campo<DataGridView>(f, "dataGridRighe").Rows.Cast<DataGridViewRow>().Where(r => r.Visible);
+                Assert.Equal(new[] { "ISTITUTO SESSIONE B" }, visibili.Select(r => r.Cells["Istituto"].Value.ToString()));
+            }
+            finally { Maschere.Rispondi(() => shell.Close()); }
+        }
     }
 }
