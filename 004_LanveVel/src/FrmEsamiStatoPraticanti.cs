@@ -1074,7 +1074,11 @@ namespace LanveVel
             // The current row cannot be made invisible, so it moves first to a row of the chosen
             // institute.
             DataGridViewRow rigaIstituto = dataGridRighe.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["IdIstituto"].Value.ToString() == cboIstituti.SelectedValue.ToString());
-            if (rigaIstituto != null) { rigaIstituto.Visible = true; dataGridRighe.CurrentCell = rigaIstituto.Cells["Cognome"]; }
+            // An institute without candidates has no such row, so the grid itself is hidden until
+            // its first candidate is added.
+            dataGridRighe.Visible = rigaIstituto != null || dataGridRighe.Rows.Count == 0;
+            if (rigaIstituto == null) return;
+            rigaIstituto.Visible = true; dataGridRighe.CurrentCell = rigaIstituto.Cells["Cognome"];
             foreach (DataGridViewRow row in dataGridRighe.Rows)
             {
                 // Rows of the other institutes are hidden, not removed. Loops over

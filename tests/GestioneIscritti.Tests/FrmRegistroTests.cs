@@ -197,18 +197,25 @@ namespace GestioneIscritti.Tests
             finally { Maschere.Rispondi(() => shell.Close()); }
         }
 
-        // Una sessione con un candidato in ciascuno di due istituti, aperta dalla griglia sul primo: scelto
-        // l'altro istituto nell'elenco, la griglia dei candidati mostra solo il suo.
+        // Una sessione con un candidato nel primo di due istituti, aperta dalla griglia su questo: scelto
+        // l'altro istituto nell'elenco, la griglia dei candidati non mostra nulla; aggiunto un esterno
+        // all'altro istituto, mostra solo lui.
         [Fact]
         public void SceltoLAltroIstitutoSiVedonoISuoiCandidati()
         {
             int praticante = Db.Praticante();
             SessioniDiProva("ISTITUTO SESSIONE A", "ISTITUTO SESSIONE B");
+            const string cf = "GLLMRA90A01H501X";
+            Db.Valore("DELETE FROM DatiEsterni WHERE IdAnagrafica IN (SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = @p0)", cf);
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita) VALUES ('GIALLIESTERNO', 'MARIO', 1, @p0, 'M', '1990-01-01')", cf);
+            Db.Valore("INSERT INTO DatiEsterni (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT IdAnagrafica, 0, 'ZZ' FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
             Db.Valore("INSERT INTO TestaSessioniEsamiPraticanti (Anno, Progressivo, Descrizione) VALUES (@p0, 6, 'PROVA SESSIONE DUE ISTITUTI')", DateTime.Today.Year);
             Db.Valore("INSERT INTO TestaSessioniEsamiPraticantiIstituti (IdTestaSessioniEsamiPraticanti, IdDecodificaIstituti) SELECT IdTesta, IdIstituto FROM TestaSessioniEsamiPraticanti, IstitutiEsamiPraticanti " +
                       "WHERE Descrizione = 'PROVA SESSIONE DUE ISTITUTI' AND Denominazione LIKE 'ISTITUTO SESSIONE%'");
             Db.Valore("INSERT INTO DettaglioSessioniEsamiPraticanti (IdTestaSessioniIstituti, IdDatiPraticante) SELECT IdTestaSessioniIstituti, @p0 FROM TestaSessioniEsamiPraticantiIstituti " +
-                      "INNER JOIN TestaSessioniEsamiPraticanti ON IdTesta = IdTestaSessioniEsamiPraticanti WHERE Descrizione = 'PROVA SESSIONE DUE ISTITUTI'", praticante);
+                      "INNER JOIN TestaSessioniEsamiPraticanti ON IdTesta = IdTestaSessioniEsamiPraticanti INNER JOIN IstitutiEsamiPraticanti ON IdIstituto = IdDecodificaIstituti " +
+                      "WHERE Descrizione = 'PROVA SESSIONE DUE ISTITUTI' AND Denominazione = 'ISTITUTO SESSIONE A'", praticante);
             mdiForm shell;
             DataGridView griglia = GrigliaSessioni(out shell);
             try
@@ -219,9 +226,12 @@ namespace GestioneIscritti.Tests
 
                 cbo.SelectedIndex = cbo.FindStringExact("ISTITUTO SESSIONE B");
                 Assert.Empty(Maschere.Rispondi(() => f.GetType().GetMethod("cboIstituti_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { cbo, EventArgs.Empty })));
+                var righe = Schede.Campo<DataGridView>(f, "dataGridRighe");
+                Assert.Empty(righe.Rows.Cast<DataGridViewRow>().Where(r => r.Visible && righe.Visible));
 
-                var visibili = Schede.Campo<DataGridView>(f, "dataGridRighe").Rows.Cast<DataGridViewRow>().Where(r => r.Visible);
-                Assert.Equal(new[] { "ISTITUTO SESSIONE B" }, visibili.Select(r => r.Cells["Istituto"].Value.ToString()));
+                Assert.Empty(Maschere.Rispondi(() => Maschere.Esegui(f, "!btnAggiungiEsterno;txtCognome=GIALLIESTERNO;!btnCaricaElencoPratic;#datagridPraticanti;!btnConfermaSceltaPratic")));
+                var visibili = righe.Rows.Cast<DataGridViewRow>().Where(r => r.Visible && righe.Visible);
+                Assert.Equal(new[] { "ISTITUTO SESSIONE B|GIALLIESTERNO" }, visibili.Select(r => r.Cells["Istituto"].Value + "|" + r.Cells["Cognome"].Value));
             }
             finally { Maschere.Rispondi(() => shell.Close()); }
         }
