@@ -81,8 +81,9 @@ namespace GestioneIscritti.Tests
             shell.Close();
         }
 
-        // The toolbar's Stampa over a grid and the print button of its preview: the job in the printer's queue
-        // (Stampante, stubs/start) holds the grid's rows (the PostScript's text without its kerning).
+        // The toolbar's Stampa over a grid and the print button of its preview: the pages go through every row of
+        // the grid, and the job in the printer's queue (Stampante, stubs/start) holds the grid's rows (the
+        // PostScript's text without its kerning).
         [Fact]
         public void LaStampaDellaGrigliaArrivaAllaStampanteConLeRighe()
         {
@@ -116,6 +117,8 @@ namespace GestioneIscritti.Tests
             string stampa = Regex.Replace(File.ReadAllText(coda), @"\)-?\d+\(", "");
             Assert.Contains("(admin)", stampa);
             Assert.Contains("(Amministr", stampa);
+            var righe = (DataGridView)shell.MdiChildren.Single(f => f.GetType().Name == "frmGrid").Controls["dataGridView1"];
+            Assert.Equal(righe.Rows.Count, (int)typeof(PrintDGV).GetField("_riga", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
             shell.Close();
         }
     }

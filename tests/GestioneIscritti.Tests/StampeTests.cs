@@ -183,35 +183,6 @@ namespace GestioneIscritti.Tests
             shell.Close();
         }
 
-        // The print button of the shell over a section's grid: the print preview of the grid, laid out on the
-        // machine's printer (stubs/start), goes through every row of the grid.
-        [Fact]
-        public void LaStampaDellaGrigliaMostraLAnteprimaDiTutteLeRighe()
-        {
-            List<string> testi;
-            Messaggi.Accedi("admin", "admin", out testi);
-            mdiForm shell = Program.Global_MdiForm;
-            TreeNode utenti = ((TreeView)shell.Controls["treeViewMenu"]).Nodes.Find("frmGrid", true).First(n => n.Text == "Utenti");
-            testi.AddRange(Messaggi.Durante(() => shell.apriNodo(utenti)));
-            var righe = (DataGridView)shell.MdiChildren.Single(f => f.GetType().Name == "frmGrid").Controls["dataGridView1"];
-            var stampata = typeof(PrintDGV).GetField("_riga", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-            int volte = 0;
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += delegate
-            {
-                Form anteprima = Application.OpenForms.OfType<PrintPreviewDialog>().SingleOrDefault();
-                if (anteprima != null && ((int)stampata.GetValue(null) == righe.Rows.Count || ++volte > 25)) anteprima.Close();
-            };
-            timer.Start();
-            testi.AddRange(Messaggi.Durante(() => shell.ToolStripPrincipale.Items["printToolStripButton"].PerformClick()));
-            timer.Stop();
-
-            Assert.Empty(testi);
-            Assert.True(righe.Rows.Count > 0);
-            Assert.Equal(righe.Rows.Count, (int)stampata.GetValue(null));
-            shell.Close();
-        }
-
         // The trainees' account check exported for Excel: the file on the desktop holds the trainee the
         // check computed, with the selection of the chosen filter.
         [Fact]
