@@ -335,6 +335,7 @@ namespace LanveVel
                 cboIstituti.DataSource = null; cboIstituti.Items.Clear();
                 listaIstituti.Add(new MyCollection(datagridIstituti.Rows[indexriga].Cells["IdIstituto"].Value.ToString(),
                                 datagridIstituti.Rows[indexriga].Cells["Denominazione"].Value.ToString()));
+                ((CurrencyManager)cboIstituti.BindingContext[listaIstituti]).Refresh(); // dopo l'eliminazione di tutti la posizione non resti a -1
                 cboIstituti.DataSource = listaIstituti;
                 cboIstituti.ValueMember = "getkey";
                 cboIstituti.DisplayMember = "getValue";
@@ -402,6 +403,7 @@ namespace LanveVel
            
             //con la 0.9520 faccio come faccio con i relatori corsi: mi costruisco direttamente la datasource (per facilitare l'inserimento in tabelle alla fine) e poi ricarico linkando come è stato fatto prima con lo standard
             listaIstituti.RemoveAll(a => a.getKey == cboIstituti.SelectedValue.ToString());
+            ((CurrencyManager)cboIstituti.BindingContext[listaIstituti]).Refresh(); // la posizione non resti oltre la lista accorciata
 
             cboIstituti.DataSource = null; cboIstituti.Items.Clear();
             cboIstituti.DataSource = listaIstituti;

@@ -235,5 +235,45 @@ namespace GestioneIscritti.Tests
             }
             finally { Maschere.Rispondi(() => shell.Close()); }
         }
+
+        // Una sessione con due istituti senza candidati, aperta dalla griglia sul secondo: eliminato questo (ultimo
+        // dell'elenco) e poi l'altro (l'unico), la maschera resta aperta con l'elenco e il conteggio giusti; un istituto
+        // aggiunto poi è quello scelto.
+        [Fact]
+        public void EliminatoLUltimoIstitutoLaMascheraRestaAperta()
+        {
+            SessioniDiProva("ISTITUTO SESSIONE A", "ISTITUTO SESSIONE B");
+            Db.Valore("INSERT INTO TestaSessioniEsamiPraticanti (Anno, Progressivo, Descrizione) VALUES (@p0, 5, 'PROVA SESSIONE ELIMINA')", DateTime.Today.Year);
+            Db.Valore("INSERT INTO TestaSessioniEsamiPraticantiIstituti (IdTestaSessioniEsamiPraticanti, IdDecodificaIstituti) SELECT IdTesta, IdIstituto FROM TestaSessioniEsamiPraticanti, IstitutiEsamiPraticanti " +
+                      "WHERE Descrizione = 'PROVA SESSIONE ELIMINA' AND Denominazione LIKE 'ISTITUTO SESSIONE%'");
+            mdiForm shell;
+            DataGridView griglia = GrigliaSessioni(out shell);
+            try
+            {
+                childForm f = ApriSessione(shell, griglia, "Istituto", "ISTITUTO SESSIONE B");
+                var cbo = Schede.Campo<ComboBox>(f, "cboIstituti");
+                var conteggio = Schede.Campo<Label>(f, "lblIstituti");
+                Assert.Equal("ISTITUTO SESSIONE B", cbo.Text);
+
+                Assert.Equal(new[] { "Istituto eliminato dalla lista !" }, Maschere.Rispondi(() => Maschere.Esegui(f, "!btnElimina")));
+                Assert.Equal(new[] { "ISTITUTO SESSIONE A" }, cbo.Items.Cast<object>().Select(i => cbo.GetItemText(i)));
+                Assert.Equal("Istituti (1)", conteggio.Text);
+                Assert.Equal(new[] { "Istituto eliminato dalla lista !" }, Maschere.Rispondi(() => Maschere.Esegui(f, "!btnElimina")));
+                Assert.Empty(cbo.Items);
+                Assert.Equal("Istituti (0)", conteggio.Text);
+                Assert.False(f.IsDisposed);
+
+                Maschere.Esegui(f, "!btnAggiungi");
+                var istituti = Schede.Campo<DataGridView>(f, "datagridIstituti");
+                DataGridViewRow scelto = istituti.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Denominazione"].Value.ToString() == "ISTITUTO SESSIONE B");
+                istituti.CurrentCell = scelto.Cells["Denominazione"];
+                scelto.Selected = true;
+                Assert.Empty(Maschere.Rispondi(() => f.GetType().GetMethod("datagridIstituti_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { istituti, EventArgs.Empty })));
+                Assert.Equal("ISTITUTO SESSIONE B", cbo.Text);
+                Assert.Equal("Istituti (1)", conteggio.Text);
+                f.Dispose(); // l'uscita è ferma finché l'istituto non ha candidati
+            }
+            finally { Maschere.Rispondi(() => shell.Close()); }
+        }
     }
 }
