@@ -177,6 +177,43 @@ namespace LanveVel
         }
 
         /// <summary>
+        /// Funzione OnLoad di default, aggancia il clic sull'intestazione di riga a ogni griglia della form.
+        /// </summary> 
+        protected override void OnLoad(EventArgs e)
+        {
+            agganciaGriglie(this);
+            base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// Aggancia intestazioneRiga_MouseClick alle griglie del controllo, anche dentro i contenitori.
+        /// </summary> 
+        private void agganciaGriglie(Control contenitore)
+        {
+            foreach (Control c in contenitore.Controls)
+            {
+                if (c is DataGridView) ((DataGridView)c).MouseClick += intestazioneRiga_MouseClick;
+                else agganciaGriglie(c);
+            }
+        }
+
+        /// <summary>
+        /// Sotto Mono il clic sull'intestazione di riga seleziona la riga ma lascia la riga corrente dov'era:
+        /// la riga scelta diventa corrente come su Windows (dove lo è già) e le righe selezionate restano tali.
+        /// </summary> 
+        private void intestazioneRiga_MouseClick(object sender, MouseEventArgs e)
+        {
+            DataGridView griglia = (DataGridView)sender;
+            DataGridView.HitTestInfo hit = griglia.HitTest(e.X, e.Y);
+            if (hit.Type != DataGridViewHitTestType.RowHeader || !griglia.Rows[hit.RowIndex].Selected || griglia.CurrentCellAddress.Y == hit.RowIndex) return;
+            DataGridViewRow[] selezionate = new DataGridViewRow[griglia.SelectedRows.Count];
+            griglia.SelectedRows.CopyTo(selezionate, 0);
+            int colonna = griglia.CurrentCellAddress.X >= 0 ? griglia.CurrentCellAddress.X : griglia.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index;
+            griglia.CurrentCell = griglia.Rows[hit.RowIndex].Cells[colonna];
+            foreach (DataGridViewRow r in selezionate) r.Selected = true;
+        }
+
+        /// <summary>
         /// Funzione Salva di default, viene sempre eseguita in OnBtnSave
         /// Deve essere completata dal override nella form specifica
         /// </summary> 

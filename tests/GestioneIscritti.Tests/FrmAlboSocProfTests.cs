@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using LanveVel;
 using Xunit;
@@ -68,6 +70,32 @@ namespace GestioneIscritti.Tests
 
             Assert.Equal(new[] { "Campo non valorizzato o errato" }, testi);
             Assert.False(f.IsDisposed);
+            Program.Global_MdiForm.Close();
+        }
+
+        // Two partners: the one chosen with a click on his row header (not the current row) is the one
+        // that the grid's double click loads.
+        [Fact]
+        public void IlSocioSceltoDallIntestazioneDiRigaSiCarica()
+        {
+            int id = Societa();
+            const string cfSocio = "VRDPLA75A01H501X";
+            Db.Valore("DELETE FROM DatiEsterni WHERE IdAnagrafica IN (SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = @p0)", cfSocio);
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cfSocio);
+            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale) VALUES ('VERDI', 'PAOLO', 1, @p0)", cfSocio);
+            Db.Valore("INSERT INTO DatiEsterni (IdAnagrafica, Matricola) SELECT IdAnagrafica, 0 FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cfSocio);
+            Db.Valore("INSERT INTO LinkSociSocProf (IdDatiProfessionisti, IdDatiIscritto, IdDatiEsterno, IdDatiSocProf, SeLegale, QuotaSocio) SELECT 0, 0, IdDatiEsterno, @p0, 'N', 0 " +
+                      "FROM DatiEsterni D INNER JOIN AnagraficaPersona A ON A.IdAnagrafica = D.IdAnagrafica WHERE A.CodiceFiscale = @p1", id, cfSocio);
+            List<string> testi;
+            childForm f = Schede.Apri("FrmAlboSocProf", id, "gestione albo s.t.p.", out testi);
+            var soci = Schede.Campo<DataGridView>(f, "dataGridSoci");
+            DataGridViewRow scelto = soci.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Cognome"].Value.ToString() == "VERDI");
+            Assert.NotEqual(scelto, soci.CurrentRow);
+
+            Schede.ClicIntestazione(soci, scelto);
+            Assert.Empty(Maschere.Rispondi(() => f.GetType().GetMethod("dataGridSoci_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { soci, EventArgs.Empty })));
+
+            Assert.Equal("VERDI", Schede.Campo<TextBox>(f, "cognomeprofessionista").Text);
             Program.Global_MdiForm.Close();
         }
 

@@ -45,6 +45,15 @@ namespace GestioneIscritti.Tests
             return (T)f.Controls.Find(nome, true).Single();
         }
 
+        /// <summary>Un clic sull'intestazione della riga per la via del mouse della griglia (giù, clic, su).</summary>
+        public static void ClicIntestazione(DataGridView g, DataGridViewRow riga)
+        {
+            var r = g.GetRowDisplayRectangle(riga.Index, false);
+            var e = new MouseEventArgs(MouseButtons.Left, 1, g.RowHeadersWidth / 2, r.Y + r.Height / 2, 0);
+            foreach (string m in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { e });
+        }
+
         public static IEnumerable<T> Sotto<T>(Control c) where T : Control
         {
             foreach (Control figlio in c.Controls)
@@ -192,6 +201,33 @@ namespace GestioneIscritti.Tests
                 Assert.Equal("ISTITUTO SESSIONE A", Schede.Campo<ComboBox>(f, "cboIstituti").Text);
                 Assert.Equal("ISTITUTO SESSIONE A", Db.Valore("SELECT I.Denominazione FROM TestaSessioniEsamiPraticantiIstituti T INNER JOIN IstitutiEsamiPraticanti I ON I.IdIstituto = T.IdDecodificaIstituti " +
                                                               "INNER JOIN TestaSessioniEsamiPraticanti S ON S.IdTesta = T.IdTestaSessioniEsamiPraticanti WHERE S.Descrizione = 'PROVA SESSIONE NUOVA'"));
+                f.Dispose(); // l'uscita è ferma finché l'istituto non ha candidati
+            }
+            finally { Maschere.Rispondi(() => shell.Close()); }
+        }
+
+        // Una sessione riaperta, Aggiungi: l'istituto scelto con un clic sulla sua intestazione di riga (non
+        // sulla riga corrente) è quello che il doppio clic sull'elenco collega alla sessione.
+        [Fact]
+        public void LIstitutoSceltoDallIntestazioneDiRigaEQuelloCollegato()
+        {
+            SessioniDiProva("ISTITUTO SESSIONE A", "ISTITUTO SESSIONE B");
+            Db.Valore("INSERT INTO TestaSessioniEsamiPraticanti (Anno, Progressivo, Descrizione) VALUES (@p0, 8, 'PROVA SESSIONE INTESTAZIONE')", DateTime.Today.Year);
+            mdiForm shell;
+            DataGridView griglia = GrigliaSessioni(out shell);
+            try
+            {
+                childForm f = ApriSessione(shell, griglia, "Descrizione", "PROVA SESSIONE INTESTAZIONE");
+                Maschere.Esegui(f, "!btnAggiungi");
+                var istituti = Schede.Campo<DataGridView>(f, "datagridIstituti");
+                DataGridViewRow scelto = istituti.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Denominazione"].Value.ToString() == "ISTITUTO SESSIONE B");
+                Assert.NotEqual(scelto, istituti.CurrentRow);
+                Schede.ClicIntestazione(istituti, scelto);
+                Assert.Empty(Maschere.Rispondi(() => f.GetType().GetMethod("datagridIstituti_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { istituti, EventArgs.Empty })));
+
+                Assert.Equal("ISTITUTO SESSIONE B", Schede.Campo<ComboBox>(f, "cboIstituti").Text);
+                Assert.Equal("ISTITUTO SESSIONE B", Db.Valore("SELECT I.Denominazione FROM TestaSessioniEsamiPraticantiIstituti T INNER JOIN IstitutiEsamiPraticanti I ON I.IdIstituto = T.IdDecodificaIstituti " +
+                                                              "INNER JOIN TestaSessioniEsamiPraticanti S ON S.IdTesta = T.IdTestaSessioniEsamiPraticanti WHERE S.Descrizione = 'PROVA SESSIONE INTESTAZIONE'"));
                 f.Dispose(); // l'uscita è ferma finché l'istituto non ha candidati
             }
             finally { Maschere.Rispondi(() => shell.Close()); }
