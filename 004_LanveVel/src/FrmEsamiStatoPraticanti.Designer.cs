@@ -352,7 +352,7 @@ namespace LanveVel
             this.groupIstituti.Controls.Add(this.datagridIstituti);
             this.groupIstituti.Location = new System.Drawing.Point(1, 132);
             this.groupIstituti.Name = "groupIstituti";
-            this.groupIstituti.Size = new System.Drawing.Size(732, 77);
+            this.groupIstituti.Size = new System.Drawing.Size(732, 99);
             this.groupIstituti.TabIndex = 92;
             this.groupIstituti.TabStop = false;
             this.groupIstituti.Text = "Elenco istituti";
@@ -371,7 +371,7 @@ namespace LanveVel
             this.datagridIstituti.MultiSelect = false;
             this.datagridIstituti.Name = "datagridIstituti";
             this.datagridIstituti.ReadOnly = true;
-            this.datagridIstituti.Size = new System.Drawing.Size(698, 52);
+            this.datagridIstituti.Size = new System.Drawing.Size(698, 74);
             this.datagridIstituti.TabIndex = 0;
             this.datagridIstituti.DoubleClick += new System.EventHandler(this.datagridIstituti_DoubleClick);
             // 

@@ -197,6 +197,35 @@ namespace GestioneIscritti.Tests
             finally { Maschere.Rispondi(() => shell.Close()); }
         }
 
+        // Riaperta una sessione dalla griglia e premuto Aggiungi, nell'elenco istituti (la tabella intera, più larga
+        // della lista) la freccia giù dalla prima riga porta alla seconda.
+        [Fact]
+        public void NellElencoIstitutiLaFrecciaGiuScendeDiUnaRiga()
+        {
+            SessioniDiProva("ISTITUTO SESSIONE A", "ISTITUTO SESSIONE B", "ISTITUTO SESSIONE C");
+            Db.Valore("INSERT INTO TestaSessioniEsamiPraticanti (Anno, Progressivo, Descrizione) VALUES (@p0, 5, 'PROVA SESSIONE FRECCE')", DateTime.Today.Year);
+            Db.Valore("INSERT INTO TestaSessioniEsamiPraticantiIstituti (IdTestaSessioniEsamiPraticanti, IdDecodificaIstituti) SELECT IdTesta, IdIstituto FROM TestaSessioniEsamiPraticanti, IstitutiEsamiPraticanti " +
+                      "WHERE Descrizione = 'PROVA SESSIONE FRECCE' AND Denominazione = 'ISTITUTO SESSIONE A'");
+            mdiForm shell;
+            DataGridView griglia = GrigliaSessioni(out shell);
+            childForm f = null;
+            try
+            {
+                f = ApriSessione(shell, griglia, "Descrizione", "PROVA SESSIONE FRECCE");
+                Maschere.Esegui(f, "!btnAggiungi");
+                Application.DoEvents(); // l'elenco si disegna, con la sua barra di scorrimento orizzontale
+                var istituti = Schede.Campo<DataGridView>(f, "datagridIstituti");
+                istituti.CurrentCell = istituti.Rows[0].Cells["Denominazione"];
+                Assert.Empty(Maschere.Rispondi(() => istituti.GetType().GetMethod("ProcessDownKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(istituti, new object[] { Keys.Down })));
+                Assert.Equal(1, istituti.CurrentRow.Index);
+            }
+            finally
+            {
+                if (f != null) f.Dispose(); // l'uscita è ferma finché l'istituto non ha candidati
+                Maschere.Rispondi(() => shell.Close());
+            }
+        }
+
         // Una sessione con un candidato nel primo di due istituti, aperta dalla griglia su questo: scelto
         // l'altro istituto nell'elenco, la griglia dei candidati non mostra nulla; aggiunto un esterno
         // all'altro istituto, mostra solo lui.
