@@ -37,6 +37,17 @@ namespace GestioneIscritti.Tests
             return id;
         }
 
+        /// <summary>Un secondo socio possibile, l'esterno VERDI PAOLO, ricreato a ogni prova; restituisce l'IdDatiEsterno.</summary>
+        static int SocioVerdi()
+        {
+            const string cfSocio = "VRDPLA75A01H501X";
+            Db.Valore("DELETE FROM DatiEsterni WHERE IdAnagrafica IN (SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = @p0)", cfSocio);
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cfSocio);
+            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale) VALUES ('VERDI', 'PAOLO', 1, @p0)", cfSocio);
+            Db.Valore("INSERT INTO DatiEsterni (IdAnagrafica, Matricola) SELECT IdAnagrafica, 0 FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cfSocio);
+            return Convert.ToInt32(Db.Valore("SELECT IdDatiEsterno FROM DatiEsterni D INNER JOIN AnagraficaPersona A ON A.IdAnagrafica = D.IdAnagrafica WHERE A.CodiceFiscale = @p0", cfSocio));
+        }
+
         [Fact]
         public void ModificaMostraLaSocietaEUnaRettificaSiSalvaConSalva()
         {
@@ -79,13 +90,7 @@ namespace GestioneIscritti.Tests
         public void IlSocioSceltoDallIntestazioneDiRigaSiCarica()
         {
             int id = Societa();
-            const string cfSocio = "VRDPLA75A01H501X";
-            Db.Valore("DELETE FROM DatiEsterni WHERE IdAnagrafica IN (SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = @p0)", cfSocio);
-            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cfSocio);
-            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale) VALUES ('VERDI', 'PAOLO', 1, @p0)", cfSocio);
-            Db.Valore("INSERT INTO DatiEsterni (IdAnagrafica, Matricola) SELECT IdAnagrafica, 0 FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cfSocio);
-            Db.Valore("INSERT INTO LinkSociSocProf (IdDatiProfessionisti, IdDatiIscritto, IdDatiEsterno, IdDatiSocProf, SeLegale, QuotaSocio) SELECT 0, 0, IdDatiEsterno, @p0, 'N', 0 " +
-                      "FROM DatiEsterni D INNER JOIN AnagraficaPersona A ON A.IdAnagrafica = D.IdAnagrafica WHERE A.CodiceFiscale = @p1", id, cfSocio);
+            Db.Valore("INSERT INTO LinkSociSocProf (IdDatiProfessionisti, IdDatiIscritto, IdDatiEsterno, IdDatiSocProf, SeLegale, QuotaSocio) VALUES (0, 0, @p0, @p1, 'N', 0)", SocioVerdi(), id);
             List<string> testi;
             childForm f = Schede.Apri("FrmAlboSocProf", id, "gestione albo s.t.p.", out testi);
             var soci = Schede.Campo<DataGridView>(f, "dataGridSoci");
@@ -105,14 +110,9 @@ namespace GestioneIscritti.Tests
         public void UnSocioAggiuntoConLaQuotaSiSalva()
         {
             int id = Societa();
-            const string cfSocio = "VRDPLA75A01H501X";
             Db.Valore("UPDATE LinkSociSocProf SET QuotaSocio = 60 WHERE IdDatiSocProf = @p0", id);
-            Db.Valore("DELETE FROM DatiEsterni WHERE IdAnagrafica IN (SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = @p0)", cfSocio);
-            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cfSocio);
-            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale) VALUES ('VERDI', 'PAOLO', 1, @p0)", cfSocio);
-            Db.Valore("INSERT INTO DatiEsterni (IdAnagrafica, Matricola) SELECT IdAnagrafica, 0 FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cfSocio);
             datiLink._tableType = "E";
-            datiLink._idTable = Convert.ToInt32(Db.Valore("SELECT IdDatiEsterno FROM DatiEsterni D INNER JOIN AnagraficaPersona A ON A.IdAnagrafica = D.IdAnagrafica WHERE A.CodiceFiscale = @p0", cfSocio));
+            datiLink._idTable = SocioVerdi();
             List<string> testi;
             childForm f = Schede.Apri("FrmAlboSocProf", id, "gestione albo s.t.p.", out testi);
 

@@ -175,6 +175,25 @@ namespace GestioneIscritti.Tests
             return (childForm)shell.MdiChildren.Single(f => f is FrmEsamiStatoPraticanti && !f.IsDisposed);
         }
 
+        /// <summary>La riga dell'elenco istituti (Aggiungi) con la denominazione data.</summary>
+        static DataGridViewRow RigaIstituto(DataGridView istituti, string denominazione)
+        {
+            return istituti.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Denominazione"].Value.ToString() == denominazione);
+        }
+
+        /// <summary>Il doppio clic sull'elenco istituti, che collega alla sessione l'istituto scelto, senza messaggi.</summary>
+        static void CollegaIstituto(childForm f, DataGridView istituti)
+        {
+            Assert.Empty(Maschere.Rispondi(() => f.GetType().GetMethod("datagridIstituti_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { istituti, EventArgs.Empty })));
+        }
+
+        /// <summary>La denominazione dell'istituto collegato alla sessione con la descrizione data.</summary>
+        static object IstitutoCollegato(string descrizione)
+        {
+            return Db.Valore("SELECT I.Denominazione FROM TestaSessioniEsamiPraticantiIstituti T INNER JOIN IstitutiEsamiPraticanti I ON I.IdIstituto = T.IdDecodificaIstituti " +
+                             "INNER JOIN TestaSessioniEsamiPraticanti S ON S.IdTesta = T.IdTestaSessioniEsamiPraticanti WHERE S.Descrizione = @p0", descrizione);
+        }
+
         // Una sessione nuova (Nuovo dalla griglia) si salva senza istituti: compare nella griglia e, riaperta da
         // questa, prende l'istituto scelto nell'elenco.
         [Fact]
@@ -193,14 +212,13 @@ namespace GestioneIscritti.Tests
                 f = ApriSessione(shell, griglia, "Descrizione", "PROVA SESSIONE NUOVA");
                 Maschere.Esegui(f, "!btnAggiungi");
                 var istituti = Schede.Campo<DataGridView>(f, "datagridIstituti");
-                DataGridViewRow scelto = istituti.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Denominazione"].Value.ToString() == "ISTITUTO SESSIONE A");
+                DataGridViewRow scelto = RigaIstituto(istituti, "ISTITUTO SESSIONE A");
                 istituti.CurrentCell = scelto.Cells["Denominazione"];
                 scelto.Selected = true;
-                Assert.Empty(Maschere.Rispondi(() => f.GetType().GetMethod("datagridIstituti_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { istituti, EventArgs.Empty })));
+                CollegaIstituto(f, istituti);
 
                 Assert.Equal("ISTITUTO SESSIONE A", Schede.Campo<ComboBox>(f, "cboIstituti").Text);
-                Assert.Equal("ISTITUTO SESSIONE A", Db.Valore("SELECT I.Denominazione FROM TestaSessioniEsamiPraticantiIstituti T INNER JOIN IstitutiEsamiPraticanti I ON I.IdIstituto = T.IdDecodificaIstituti " +
-                                                              "INNER JOIN TestaSessioniEsamiPraticanti S ON S.IdTesta = T.IdTestaSessioniEsamiPraticanti WHERE S.Descrizione = 'PROVA SESSIONE NUOVA'"));
+                Assert.Equal("ISTITUTO SESSIONE A", IstitutoCollegato("PROVA SESSIONE NUOVA"));
                 f.Dispose(); // l'uscita è ferma finché l'istituto non ha candidati
             }
             finally { Maschere.Rispondi(() => shell.Close()); }
@@ -220,14 +238,13 @@ namespace GestioneIscritti.Tests
                 childForm f = ApriSessione(shell, griglia, "Descrizione", "PROVA SESSIONE INTESTAZIONE");
                 Maschere.Esegui(f, "!btnAggiungi");
                 var istituti = Schede.Campo<DataGridView>(f, "datagridIstituti");
-                DataGridViewRow scelto = istituti.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Denominazione"].Value.ToString() == "ISTITUTO SESSIONE B");
+                DataGridViewRow scelto = RigaIstituto(istituti, "ISTITUTO SESSIONE B");
                 Assert.NotEqual(scelto, istituti.CurrentRow);
                 Schede.ClicIntestazione(istituti, scelto);
-                Assert.Empty(Maschere.Rispondi(() => f.GetType().GetMethod("datagridIstituti_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { istituti, EventArgs.Empty })));
+                CollegaIstituto(f, istituti);
 
                 Assert.Equal("ISTITUTO SESSIONE B", Schede.Campo<ComboBox>(f, "cboIstituti").Text);
-                Assert.Equal("ISTITUTO SESSIONE B", Db.Valore("SELECT I.Denominazione FROM TestaSessioniEsamiPraticantiIstituti T INNER JOIN IstitutiEsamiPraticanti I ON I.IdIstituto = T.IdDecodificaIstituti " +
-                                                              "INNER JOIN TestaSessioniEsamiPraticanti S ON S.IdTesta = T.IdTestaSessioniEsamiPraticanti WHERE S.Descrizione = 'PROVA SESSIONE INTESTAZIONE'"));
+                Assert.Equal("ISTITUTO SESSIONE B", IstitutoCollegato("PROVA SESSIONE INTESTAZIONE"));
                 f.Dispose(); // l'uscita è ferma finché l'istituto non ha candidati
             }
             finally { Maschere.Rispondi(() => shell.Close()); }
@@ -330,10 +347,10 @@ namespace GestioneIscritti.Tests
 
                 Maschere.Esegui(f, "!btnAggiungi");
                 var istituti = Schede.Campo<DataGridView>(f, "datagridIstituti");
-                DataGridViewRow scelto = istituti.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Denominazione"].Value.ToString() == "ISTITUTO SESSIONE B");
+                DataGridViewRow scelto = RigaIstituto(istituti, "ISTITUTO SESSIONE B");
                 istituti.CurrentCell = scelto.Cells["Denominazione"];
                 scelto.Selected = true;
-                Assert.Empty(Maschere.Rispondi(() => f.GetType().GetMethod("datagridIstituti_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { istituti, EventArgs.Empty })));
+                CollegaIstituto(f, istituti);
                 Assert.Equal("ISTITUTO SESSIONE B", cbo.Text);
                 Assert.Equal("Istituti (1)", conteggio.Text);
                 f.Dispose(); // l'uscita è ferma finché l'istituto non ha candidati
