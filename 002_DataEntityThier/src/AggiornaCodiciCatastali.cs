@@ -157,7 +157,8 @@ namespace DataEntityThier
                                             new XElement("itemvalue", new XAttribute("itemname", "Provincia"), new XAttribute("value", util.normalize(siglaProv, "string")), new XAttribute("type", "string")),
                                             new XElement("itemvalue", new XAttribute("itemname", "DenominazioneEstera"), new XAttribute("value", util.normalize(denomEstera, "stringID")), new XAttribute("type", "int32")),
                                             new XElement("itemvalue", new XAttribute("itemname", "Stato"), new XAttribute("value", "IT"), new XAttribute("type", "string")),
-                                            new XElement("itemvalue", new XAttribute("itemname", "StatoEsteso"), new XAttribute("value", "ITA"), new XAttribute("type", "string")))
+                                            new XElement("itemvalue", new XAttribute("itemname", "StatoEsteso"), new XAttribute("value", "ITA"), new XAttribute("type", "string")),
+                                            new XElement("itemvalue", new XAttribute("itemname", "SeDeprecato"), new XAttribute("value", (int)0), new XAttribute("type", "bit")))
                                             )
                                     );
                                 // A false result stops the import at this line; later lines and
@@ -192,7 +193,7 @@ namespace DataEntityThier
                                             )
                                             );
                                 // A new code always starts as not deprecated. The update path
-                                // never touches SeDeprecato.
+                                // also clears SeDeprecato for a code listed in the file.
                                 if (!_dataInterface.ModifyTable(docXml, _utente, "BELFIORE"))
                                     throw new Exception("Riscontrato un errore nella fase di inserimento nella tabella");
                             }
@@ -348,7 +349,8 @@ namespace DataEntityThier
                                             new XElement("itemvalue", new XAttribute("itemname", "Provincia"), new XAttribute("value", util.normalize(shortStatoEstero, "string")), new XAttribute("type", "string")),
                                             new XElement("itemvalue", new XAttribute("itemname", "DenominazioneEstera"), new XAttribute("value", util.normalize(codSottocat, "stringID")), new XAttribute("type", "int32")),
                                             new XElement("itemvalue", new XAttribute("itemname", "Stato"), new XAttribute("value", util.normalize("", "stringID")), new XAttribute("type", "int32")),
-                                            new XElement("itemvalue", new XAttribute("itemname", "StatoEsteso"), new XAttribute("value", util.normalize("", "stringID")), new XAttribute("type", "int32")))
+                                            new XElement("itemvalue", new XAttribute("itemname", "StatoEsteso"), new XAttribute("value", util.normalize("", "stringID")), new XAttribute("type", "int32")),
+                                            new XElement("itemvalue", new XAttribute("itemname", "SeDeprecato"), new XAttribute("value", (int)0), new XAttribute("type", "bit")))
                                             )
                                     );
                                 if (!_dataInterface.ModifyTable(docXml, _utente, "BELFIORE"))

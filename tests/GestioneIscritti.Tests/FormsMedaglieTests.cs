@@ -154,6 +154,32 @@ namespace GestioneIscritti.Tests
         }
 
         [Fact]
+        public void UnCodiceDeprecatoDiNuovoNelFileTornaAttivo()
+        {
+            Esegui("DELETE FROM Belfiore WHERE Catastale = 'Y904'",
+                   "INSERT INTO Belfiore (Catastale, Comune, Provincia, Stato, StatoEsteso, SeDeprecato) VALUES ('Y904', 'COMUNE RICOSTITUITO', 'RM', 'IT', 'ITA', 1)");
+            string[] attivi = Q("Catastale", "Belfiore", "Left(Catastale, 1) <> 'Z' And IsNull(SeDeprecato, 0) = 0").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+            string file = Path.Combine(Path.GetTempPath(), "codici-catastali-ricostituito.csv");
+            File.WriteAllLines(file, new[] { "Codice nazionale;Sigla provincia;Denominazione italiana;Denominazione estera", "Y904;RM;COMUNE RICOSTITUITO;" });
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            try
+            {
+                childForm f = Maschere.Apri("FrmAggiornamentoCodiciCatastali", "modifica");
+                Assert.True(f.Modifica(null));
+                Maschere.Esegui(f, "txtFile=" + file);
+                Assert.Equal(new[] { "Confermi l'aggiornamento dei codici catastali?" }, Maschere.Rispondi(() => Maschere.Esegui(f, "!btnAggiorna")));
+
+                Assert.False(Convert.ToBoolean(Q("SeDeprecato", "Belfiore", "Catastale = 'Y904'").Rows[0][0]));
+            }
+            finally
+            {
+                Program.Global_MdiForm.Close();
+                if (attivi.Length > 0) Esegui("UPDATE Belfiore SET SeDeprecato = 0 WHERE Catastale IN ('" + string.Join("','", attivi) + "')");
+            }
+        }
+
+        [Fact]
         public void LElencoMedaglieDellaCerimoniaVieneCalcolatoERegistratoPoiAggiornatoAMano()
         {
             string id = Iscritto(990603, "BNCLGU60C03H501X", "BIANCHIMEDAGLIA", "1994-01-10");
