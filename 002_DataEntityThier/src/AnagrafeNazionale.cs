@@ -83,7 +83,7 @@ namespace DataEntityThier
             }
             // Flag 3 covers a blank tax code and one whose first six characters, in any case, are
             // XXXXXX or YYYYYY.
-            if (riga["Codice Fiscale"].ToString().Trim() == "" || riga["Codice Fiscale"].ToString().Substring(0, 6).ToUpper() == "XXXXXX" || riga["Codice Fiscale"].ToString().Substring(0, 6).ToUpper() == "YYYYYY" || riga["Codice Fiscale"] == DBNull.Value)
+            if (riga["Codice Fiscale"].ToString().Trim() == "" || riga["Codice Fiscale"].ToString().ToUpper().StartsWith("XXXXXX", StringComparison.Ordinal) || riga["Codice Fiscale"].ToString().ToUpper().StartsWith("YYYYYY", StringComparison.Ordinal) || riga["Codice Fiscale"] == DBNull.Value)
                 riga["ProcStatus"] = ByteTrue(riga["ProcStatus"].ToString(), 3);
             if (riga["Cognome"].ToString().Trim() == "" | riga["Cognome"] == DBNull.Value)
                 riga["ProcStatus"] = ByteTrue(riga["ProcStatus"].ToString(), 4);

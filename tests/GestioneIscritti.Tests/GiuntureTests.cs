@@ -160,6 +160,25 @@ namespace GestioneIscritti.Tests
         }
 
         [Fact]
+        public void ElencoAnagrafeNazionaleConUnCodiceFiscaleIncompleto()
+        {
+            Iscritto(990706, "RSSCR", "ROSSICORTO", "1995-05-01");
+            childForm f = ApriNodo("FrmAnagrafeNazionale");
+            try
+            {
+                Maschere.Esegui(f, "annodecorrenza=" + DateTime.Today.Year);
+                Assert.Empty(Messaggi.Durante(() => Maschere.Esegui(f, "!btnElabora")));
+                DataRow r = Griglia(f).Rows.Cast<DataRow>().Single(x => x["Matricola"].ToString() == "990706");
+                Assert.Equal("0000000111111", r["ProcStatus"]);
+            }
+            finally
+            {
+                Program.Global_MdiForm.Close();
+                Esegui("DELETE FROM VarGiuriIscritto WHERE Matricola = 990706", "DELETE FROM DatiIscritto WHERE Matricola = 990706", "DELETE FROM AnagraficaPersona WHERE CodiceFiscale = 'RSSCR'");
+            }
+        }
+
+        [Fact]
         public void FornituraAnagrafeTributariaScriveIlFile()
         {
             Iscritto(990705, "RSSTRB55A01H501Z", "ROSSITRIBUTARIA", "2019-06-01");
