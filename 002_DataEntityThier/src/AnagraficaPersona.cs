@@ -739,7 +739,8 @@ namespace DataEntityThier
                                 new XAttribute("nkeyaggiuntive", "0"),
                                 new XAttribute("primarykeyname", "IdDatiEsterno"),
                                 new XAttribute("primarykeyvalue", item["mIdDatiEsterno"].ToString()),
-                                new XAttribute("primarykeytype", "int32"),
+                                new XAttribute("primarykeytype", "int32")
+                            ),
                                 new XElement("table2",
                                     new XAttribute("name", "Contatti"),
                                     new XAttribute("action", "delete"),
@@ -764,7 +765,6 @@ namespace DataEntityThier
                                     new XAttribute("primarykeytype", "int32"),
                                     new XAttribute("primarykeyvalue", item["mIdAnagrafica"].ToString())
                                 )
-                            )
                         )
                     );
                 }
@@ -778,7 +778,8 @@ namespace DataEntityThier
                                 new XAttribute("nkeyaggiuntive", "0"),
                                 new XAttribute("primarykeyname", "IdDatiProfessionisti"),
                                 new XAttribute("primarykeyvalue", item["mIdDatiProfessionista"].ToString()),
-                                new XAttribute("primarykeytype", "int32"),
+                                new XAttribute("primarykeytype", "int32")
+                            ),
                                 new XElement("table2",
                                     new XAttribute("name", "Contatti"),
                                     new XAttribute("action", "delete"),
@@ -803,7 +804,6 @@ namespace DataEntityThier
                                     new XAttribute("primarykeytype", "int32"),
                                     new XAttribute("primarykeyvalue", item["mIdAnagrafica"].ToString())
                                 )
-                            )
                         )
                     );
                 }

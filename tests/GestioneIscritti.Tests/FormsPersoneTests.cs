@@ -413,6 +413,28 @@ namespace GestioneIscritti.Tests
             shell.Close();
         }
 
+        // An external person deleted from his form: the person and his contacts go with his external data.
+        [Fact]
+        public void AnagraficaEsterniEliminataToglieAncheLaPersonaEIContatti()
+        {
+            mdiForm shell = Shell();
+            string email = "eliminato." + DateTime.Now.Ticks + "@example.it";
+            var form = NuovaPersona(shell, true, "anagrafica esterni", "LUCA", email);
+            Clic(form, "generamatricola_Click");
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Maschere.Rispondi(() => form.Salva()));
+            object id = Valore("IdAnagraficaCnt", "Contatti", "Email = '" + email + "'");
+            object esterno = Valore("IdDatiEsterno", "DatiEsterni", "IdAnagrafica = " + id);
+
+            var modifica = new FrmAnagraficaPersona(true, false, false);
+            Assert.Empty(Apri(shell, modifica, "anagrafica esterni", Riga(new Esterni().generaQueryGrid("anagrafica esterni"), "DatiEsterni.IdDatiEsterno = " + esterno)));
+            Assert.Equal(new[] { "Conferma eliminazione?" }, Maschere.Rispondi(() => modifica.Elimina()));
+
+            Assert.Null(Valore("IdDatiEsterno", "DatiEsterni", "IdDatiEsterno = " + esterno));
+            Assert.Null(Valore("IdAnagraficaCnt", "Contatti", "IdAnagraficaCnt = " + id));
+            Assert.Null(Valore("IdAnagrafica", "AnagraficaPersona", "IdAnagrafica = " + id));
+            shell.Close();
+        }
+
         [Fact]
         public void AnagraficaPersonaSenzaNomeLoDiceEResta()
         {
