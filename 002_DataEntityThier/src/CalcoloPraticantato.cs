@@ -300,9 +300,8 @@ namespace DataEntityThier {
                 string val;
                 foreach (DataGridViewRow _item in CumuliDt.Rows) {
                     // In the grid path _point is the 1-based row position. It is left at the row
-                    // count after the loop, and TrovaDataInizioPrat relies on this to match the
-                    // last row. In the database path the Progressivo column is used instead and
-                    // _point is not advanced.
+                    // count after the loop. In the database path the Progressivo column is used
+                    // instead and _point is not advanced.
                     _point++;
                     val = _item.Cells["Codice"].Value.ToString().Trim();
                     switch (val) {
@@ -369,9 +368,9 @@ namespace DataEntityThier {
             if (CumuliDt != null) {
                 foreach (DataGridViewRow item in CumuliDt.Rows) {
                     cntPoint++;
-                    // This matches the last grid row, because _point equals the row count after
-                    // GestioneCumuli2. That row is not necessarily the last "D" row.
-                    if (cntPoint == _point) {
+                    // This matches the last "D" grid row, whose position GestioneCumuli2 stores
+                    // in m_pointDip.
+                    if (cntPoint == m_pointDip) {
                         _return = _sup.normalize(item.Cells["DataFine"].Value.ToString(), "datetime");
                     }
                 }

@@ -129,6 +129,22 @@ namespace GestioneIscritti.Tests
         }
 
         [Fact]
+        public void SenzaInizioTirocinioSiParteDallaFineDellaDipendenza()
+        {
+            // employment (D) then professional practice (P) in the grid, no traineeship start: the 40%
+            // is counted from the end of the employment row, to the end date inclusive
+            var cumuli = new DataGridView { AllowUserToAddRows = false };
+            foreach (string c in new[] { "Codice", "GiorniCumulo", "DataFine" }) cumuli.Columns.Add(c, c);
+            cumuli.Rows.Add("D", "100", "2020-06-30");
+            cumuli.Rows.Add("P", "50", "2021-03-31");
+            var calcolo = new DataEntityThier.CalcoloPraticantato { CumuliDt = cumuli };
+
+            calcolo.EseguiCalcoloPraticantato(0, "", "2024-12-31", 540);
+
+            Assert.Equal(100 + 658, calcolo.GiorniPraticaEffettiva);
+        }
+
+        [Fact]
         public void UnAnnoDiplomaFuturoLoFermaControlloDati()
         {
             int id = Db.Praticante();
