@@ -365,11 +365,11 @@ namespace DataEntityThier
                   + " and UPPER(RTRIM(TipoPosizioneGiuridica)) = '" + rowAnagrafica["TipoPosizioneGiuridica"].ToString().Trim().ToUpper() + "'", "");
 
                     // An error row is written when the registration date cannot be read as a date.
-                    // The exception is SC/CS positions whose latest variation date is also not a
+                    // It is also written for SC/CS positions whose latest variation date is not a
                     // date. Rows[0] assumes at least one VarGiuriSocProf row matches the current
                     // position type.
                     if (util.IsDate(rowAnagrafica["DatadecorrenzaIscrizione"].ToString(), false) == false
-                        && !((rowAnagrafica["TipoPosizioneGiuridica"].ToString().Trim().ToUpper() == "SC"
+                        || ((rowAnagrafica["TipoPosizioneGiuridica"].ToString().Trim().ToUpper() == "SC"
                         || rowAnagrafica["TipoPosizioneGiuridica"].ToString().Trim().ToUpper() == "CS") && util.IsDate(dtVarGiuri.Rows[0]["Datadecorrenza"].ToString(), false) == false))
                     {
                         rigaPV = dataTableTemp.NewRow();

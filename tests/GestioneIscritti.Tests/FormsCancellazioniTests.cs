@@ -212,6 +212,27 @@ namespace GestioneIscritti.Tests
             Program.Global_MdiForm.Close();
         }
 
+        // A cancelled company with neither a registration date nor a cancellation date: reported, not computed.
+        [Fact]
+        public void ControlloContabileSTPSenzaDateSegnalaLaPosizione()
+        {
+            Persona("09911140000", "SENZADATE", "DatiSocProf", "VarGiuriSocProf", 991114, "SC", "");
+            List<string> accesso;
+            Messaggi.Accedi("admin", "admin", out accesso);
+            var form = new FrmSituazioneContabileSocProf { GridChoice = "", Modalita = "modifica" };
+            Assert.True(Program.Global_MdiForm.ShowNewForm(form));
+            Assert.True(form.Modifica(Riga("IdDatiSocProf, Matricola", "ViewAnagraficaSocProf", "Matricola = 991114")));
+            var avvia = typeof(FrmSituazioneContabileSocProf).GetMethod("btnControllo_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+            Assert.Empty(Messaggi.Durante(() => avvia.Invoke(form, new object[] { null, EventArgs.Empty })));
+
+            var griglia = (DataGridView)form.Controls.Find("dataGridmorosità", true).Single();
+            DataRow errore = ((DataTable)griglia.DataSource).Rows.Cast<DataRow>().Single();
+            Assert.Equal("0", errore["Anno"].ToString());
+            Assert.Equal("Posizione anagrafica errata, impossibile eseguire il controllo", errore["Note"].ToString());
+            Program.Global_MdiForm.Close();
+        }
+
         // Interrogazione Albo S.T.P.: the company's data, its seniority and its legal positions, read only.
         [Fact]
         public void InterrogazioneAlboSTPMostraDatiAnzianitaEProvvedimenti()
