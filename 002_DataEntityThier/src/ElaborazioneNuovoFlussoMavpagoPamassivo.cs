@@ -139,6 +139,7 @@ namespace DataEntityThier
             _cancellaPrecedenti = false;
             _utente = Guid.Empty;
             _idIdentificativo = "";
+            _dataSistema = dataSistema;
         }
 
         // Raddoppia gli apici dei valori inseriti nelle istruzioni SQL
