@@ -137,6 +137,7 @@ namespace DataEntityThier
             _totaleRuolo = 0;
             _cancellaPrecedenti = false;
             _utente = Guid.Empty;
+            _dataSistema = dataSistema;
         }
 
         /// <summary>
