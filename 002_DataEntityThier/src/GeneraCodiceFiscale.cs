@@ -1,4 +1,7 @@
 using System;
+using System.Linq;
+using System.Text;
+using System.Globalization;
 using System.Xml.Linq;
 using System.Data.SqlClient;
 using System.Web;
@@ -96,13 +99,14 @@ namespace DataEntityThier
             string strApp = m_strNome.Replace("'", "").ToUpper();
             if (bCognome)
                 strApp = m_strCognome.Replace("'", "").ToUpper();
+            strApp = new string(strApp.Normalize(NormalizationForm.FormD).Where(c => CharUnicodeInfo.GetUnicodeCategory(c) != UnicodeCategory.NonSpacingMark).ToArray());
             string strRet = "";
             string strVow = "AaEeIiOoUu";
             int iConso = 0;
             int iVocal = 0;
             for (int ctr = 0; ctr < strApp.Length; ctr++)
             {
-                if (!FindString(strVow, strApp[ctr]) && strApp[ctr] != ' ')
+                if (!FindString(strVow, strApp[ctr]) && strApp[ctr] != ' ' && strApp[ctr] >= 'A' && strApp[ctr] <= 'Z')
                 {
                     strRet += strApp[ctr];
                     iConso++;
@@ -118,7 +122,7 @@ namespace DataEntityThier
 
                     for (int ctruno = ctr + 1; ctruno < strApp.Length; ctruno++)
                     {
-                        if (!FindString(strVow, strApp[ctruno]) && strApp[ctruno] != ' ')
+                        if (!FindString(strVow, strApp[ctruno]) && strApp[ctruno] != ' ' && strApp[ctruno] >= 'A' && strApp[ctruno] <= 'Z')
                         {
                             strRet += strApp[ctruno];
                             //Qui estraggo le lettere 1,3,4
