@@ -14,12 +14,13 @@ namespace DataEntityThier
         DataTable _result;
         public void Print_DataGridView_Excel(DataTable dtDGV, string headerdescription)
         {
+            Excel.Application xlApp = null;
             try
             {
                 _result = dtDGV;
 
                 
-                Excel.Application xlApp = new Excel.ApplicationClass();
+                xlApp = new Excel.ApplicationClass();
                 Excel.Workbook xlWorkBook = xlApp.Workbooks.Add(Type.Missing);
                 Excel.Worksheet xlWorkSheet = (Excel.Worksheet)xlWorkBook.ActiveSheet;
 
@@ -73,13 +74,16 @@ namespace DataEntityThier
             }
             catch (Exception ex)
             {
-                // On any failure, kills every process named "Excel", including instances this code
-                // did not start. It then rethrows only the message.
-                Process[] MyProcess = Process.GetProcessesByName("Excel");
-                foreach (Process myProc in MyProcess)
+                // On any failure, closes only the Excel instance started here. It then rethrows
+                // only the message.
+                if (xlApp != null)
                 {
-                    myProc.Kill();
-                    System.Threading.Thread.Sleep(200);
+                    try
+                    {
+                        xlApp.DisplayAlerts = false;
+                        xlApp.Quit();
+                    }
+                    catch { }
                 }
 
                 throw new Exception(ex.Message);

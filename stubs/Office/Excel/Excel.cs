@@ -55,6 +55,8 @@ namespace Microsoft.Office.Interop.Excel
             get { return "16.0"; }
         }
 
+        public bool DisplayAlerts { get; set; }
+
         public void Quit()
         {
             _workbooks.Elenco.Clear();
