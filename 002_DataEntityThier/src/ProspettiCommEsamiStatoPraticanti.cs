@@ -53,7 +53,7 @@ namespace DataEntityThier
 
             #region Excel
 
-            Excel.Application xla;
+            Excel.Application xla = null;
             Excel.Workbook xlwb;
             Excel.Worksheet xlws;
             int row = 5;
@@ -96,21 +96,13 @@ namespace DataEntityThier
                 releaseObject(xlws);
                 releaseObject(xlwb);
                 releaseObject(xla);
-
-                System.Diagnostics.Process[] procs = System.Diagnostics.Process.GetProcessesByName("Excel");
-                foreach (System.Diagnostics.Process proc in procs)
-                {
-                    proc.Kill();
-                    System.Threading.Thread.Sleep(200);
-                }
             }
             catch (Exception e)
             {
-                System.Diagnostics.Process[] procs = System.Diagnostics.Process.GetProcessesByName("Excel");
-                foreach (System.Diagnostics.Process proc in procs)
+                if (xla != null)
                 {
-                    proc.Kill();
-                    System.Threading.Thread.Sleep(200);
+                    xla.DisplayAlerts = false;
+                    xla.Quit();
                 }
 
                 throw new Exception(e.Message);
@@ -220,7 +212,7 @@ namespace DataEntityThier
 
             #region Excel
 
-            Excel.Application xla;
+            Excel.Application xla = null;
             Excel.Workbook xlwb;
             Excel.Worksheet xlws;
             int row = 2;
@@ -305,21 +297,13 @@ namespace DataEntityThier
                 releaseObject(xlws);
                 releaseObject(xlwb);
                 releaseObject(xla);
-
-                System.Diagnostics.Process[] procs = System.Diagnostics.Process.GetProcessesByName("Excel");
-                foreach (System.Diagnostics.Process proc in procs)
-                {
-                    proc.Kill();
-                    System.Threading.Thread.Sleep(200);
-                }
             }
             catch (Exception e)
             {
-                System.Diagnostics.Process[] procs = System.Diagnostics.Process.GetProcessesByName("Excel");
-                foreach (System.Diagnostics.Process proc in procs)
+                if (xla != null)
                 {
-                    proc.Kill();
-                    System.Threading.Thread.Sleep(200);
+                    xla.DisplayAlerts = false;
+                    xla.Quit();
                 }
 
                 throw new Exception(e.Message);
@@ -389,7 +373,7 @@ namespace DataEntityThier
 
             #endregion
 
-            Excel.Application xla;
+            Excel.Application xla = null;
             Excel.Workbook xlwb;
             Excel.Worksheet xlws;
             object misValue = System.Reflection.Missing.Value;
@@ -477,21 +461,13 @@ namespace DataEntityThier
                 releaseObject(xlws);
                 releaseObject(xlwb);
                 releaseObject(xla);
-
-                System.Diagnostics.Process[] procs = System.Diagnostics.Process.GetProcessesByName("Excel");
-                foreach (System.Diagnostics.Process proc in procs)
-                {
-                    proc.Kill();
-                    System.Threading.Thread.Sleep(200);
-                }
             }
             catch (Exception e)
             {
-                System.Diagnostics.Process[] procs = System.Diagnostics.Process.GetProcessesByName("Excel");
-                foreach (System.Diagnostics.Process proc in procs)
+                if (xla != null)
                 {
-                    proc.Kill();
-                    System.Threading.Thread.Sleep(200);
+                    xla.DisplayAlerts = false;
+                    xla.Quit();
                 }
 
                 throw new Exception(e.Message);
@@ -534,7 +510,7 @@ namespace DataEntityThier
 
             #endregion
 
-            Excel.Application xla;
+            Excel.Application xla = null;
             Excel.Workbook xlwb;
             Excel.Worksheet xlws;
             object misValue = System.Reflection.Missing.Value;
@@ -628,21 +604,13 @@ namespace DataEntityThier
                 releaseObject(xlws);
                 releaseObject(xlwb);
                 releaseObject(xla);
-
-                System.Diagnostics.Process[] procs = System.Diagnostics.Process.GetProcessesByName("Excel");
-                foreach (System.Diagnostics.Process proc in procs)
-                {
-                    proc.Kill();
-                    System.Threading.Thread.Sleep(200);
-                }
             }
             catch (Exception e)
             {
-                System.Diagnostics.Process[] procs = System.Diagnostics.Process.GetProcessesByName("Excel");
-                foreach (System.Diagnostics.Process proc in procs)
+                if (xla != null)
                 {
-                    proc.Kill();
-                    System.Threading.Thread.Sleep(200);
+                    xla.DisplayAlerts = false;
+                    xla.Quit();
                 }
 
                 throw new Exception(e.Message);
