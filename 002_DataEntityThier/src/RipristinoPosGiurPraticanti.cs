@@ -130,7 +130,9 @@ namespace DataEntityThier
                                              new XAttribute("action", ""),
                                              new XAttribute("value", "Update VarGiuriPraticante Set Datatermine = " + util.normalize("", "datetimenull") +
                                                                      " Where IdDatiPraticante = " + item["mIdDatiIscritto"].ToString() +
-                                                                     " And TipoPosizioneGiuridica = '" + item["mPosGiurRipristino"].ToString().Trim().ToUpper().Replace("'", "''") + "' And Datatermine Is Not Null")) })
+                                                                     " And TipoPosizioneGiuridica = '" + item["mPosGiurRipristino"].ToString().Trim().ToUpper().Replace("'", "''") + "' And Datatermine Is Not Null" +
+                                                                     " And Datatermine = (Select Max(V.Datatermine) From VarGiuriPraticante V Where V.IdDatiPraticante = " + item["mIdDatiIscritto"].ToString() +
+                                                                     " And V.TipoPosizioneGiuridica = '" + item["mPosGiurRipristino"].ToString().Trim().ToUpper().Replace("'", "''") + "')")) })
                 });
 
 

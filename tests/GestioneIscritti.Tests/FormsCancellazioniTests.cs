@@ -129,6 +129,26 @@ namespace GestioneIscritti.Tests
             Program.Global_MdiForm.Close();
         }
 
+        // A trainee with two closed IP periods, suspended (PS) since the second one ended: the restore deletes PS
+        // and reopens only the latest IP period.
+        [Fact]
+        public void IlRipristinoRiapreSoloLUltimoPeriodoIP()
+        {
+            Persona("CNCLBA80A01H120Z", "RIPRISTINANDO", "DatiPraticante", "VarGiuriPraticante", 991120, "PS", "2018-06-01");
+            string idDati = Valore("IdDatiPraticante", "DatiPraticante", "Matricola = 991120");
+            Esegui("INSERT INTO VarGiuriPraticante (IdDatiPraticante, DataDecorrenza, Progressivo, DataTermine, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera) VALUES (" + idDati + ", '2010-01-01', 1, '2012-01-01', 'IP', 991120, '2010-01-01', '2010-01-01')");
+            Esegui("INSERT INTO VarGiuriPraticante (IdDatiPraticante, DataDecorrenza, Progressivo, DataTermine, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera) VALUES (" + idDati + ", '2015-01-01', 2, '2018-06-01', 'IP', 991120, '2015-01-01', '2015-01-01')");
+            XDocument xml;
+            string messaggio;
+            var item = new System.Collections.Hashtable { { "mIdDatiIscritto", idDati }, { "mPosGiurRipristino", "IP" }, { "mPosGiurDaCanc", "PS" } };
+            Assert.True(new RipristinoPosGiurPraticanti().generaXmlUpdate(item, null, out xml, out messaggio), messaggio);
+
+            Assert.True(new DataInterface().ModifyTable(xml, Program.idutente, "RipristinoPosGiurPraticanti"));
+
+            Assert.Equal("2012-01-01", Valore("DataTermine", "VarGiuriPraticante", "IdDatiPraticante = " + idDati + " AND DataDecorrenza = '2010-01-01'"));
+            Assert.Equal("2015-01-01", Valore("DataDecorrenza", "VarGiuriPraticante", "IdDatiPraticante = " + idDati + " AND DataTermine IS NULL"));
+        }
+
         // The one mistake each cancellation's controlloDati reports: the form shows it and saves nothing.
         [Theory]
         [InlineData("FrmCancellazioneAlbo", 991102, "datadelibera", "01/01/2009", "Data delibera minore della data di iscrizione")]
