@@ -120,9 +120,12 @@ namespace DataEntityThier
                     else
                     {
                         // Unlike the other branches, this one excludes decision dates inside the
-                        // range and always writes both bounds, even when they are still
-                        // DateTime.MinValue.
-                        condizioni += "(isnull(dbo.Cnv_Data_Char(DataProvvedimento),'') <'" + util.normalize(DataProvvedimentoDa.ToString(), "datetime") + "' or  isnull(dbo.Cnv_Data_Char(DataProvvedimento),'') >'" + util.normalize(DataProvvedimentoA.ToString(), "datetime") + "') And ";
+                        // range. With only the start set, the range has no end; otherwise both
+                        // bounds are written, even when they are still DateTime.MinValue.
+                        if (_dataprovvedimentoA == System.DateTime.MinValue && _dataprovvedimentoDa != System.DateTime.MinValue)
+                            condizioni += "isnull(dbo.Cnv_Data_Char(DataProvvedimento),'') <'" + util.normalize(DataProvvedimentoDa.ToString(), "datetime") + "' And ";
+                        else
+                            condizioni += "(isnull(dbo.Cnv_Data_Char(DataProvvedimento),'') <'" + util.normalize(DataProvvedimentoDa.ToString(), "datetime") + "' or  isnull(dbo.Cnv_Data_Char(DataProvvedimento),'') >'" + util.normalize(DataProvvedimentoA.ToString(), "datetime") + "') And ";
                     }
                     // Every earlier clause ends in " And ", so this always-true term closes the
                     // string. With no filters set, the whole condition is just "0=0".

@@ -110,6 +110,22 @@ namespace GestioneIscritti.Tests
             finally { Program.Global_MdiForm.Close(); }
         }
 
+        // Old seals not withdrawn, only the "from" decision date given: a withdrawal decided after it is left out.
+        [Fact]
+        public void SigilliNonRitiratiDallaDataEscludonoIlRitiroSuccessivo()
+        {
+            Iscritto(990709, "RSSRIT55A01H501Z", "ROSSIRITIRO", "2001-03-01");
+            Esegui("INSERT INTO ProvvedimentiSigilli (IdDatiIscritto, TipoProvvedimento, DataProvvedimento, SigilliConsegnati) " +
+                   "SELECT IdDatiIscritto, 'Ritiro', '2001-04-01', 2 FROM DatiIscritto WHERE Matricola = 990709");
+            childForm f = ApriNodo("FrmRitiroConsegnaSigilli");
+            try
+            {
+                Maschere.Esegui(f, "matricolada=990709;matricolaa=990709;ckVecchiSigilli=1;dataprovvedimentoda=01/03/2001");
+                Assert.Equal(new[] { "Nessun dato da elaborare" }, Messaggi.Durante(() => Maschere.Esegui(f, "!btnElabora")));
+            }
+            finally { Program.Global_MdiForm.Close(); }
+        }
+
         [Fact]
         public void ControlloDelProfessionistaElencaIlSuoPraticanteAttivo()
         {
