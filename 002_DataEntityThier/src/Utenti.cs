@@ -373,7 +373,7 @@ namespace DataEntityThier
                             )
                         )
                     );
-                if (Convert.ToBoolean(dr["UtenteBloccato"].ToString()) & item["UtenteBloccato"].ToString() == "1")
+                if (!Convert.ToBoolean(dr["UtenteBloccato"].ToString()) & item["UtenteBloccato"].ToString() == "1")
                 {
                     XElement gennodo = xsql.Element("row").Element("table1");
                     gennodo.Add(
