@@ -664,6 +664,11 @@ namespace DataEntityThier
 			{
 				throw new Exception(generale.Message);
 			}
+			finally
+			{
+				if (sw != null)
+					sw.Close();
+			}
 		}
 
 		DataTable IntegraDatatableMorosi(DataTable dt)
