@@ -124,9 +124,10 @@ namespace LanveVel
                                 case "IX":
                                 case "ES":
                                     // A registration (IX/ES) closes any pending request (AS/IA) by
-                                    // giving it a revocation date equal to the decorrenza field.
+                                    // giving it a revocation date equal to the decorrenza just saved
+                                    // on the edited row.
                                     if (_row.Cells["tipoposizionegiuridica"].Value.ToString().Trim().ToUpper() == "AS" | _row.Cells["tipoposizionegiuridica"].Value.ToString().Trim().ToUpper() == "IA")								
-                                        _row.Cells["dataRevoca"].Value = Convert.ToDateTime(datadecorrenza.Text);
+                                        _row.Cells["dataRevoca"].Value = Convert.ToDateTime(dataGridprovvedimenti.Rows[gridRowProvvedimenti - 1].Cells["dataDecorrenza"].Value);
                                     if (utilitiesSupport.IsDate(datarichiesta.Text, false)) 
                                         _row.Cells["dataRichiesta"].Value = Convert.ToDateTime(datarichiesta.Text);
                                     break;

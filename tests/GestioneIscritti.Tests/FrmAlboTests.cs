@@ -114,6 +114,30 @@ namespace GestioneIscritti.Tests
             Program.Global_MdiForm.Close();
         }
 
+        // A request (AS) closed by the enrolment of 15/03/2005; the enrolment's delibera moved to 20/03/2005 in
+        // the measures panel: the request is revoked on the new decorrenza.
+        [Fact]
+        public void LaRichiestaSiRevocaAllaNuovaDecorrenzaDellIscrizione()
+        {
+            Iscritto();
+            Esegui("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, DataTermine, TipoPosizioneGiuridica, Matricola, DataRichiesta) " +
+                   "SELECT IdDatiIscritto, '2005-01-20', '2005-03-15', 'AS', @p0, '2005-01-20' FROM DatiIscritto WHERE Matricola = @p0", Matricola);
+            List<string> testi;
+            childForm form = Apri("FrmAlbo", "Utenti", out testi);
+            var provvedimenti = (DataGridView)C(form, "dataGridprovvedimenti");
+            DataGridViewRow iscrizione = provvedimenti.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["TipoPosizioneGiuridica"].Value.ToString().Trim() == "IX");
+            provvedimenti.CurrentCell = iscrizione.Cells["Matricola"];
+            iscrizione.Selected = true;
+            form.GetType().GetMethod("dataGridprovvedimenti_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { provvedimenti, EventArgs.Empty });
+
+            C(form, "datadelibera").Text = "20/03/2005";
+            testi = Maschere.Rispondi(() => { form.GetType().GetMethod("savetoolStripprovvedimenti_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }); form.Salva(); });
+
+            Assert.Equal(new[] { "Conferma il salvataggio del provvedimento?", "Conferma salvataggio finale?" }, testi);
+            Assert.Equal("2005-03-20", Esegui("SELECT DataTermine FROM VarGiuriIscritto WHERE Matricola = @p0 AND TipoPosizioneGiuridica = 'AS'", Matricola));
+            Program.Global_MdiForm.Close();
+        }
+
         [Fact]
         public void InterrogazioneMostraIDatiDellIscrittoInSolaLettura()
         {
