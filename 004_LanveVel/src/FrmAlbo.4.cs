@@ -429,6 +429,7 @@ namespace LanveVel
         {
             try
             {
+                gridRowTrasferimenti = IndiceRiga(dataGridtrasferimenti, rigaTrasferimenti, gridRowTrasferimenti);
                 DataGridView grid = new DataGridView();
                 grid.ColumnCount = 2;
                 grid.Columns[0].Name = "DataIscrizione";
@@ -633,6 +634,7 @@ namespace LanveVel
                 // The position comes from CurrentRow, which may differ from the selection tested
                 // above.
                 gridRowTrasferimenti = dataGridtrasferimenti.CurrentRow.Index + 1;
+                rigaTrasferimenti = RigaDati(dataGridtrasferimenti);
                 dataiscrizionetrasf.Text = dataGridtrasferimenti.Rows[gridRowTrasferimenti - 1].Cells["DataIscrizione"].Value.ToString();
                 datacancellazionetrasf.Text = dataGridtrasferimenti.Rows[gridRowTrasferimenti - 1].Cells["DataCancellazione"].Value.ToString();
                 // Any value other than "N", including an empty one, loads as "in order".

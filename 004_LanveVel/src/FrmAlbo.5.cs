@@ -15,6 +15,29 @@ namespace LanveVel
     {
         #region TAB Esoneri
 
+        private DataRow rigaEsoneri, rigaSanzioni, rigaSigilli, rigaFirma, rigaTrasferimenti;
+
+        // The data row behind the grid's current row, kept at the double-click so that the save
+        // can locate it again if the grid was re-sorted in between.
+        internal static DataRow RigaDati(DataGridView griglia)
+        {
+            DataRowView rigaVista = griglia.CurrentRow.DataBoundItem as DataRowView;
+            return rigaVista != null ? rigaVista.Row : null;
+        }
+
+        internal static int IndiceRiga(DataGridView griglia, DataRow riga, int indice)
+        {
+            if (riga == null || indice == 0)
+                return indice;
+            foreach (DataGridViewRow r in griglia.Rows)
+            {
+                DataRowView drv = r.DataBoundItem as DataRowView;
+                if (drv != null && drv.Row == riga)
+                    return r.Index + 1;
+            }
+            return indice;
+        }
+
         private void saveToolStripEsoneri_Click(object sender, EventArgs e)
         {
             try
@@ -51,8 +74,9 @@ namespace LanveVel
                         else
                         {
                             // The edit branch writes straight into the grid cells of the
-                            // remembered row. It relies on the row order not changing between the
-                            // double-click and this save.
+                            // remembered row. The row is located again first, since the grid may
+                            // have been re-sorted after the double-click.
+                            gridRowEsoneri = IndiceRiga(dataGridesoneri, rigaEsoneri, gridRowEsoneri);
                             dataGridesoneri.Rows[gridRowEsoneri - 1].Cells["AnnoEsonero"].Value = annoesonero.Text.Trim();
                             dataGridesoneri.Rows[gridRowEsoneri - 1].Cells["datadelibera"].Value = datadeliberaesonero.Text.Trim();
                             // An insertion date that is not a valid date is stored as DBNull, so
@@ -186,6 +210,7 @@ namespace LanveVel
                 // CurrentRow is used here, not SelectedRows. The 1-based index is stored so that 0
                 // stays free to mean "new entry".
                 gridRowEsoneri = dataGridesoneri.CurrentRow.Index + 1;
+                rigaEsoneri = RigaDati(dataGridesoneri);
                 annoesonero.Text = dataGridesoneri.Rows[gridRowEsoneri - 1].Cells["annoesonero"].Value.ToString();
                 datadeliberaesonero.Text = dataGridesoneri.Rows[gridRowEsoneri - 1].Cells["DataDelibera"].Value.ToString();
                 datainserimentoesonero.Text = dataGridesoneri.Rows[gridRowEsoneri - 1].Cells["datainserimentoesonero"].Value.ToString();
@@ -293,6 +318,7 @@ namespace LanveVel
                         }
                         else
                         {
+                            gridRowSanzioni = IndiceRiga(dataGridsanzioni, rigaSanzioni, gridRowSanzioni);
                             dataGridsanzioni.Rows[gridRowSanzioni - 1].Cells["datadelibera"].Value = datadeliberasanzione.Text.Trim();
                             dataGridsanzioni.Rows[gridRowSanzioni - 1].Cells["numerodelibera"].Value = utilitiesSupport.normalize(numerodeliberasanzione.Text.Trim(), "int32");
                             dataGridsanzioni.Rows[gridRowSanzioni - 1].Cells["IdMotivoSanzione"].Value = cbomotivosanzioni.SelectedValue.ToString();
@@ -399,6 +425,7 @@ namespace LanveVel
                 CaricaCboMotivoSanzioni();
                 // The stored index is 1-based, with 0 kept for a new entry.
                 gridRowSanzioni = dataGridsanzioni.CurrentRow.Index + 1;
+                rigaSanzioni = RigaDati(dataGridsanzioni);
                 datadeliberasanzione.Text = dataGridsanzioni.Rows[gridRowSanzioni - 1].Cells["DataDelibera"].Value.ToString();
                 numerodeliberasanzione.Text = dataGridsanzioni.Rows[gridRowSanzioni - 1].Cells["NumeroDelibera"].Value.ToString();
                 cbomotivosanzioni.SelectedValue = dataGridsanzioni.Rows[gridRowSanzioni - 1].Cells["IdMotivoSanzione"].Value.ToString();
@@ -500,6 +527,7 @@ namespace LanveVel
                         }
                         else
                         {
+                            gridRowSigilli = IndiceRiga(dataGridsigilli, rigaSigilli, gridRowSigilli);
                             if (tipoprovvedimentoc.Checked)
                                 dataGridsigilli.Rows[gridRowSigilli - 1].Cells["tipoprovvedimento"].Value = "Consegna";
                             else
@@ -601,6 +629,7 @@ namespace LanveVel
 
                 }
                 gridRowSigilli = dataGridsigilli.CurrentRow.Index + 1;
+                rigaSigilli = RigaDati(dataGridsigilli);
                 // Any value other than "Consegna", after trimming, selects the "Ritiro" radio
                 // button.
                 if (dataGridsigilli.Rows[gridRowSigilli - 1].Cells["tipoprovvedimento"].Value.ToString().Trim() == "Consegna")
@@ -705,6 +734,7 @@ namespace LanveVel
                         }
                         else
                         {
+                            gridRowFirma = IndiceRiga(dataGridfirma, rigaFirma, gridRowFirma);
                             dataGridfirma.Rows[gridRowFirma - 1].Cells["dataconsegnafirma"].Value = utilitiesSupport.normalizzacampoVuotoGrid(dataconsegnafirma.Text.Trim());
                             dataGridfirma.Rows[gridRowFirma - 1].Cells["dataritirofirma"].Value = utilitiesSupport.normalizzacampoVuotoGrid(dataritirofirma.Text.Trim());
                         }
@@ -806,6 +836,7 @@ namespace LanveVel
 
                 }
                 gridRowFirma = dataGridfirma.CurrentRow.Index + 1;
+                rigaFirma = RigaDati(dataGridfirma);
 
                 dataconsegnafirma.Text = dataGridfirma.Rows[gridRowFirma - 1].Cells["dataconsegnafirma"].Value.ToString();
                 dataritirofirma.Text = dataGridfirma.Rows[gridRowFirma - 1].Cells["dataritirofirma"].Value.ToString();

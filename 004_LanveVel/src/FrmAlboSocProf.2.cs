@@ -11,6 +11,9 @@ namespace LanveVel
 
     public partial class FrmAlboSocProf : childForm
     {
+        // The data rows opened by the double-clicks, found again by the saves (FrmAlbo.IndiceRiga).
+        DataRow rigaProvvedimenti, rigaFirma, rigaSoci;
+
         #region Bottoni Privincipali
 
         /// <summary>
@@ -40,6 +43,7 @@ namespace LanveVel
                 // one, so the save handler works on the row that was open when the panel was
                 // loaded, not on the row that is current when Save is clicked.
                 gridRowProvvedimenti = dataGridprovvedimenti.CurrentRow.Index + 1;
+                rigaProvvedimenti = FrmAlbo.RigaDati(dataGridprovvedimenti);
                 matricolaprovvedimenti.Enabled = false;
 
                 #region Qui abilitazioni bottoni
@@ -169,6 +173,7 @@ namespace LanveVel
             bool RadiazioniCancellate = false;
             try
             {
+                gridRowProvvedimenti = FrmAlbo.IndiceRiga(dataGridprovvedimenti, rigaProvvedimenti, gridRowProvvedimenti);
                 if (ControllaDatiProvvedimenti())
                 {
                     if (MessageBox.Show("Conferma il salvataggio del provvedimento?", "Conferma", MessageBoxButtons.YesNo) == DialogResult.Yes)

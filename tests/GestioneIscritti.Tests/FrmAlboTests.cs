@@ -114,6 +114,39 @@ namespace GestioneIscritti.Tests
             Program.Global_MdiForm.Close();
         }
 
+        internal static void Clic(Form form, string gestore, object mittente)
+        {
+            form.GetType().GetMethod(gestore, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { mittente, EventArgs.Empty });
+        }
+
+        // Exemptions 2010 and 2011: the 2010 one opened with a double click, the grid then sorted by year
+        // descending (as a click on its header does), the decree number changed: the 2010 row takes it.
+        [Fact]
+        public void LEsoneroApertoSiSalvaConLaGrigliaRiordinata()
+        {
+            Esegui("DELETE FROM Esoneri WHERE IdDatiIscritto IN (SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = @p0)", Matricola);
+            Iscritto();
+            foreach (int anno in new[] { 2010, 2011 })
+                Esegui("INSERT INTO Esoneri (AnnoEsonero, IdDatiIscritto, DataDelibera, NumeroDelibera, IdMotivoEsonero) " +
+                       "SELECT @p1, IdDatiIscritto, @p2, @p3, 8 FROM DatiIscritto WHERE Matricola = @p0", Matricola, anno, anno + "-02-01", anno - 2009);
+            List<string> testi;
+            childForm form = Apri("FrmAlbo", "Utenti", out testi);
+            var esoneri = (DataGridView)C(form, "dataGridesoneri");
+            esoneri.CurrentCell = esoneri.Rows[0].Cells["AnnoEsonero"];
+            esoneri.Rows[0].Selected = true;
+            Clic(form, "dataGridesoneri__DoubleClick", esoneri);
+            Assert.Equal("2010", C(form, "annoesonero").Text.Trim());
+
+            esoneri.Sort(esoneri.Columns["AnnoEsonero"], System.ComponentModel.ListSortDirection.Descending);
+            C(form, "numerodeliberaesonero").Text = "5";
+            testi = Maschere.Rispondi(() => { Clic(form, "saveToolStripEsoneri_Click", null); form.Salva(); });
+
+            Assert.Equal(new[] { "Conferma il salvataggio della scheda?", "Conferma salvataggio finale?" }, testi);
+            Assert.Equal(5, Convert.ToInt32(Esegui("SELECT E.NumeroDelibera FROM Esoneri E INNER JOIN DatiIscritto D ON D.IdDatiIscritto = E.IdDatiIscritto WHERE D.Matricola = @p0 AND E.AnnoEsonero = 2010", Matricola)));
+            Assert.Equal(2, Convert.ToInt32(Esegui("SELECT E.NumeroDelibera FROM Esoneri E INNER JOIN DatiIscritto D ON D.IdDatiIscritto = E.IdDatiIscritto WHERE D.Matricola = @p0 AND E.AnnoEsonero = 2011", Matricola)));
+            Program.Global_MdiForm.Close();
+        }
+
         // A request (AS) closed by the enrolment of 15/03/2005; the enrolment's delibera moved to 20/03/2005 in
         // the measures panel: the request is revoked on the new decorrenza.
         [Fact]
