@@ -180,10 +180,19 @@ namespace LanveVel
                 {
                     // Re-reads the parameters after the lock is held. The earlier read was only an
                     // existence check and may already be stale.
-                    dtex818 = _dataInterface.returnData("*", "TabellaParametriex818", "isnull(DataTermine,'') >= '" + util.normalize(DateTime.Now.ToShortDateString(), "datetime") + "'", "");
+                    try
+                    {
+                        dtex818 = _dataInterface.returnData("*", "TabellaParametriex818", "isnull(DataTermine,'') >= '" + util.normalize(DateTime.Now.ToShortDateString(), "datetime") + "'", "");
+                        if (dtex818.Rows.Count > 0)
+                            CodiceEx818 = Convert.ToInt32(dtex818.Rows[0]["UltimoCodiceAssegnato"].ToString()) + 1;
+                    }
+                    catch (Exception)
+                    {
+                        dtex818 = new DataTable();
+                    }
                     if (dtex818.Rows.Count == 0)
                     {
-                        // No valid parameter row appeared between the two reads. This dummy update
+                        // No valid parameter row could be read after the lock. This dummy update
                         // (key 0) is sent only so that ModifyTable releases the lock before
                         // returning.
                         xDoc = new XDocument(
@@ -520,7 +529,8 @@ namespace LanveVel
             finally
             {
                 // Runs even if Open failed, so the connection is always released.
-                printer.Close(ref iResultCode);
+                if (printer != null)
+                    printer.Close(ref iResultCode);
                 printer = null;
             }
         }

@@ -1149,7 +1149,8 @@ namespace LanveVel
                                 
                                 // Any other error is rethrown and ends the loop. The outer handler
                                 // shows it, and the recovery store save below is skipped for this
-                                // run.
+                                // run. An empty document first releases the lock, if still held.
+                                _dataInterface.ModifyTable(new XDocument(new XElement("row")), Program.idutente, "TestapagoPA");
                                 throw new Exception(Err.Message);
                             }
 
