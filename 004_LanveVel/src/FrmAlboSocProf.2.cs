@@ -245,8 +245,7 @@ namespace LanveVel
                         {
                             // The propagation runs over every row, including the edited one. For
                             // example, saving an SX sets dataRevoca on each SA row to the
-                            // decorrenza field. That field was read-only and loaded from the row,
-                            // so the value comes from the row.
+                            // decorrenza just saved on the edited row.
                             switch (PosizioneGiuridica)
                             {
                                 case "SA":
@@ -256,7 +255,7 @@ namespace LanveVel
                                     break;
 
                                 case "SX":
-                                    if (row.Cells[Convert.ToString("tipoposizionegiuridica")].Value.ToString().Trim().ToUpper() == "SA") row.Cells["dataRevoca"].Value = Convert.ToDateTime(datadecorrenza.Text);
+                                    if (row.Cells[Convert.ToString("tipoposizionegiuridica")].Value.ToString().Trim().ToUpper() == "SA") row.Cells["dataRevoca"].Value = Convert.ToDateTime(dataGridprovvedimenti.Rows[gridRowProvvedimenti - 1].Cells["dataDecorrenza"].Value);
                                     if (utilitiesSupport.IsDate(datarichiesta.Text, false)) row.Cells["dataRichiesta"].Value = Convert.ToDateTime(datarichiesta.Text);
                                     break;
 

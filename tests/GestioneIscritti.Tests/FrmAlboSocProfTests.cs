@@ -84,6 +84,29 @@ namespace GestioneIscritti.Tests
             Program.Global_MdiForm.Close();
         }
 
+        // The request (SA) closed by the enrolment of 01/06/2015; the enrolment's delibera moved to 10/06/2015 in
+        // the measures panel: the request is revoked on the new decorrenza.
+        [Fact]
+        public void LaRichiestaSiRevocaAllaNuovaDecorrenzaDellIscrizione()
+        {
+            int id = Societa();
+            Db.Valore("INSERT INTO VarGiuriSocProf (IdDatiSocProf, DataDecorrenza, DataTermine, TipoPosizioneGiuridica, Matricola, DataRichiesta) VALUES (@p0, '2015-05-01', '2015-06-01', 'SA', 7701, '2015-05-01')", id);
+            List<string> testi;
+            childForm f = Schede.Apri("FrmAlboSocProf", id, "gestione albo s.t.p.", out testi);
+            var provvedimenti = Schede.Campo<DataGridView>(f, "dataGridprovvedimenti");
+            DataGridViewRow iscrizione = provvedimenti.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["TipoPosizioneGiuridica"].Value.ToString().Trim() == "SX");
+            provvedimenti.CurrentCell = iscrizione.Cells["Matricola"];
+            iscrizione.Selected = true;
+            f.GetType().GetMethod("dataGridprovvedimenti_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { provvedimenti, EventArgs.Empty });
+
+            Schede.Campo<MaskedTextBox>(f, "datadelibera").Text = "10/06/2015";
+            testi = Maschere.Rispondi(() => { f.GetType().GetMethod("savetoolStripprovvedimenti_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }); f.Salva(); });
+
+            Assert.Equal(new[] { "Conferma il salvataggio del provvedimento?", "Conferma salvataggio finale?" }, testi);
+            Assert.Equal("2015-06-10", Db.Valore("SELECT DataTermine FROM VarGiuriSocProf WHERE IdDatiSocProf = @p0 AND TipoPosizioneGiuridica = 'SA'", id));
+            Program.Global_MdiForm.Close();
+        }
+
         // Two partners: the one chosen with a click on his row header (not the current row) is the one
         // that the grid's double click loads.
         [Fact]
