@@ -154,10 +154,11 @@ namespace LanveVel
             {
                 if (ControlloDati())
                 {
-                    // Insert reports its own failures with a message and returns false, so the
-                    // caller still shows the success message afterwards.
-                    if  (Insert())
+                    // Insert reports its own failures with a message and returns false; a false
+                    // result stops the save, so the caller does not show the success message.
+                    if  (!Insert())
                     {
+                        throw new Exception("Inserimento non riuscito");
                       
                     }
                 }
