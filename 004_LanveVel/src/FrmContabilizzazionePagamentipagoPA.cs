@@ -682,13 +682,13 @@ namespace LanveVel
                 {
                     DataRow dataRow = dtScartatiPresente.NewRow();
                     dataRow["IdDisposizione"] = _idDisposizione;
-                    dataRow["AnnoEmissione"] = _annoEmissione;
-                    dataRow["AnnoCompetenza"] = _annoCompetenza;
+                    dataRow["AnnoEmissione"] = !utilitiesSupport.isNumeric(_annoEmissione) ? 0 : Convert.ToInt32(_annoEmissione);
+                    dataRow["AnnoCompetenza"] = !utilitiesSupport.isNumeric(_annoCompetenza) ? 0 : Convert.ToInt32(_annoCompetenza);
                     dataRow["CodiceFiscale"] = _codiceFiscale;
                     dataRow["DatiAnagrafici"] = _cognomeDenominazione;
                     dataRow["numeroIscrizione"] = _matricola;
                     dataRow["PG"] = _pg;
-                    dataRow["Importo"] = Math.Round(Convert.ToDouble(_importo), 2, MidpointRounding.AwayFromZero);
+                    dataRow["Importo"] = Math.Round(Convert.ToDouble(!utilitiesSupport.isNumeric(_importo) ? "0" : _importo), 2, MidpointRounding.AwayFromZero);
                     dataRow["IdCodiceCausali"] = _causale;
                     dataRow["Causale"] = _descrCausale;
                     dataRow["DataPagamento"] = _dataPagamento;

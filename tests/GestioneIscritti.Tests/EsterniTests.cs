@@ -107,6 +107,31 @@ namespace GestioneIscritti.Tests
             Assert.Equal("1 | " + DateTime.Today.ToShortDateString() + " | " + Program.idutente, File.ReadAllText(registro).Trim());
         }
 
+        // A payment of the pagoPA file with a year that is not a number, already kept in the recovery store: the
+        // import ends, the payment listed among the duplicates.
+        [Fact]
+        public void UnPagamentoGiaNelCassettoConLAnnoNonNumericoFraIDuplicati()
+        {
+            const string cf = "VRDNNA80A41H501Y";
+            string id51 = ("TST512".PadRight(18) + "AB12" + DateTime.Today.Year + "90  " + cf).PadRight(85);
+            Db.Valore("DELETE FROM CassettorecuperopagoPA WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO CassettorecuperopagoPA (AnnoEmissione, CodiceFiscale, IdDisposizione) VALUES (0, @p0, @p1)", cf, id51.Substring(0, 50));
+            string flusso = Path.GetTempFileName();
+            File.WriteAllLines(flusso, new[] {
+                " 140000001" + DateTime.Today.ToString("ddMMyy") + new string(' ', 17) + "00000000250" + "00" + "-",
+                " 510000001" + id51,
+                " 700000001" });
+            mdiForm shell;
+            Form f = StampeTests.Apri("FrmContabilizzazionePagamentipagoPA", out shell);
+            f.Controls.Find("pathnamefile", true).Single().Text = flusso;
+            List<string> testi = Messaggi.Durante(() => f.GetType().GetMethod("btnElabora_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty }), t => DialogResult.Yes);
+            int duplicati = ((DataGridView)f.Controls.Find("dataGriddettagliDuplicati", true).Single()).Rows.Count;
+            shell.Close();
+
+            Assert.Empty(testi);
+            Assert.Equal(1, duplicati);
+        }
+
         static string Desktop(string nome)
         {
             return Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop", nome);
