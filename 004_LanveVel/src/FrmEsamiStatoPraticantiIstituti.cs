@@ -110,10 +110,9 @@ namespace LanveVel
 
         private bool ControlloDati()
         {
-            // This is an ordinal-style string comparison of the surname bounds only. An empty "to"
-            // surname makes any non-empty "from" fail, since every non-empty string compares
-            // greater than "".
-            if (cognomeda.Text.Trim().CompareTo(cognomea.Text.Trim()) > 0)
+            // This is an ordinal-style string comparison of the surname bounds only. It applies
+            // only when the "to" surname is given, so an open-ended "from" bound is allowed.
+            if (cognomea.Text.Trim() != "" && cognomeda.Text.Trim().CompareTo(cognomea.Text.Trim()) > 0)
             {
                 MessageBox.Show("Controllare l'intervallo", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 cognomeda.Focus();
