@@ -204,10 +204,9 @@ namespace LanveVel
                             try
                             {
                                 // Individual attachments belong to a document when the first 16
-                                // characters of both file names match, ignoring case. If either
-                                // name is shorter than 16 characters, Substring throws, the empty
-                                // catch below absorbs it, and no individual attachment is added.
-                                string[] singoliEntries = Directory.GetFiles(pathAllegatiSingoli.Text).Where(x => Path.GetFileName(x).ToUpper().Substring(0, 16) == Path.GetFileName(fileEntries[0]).ToUpper().Substring(0, 16)).ToArray();
+                                // characters of both file names match, ignoring case. A name
+                                // shorter than 16 characters is compared whole.
+                                string[] singoliEntries = Directory.GetFiles(pathAllegatiSingoli.Text).Where(x => PrimiSedici(Path.GetFileName(x)) == PrimiSedici(Path.GetFileName(fileEntries[0]))).ToArray();
                                 if (singoliEntries != null)
                                 {
                                     foreach (string sourcePath in singoliEntries)
@@ -421,11 +420,10 @@ namespace LanveVel
                                     {
                                         try
                                         {
-                                            // This uses the same 16-character prefix match as the
-                                            // test branch. A name that is too short throws, and
-                                            // the empty catch leaves the document with only the
-                                            // main file and the shared attachments.
-                                            string[] singoliEntries = Directory.GetFiles(pathAllegatiSingoli.Text).Where(x => Path.GetFileName(x).ToUpper().Substring(0, 16) == Path.GetFileName(fileName).ToUpper().Substring(0, 16)).ToArray();
+                                            // This uses a 16-character prefix match like the
+                                            // test branch. A name shorter than 16 characters is
+                                            // compared whole.
+                                            string[] singoliEntries = Directory.GetFiles(pathAllegatiSingoli.Text).Where(x => PrimiSedici(Path.GetFileName(x)) == PrimiSedici(Path.GetFileName(fileName))).ToArray();
                                             if (singoliEntries != null)
                                             {
                                                 foreach (string sourcePath in singoliEntries)
@@ -556,6 +554,7 @@ namespace LanveVel
                         }
                         catch (Exception ex)
                         {
+                            if (!testo.StartsWith("Documento : " + fileName.Trim())) log.WriteLine("Documento : " + fileName.Trim() + " - Elaborazione interrotta: " + ex.Message);
                             // Cancellation happens only when Protocolla returned a number for this
                             // file. Lookup or address rejections, and a failed registration, leave
                             // numProt empty and cancel nothing. The exception is then absorbed and
@@ -592,6 +591,11 @@ namespace LanveVel
             {
                 this.Cursor = Cursors.Default;
             }
+        }
+
+        private static string PrimiSedici(string nome)
+        {
+            return nome.ToUpper().Substring(0, Math.Min(16, nome.Length));
         }
 
         private void btnricercacartella_Click(object sender, EventArgs e)
@@ -691,9 +695,8 @@ namespace LanveVel
                                             // With the presence check on, a document must have at
                                             // least one individual attachment whose first 16 name
                                             // characters match its own. A name shorter than 16
-                                            // characters throws here, and the outer handler ends
-                                            // the whole analysis with that message.
-                                            if(!singoliEntries.Any(x=> Path.GetFileName(x).ToUpper().Substring(0, 16) == Path.GetFileName(fileName).ToUpper().Substring(0, 16)))
+                                            // characters is compared whole.
+                                            if(!singoliEntries.Any(x=> PrimiSedici(Path.GetFileName(x)) == PrimiSedici(Path.GetFileName(fileName))))
                                             {
                                                 errori.Add(fileName + " Impossibile reperire uno o più allegati singoli, documento scartato");
                                                 File.Copy(fileName, Path.GetDirectoryName(fileName) + "\\SCARTATI\\" + Path.GetFileName(fileName), true);

@@ -295,6 +295,36 @@ namespace GestioneIscritti.Tests
         }
 
         [Fact]
+        public void ProtocollaturaDocumentiConIlProprioAllegatoAncheSeLaCartellaHaAltriFile()
+        {
+            Iscritto(9943, "ROSAPROT", "rosa.prot@localhost");
+            string cartella = Path.Combine(Path.GetTempPath(), "protocollatura" + DataTierTests.Sigla + "r"), singoli = cartella + "singoli";
+            Directory.CreateDirectory(cartella);
+            Directory.CreateDirectory(singoli);
+            File.WriteAllText(Path.Combine(cartella, "ROSAPR80A01H5013.pdf"), "documento di ROSA");
+            File.WriteAllText(Path.Combine(singoli, "ROSAPR80A01H5013_delega.pdf"), "delega di ROSA");
+            File.WriteAllText(Path.Combine(singoli, "note.txt"), "appunti");
+            Form f = StampeTests.Apri("FrmProtocollaturaDocumentiDRARARIX2", out _);
+            string oggetto = "Documento con allegato " + DataTierTests.Sigla;
+            Esegui(() =>
+            {
+                Schede.Campo<TextBox>(f, "pathnamefile").Text = cartella;
+                Schede.Campo<TextBox>(f, "pathAllegatiSingoli").Text = singoli;
+                Schede.Campo<RadioButton>(f, "seAlbo").Checked = true;
+                Schede.Campo<RadioButton>(f, "seEmail").Checked = true;
+                Schede.Campo<Button>(f, "btnAnalizzaDocumenti").PerformClick();
+                Schede.Campo<CheckBox>(f, "ckTestInvio").Checked = false;
+                Schede.Campo<Button>(f, "btnElaboraProtocolliSpedizioni").PerformClick();
+            }, dlg => Parametri(dlg, "EM", oggetto));
+
+            // the member's own attachment goes with the document, whatever else lies in its folder
+            string rosa = Posta("To: rosa.prot@localhost").Single(t => t.Contains(oggetto));
+            Assert.Contains("ROSAPR80A01H5013_delega.pdf", rosa);
+            Directory.Delete(cartella, true);
+            Directory.Delete(singoli, true);
+        }
+
+        [Fact]
         public void RichiestaCurriculumProtocollataEInviataAlProfessionistaEAlPraticante()
         {
             DateTime inizio = DateTime.Now.AddSeconds(-1);
