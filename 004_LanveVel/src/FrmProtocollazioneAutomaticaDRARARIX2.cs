@@ -185,9 +185,10 @@ namespace LanveVel
                         break;
                     case "invio dipende dalla trasmissione":
                         // This flag must be set before ShowDialog. The SelectedIndexChanged
-                        // handler fired during CaricaCboTrasmissione saw it false, so the email
-                        // group stays hidden until the user changes the transmission.
+                        // handler fired during CaricaCboTrasmissione saw it false, so it is run
+                        // again here to apply the initially selected transmission.
                         seInvioPostaElettronicaDipendedallaTrasmissione = true;
+                        cboTrasmissione_SelectedIndexChanged(cboTrasmissione, EventArgs.Empty);
                         break;
 
 
