@@ -136,7 +136,7 @@ namespace LanveVel {
                 // flags. Any "BP" row clears seIP, whatever order the rows come in.
                 if (dr["tipoposizionegiuridica"].ToString().Trim().ToUpper() == "CP") {
                     foreach (DataGridViewRow row in dataGridprovvedimenti.Rows) {
-                        if (row.Cells["tipoposizionegiuridica"].Value.ToString().Trim().ToUpper() == "IP") {
+                        if (row.Cells["tipoposizionegiuridica"].Value.ToString().Trim().ToUpper() == "IP" && !seBP) {
                             seIP = true;
                         }
                         if (row.Cells["tipoposizionegiuridica"].Value.ToString().Trim().ToUpper() == "BP") {
