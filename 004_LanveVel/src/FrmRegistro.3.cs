@@ -329,6 +329,8 @@ namespace LanveVel
                         this.dataGridprovvedimenti.Rows[gridRowProvvedimenti - 1].Cells["AnnoProtocollo"].Value = utilitiesSupport.normalizzacampoVuotoGrid(annoprotocollo.Text);
                         this.dataGridprovvedimenti.Rows[gridRowProvvedimenti - 1].Cells["NumeroProtocollo"].Value = utilitiesSupport.normalizzacampoVuotoGrid(numeroprotocollo.Text);
                     }
+                    else
+                        return;
 
                     //verifico se esiste una posizione riservati/praticanti chiusa valorizzare
                     if (dataGridprovvedimenti.Rows[gridRowProvvedimenti - 1].Cells["TipoPosizioneGiuridica"].Value.ToString().Trim().ToUpper() == "CP")

@@ -373,5 +373,32 @@ namespace GestioneIscritti.Tests
             }
             finally { Maschere.Rispondi(() => shell.Close()); }
         }
+
+        // Praticante cancellato (IP chiuso dal CP): la decorrenza del CP cambiata ma il salvataggio del provvedimento
+        // non confermato (No) lascia la revoca dell'iscrizione com'era.
+        [Fact]
+        public void UnaCancellazioneNonConfermataNonCambiaLaRevocaDellIscrizione()
+        {
+            int id = Db.Praticante();
+            DateTime fine = DateTime.Today.AddMonths(-1);
+            Db.Valore("UPDATE DatiPraticante SET TipoPosizioneGiuridica = 'CP' WHERE IdDatiPraticante = @p0", id);
+            Db.Valore("UPDATE VarGiuriPraticante SET DataTermine = @p1 WHERE IdDatiPraticante = @p0", id, fine.ToString("yyyy-MM-dd"));
+            Db.Valore("INSERT INTO VarGiuriPraticante (IdDatiPraticante, DataDecorrenza, Progressivo, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) VALUES (@p0, @p1, 2, 'CP', 8801, @p2, @p1, 4)",
+                      id, fine.ToString("yyyy-MM-dd"), fine.AddMonths(-1).ToString("yyyy-MM-dd"));
+            List<string> testi;
+            childForm f = Schede.Apri("FrmRegistro", id, "gestione registro", out testi);
+            var provvedimenti = Schede.Campo<DataGridView>(f, "dataGridprovvedimenti");
+            Func<string, DataGridViewRow> riga = p => provvedimenti.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["TipoPosizioneGiuridica"].Value.ToString().Trim() == p);
+            provvedimenti.CurrentCell = riga("CP").Cells["Matricola"];
+            riga("CP").Selected = true;
+            f.GetType().GetMethod("dataGridprovvedimenti_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            Schede.Campo<MaskedTextBox>(f, "datadecorrenza").Text = DateTime.Today.AddDays(-20).ToString("dd/MM/yyyy");
+
+            testi = Messaggi.Durante(() => Maschere.Esegui(f, "!savetoolStripprovvedimenti"), t => DialogResult.No);
+
+            Assert.Equal(new[] { "Conferma il salvataggio del provvedimento?" }, testi);
+            Assert.Equal(fine.ToString("dd/MM/yyyy"), riga("IP").Cells["DataRevoca"].Value.ToString());
+            Program.Global_MdiForm.Close();
+        }
     }
 }
