@@ -863,7 +863,7 @@ namespace LanveVel
                 if (cboposizionegiuridica.SelectedValue.ToString().Trim().ToUpper() == "IP")
                 {
                     if (!RicalcolaTirocinio(true))
-                        throw new Exception("Errore nella fase di ricalcolo delle durate del tirocinio");
+                        MessageBox.Show("Errore nella fase di ricalcolo delle durate del tirocinio", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
             }
