@@ -319,10 +319,10 @@ namespace LanveVel
                 //ricalcolo le date di tirocinio del praticante solo se era iscrizione
                 if (this.cboposizionegiuridica.SelectedValue.ToString().Trim().ToUpper() == "IP")
                 {
-                    // This handler has no catch. A failed recalculation throws out of the click
-                    // handler.
+                    // This handler has no catch. A failed recalculation is shown as an error
+                    // message.
                     if (!RicalcolaTirocinio(true))
-                        throw new Exception("Errore nella fase di ricalcolo delle durate del tirocinio");
+                        MessageBox.Show("Errore nella fase di ricalcolo delle durate del tirocinio", this.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
             }
             else
