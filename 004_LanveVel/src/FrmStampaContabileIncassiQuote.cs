@@ -170,9 +170,9 @@ namespace LanveVel
                     rpt.SetDataSource(Lista.EstraiDati());
 
                     // Formula field texts are Crystal formulas, so each value is wrapped in single
-                    // quotes to become a string literal; a quote inside the value would end the
-                    // literal early.
-                    rpt.DataDefinition.FormulaFields["Ente"].Text = "'" + DenominazioneEnte() + "'";
+                    // quotes to become a string literal; a quote inside the entity name is doubled
+                    // so it does not end the literal early.
+                    rpt.DataDefinition.FormulaFields["Ente"].Text = "'" + DenominazioneEnte().Replace("'", "''") + "'";
                     rpt.DataDefinition.FormulaFields["PeriodoAnno"].Text = "'" + CreaPeriodoAnno() + "'";
                     rpt.DataDefinition.FormulaFields["Periodo"].Text = "'" + CreaPeriodoDate() + "'";
                     // The report receives "SI" when only totals are wanted and an empty string
