@@ -141,9 +141,13 @@ namespace LanveVel
                         cboIstituti.SelectedValue + " Group By NumeroCommissione",
                         "NumeroCommissione");
                 }
-                // With no rows, the combo is not rebound and keeps its previous list.
+                // With no rows, the combo is emptied.
                 if(dt == null || dt.Rows.Count == 0)
+                {
+                    cboCommissioneOrarioEsami.DataSource = null;
+                    cboCommissioneOrarioEsami.Items.Clear();
                     return;
+                }
                 if (SeRd5 || SeRd6 || SeRd7)
                     listaCommissioniOra.Add(new MyCollection(cboIstituti.SelectedValue + ";00", "Tutte le commissioni"));
                 foreach (DataRow dr in dt.Rows)
