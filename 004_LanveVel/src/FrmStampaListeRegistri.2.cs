@@ -609,7 +609,7 @@ namespace LanveVel
                 ckPratAbilitati.Enabled = rdLista.Checked;
                 ckPratAbilitati.Checked = false;
                 ckPosizioniAnno.Enabled = rdLista.Checked;
-                ckPosizioniAnno.Enabled = false;
+                ckPosizioniAnno.Checked = false;
                 annoEsameDal.Enabled = rdLista.Checked;
                 annoEsameAl.Enabled = rdLista.Checked;
             }
@@ -647,7 +647,7 @@ namespace LanveVel
                 ckPratAbilitati.Enabled = rdLista.Checked;
                 ckPratAbilitati.Checked = false;
                 ckPosizioniAnno.Enabled = rdLista.Checked;
-                ckPosizioniAnno.Enabled = false;
+                ckPosizioniAnno.Checked = false;
                 annoEsameDal.Enabled = rdLista.Checked;
                 annoEsameAl.Enabled = rdLista.Checked;
             }
@@ -694,7 +694,7 @@ namespace LanveVel
                 ckPratAbilitati.Enabled = rdLista.Checked;
                 ckPratAbilitati.Checked = false;
                 ckPosizioniAnno.Enabled = rdLista.Checked;
-                ckPosizioniAnno.Enabled = false;
+                ckPosizioniAnno.Checked = false;
                 annoEsameDal.Enabled = rdLista.Checked;
                 annoEsameAl.Enabled = rdLista.Checked;
             }
