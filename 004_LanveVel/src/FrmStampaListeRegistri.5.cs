@@ -23,6 +23,7 @@ namespace LanveVel
             EmailDRARARIX2 objEmail = new EmailDRARARIX2(ConfigurationManager.AppSettings[Program.prefixTest + "ServerServiziWCF"]);
             string ServerPathDocumenti = ConfigurationManager.AppSettings[Program.prefixTest + "ServerPathDocumenti"];
             string txtPraticantiSenzaPec = "";
+            HashSet<int> wordPidsPreesistenti = null;
             int cntPraticantiSenzaPec=0;
             try
             {
@@ -79,6 +80,8 @@ namespace LanveVel
                     dlg2.Dispose();
                 }
                 this.Cursor = Cursors.WaitCursor;
+                wordPidsPreesistenti = new HashSet<int>();
+                foreach (Process wp in Process.GetProcessesByName("WinWord")) wordPidsPreesistenti.Add(wp.Id);
                 DataTable dt = dataInterface.returnData("PathNameModello, TipologiaModello", "TabDefModelliWord", "Idmodelli = " + cboModelli.SelectedValue.ToString(), "");
                 // This preview pass runs the search, fills dtProtAut with a NumProt for every row
                 // and produces the merged document. The per-row loop below reuses that same table,
@@ -90,13 +93,14 @@ namespace LanveVel
                     return;
                 }
                 this.Cursor = Cursors.WaitCursor;
-                // Every running WinWord process is killed before the per-row documents are
-                // produced, with a 200 ms pause after each kill. Any unsaved Word work open at
-                // that moment is lost.
+                // Every WinWord process started since the preview began is killed before the
+                // per-row documents are produced, with a 200 ms pause after each kill. Word
+                // processes that were already running are left alone.
                 Process[] wordProcesses = Process.GetProcessesByName("WinWord");
                 foreach (Process wordProcess in wordProcesses)
                 {
                     Process p = wordProcess;
+                    if (wordPidsPreesistenti.Contains(p.Id)) continue;
                     p.Kill();
                     System.Threading.Thread.Sleep(200);
                 }
@@ -137,9 +141,9 @@ namespace LanveVel
                         FilePathNameFileDocTirocinio = pathCartellaTmpProtAut + "\\" + nomefilePDFtirocinio;
                     }
                     // With a start sheet of 3, nFoglio begins at 2 and each row takes 3, 4, 5 and
-                    // so on. Left at 0 it is never incremented, so every row is printed with sheet
-                    // 0.
-                    if (nFoglio > 0) nFoglio++;     //altrimenti ripete sempre lo stesso foglio
+                    // so on. With no start sheet (blank, or the 0 ControlloDati puts there) it
+                    // stays at or below 0 for every row.
+                    if (nFoglio >= 0 && foglioda.Text.Trim() != "") nFoglio++;     //altrimenti ripete sempre lo stesso foglio
                     StampaLettereProtocollAutomaticaDRARARIX2(false, row, FilePathNameFileDoc, nFoglio, dt, dlg.CodArgom, dlg.Codorganigramma, dlg.IdTipologiaProtocollo);
 
 
@@ -391,11 +395,13 @@ namespace LanveVel
             catch (Exception ex)
             {
                 Process[] wordProcesses = Process.GetProcessesByName("WinWord");
-                // On failure, Word is killed again and the temporary folder is removed. Protocol
-                // numbers that were already reserved or used are not released here.
+                // On failure, the Word processes started by this run are killed again and the
+                // temporary folder is removed. Protocol numbers that were already reserved or
+                // used are not released here.
                 foreach (Process wordProcess in wordProcesses)
                 {
                     Process p = wordProcess;
+                    if (wordPidsPreesistenti == null || wordPidsPreesistenti.Contains(p.Id)) continue;
                     p.Kill();
                     System.Threading.Thread.Sleep(200);
                 }

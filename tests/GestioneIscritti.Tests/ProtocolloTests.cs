@@ -258,6 +258,30 @@ namespace GestioneIscritti.Tests
             }
         }
 
+        // the letters of a run take the sheets on from the one asked for: 1 and 2
+        [Fact]
+        public void LeLettereProtocollatePrendonoIFogliDalPrimoChiesto()
+        {
+            DateTime inizio = DateTime.Now.AddSeconds(-1);
+            Iscritto(9923, "ROSSIFOGLIO", "", "rossi.foglio@geopec.it", "CA");
+            Iscritto(9924, "VERDIFOGLIO", "", "verdi.foglio@geopec.it", "CA");
+            Form f = StampeTests.Apri("FrmStampaListeRegistri", out _);
+            List<string> testi = Esegui(() =>
+            {
+                LettereAgliIscritti(f, "14", "CA", 9923, 9924);
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            }, dlg =>
+            {
+                Parametri(dlg, "PEC", "Fogli " + DataTierTests.Sigla);
+                Schede.Campo<ComboBox>(dlg, "cboEnteEsterno").SelectedValue = "101";
+            });
+
+            Assert.Contains("Elaborazione terminata con successo.", testi);
+            Func<int, string> intestazione = m => File.ReadAllLines(Archiviato(Protocollato("2", "Matricola: " + m, inizio))).Single(r => r.StartsWith("Prot. n."));
+            Assert.EndsWith(" - foglio 1", intestazione(9923));
+            Assert.EndsWith(" - foglio 2", intestazione(9924));
+        }
+
         [Fact]
         public void ProtocollaturaDocumentiDellaCartellaSpeditiPerEmailConIlLog()
         {
