@@ -96,6 +96,8 @@ namespace LanveVel
                         numErr++;
                         continue;
                     }
+                    int numErrPrima = numErr;
+                    numProt = "";
                     try
                     {
                         //Parametri specifici per la protocollatura automatica DRARARIX2
@@ -178,6 +180,11 @@ namespace LanveVel
                     }
                     catch (Exception err)
                     {
+                        if (numErr == numErrPrima)
+                        {
+                            emailFileLog += "Matricola:" + dr["Matricola"].ToString() + " - Errore durante la protocollatura: " + err.Message + "\n";
+                            numErr++;
+                        }
                         //Annullamento di un protocollo non andato a buon fine
                         if (numProt != "")
                         {
