@@ -266,9 +266,8 @@ namespace LanveVel
                 return false;
             }
             // The summary register-movement letter needs a single deliberation date: both bounds
-            // must be filled and equal. This runs before the generic date validation, so
-            // Convert.ToDateTime is applied here to text not yet checked by util.IsDate and can
-            // throw on a malformed date.
+            // must be filled and equal. This runs before the generic date validation, so both
+            // dates are checked with util.IsDate here before Convert.ToDateTime is applied.
             if (ckLettere.Checked)
             {
                 if (cboModelli.Text.ToLower().IndexOf("movimento albo di sintesi") != -1)
@@ -276,7 +275,7 @@ namespace LanveVel
                     // Masked date fields keep their "/" separators when empty, so the slashes are
                     // stripped before testing for blank input; the same pattern is used for every
                     // date field below.
-                    if (datadeliberada.Text.Replace("/", "").Trim() == "" || datadeliberaa.Text.Replace("/", "").Trim() == "")
+                    if (datadeliberada.Text.Replace("/", "").Trim() == "" || datadeliberaa.Text.Replace("/", "").Trim() == "" || !util.IsDate(datadeliberada.Text, true) || !util.IsDate(datadeliberaa.Text, true))
                     {
                         MessageBox.Show("Digitare la data delibera (stessa data nei campi dal/al)", cboModelli.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         datadeliberada.Focus();

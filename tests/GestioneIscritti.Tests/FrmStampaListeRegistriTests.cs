@@ -71,5 +71,33 @@ namespace GestioneIscritti.Tests
             rapporto.Close();
             shell.Close();
         }
+
+        [Fact]
+        public void IlMovimentoAlboDiSintesiConUnaDataInesistenteLoDice()
+        {
+            Program.Global_MdiForm = null;
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            mdiForm shell = Program.Global_MdiForm;
+            TreeNode nodo = ((TreeView)shell.Controls["treeViewMenu"]).Nodes.Find("FrmStampaListeRegistri", true).Single();
+            testi.AddRange(Messaggi.Durante(() => shell.apriNodo(nodo)));
+            Form f = shell.MdiChildren.Single(m => m.Name == "FrmStampaListeRegistri");
+
+            // a deliberation of 31 February: the user is told, nothing is printed
+            testi.AddRange(Messaggi.Durante(() =>
+            {
+                Schede.Campo<RadioButton>(f, "rdAlbo").Checked = true;
+                Schede.Campo<CheckBox>(f, "ckLettere").Checked = true;
+                Schede.Campo<ComboBox>(f, "cboModelli").SelectedValue = "11";
+                Schede.Campo<CheckBox>(f, "ckProtocollazioneAutomatica").Checked = false;
+                Schede.Campo<MaskedTextBox>(f, "datadeliberada").Text = "31/02/2001";
+                Schede.Campo<MaskedTextBox>(f, "datadeliberaa").Text = "31/02/2001";
+                Schede.Campo<Button>(f, "btnStampa").PerformClick();
+            }));
+
+            Assert.Equal(new[] { "Digitare la data delibera (stessa data nei campi dal/al)" }, testi);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), m => m.GetType().Name == "ReportViewer");
+            shell.Close();
+        }
     }
 }
