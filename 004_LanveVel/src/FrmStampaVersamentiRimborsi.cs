@@ -531,6 +531,27 @@ namespace LanveVel
 
                 dtriep = ele.EseguiElenco();
 
+                if (!ckcausalitutte.Checked)
+                {
+                    string IdCausali = "";
+                    foreach (DataRow r in ((DataTable)this.dataGridCausali.DataSource).Rows)
+                    {
+                        if (Convert.ToBoolean(r["Selezionato"].ToString()) == true)
+                        {
+                            IdCausali = IdCausali + r["IdCodiceCausali"].ToString().Trim().ToUpper() + ";";
+                        }
+                    }
+                    if (IdCausali != "")
+                    {
+                        string[] aIdCausali = IdCausali.Substring(0, IdCausali.Length - 1).Split(';');
+                        var query3 = from a in dtriep.AsEnumerable()
+                                     where aIdCausali.Contains(a["IdCodiceCausali"].ToString().Trim().ToUpper())
+                                     select a;
+                        if (query3.Any()) dtriep = query3.CopyToDataTable();
+                        else dtriep.Clear();
+                    }
+                }
+
 
                 // Duplicate rows over the ten copied columns are collapsed first, so that each
                 // receipt is printed once per distinct row.
