@@ -436,6 +436,7 @@ namespace LanveVel
         {
             cboUtenti.Enabled = true;
             ckAlertIscritti.Enabled = true;
+            ckAlertEmail.Enabled = true;
             ckAlertWorkFlow.Enabled = true;
         }
 
