@@ -115,6 +115,7 @@ namespace LanveVel
                             if (System.Windows.Forms.MessageBox.Show("Conferma eliminazione?", "Conferma", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                             {
                                 System.Xml.Linq.XDocument _query;
+                                bool _eseguito = false;
                                 if (rdAlbo.Checked)
                                 {
 
@@ -130,9 +131,10 @@ namespace LanveVel
                                      new System.Xml.Linq.XAttribute("action", ""),
                                      new System.Xml.Linq.XAttribute("value", "Delete from DatiIscritto where IdDatiIscritto = " + dataGriddettagli.SelectedRows[0].Cells["IdDatiIscritto"].Value.ToString() + " and Matricola = " + dataGriddettagli.SelectedRows[0].Cells["Matricola"].Value.ToString())})}) });
  
-                                    if (_dataInterface.ModifyTable(_query, Program.idutente, "LocXAmbiente"))
+                                    _eseguito = _dataInterface.ModifyTable(_query, Program.idutente, "LocXAmbiente");
+                                    if (_eseguito)
                                     {
-                                        _dataInterface.ModifyTable(_query, Program.idutente, "VarGiuriIscritto");
+                                        _eseguito = _dataInterface.ModifyTable(_query, Program.idutente, "VarGiuriIscritto");
                                     }
                                 }
                                 else
@@ -148,12 +150,14 @@ namespace LanveVel
                                      new System.Xml.Linq.XAttribute("action", ""),
                                      new System.Xml.Linq.XAttribute("value", "Delete from datiPraticante where IdDatiPraticante = " + dataGriddettagli.SelectedRows[0].Cells["IdDatiPraticante"].Value.ToString() + " and Matricola = " + dataGriddettagli.SelectedRows[0].Cells["Matricola"].Value.ToString())})}) });
  
-                                    if (_dataInterface.ModifyTable(_query, Program.idutente, "LocXAmbiente"))
+                                    _eseguito = _dataInterface.ModifyTable(_query, Program.idutente, "LocXAmbiente");
+                                    if (_eseguito)
                                     {
-                                        _dataInterface.ModifyTable(_query, Program.idutente, "VarGiuriPraticante");
+                                        _eseguito = _dataInterface.ModifyTable(_query, Program.idutente, "VarGiuriPraticante");
                                     }
                                 }
-                                System.Windows.Forms.MessageBox.Show("Cancellazione eseguita con successo");
+                                if (_eseguito)
+                                    System.Windows.Forms.MessageBox.Show("Cancellazione eseguita con successo");
                             }
                         }
                         else
