@@ -228,20 +228,17 @@ namespace LanveVel
                 {
                     WORD.MailMerge doc = word.Document.MailMerge;
                     doc.Execute(ref m);
-                    // Export must come before the process kill below, otherwise the PDF is never
+                    // Export must come before Word is closed below, otherwise the PDF is never
                     // written.
                     doc.Application.ActiveDocument.ExportAsFixedFormat(_outputPathFile, Microsoft.Office.Interop.Word.WdExportFormat.wdExportFormatPDF, false, Microsoft.Office.Interop.Word.WdExportOptimizeFor.wdExportOptimizeForPrint, WORD.WdExportRange.wdExportAllDocument,
                    1, 1, Microsoft.Office.Interop.Word.WdExportItem.wdExportDocumentContent, false, true, Microsoft.Office.Interop.Word.WdExportCreateBookmarks.wdExportCreateNoBookmarks, true, true, false, ref m);
+                    WORD._Application app = (WORD._Application)doc.Application;
+                    object saveChanges = WORD.WdSaveOptions.wdDoNotSaveChanges;
                     doc = null;
                     word = null; // Questo per resettare tutto
-                    // This kills every WinWord process on the machine, including ones the user
-                    // opened separately, and waits 100 ms after each.
-                    Process[] prs = Process.GetProcessesByName("WinWord");
-                    foreach (Process pr in prs)
-                    {
-                        pr.Kill();
-                        Thread.Sleep(100);
-                    }
+                    // This closes only the Word instance used for the merge, without saving;
+                    // other Word windows the user opened are left alone.
+                    app.Quit(ref saveChanges, ref m, ref m);
                 }
             }
             else

@@ -21,7 +21,12 @@ using System.Text.RegularExpressions;
 
 namespace Microsoft.Office.Interop.Word
 {
-    public class Application
+    public interface _Application
+    {
+        void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument);
+    }
+
+    public class Application : _Application
     {
         private bool _visible;
         private Documents _documents;
@@ -56,6 +61,13 @@ namespace Microsoft.Office.Interop.Word
                     throw new COMException("Impossibile eseguire il comando perché non ci sono documenti aperti.", unchecked((int)0x800A1098));
                 return _activeDocument;
             }
+        }
+
+        // Closes the documents unsaved (the stand-in keeps no changes to save).
+        public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument)
+        {
+            _documents.Elenco.Clear();
+            _activeDocument = null;
         }
 
         internal void Attiva(Document documento)
@@ -230,6 +242,11 @@ namespace Microsoft.Office.Interop.Word
             }
             return risultato.ToString();
         }
+    }
+
+    public enum WdSaveOptions
+    {
+        wdDoNotSaveChanges = 0
     }
 
     public enum WdExportFormat
