@@ -3052,6 +3052,8 @@ namespace LanveVel
                         }
                         break;
                     case "Prospetto Sessione Esami Stato Praticanti":
+                        List<int> excelPreesistenti = new List<int>();
+                        foreach (System.Diagnostics.Process pe in System.Diagnostics.Process.GetProcessesByName("Excel")) excelPreesistenti.Add(pe.Id);
                         try
                         {
                             // The template path is built from the PathModelli setting plus the
@@ -3078,11 +3080,12 @@ namespace LanveVel
                             {
                                 MessageBox.Show(_Ex.Message, "Prospetto Sessione Esami Stato Praticanti", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             }
-                            // After any failure, every process named Excel is killed, including
-                            // instances the user opened, so that interop copies are not left
+                            // After any failure, every process named Excel started after the
+                            // menu action began is killed, so that interop copies are not left
                             // running. The short sleep gives each process time to exit.
                             foreach (System.Diagnostics.Process p in System.Diagnostics.Process.GetProcessesByName("Excel"))
                             {
+                                if (excelPreesistenti.Contains(p.Id)) continue;
                                 p.Kill();
                                 System.Threading.Thread.Sleep(200);
                             }
