@@ -359,10 +359,10 @@ namespace DataEntityThier
                     // member has none, and the catch below reports the member's number.
                     DataRow drnewSerch = _dataInterface.returnData("*", "VarGiuriiscritto", "IdDatiIscritto = " + riscritto["IdDatiIscritto"].ToString() + " and UPPER(RTRIM(TipoPosizioneGiuridica)) = '" + riscritto["TipoPosizioneGiuridica"].ToString().Trim().ToUpper() + "'", "").Rows[0];
                     // A member is reported as an anagraphic error, with Anno 0 and no yearly rows,
-                    // unless the enrollment start is a valid date, or the member is cancelled
+                    // when the enrollment start is not a valid date, or the member is cancelled
                     // (CA/CS) and the position row has no valid DataDecorrenza.
-                    if (!(util.IsDate(riscritto["DatadecorrenzaIscrizione"].ToString(), false) | ((riscritto["TipoPosizioneGiuridica"].ToString().Trim().ToUpper() == "CA" |
-                     riscritto["TipoPosizioneGiuridica"].ToString().Trim().ToUpper() == "CS") & !util.IsDate(drnewSerch["Datadecorrenza"].ToString(), false))))
+                    if (!util.IsDate(riscritto["DatadecorrenzaIscrizione"].ToString(), false) | ((riscritto["TipoPosizioneGiuridica"].ToString().Trim().ToUpper() == "CA" |
+                     riscritto["TipoPosizioneGiuridica"].ToString().Trim().ToUpper() == "CS") & !util.IsDate(drnewSerch["Datadecorrenza"].ToString(), false)))
                     {
                         DataRow dummyRow = r_dtControllosumAnnoVaria.NewRow();
                         dummyRow["Matricola"] = riscritto["matricola"];

@@ -253,6 +253,27 @@ namespace GestioneIscritti.Tests
             Program.Global_MdiForm.Close();
         }
 
+        // A cancelled member (CA) with neither an enrolment date nor a cancellation date: reported, not computed.
+        [Fact]
+        public void ControlloContabileIscrittoCancellatoSenzaDateSegnalaLaPosizione()
+        {
+            Persona("CNCLBA80A01H501H", "SENZADATE", "DatiIscritto", "VarGiuriIscritto", 991115, "CA", "");
+            List<string> accesso;
+            Messaggi.Accedi("admin", "admin", out accesso);
+            var form = new FrmSituazioneContabileIscritto { GridChoice = "", Modalita = "modifica" };
+            Assert.True(Program.Global_MdiForm.ShowNewForm(form));
+            Assert.True(form.Modifica(Riga("IdDatiIscritto, Matricola", "ViewAnagraficaAlbo", "Matricola = 991115")));
+            var avvia = typeof(FrmSituazioneContabileIscritto).GetMethod("btnControllo_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+            Assert.Empty(Messaggi.Durante(() => avvia.Invoke(form, new object[] { null, EventArgs.Empty })));
+
+            var griglia = (DataGridView)form.Controls.Find("dataGridmorosità", true).Single();
+            DataRow errore = ((DataTable)griglia.DataSource).Rows.Cast<DataRow>().Single();
+            Assert.Equal("0", errore["Anno"].ToString());
+            Assert.Equal("Posizione anagrafica errata, impossibile eseguire il controllo", errore["Note"].ToString());
+            Program.Global_MdiForm.Close();
+        }
+
         // Interrogazione Albo S.T.P.: the company's data, its seniority and its legal positions, read only.
         [Fact]
         public void InterrogazioneAlboSTPMostraDatiAnzianitaEProvvedimenti()
