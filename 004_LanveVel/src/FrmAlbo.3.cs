@@ -626,6 +626,7 @@ namespace LanveVel
             if (dataGridprovvedimenti.SelectedRows.Count > 0)
             {
                 gridRowProvvedimenti = dataGridprovvedimenti.CurrentRow.Index + 1;
+                rigaProvvedimenti = RigaDati(dataGridprovvedimenti);
                 
                 foreach (Control ctrl in groupBoxprovvedimenti.Controls)
                 {

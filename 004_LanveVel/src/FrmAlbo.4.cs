@@ -23,6 +23,7 @@ namespace LanveVel
 
             try
             {
+                gridRowProvvedimenti = IndiceRiga(dataGridprovvedimenti, rigaProvvedimenti, gridRowProvvedimenti);
                 if (ControllaDatiProvvedimenti())
                 {
                     // Answering No skips every grid write, but the panel is still refreshed,

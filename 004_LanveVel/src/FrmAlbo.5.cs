@@ -15,28 +15,7 @@ namespace LanveVel
     {
         #region TAB Esoneri
 
-        private DataRow rigaEsoneri, rigaSanzioni, rigaSigilli, rigaFirma, rigaTrasferimenti;
-
-        // The data row behind the grid's current row, kept at the double-click so that the save
-        // can locate it again if the grid was re-sorted in between.
-        internal static DataRow RigaDati(DataGridView griglia)
-        {
-            DataRowView rigaVista = griglia.CurrentRow.DataBoundItem as DataRowView;
-            return rigaVista != null ? rigaVista.Row : null;
-        }
-
-        internal static int IndiceRiga(DataGridView griglia, DataRow riga, int indice)
-        {
-            if (riga == null || indice == 0)
-                return indice;
-            foreach (DataGridViewRow r in griglia.Rows)
-            {
-                DataRowView drv = r.DataBoundItem as DataRowView;
-                if (drv != null && drv.Row == riga)
-                    return r.Index + 1;
-            }
-            return indice;
-        }
+        private DataRow rigaEsoneri, rigaSanzioni, rigaSigilli, rigaFirma, rigaTrasferimenti, rigaProvvedimenti, rigaProvvSosp;
 
         private void saveToolStripEsoneri_Click(object sender, EventArgs e)
         {

@@ -378,6 +378,7 @@ namespace LanveVel
         {
             try
             {
+                gridRowProvvSosp = IndiceRiga(dataGridProvvSosp, rigaProvvSosp, gridRowProvvSosp);
                 if (ControlloDatiProvvSosp())
                 {
                     if (MessageBox.Show("Conferma il salvataggio della scheda?", "Conferma", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -527,6 +528,7 @@ namespace LanveVel
                     }
                 }
                 gridRowProvvSosp = dataGridProvvSosp.CurrentRow.Index + 1;
+                rigaProvvSosp = RigaDati(dataGridProvvSosp);
                 DataProvvSosp.Text = dataGridProvvSosp.Rows[gridRowProvvSosp - 1].Cells["DataProvvedimento"].Value.ToString();
                 string periodoRigaAttuale = dataGridProvvSosp.Rows[gridRowProvvSosp - 1].Cells["Periodo"].Value.ToString();
                 CaricaCboAnniSospDa(Convert.ToInt32(periodoRigaAttuale.Substring(periodoRigaAttuale.Length - 5).Trim()) + 1);

@@ -28,7 +28,7 @@ namespace LanveVel
                         }
                         else
                         {
-                            this.gridRowFirma = FrmAlbo.IndiceRiga(this.dataGridfirma, this.rigaFirma, this.gridRowFirma);
+                            this.gridRowFirma = IndiceRiga(this.dataGridfirma, this.rigaFirma, this.gridRowFirma);
                             this.dataGridfirma.Rows[(this.gridRowFirma - 1)].Cells["dataconsegnafirma"].Value = this.utilitiesSupport.normalizzacampoVuotoGrid(this.dataconsegnafirma.Text.Trim());
                             this.dataGridfirma.Rows[(this.gridRowFirma - 1)].Cells["dataritirofirma"].Value = this.utilitiesSupport.normalizzacampoVuotoGrid(this.dataritirofirma.Text.Trim());
                         }
@@ -113,7 +113,7 @@ namespace LanveVel
                     }
                 }
                 this.gridRowFirma = (this.dataGridfirma.CurrentRow.Index + 1);
-                this.rigaFirma = FrmAlbo.RigaDati(this.dataGridfirma);
+                this.rigaFirma = RigaDati(this.dataGridfirma);
                 this.dataconsegnafirma.Text = this.dataGridfirma.Rows[(this.gridRowFirma - 1)].Cells["dataconsegnafirma"].Value.ToString();
                 this.dataritirofirma.Text = this.dataGridfirma.Rows[(this.gridRowFirma - 1)].Cells["dataritirofirma"].Value.ToString();
                 this.newtoolStripButtonFirma.Enabled = false;
@@ -419,7 +419,7 @@ namespace LanveVel
             {
                 string TipoIns;
                 TipoIns = "M";
-                gridRowSoci = FrmAlbo.IndiceRiga(dataGridSoci, rigaSoci, gridRowSoci);
+                gridRowSoci = IndiceRiga(dataGridSoci, rigaSoci, gridRowSoci);
                 if (gridRowSoci == 0) TipoIns = "I";
                 if (ControlloDatiSoci(TipoIns))
                 {
@@ -593,7 +593,7 @@ namespace LanveVel
                 this.lblSociAzione.ForeColor = System.Drawing.Color.Red;
                 RecuperaProfessionista.Enabled = false;
                 gridRowSoci = (this.dataGridSoci.CurrentRow.Index + 1);
-                rigaSoci = FrmAlbo.RigaDati(dataGridSoci);
+                rigaSoci = RigaDati(dataGridSoci);
                 mIdDatiProfessionisti = Convert.ToInt32(dataGridSoci.Rows[(this.gridRowSoci - 1)].Cells["IdDatiProfessionisti"].Value.ToString());
                 mIdDatiIscritto = Convert.ToInt32(dataGridSoci.Rows[(this.gridRowSoci - 1)].Cells["IdDatiIscritto"].Value.ToString());
                 mIdDatiEsterno = Convert.ToInt32(dataGridSoci.Rows[(this.gridRowSoci - 1)].Cells["IdDatiEsterno"].Value.ToString());

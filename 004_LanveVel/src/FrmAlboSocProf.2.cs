@@ -11,8 +11,8 @@ namespace LanveVel
 
     public partial class FrmAlboSocProf : childForm
     {
-        // The data rows opened by the double-clicks, found again by the saves (FrmAlbo.IndiceRiga).
-        DataRow rigaProvvedimenti, rigaFirma, rigaSoci;
+        // The data rows opened by the double-clicks, found again by the saves (childForm.IndiceRiga).
+        DataRow rigaProvvedimenti, rigaFirma, rigaSoci, rigaEsoneri, rigaSanzioni, rigaSigilli, rigaTrasferimenti;
 
         #region Bottoni Privincipali
 
@@ -43,7 +43,7 @@ namespace LanveVel
                 // one, so the save handler works on the row that was open when the panel was
                 // loaded, not on the row that is current when Save is clicked.
                 gridRowProvvedimenti = dataGridprovvedimenti.CurrentRow.Index + 1;
-                rigaProvvedimenti = FrmAlbo.RigaDati(dataGridprovvedimenti);
+                rigaProvvedimenti = RigaDati(dataGridprovvedimenti);
                 matricolaprovvedimenti.Enabled = false;
 
                 #region Qui abilitazioni bottoni
@@ -173,7 +173,7 @@ namespace LanveVel
             bool RadiazioniCancellate = false;
             try
             {
-                gridRowProvvedimenti = FrmAlbo.IndiceRiga(dataGridprovvedimenti, rigaProvvedimenti, gridRowProvvedimenti);
+                gridRowProvvedimenti = IndiceRiga(dataGridprovvedimenti, rigaProvvedimenti, gridRowProvvedimenti);
                 if (ControllaDatiProvvedimenti())
                 {
                     if (MessageBox.Show("Conferma il salvataggio del provvedimento?", "Conferma", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -523,6 +523,7 @@ namespace LanveVel
         {
             try
             {
+                gridRowTrasferimenti = IndiceRiga(dataGridtrasferimenti, rigaTrasferimenti, gridRowTrasferimenti);
                 // Griglia di appoggio per il controllo delle date
                 DataGridView gridControllo = new DataGridView();
                 gridControllo.ColumnCount = 2;

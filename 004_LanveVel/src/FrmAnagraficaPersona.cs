@@ -19,6 +19,7 @@ namespace LanveVel
         private Hashtable itemIndirizzi = new Hashtable();
         private UtilitiesSupport utilitiesSupport = new UtilitiesSupport();
         private int gridRow = 0;
+        private DataRow rigaIndirizzi;
         private int mIdAnagrafica;
         private int mIdDatiProfessionisti = 0;
         private int mIdDatiEsterno = 0;
@@ -529,6 +530,7 @@ namespace LanveVel
         {
             try
             {
+                gridRow = IndiceRiga(dataGridindirizzi, rigaIndirizzi, gridRow);
                 if (this.ControlloDatiIndirizzi())
                 {
                     if (MessageBox.Show("Conferma salvataggio?", "Conferma", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -692,6 +694,7 @@ namespace LanveVel
                 // gridRow is 1-based. The value 0 means "adding a new address" (see
                 // newToolStripButton_Click), so each row access below subtracts 1.
                 gridRow = this.dataGridindirizzi.CurrentRow.Index + 1;
+                rigaIndirizzi = RigaDati(dataGridindirizzi);
 
                 this.CodiceIndirizzo.SelectedValue = (this.dataGridindirizzi.Rows[gridRow - 1].Cells["CodiceIndirizzo"].Value).ToString();
                 this.denominazione.Text = dataGridindirizzi.Rows[gridRow - 1].Cells[this.denominazione.Name].Value.ToString();

@@ -24,6 +24,7 @@ namespace LanveVel
         private int mIdDatiProfessionisti = 0;
         private int mIdDatiIscritto = 0;
         private int gridRowProfessionisti = 0;
+        private DataRow rigaProfessionisti;
         private bool seTabChange = false;
         private Hashtable itemProfessionisti = new Hashtable();
 
@@ -790,6 +791,7 @@ namespace LanveVel
                 // gridRowProfessionisti is stored as index + 1 so that 0 can mean "new row"; every
                 // use subtracts 1.
                 gridRowProfessionisti = dataGridprofessionisti.CurrentRow.Index + 1;
+                rigaProfessionisti = childForm.RigaDati(dataGridprofessionisti);
                 mIdDatiProfessionisti = Convert.ToInt32(dataGridprofessionisti.Rows[gridRowProfessionisti - 1].Cells["IdDatiProfessionisti"].Value.ToString());
                 mIdDatiIscritto = Convert.ToInt32(dataGridprofessionisti.Rows[gridRowProfessionisti - 1].Cells["idDatiIscritto"].Value.ToString());
                 CaricaCboTipoProfessionista();
@@ -902,6 +904,7 @@ namespace LanveVel
         {
             try
             {
+                gridRowProfessionisti = childForm.IndiceRiga(dataGridprofessionisti, rigaProfessionisti, gridRowProfessionisti);
                 seTabChange = true;
                 if (ControlloDatiProfessionisti())
                 {

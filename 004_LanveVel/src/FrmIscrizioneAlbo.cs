@@ -21,6 +21,7 @@ namespace LanveVel {
         /// grid row being edited, so 3 means Rows[2]. Every use subtracts 1 before indexing.
         /// </summary>
         private int gridRowTrasferimenti = 0;
+        private DataRow rigaTrasferimenti;
         private DataEntityThier.DataInterface _dataInterface = new DataEntityThier.DataInterface();
         private System.Collections.Hashtable item = new System.Collections.Hashtable();
         private System.Collections.Hashtable itemTrasferimenti = new System.Collections.Hashtable();
@@ -388,6 +389,7 @@ namespace LanveVel {
         /// </summary>
         private void saveToolStripButtonTrasf_Click(object sender, System.EventArgs e) {
             try {
+                this.gridRowTrasferimenti = IndiceRiga(this.dataGridtrasferimenti, this.rigaTrasferimenti, this.gridRowTrasferimenti);
                 System.Windows.Forms.DataGridView _grid = new System.Windows.Forms.DataGridView();
                 _grid.ColumnCount = 2;
                 _grid.Columns[0].Name = "DataIscrizione";
@@ -549,6 +551,7 @@ namespace LanveVel {
         private void dataGridtrasferimenti_DoubleClick(object sender, EventArgs e) {
             if ((this.dataGridtrasferimenti.SelectedRows.Count > 0)) {
                 this.gridRowTrasferimenti = (this.dataGridtrasferimenti.CurrentRow.Index + 1);
+                this.rigaTrasferimenti = RigaDati(this.dataGridtrasferimenti);
                 this.cbocollegio.SelectedValue = this.dataGridtrasferimenti.Rows[(this.gridRowTrasferimenti - 1)].Cells["IdCollegi"].Value.ToString();
                 this.dataiscrizione.Text = this.dataGridtrasferimenti.Rows[(this.gridRowTrasferimenti - 1)].Cells["DataIscrizione"].Value.ToString();
                 this.datacancellazione.Text = this.dataGridtrasferimenti.Rows[(this.gridRowTrasferimenti - 1)].Cells["DataCancellazione"].Value.ToString();

@@ -32,6 +32,7 @@ namespace LanveVel {
         int gridRowSospensioni = 0;
         int gridRowCumuli = 0;
         int gridRowProvvedimenti = 0;
+        DataRow rigaRelazioni, rigaProfessionisti, rigaSospensioni, rigaCumuli, rigaProvvedimenti;
         bool seTabChange = false;
         bool seBP = false;
         bool seIP = false;

@@ -154,6 +154,7 @@ namespace LanveVel
                 // gridRowProvvedimenti is stored 1-based, so every access subtracts 1. Row index 0
                 // is kept as 1.
                 gridRowProvvedimenti = dataGridprovvedimenti.CurrentRow.Index + 1;
+                rigaProvvedimenti = RigaDati(dataGridprovvedimenti);
                 matricolaprovvedimenti.Enabled = false;
                 // Only CP and PS measures carry a reason for the change and an editable start
                 // date. Every other type gets an empty, disabled reason list and a read-only start
@@ -306,6 +307,7 @@ namespace LanveVel
         {
             try
             {
+                gridRowProvvedimenti = IndiceRiga(dataGridprovvedimenti, rigaProvvedimenti, gridRowProvvedimenti);
                 // The grid row is written only when the checks pass and the user confirms. Saving
                 // touches only the grid, not the database.
                 if (ControllaDatiProvvedimenti())
@@ -386,6 +388,7 @@ namespace LanveVel
         {
             try
             {
+                gridRowRelazioni = IndiceRiga(dataGridrelazioni, rigaRelazioni, gridRowRelazioni);
                 // Marks the tab as changed, so the pending edits are known when the user leaves
                 // the tab.
                 this.seTabChange = true;
@@ -545,6 +548,7 @@ namespace LanveVel
                 // Stored 1-based, matching gridRowProvvedimenti. The IdRelazioni cell must hold an
                 // integer, or Convert throws.
                 gridRowRelazioni = dataGridrelazioni.CurrentRow.Index + 1;
+                rigaRelazioni = RigaDati(dataGridrelazioni);
                 mIdRelazioni = Convert.ToInt32(dataGridrelazioni.Rows[gridRowRelazioni - 1].Cells["IdRelazioni"].Value.ToString());
                 datarelazione.Text = dataGridrelazioni.Rows[gridRowRelazioni - 1].Cells[datarelazione.Name].Value.ToString();
                 // Any stored outcome other than exactly P is shown as negative.
@@ -641,6 +645,7 @@ namespace LanveVel
         {
             try
             {
+                gridRowProfessionisti = IndiceRiga(dataGridprofessionisti, rigaProfessionisti, gridRowProfessionisti);
                 this.seTabChange = true;
                 if (ControlloDatiProfessionisti())
                 {

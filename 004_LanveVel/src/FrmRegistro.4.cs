@@ -51,6 +51,7 @@ namespace LanveVel
 
                 // Kept 1-based, like gridRowSospensioni, so that 0 can mean no row chosen.
                 gridRowProfessionisti = dataGridprofessionisti.CurrentRow.Index + 1;
+                rigaProfessionisti = RigaDati(dataGridprofessionisti);
 
 
                 mIdDatiProfessionisti = Convert.ToInt32(dataGridprofessionisti.Rows[gridRowProfessionisti - 1].Cells["IdDatiProfessionisti"].Value.ToString());
@@ -585,6 +586,7 @@ namespace LanveVel
 
             try
             {
+                gridRowSospensioni = IndiceRiga(dataGridsospensioni, rigaSospensioni, gridRowSospensioni);
 
                 DataGridView dtgTmp = new DataGridView();
 
@@ -766,6 +768,7 @@ namespace LanveVel
 
                 // Stored 1-based so that 0 can keep meaning a new entry for the save handler.
                 gridRowSospensioni = dataGridsospensioni.CurrentRow.Index + 1;
+                rigaSospensioni = RigaDati(dataGridsospensioni);
 
                 // Text boxes are emptied before they are filled, so a field with an empty cell
                 // never keeps a value from the previous row.

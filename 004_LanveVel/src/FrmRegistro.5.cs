@@ -115,6 +115,7 @@ namespace LanveVel
         {
             try
             {
+                gridRowCumuli = IndiceRiga(dataGridcumuli, rigaCumuli, gridRowCumuli);
                 seTabChange = true;
                 // The scratch grid holds every existing period. The row being edited is replaced
                 // by the values in the form fields, so overlap checks see the result as it would
@@ -365,6 +366,7 @@ namespace LanveVel
                 dataGridcumuli.Enabled = true;
                 toolStripCumulo.Enabled = true;
                 gridRowCumuli = dataGridcumuli.CurrentRow.Index + 1;
+                rigaCumuli = RigaDati(dataGridcumuli);
                 foreach (System.Windows.Forms.Control _ctl in this.Cumulo.Controls)
                 {
                     _ctl.Enabled = true;

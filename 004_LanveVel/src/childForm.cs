@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -81,6 +82,27 @@ namespace LanveVel
             set { _warning = value; }
         }
         #endregion
+
+        // The data row behind the grid's current row, kept at the double-click so that the save
+        // can locate it again if the grid was re-sorted in between.
+        internal static DataRow RigaDati(DataGridView griglia)
+        {
+            DataRowView rigaVista = griglia.CurrentRow.DataBoundItem as DataRowView;
+            return rigaVista != null ? rigaVista.Row : null;
+        }
+
+        internal static int IndiceRiga(DataGridView griglia, DataRow riga, int indice)
+        {
+            if (riga == null || indice == 0)
+                return indice;
+            foreach (DataGridViewRow r in griglia.Rows)
+            {
+                DataRowView drv = r.DataBoundItem as DataRowView;
+                if (drv != null && drv.Row == riga)
+                    return r.Index + 1;
+            }
+            return indice;
+        }
 
         /// <summary>
         /// Dichiarazione dell'API BitBlt di gdi32.

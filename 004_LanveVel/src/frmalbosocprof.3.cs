@@ -44,6 +44,7 @@ namespace LanveVel
                 // grid index 4 is stored as 5, and every read below subtracts 1 to get back to the
                 // grid index.
                 gridRowTrasferimenti = dataGridtrasferimenti.CurrentRow.Index + 1;
+                rigaTrasferimenti = RigaDati(dataGridtrasferimenti);
 
                 dataiscrizionetrasf.Text = dataGridtrasferimenti.Rows[gridRowTrasferimenti - 1].Cells["DataIscrizione"].Value.ToString();
 
@@ -160,6 +161,7 @@ namespace LanveVel
         {
             try
             {
+                gridRowEsoneri = IndiceRiga(dataGridesoneri, rigaEsoneri, gridRowEsoneri);
                 if (ControlloDatiEsoneri())
                 {
                     if (MessageBox.Show("Conferma il salvataggio della scheda?", "Conferma", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -317,6 +319,7 @@ namespace LanveVel
                 // The value is stored one-based so that 0 stays free for the "Nuovo" state that
                 // the save handler tests. For example, a current row index of 2 is stored as 3.
                 gridRowEsoneri = dataGridesoneri.CurrentRow.Index + 1;
+                rigaEsoneri = RigaDati(dataGridesoneri);
                 annoesonero.Text = dataGridesoneri.Rows[gridRowEsoneri - 1].Cells["annoesonero"].Value.ToString();
 
                 datadeliberaesonero.Text = dataGridesoneri.Rows[gridRowEsoneri - 1].Cells["DataDelibera"].Value.ToString();
@@ -408,6 +411,7 @@ namespace LanveVel
         {
             try
             {
+                gridRowSanzioni = IndiceRiga(dataGridsanzioni, rigaSanzioni, gridRowSanzioni);
                 if (ControlloDatiSanzioni())
                 {
                     if (MessageBox.Show("Conferma il salvataggio della scheda?", "Conferma", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -545,6 +549,7 @@ namespace LanveVel
                 // The value is stored one-based so that 0 stays free for the "Nuovo" state that
                 // the save handler tests. Later reads use gridRowSanzioni - 1.
                 gridRowSanzioni = dataGridsanzioni.CurrentRow.Index + 1;
+                rigaSanzioni = RigaDati(dataGridsanzioni);
 
                 datadeliberasanzione.Text = dataGridsanzioni.Rows[gridRowSanzioni - 1].Cells["DataDelibera"].Value.ToString();
 
@@ -627,6 +632,7 @@ namespace LanveVel
         {
             try
             {
+                gridRowSigilli = IndiceRiga(dataGridsigilli, rigaSigilli, gridRowSigilli);
                 if (ControlloDatiSigilli())
                 {
                     if (MessageBox.Show("Conferma il salvataggio della scheda?", "Conferma", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -756,6 +762,7 @@ namespace LanveVel
                 // The value is stored one-based so that 0 stays free for the "Nuovo" state that
                 // the save handler tests. Later reads use gridRowSigilli - 1.
                 gridRowSigilli = dataGridsigilli.CurrentRow.Index + 1;
+                rigaSigilli = RigaDati(dataGridsigilli);
 
                 // Only the exact trimmed text "Consegna" selects the delivery option. Any other
                 // value selects Ritiro.
