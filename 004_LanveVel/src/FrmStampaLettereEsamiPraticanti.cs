@@ -229,7 +229,7 @@ namespace LanveVel
             }
             // String.CompareTo is culture-sensitive, so the surname order follows the current
             // culture rather than character codes.
-            if (cognomeda.Text.Trim().CompareTo(cognomea.Text.Trim()) > 0)
+            if (cognomea.Text.Trim() != "" && cognomeda.Text.Trim().CompareTo(cognomea.Text.Trim()) > 0)
             {
                 MessageBox.Show("Controllare l'intervallo", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 cognomeda.Focus();

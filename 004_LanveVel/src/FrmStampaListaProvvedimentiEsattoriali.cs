@@ -153,9 +153,9 @@ namespace LanveVel
                 return false;
             }
 
-            // This is a culture-sensitive string comparison. A blank upper surname sorts before
-            // any non-blank lower surname, so filling only the lower bound is rejected.
-            if (cognomeda.Text.Trim().CompareTo(cognomea.Text.Trim()) > 0)
+            // This is a culture-sensitive string comparison. It applies only when the upper
+            // surname is given, so filling only the lower bound is allowed.
+            if (cognomea.Text.Trim() != "" && cognomeda.Text.Trim().CompareTo(cognomea.Text.Trim()) > 0)
             {
                 MessageBox.Show("Controllare l'intervallo", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 cognomeda.Focus();

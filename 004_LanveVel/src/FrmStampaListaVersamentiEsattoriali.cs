@@ -65,7 +65,7 @@ namespace LanveVel
                 matricolada.Focus();
                 return false;
             }
-            else if (cognomeda.Text.Trim().CompareTo(cognomea.Text.Trim()) > 0)
+            else if (cognomea.Text.Trim() != "" && cognomeda.Text.Trim().CompareTo(cognomea.Text.Trim()) > 0)
             {
                 MessageBox.Show("Controllare l'intervallo", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 cognomeda.Focus();

@@ -148,9 +148,9 @@ namespace LanveVel
         this.matricolada.Focus();
         return false;
       }
-      // Ordinal-culture string comparison of the trimmed surnames; an empty "to" surname makes any
-      // non-empty "from" surname fail.
-      if (this.cognomeda.Text.Trim().CompareTo(this.cognomea.Text.Trim()) > 0)
+      // Ordinal-culture string comparison of the trimmed surnames; it applies only when the "to"
+      // surname is given, so an open-ended "from" surname is allowed.
+      if (this.cognomea.Text.Trim() != "" && this.cognomeda.Text.Trim().CompareTo(this.cognomea.Text.Trim()) > 0)
       {
         MessageBox.Show("Controllare l'intervallo", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         this.cognomeda.Focus();

@@ -222,9 +222,9 @@ namespace LanveVel
                 return false;
             }
             // Name bounds are compared as trimmed strings with culture-aware CompareTo, not as
-            // numbers; an empty "to" sorts before any non-empty "from", so filling only the "from"
-            // name fails the range check.
-            if (cognomeda.Text.Trim().CompareTo(cognomea.Text.Trim()) > 0)
+            // numbers; the check applies only when the "to" surname is given, so filling only the
+            // "from" name is allowed.
+            if (cognomea.Text.Trim() != "" && cognomeda.Text.Trim().CompareTo(cognomea.Text.Trim()) > 0)
             {
                 MessageBox.Show("Controllare l'intervallo", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 cognomeda.Focus();

@@ -568,9 +568,9 @@ namespace LanveVel
                 matricolada.Focus();
                 return false;
             }
-            // Ordinal culture comparison of trimmed surnames. An empty "to" value with a non-empty
-            // "from" value is rejected.
-            if (cognomeda.Text.Trim().CompareTo(cognomea.Text.Trim()) > 0)
+            // Ordinal culture comparison of trimmed surnames. It applies only when the "to" value
+            // is given, so an open-ended "from" value is allowed.
+            if (cognomea.Text.Trim() != "" && cognomeda.Text.Trim().CompareTo(cognomea.Text.Trim()) > 0)
             {
                 MessageBox.Show("Controllare l'intervallo", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 cognomeda.Focus();
