@@ -432,7 +432,7 @@ namespace LanveVel
 		
 		public override void HelpTopic()
 		{
-			 Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1016.ToString());
+			 Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.socprof).ToString());
 		}
 
 

@@ -303,9 +303,9 @@ namespace LanveVel
 
         public override void HelpTopic()
         {
-            string topic = "1006";
-            if (_esterno) topic = "1008";
-            if (_professionista) topic = "1009";
+            string topic = ((int)Program.menuTopic.anagrafica).ToString();
+            if (_esterno) topic = ((int)Program.menuTopic.esterni).ToString();
+            if (_professionista) topic = ((int)Program.menuTopic.professionisti).ToString();
             Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, topic);
         }
 

@@ -127,7 +127,7 @@ namespace LanveVel {
             //Parametro 2 = Nome del file della guida da chiamare
             //Parametro 3 = Indica il richiamo del metodo ShowHelp
             //Parametro 4 = idtopic da fare visualizzare
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1008.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.esterni).ToString());
 
         }
 

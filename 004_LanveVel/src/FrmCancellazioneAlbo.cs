@@ -54,7 +54,7 @@ namespace LanveVel {
         /// DA ASSEGNARE SEMPRE AL ANCHOR PER HELP LINE SENSIBILE AL CONTESTO
         /// </summary>
         public override void HelpTopic() {
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1001.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.iscritti).ToString());
         }
         /// <summary>
         /// PULSANTE RIMUOVI

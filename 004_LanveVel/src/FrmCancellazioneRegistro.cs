@@ -55,7 +55,7 @@ namespace LanveVel {
         /// DA ASSEGNARE SEMPRE AL ANCHOR PER HELP LINE SENSIBILE AL CONTESTO
         /// </summary>
         public override void HelpTopic() {
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1002.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.praticanti).ToString());
         }
         /// <summary>
         /// PULSANTE RIMUOVI

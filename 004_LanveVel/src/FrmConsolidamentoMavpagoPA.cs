@@ -108,7 +108,7 @@ namespace LanveVel
 
         public override void HelpTopic()
         {
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1010.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.esattoriale).ToString());
         }
 
         public override Boolean Elimina()

@@ -126,7 +126,7 @@ namespace LanveVel
         }
         public override void HelpTopic()
         {
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, "1010");
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.esattoriale).ToString());
         }
         public override bool Elimina()
         {

@@ -364,7 +364,7 @@ namespace LanveVel
 
         public override void HelpTopic()
         {
-            System.Windows.Forms.Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, "1002");
+            System.Windows.Forms.Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.praticanti).ToString());
         }
 
         public override void setToolBarButtons()

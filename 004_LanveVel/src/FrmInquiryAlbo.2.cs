@@ -590,7 +590,7 @@ namespace LanveVel
         public override void HelpTopic()
         {
             // The help topic for this screen is 1001.
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1001.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.iscritti).ToString());
         }
 
         /// <summary>

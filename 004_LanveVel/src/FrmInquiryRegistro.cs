@@ -359,7 +359,7 @@ namespace LanveVel
         public override void HelpTopic()
         {
             // The help topic is picked by a fixed id in the program help file.
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1002.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.praticanti).ToString());
         }
 
         public override bool Elimina()

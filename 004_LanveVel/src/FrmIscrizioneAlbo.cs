@@ -239,7 +239,7 @@ namespace LanveVel {
         }
 
         public override void HelpTopic() {
-            System.Windows.Forms.Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1001.ToString());
+            System.Windows.Forms.Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.iscritti).ToString());
         }
 
         public override bool Elimina() {

@@ -131,7 +131,7 @@ namespace LanveVel {
 
         public override void HelpTopic() {
 
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, "1016");
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.socprof).ToString());
 
         }
         public override bool Elimina() {

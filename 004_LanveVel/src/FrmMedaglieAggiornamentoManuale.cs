@@ -252,7 +252,7 @@ namespace LanveVel
 
         public override void HelpTopic()
         {
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1012.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.medaglie).ToString());
         }
 
         public override void setToolBarButtons()

@@ -137,7 +137,7 @@ namespace LanveVel
         public override void HelpTopic()
         {
 
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1004.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.utenti).ToString());
 
         }
 

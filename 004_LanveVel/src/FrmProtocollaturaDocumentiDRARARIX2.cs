@@ -71,7 +71,7 @@ namespace LanveVel
 
         public override void HelpTopic ()
         {
-            Help.ShowHelp (this, Program.helpfile, HelpNavigator.TopicId, 1007.ToString ());
+            Help.ShowHelp (this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.stampe).ToString ());
         }
 
         public override bool Elimina ()

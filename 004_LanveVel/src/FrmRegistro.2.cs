@@ -576,7 +576,7 @@ namespace LanveVel {
             return true;
         }
         public override void HelpTopic() {
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1002.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.praticanti).ToString());
         }
         public override bool Elimina() {
             return true;

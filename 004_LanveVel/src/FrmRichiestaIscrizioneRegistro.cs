@@ -150,7 +150,7 @@ namespace LanveVel {
 
         public override void HelpTopic() {
 
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, "1002");
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.praticanti).ToString());
 
         }
         public override bool Elimina() {

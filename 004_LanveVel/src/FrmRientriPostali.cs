@@ -248,7 +248,7 @@ namespace LanveVel
 
         public override void HelpTopic()
         {
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1014.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.rientripostali).ToString());
         }
 
         public override void setToolBarButtons()

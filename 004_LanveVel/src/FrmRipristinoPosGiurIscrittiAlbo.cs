@@ -385,7 +385,7 @@ namespace LanveVel
 
         public override void HelpTopic()
         {
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1001.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.iscritti).ToString());
         }
 
     }

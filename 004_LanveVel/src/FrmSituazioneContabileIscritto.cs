@@ -64,7 +64,7 @@ namespace LanveVel {
             return true;
         }
         public override void HelpTopic() {
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1001.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.iscritti).ToString());
         }
         public override bool Elimina() {
             return false;

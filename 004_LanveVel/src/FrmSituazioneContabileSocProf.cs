@@ -62,7 +62,7 @@ namespace LanveVel {
             return true;
         }
         public override void HelpTopic() {
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1016.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.socprof).ToString());
         }
         public override bool Elimina() {
             return false;

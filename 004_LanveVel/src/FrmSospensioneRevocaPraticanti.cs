@@ -238,7 +238,7 @@ namespace LanveVel
         public override void HelpTopic()
         {
             // The help topic id must match the one in the help file.
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1002.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.praticanti).ToString());
         }
         public override bool Elimina()
         {

@@ -79,7 +79,7 @@ namespace LanveVel {
         /// </summary>
         public override void HelpTopic() {
             // 1016 is the help topic id shown for this form.
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1016.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.socprof).ToString());
         }
         /// <summary>
         /// PULSANTE RIMUOVI

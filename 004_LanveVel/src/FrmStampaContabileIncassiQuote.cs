@@ -280,7 +280,7 @@ namespace LanveVel
         public override void HelpTopic()
         {
             // Opens the help file at topic id 1007.
-            Help.ShowHelp(this, Program.helpfile, System.Windows.Forms.HelpNavigator.TopicId, 1007.ToString());
+            Help.ShowHelp(this, Program.helpfile, System.Windows.Forms.HelpNavigator.TopicId, ((int)Program.menuTopic.stampe).ToString());
         }
 
         protected override void Dispose(bool disposing)

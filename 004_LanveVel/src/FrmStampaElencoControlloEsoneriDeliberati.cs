@@ -465,7 +465,7 @@ namespace LanveVel
         public override void HelpTopic()
         {
             // Opens help topic 1007 from the application help file.
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1007.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.stampe).ToString());
         }
         public override bool Elimina()
         {

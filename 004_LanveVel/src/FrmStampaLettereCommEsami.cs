@@ -90,7 +90,7 @@ namespace LanveVel
 
         public override void HelpTopic()
         {
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1002.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.praticanti).ToString());
         }
 
         public override void setToolBarButtons()

@@ -1252,7 +1252,7 @@ namespace LanveVel
         #endregion
         public override void HelpTopic()
         {
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1002.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.praticanti).ToString());
         }
 
         public override void setToolBarButtons()

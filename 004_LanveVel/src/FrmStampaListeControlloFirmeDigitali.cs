@@ -330,7 +330,7 @@ namespace LanveVel
 
     public override void HelpTopic()
     {
-      Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, Convert.ToString(1007));
+      Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.stampe).ToString());
     }
   }
 }

@@ -169,7 +169,7 @@ namespace LanveVel
         /// Mostra il topic di help richiamato da f1
         public override void HelpTopic()
         {
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1005.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.tabelle).ToString());
         }
         #endregion public override void HelpTopic()
 

@@ -149,7 +149,7 @@ namespace LanveVel
         /// </summary>
         public override void HelpTopic()
         {
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, (1005).ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.tabelle).ToString());
         }
         /// <summary>
         /// deletes record

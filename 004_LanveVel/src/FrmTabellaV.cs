@@ -613,7 +613,7 @@ namespace LanveVel
         public override void HelpTopic()
         {
             // Opens help topic 1005 of the application help file.
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1005.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.tabelle).ToString());
         }
     }
 }

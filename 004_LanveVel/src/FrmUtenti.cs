@@ -190,7 +190,7 @@ namespace LanveVel
         }
         public override void HelpTopic()
         {
-            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, 1004.ToString());
+            Help.ShowHelp(this, Program.helpfile, HelpNavigator.TopicId, ((int)Program.menuTopic.utenti).ToString());
         }
         public override bool Elimina()
         {
