@@ -36,7 +36,7 @@ namespace GestioneIscritti.Tests
 
         [Theory]
         [InlineData("DATEADD(DAY,5,Convert(date,AnagraficaPersona.DataNascita)) <= GETDATE()")]                   // AlertProvvedimenti.cs:56
-        [InlineData("Convert(Datetime, '13/12/2026', 103) > Convert(date, DataNascita)")]                         // FrmRegistro.2.cs:398
+        [InlineData("Convert(Datetime, '13/12/2026', 103) > Convert(date, DataNascita)")]                         // FrmRegistro.Navigazione.cs:398
         [InlineData("Cognome Like 'TRADUZIONE%' And Nome = 'MARIA'")]                                             // FrmEsamiStatoPraticanti.cs:645
         [InlineData("Rtrim(Cognome) + Rtrim(Nome) >= 'traduzione'")]                                               // ConsegnaTesserini.cs:87
         [InlineData("isnull(AnagraficaPersona.IdAnagrafica, '') <> '' And isnull([ProvinciaNascita],'0') = 0")]   // RicevuteRimborsi.cs:996, ControlloAmmissibilit_EsameStato.cs:109
