@@ -13,7 +13,7 @@ namespace DataEntityThier
     {
         private DataInterface _dataInterface = new DataInterface();
         private UtilitiesSupport util = new UtilitiesSupport();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
         #region Metodi di interfaccia
         /// <summary>
         /// Validates the main member form. It returns false with the message and the control to

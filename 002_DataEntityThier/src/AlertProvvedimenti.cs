@@ -16,7 +16,7 @@ namespace DataEntityThier
         #region ITable Members
 
         private UtilitiesSupport util = new UtilitiesSupport();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
         private DataInterface _dataInterface = new DataInterface();
         /// <summary>
         /// Holds the values for the next insert. It is shared across calls, so each

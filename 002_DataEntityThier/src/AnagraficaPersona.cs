@@ -13,7 +13,7 @@ namespace DataEntityThier
     {
         //classe di utilità
         UtilitiesSupport util = new UtilitiesSupport();
-        Algorithms algol = new Algorithms();
+        Algorithms algorithms = new Algorithms();
         #region Metodi
         public bool controlloDati(Hashtable item, out string message, out string focusname, out bool warning)
         {
@@ -116,7 +116,7 @@ namespace DataEntityThier
                         warning = false;
                         return false;
                     }
-                    if (!algol.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), Convert.ToInt32(item["matricola"].ToString().Trim())))
+                    if (!algorithms.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), Convert.ToInt32(item["matricola"].ToString().Trim())))
                     {
                         message = "Matricola errata";
                         focusname = "matricola";

@@ -31,7 +31,7 @@ namespace DataEntityThier {
         private int m_totaleDiff = 0;
         //end
         private DataInterface _dataInterface = new DataInterface();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
         //input from datagridviews
         private DataGridView _sospensioniDt;
         private short _giorniDipendenza;
@@ -399,7 +399,7 @@ namespace DataEntityThier {
                 m_statoErrDesc = "data iniziale o finale non valorizzate.";
             } else {
                 int diff = 0;
-                diff = algol.DiffDate(m_dataInizioPrat, m_dataFinePrat, "g");
+                diff = algorithms.DiffDate(m_dataInizioPrat, m_dataFinePrat, "g");
                 if (diff < 0) {                    
                     m_statoErr = 2;
                     m_statoErrDesc = "calcolo dei giorni di pratica ad oggi negativo.";
@@ -471,12 +471,12 @@ namespace DataEntityThier {
             // With no resumption yet, all days from start to suspension count as practice and the
             // suspension count stays 0.
             if (dataRipresa.Trim() == "")
-                _giornipratica = Convert.ToInt16(algol.DiffDate(dataInizio, dataSospensione, "g"));
+                _giornipratica = Convert.ToInt16(algorithms.DiffDate(dataInizio, dataSospensione, "g"));
             else {
                 // The "g-1" mode is used for both spans ending at the resumption date, so the
                 // resumption day itself is treated consistently in both.
-                _giornisospensione = Convert.ToInt16(algol.DiffDate(dataSospensione, dataRipresa, "g-1"));
-                _giornipratica = Convert.ToInt16(algol.DiffDate(dataInizio, dataRipresa, "g-1"));
+                _giornisospensione = Convert.ToInt16(algorithms.DiffDate(dataSospensione, dataRipresa, "g-1"));
+                _giornipratica = Convert.ToInt16(algorithms.DiffDate(dataInizio, dataRipresa, "g-1"));
                 // Practice days run from the start up to the resumption minus the suspended days,
                 // floored at 0. Example: start 1 Jan, suspension 1 Mar, resumption 1 May gives
                 // practice and suspension counts whose difference excludes March and April.
@@ -506,7 +506,7 @@ namespace DataEntityThier {
                     break;
                 case "F":
                 case "P":
-                    _giorniCumulo = Convert.ToInt16(algol.DiffDate(dataInizio, dataFine, "g"));
+                    _giorniCumulo = Convert.ToInt16(algorithms.DiffDate(dataInizio, dataFine, "g"));
                     break;
                 case "D":
                     // Employment that starts on or after 2012-08-16 counts in full. Earlier
@@ -514,9 +514,9 @@ namespace DataEntityThier {
                     // double, which rounds to the nearest even value rather than truncating.
                     // Example: 365 days before that date gives 146.
                     if (Convert.ToDateTime(dataInizio) >= Convert.ToDateTime("2012-08-16")) {
-                        _giorniCumulo = Convert.ToInt16(algol.DiffDate(dataInizio, dataFine, "g"));
+                        _giorniCumulo = Convert.ToInt16(algorithms.DiffDate(dataInizio, dataFine, "g"));
                     } else
-                        _giorniCumulo = Convert.ToInt16(algol.DiffDate(dataInizio, dataFine, "g") * 0.40);
+                        _giorniCumulo = Convert.ToInt16(algorithms.DiffDate(dataInizio, dataFine, "g") * 0.40);
                     break;
                 default:
                     break;
@@ -528,7 +528,7 @@ namespace DataEntityThier {
             UtilitiesSupport _sup = new UtilitiesSupport();
             // Seniority is counted in whole years ("a") from the registration date to the system
             // date. Both dates are normalized the same way as in the query below.
-            int anzianità = Convert.ToInt16(algol.DiffDate(
+            int anzianità = Convert.ToInt16(algorithms.DiffDate(
                                         _sup.normalize(_dataIscrizioneAlbo.ToShortDateString(), "datetime"),
                                         _sup.normalize(_dataSistema.ToShortDateString(), "datetime"), 
                                         "a"));

@@ -196,6 +196,6 @@ namespace DataEntityThier
         }
         private DataInterface _dataInterface = new DataInterface();
         UtilitiesSupport util = new UtilitiesSupport();
-        Algorithms algol = new Algorithms();
+        Algorithms algorithms = new Algorithms();
     }
 }

@@ -10,7 +10,7 @@ namespace DataEntityThier
     {
         DataInterface _dataInterface = new DataInterface();
         UtilitiesSupport util = new UtilitiesSupport();
-        Algorithms algol = new Algorithms();
+        Algorithms algorithms = new Algorithms();
         #region _____________________Dichiarazioni Interface ITable_____________________________
         public bool controlloDati(Hashtable item, out string message, out string focusname, out bool warning)
         {

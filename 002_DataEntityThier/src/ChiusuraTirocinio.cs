@@ -11,7 +11,7 @@ namespace DataEntityThier
     {
         private DataInterface _dataInterface = new DataInterface();
         private UtilitiesSupport util = new UtilitiesSupport();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
         public bool controlloDati(System.Collections.Hashtable item, out string message, out string focusname, out bool warning)
         {
             try

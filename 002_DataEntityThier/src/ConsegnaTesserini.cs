@@ -39,7 +39,7 @@ namespace DataEntityThier
         public string FiltroPosGiur { get { return _filtroPosGiur; } set { _filtroPosGiur = value; } }
 
         DataInterface _dataInterface = new DataInterface();
-        Algorithms algol = new Algorithms();
+        Algorithms algorithms = new Algorithms();
         UtilitiesSupport util = new UtilitiesSupport();
 
         public ConsegnaTesserini(DateTime DataSistema)

@@ -12,7 +12,7 @@ namespace DataEntityThier
     {
         #region Attributi Protetti
         private DataInterface _dataInterface = new DataInterface();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
         private UtilitiesSupport util = new UtilitiesSupport();
         int _matricolaDa;
         int _matricolaA;

@@ -205,7 +205,7 @@ namespace DataEntityThier
         /// </summary>
         private string[] _esoneriDescrizione = { "Non Esonerato", "Non Iscritto", "Cancellato", "Esonero per Anzianità","Trasferimento - regolarità contributiva", "Esonero Deliberato", "Deceduto - quota non dovuta", "Trasferimento - irregolarità contributiva", "Deceduto - quota dovuta", "Cancellazione per Trasferimento - quota dovuta", "Cancellazione per Trasferimento - quota no dovuta" };
         private DataInterface _dataInterface = new DataInterface();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
         private UtilitiesSupport util = new UtilitiesSupport();
         public ControlloContributivoIscritti(DateTime DataSistema)
         {

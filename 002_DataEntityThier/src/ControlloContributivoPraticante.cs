@@ -83,7 +83,7 @@ namespace DataEntityThier
             set { _soloPraticanti = value; }
         }
         private DataInterface _dataInterface = new DataInterface();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
         private UtilitiesSupport util = new UtilitiesSupport();
         private DateTime _dataSistema;
         private int _matricolaControllo;
@@ -205,17 +205,17 @@ namespace DataEntityThier
                         nd["Anno"] = Convert.ToInt32(dr["DataRichiesta"].ToString().Substring(0, 4));
                     else
                         throw new Exception("data richiesta mancante o errata");
-                    algol.IdDatiPraticante = Convert.ToInt32(dr["IdDatiPraticante"]);
-                    algol.DataInizioTirocinio = dr["DataInizioTirocinio"].ToString();
-                    algol.DataFineTirocinio = dr["DataFineTirocinio"].ToString();
+                    algorithms.IdDatiPraticante = Convert.ToInt32(dr["IdDatiPraticante"]);
+                    algorithms.DataInizioTirocinio = dr["DataInizioTirocinio"].ToString();
+                    algorithms.DataFineTirocinio = dr["DataFineTirocinio"].ToString();
                     // The msg output is empty when the computed amount applies; any text in it is
                     // treated below as an exemption.
-                    nd["Dovuto"] = algol.DeterminaDovutoiscrizionePraticante(Convert.ToInt32(riga["matricola"].ToString()), Convert.ToDouble(dr["Dovuto"].ToString()), dr["DataRichiesta"].ToString(), out msg);
+                    nd["Dovuto"] = algorithms.DeterminaDovutoiscrizionePraticante(Convert.ToInt32(riga["matricola"].ToString()), Convert.ToDouble(dr["Dovuto"].ToString()), dr["DataRichiesta"].ToString(), out msg);
                     nd["Rateizzato"] = dr["SeRateizzVersamento"];
                     nd["Versato"] = riga["ImportoVersato"];
                     nd["VersamentoRimborsato"] = riga["ImportoRimborsato"];
                     // To pay = due - (paid - refunded); for example 500 - (300 - 50) = 250.
-                    nd["DaVersare"] = Math.Round((algol.DeterminaDovutoiscrizionePraticante(Convert.ToInt32(riga["matricola"].ToString()), Convert.ToDouble(dr["Dovuto"].ToString()), dr["DataRichiesta"].ToString(), out msg) - (Convert.ToDouble(riga["ImportoVersato"]) - Convert.ToDouble(riga["ImportoRimborsato"]))),2,MidpointRounding.AwayFromZero);
+                    nd["DaVersare"] = Math.Round((algorithms.DeterminaDovutoiscrizionePraticante(Convert.ToInt32(riga["matricola"].ToString()), Convert.ToDouble(dr["Dovuto"].ToString()), dr["DataRichiesta"].ToString(), out msg) - (Convert.ToDouble(riga["ImportoVersato"]) - Convert.ToDouble(riga["ImportoRimborsato"]))),2,MidpointRounding.AwayFromZero);
                     // When msg is set, what was paid is taken as the due amount and nothing is
                     // left to pay.
                     if (msg != "")
@@ -240,7 +240,7 @@ namespace DataEntityThier
                         int numGiorni = 0;
                         // The number of days from the request date to the reference date.
                         // Instalments are checked only when that date is not in the future.
-                        numGiorni = algol.DiffDate(dr["DataRichiesta"].ToString(), util.normalize(_dataSistema.ToString(), "datetime"), "g");
+                        numGiorni = algorithms.DiffDate(dr["DataRichiesta"].ToString(), util.normalize(_dataSistema.ToString(), "datetime"), "g");
                         if (numGiorni >= 0)
                         {
                             DataTable drateizz;
@@ -293,7 +293,7 @@ namespace DataEntityThier
                         if (util.IsDate(util.DataNormal(dr["DataInizioTirocinio"].ToString()), false))
                         { 
                             numGiorni = 0;
-                            numGiorni = algol.DiffDate(dr["DataInizioTirocinio"].ToString(), util.normalize(_dataSistema.ToString(), "datetime"), "g");
+                            numGiorni = algorithms.DiffDate(dr["DataInizioTirocinio"].ToString(), util.normalize(_dataSistema.ToString(), "datetime"), "g");
                             if (numGiorni >= 0)
                             {
                             DataTable drateizz2 = _dataInterface.returnData("*", "TabellaDettaglioRateizzazionePraticanti",
@@ -324,7 +324,7 @@ namespace DataEntityThier
                     }
                     nd["RateScoperte"] = rsco;
                     // Recomputed in the same way as DaVersare; this call also refreshes msg.
-                    double deb = Math.Round((algol.DeterminaDovutoiscrizionePraticante(Convert.ToInt32(riga["matricola"].ToString()), Convert.ToDouble(dr["Dovuto"].ToString()), dr["DataRichiesta"].ToString(), out msg) - (Convert.ToDouble(riga["ImportoVersato"]) - Convert.ToDouble(riga["ImportoRimborsato"]))),2,MidpointRounding.AwayFromZero);
+                    double deb = Math.Round((algorithms.DeterminaDovutoiscrizionePraticante(Convert.ToInt32(riga["matricola"].ToString()), Convert.ToDouble(dr["Dovuto"].ToString()), dr["DataRichiesta"].ToString(), out msg) - (Convert.ToDouble(riga["ImportoVersato"]) - Convert.ToDouble(riga["ImportoRimborsato"]))),2,MidpointRounding.AwayFromZero);
                     if (msg != "")
                     {
                         deb = 0;

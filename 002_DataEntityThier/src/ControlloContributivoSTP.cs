@@ -61,7 +61,7 @@ namespace DataEntityThier
         private string[] _esoneriDescrizione = { "Non Esonerato", "Non Iscritto","Cancellato","Esonero per Anzianità","Trasferimento - regolarità contributiva","Esonero Deliberato","Deceduto - quota non dovuta","Trasferimento - irregolarità contributiva","Deceduto - quota dovuta", "Cancellazione per Trasferimento - quota dovuta", "Cancellazione per Trasferimento - quota no dovuta" };
         
         private DataInterface _dataInterface = new DataInterface();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
         private UtilitiesSupport util = new UtilitiesSupport();
         /// <summary>
         /// Kept at class level so the catch in EseguiControllo can report the member being

@@ -11,7 +11,7 @@ namespace DataEntityThier
     public class ControlloRiepilogativoIscritti
     {
         DataInterface _dataInterface = new DataInterface();
-        Algorithms algol = new Algorithms();
+        Algorithms algorithms = new Algorithms();
         UtilitiesSupport util = new UtilitiesSupport();
         //---------------------------------
         short _annoIniziale;

@@ -107,7 +107,7 @@ namespace DataEntityThier
 
         
         DataInterface _dataInterface = new DataInterface();
-        Algorithms algol = new Algorithms();
+        Algorithms algorithms = new Algorithms();
         UtilitiesSupport util = new UtilitiesSupport();
         /// <summary>
         /// costruttore della classe

@@ -15,7 +15,7 @@ namespace DataEntityThier
 {
     public partial class Esterni : ITable
     {
-        Algorithms algol = new Algorithms();
+        Algorithms algorithms = new Algorithms();
         UtilitiesSupport util = new UtilitiesSupport();
         DataInterface _dataInterface = new DataInterface();
         /// <summary>
@@ -39,7 +39,7 @@ namespace DataEntityThier
 
                 // Whether a member number is valid depends on the selected legal position, so that
                 // combo value must be set alongside the number.
-                if (!algol.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), System.Convert.ToInt32(item["matricola"].ToString().Trim())))
+                if (!algorithms.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), System.Convert.ToInt32(item["matricola"].ToString().Trim())))
                 {
                     message = "Matricola errata";
                     focusname = "matricola";

@@ -12,7 +12,7 @@ namespace DataEntityThier
     {
         DataInterface _dataInterface = new DataInterface();
         UtilitiesSupport util = new UtilitiesSupport();
-        Algorithms algol = new Algorithms();
+        Algorithms algorithms = new Algorithms();
         public bool controlloDati(Hashtable item, out string message, out string focusname, out bool warning)
         {
             try
@@ -25,7 +25,7 @@ namespace DataEntityThier
                     return false;
                 }
 
-                if (!algol.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), Convert.ToInt32(item["matricola"].ToString().Trim())))
+                if (!algorithms.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), Convert.ToInt32(item["matricola"].ToString().Trim())))
                 {
                     message = "Matricola errata";
                     focusname = "matricola";

@@ -34,7 +34,7 @@ namespace DataEntityThier
                     focusname = "matricola";
                     return false;
                 }
-                if (!algol.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), Convert.ToInt32(item["matricola"].ToString().Trim())))
+                if (!algorithms.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), Convert.ToInt32(item["matricola"].ToString().Trim())))
                 {
                     message = "Matricola errata";
                     focusname = "matricola";
@@ -303,7 +303,7 @@ namespace DataEntityThier
 
         private DataInterface _dataInterface = new DataInterface();
         private UtilitiesSupport util = new UtilitiesSupport();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
         #region membri di ITable non usati (come RicercaAnagrafica)
         public bool generaXmlUpdate(System.Collections.Hashtable item, System.Data.DataRow dr, out System.Xml.Linq.XDocument xsql, out string message)
         {

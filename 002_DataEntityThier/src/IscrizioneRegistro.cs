@@ -12,7 +12,7 @@ namespace DataEntityThier
         private DataInterface _dataInterface = new DataInterface();
      
         private UtilitiesSupport util = new UtilitiesSupport();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
         
         #region implementazione dell'interfaccia
         /// <summary>
@@ -33,7 +33,7 @@ namespace DataEntityThier
 
 
                 //'Controllo matricola 
-                if (!algol.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(),
+                if (!algorithms.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(),
                     Convert.ToInt32(item["matricola"].ToString().Trim())))
                 {
                     message = "Matricola errata";
@@ -56,7 +56,7 @@ namespace DataEntityThier
                     return false;
                 }
 
-                if (algol.DiffDate((util.normalize(item["datainiziotirocinio"].ToString().Trim(), "datetime")),(
+                if (algorithms.DiffDate((util.normalize(item["datainiziotirocinio"].ToString().Trim(), "datetime")),(
                     util.normalize(item["datarichiesta"].ToString().Trim(), "datetime")), "g") > 15)
                 {
                     message = "Il tirocinio deve iniziare massimo 15 giorni prima dalla richiesta";

@@ -93,7 +93,7 @@ namespace DataEntityThier
             set { _filtroPosGiur = value; }
         }
         DataInterface _dataInterface = new DataInterface();
-        Algorithms algol = new Algorithms();
+        Algorithms algorithms = new Algorithms();
         UtilitiesSupport util = new UtilitiesSupport();
         /// <summary>
         /// DataSistema is only stored; the filters start out neutral, so with no filters set,

@@ -151,7 +151,7 @@ namespace DataEntityThier
         #endregion
         #region Data Access
         DataInterface _dataInterface = new DataInterface();
-        Algorithms algol = new Algorithms();
+        Algorithms algorithms = new Algorithms();
         UtilitiesSupport util = new UtilitiesSupport();
         #endregion
         #region Public methods

@@ -11,7 +11,7 @@ namespace DataEntityThier
     {
         private DataInterface _dataInterface = new DataInterface();
         private UtilitiesSupport util = new UtilitiesSupport();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
 
         public bool controlloDati(Hashtable item, out string message, out string focusname, out bool warning)
         {
@@ -33,7 +33,7 @@ namespace DataEntityThier
                 else
                 // verifica matricola...
                 {
-                    if (algol.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), Convert.ToInt32(item["matricola"].ToString().Trim())) == false)
+                    if (algorithms.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), Convert.ToInt32(item["matricola"].ToString().Trim())) == false)
                     {
                         message = "Matricola errata";
                         focusname = "matricola";

@@ -16,7 +16,7 @@ namespace DataEntityThier
         /// Helpers shared by the validation and the XML building below.
         /// </summary>
         UtilitiesSupport util = new UtilitiesSupport();
-        Algorithms algol = new Algorithms();
+        Algorithms algorithms = new Algorithms();
         DataInterface _dataInterface = new DataInterface();
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace DataEntityThier
                     return false;
                 }
                 //- Matricola specificata è errata  /  Numero  matricola errato
-                if (!algol.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), Convert.ToInt32(item["matricola"].ToString().Trim())))
+                if (!algorithms.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), Convert.ToInt32(item["matricola"].ToString().Trim())))
                 {
                     message = "Matricola errata";
                     focusname = "matricola";

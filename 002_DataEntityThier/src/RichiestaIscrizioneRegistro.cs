@@ -13,7 +13,7 @@ namespace DataEntityThier
     {
         DataInterface _dataInterface = new DataInterface();
         UtilitiesSupport util = new UtilitiesSupport();
-        Algorithms algol = new Algorithms();
+        Algorithms algorithms = new Algorithms();
 
         /// <summary>
         /// Checks the fields in a fixed order and stops at the first failure. It returns false with
@@ -38,7 +38,7 @@ namespace DataEntityThier
                 }
 
                 //controlla matricola e tipo posizione
-                if (!algol.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), Convert.ToInt32(item["matricola"].ToString().Trim())))
+                if (!algorithms.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), Convert.ToInt32(item["matricola"].ToString().Trim())))
                 {
                     message = "Matricola errata";
                     focusname = "matricola";

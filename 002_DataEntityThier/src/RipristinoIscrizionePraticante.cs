@@ -16,7 +16,7 @@ namespace DataEntityThier
         #region "Interfaccia"
         private DataInterface _dataInterface = new DataInterface();
         private UtilitiesSupport util = new UtilitiesSupport();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
 
 
         /***  Controllo dei dati su campi singoli */

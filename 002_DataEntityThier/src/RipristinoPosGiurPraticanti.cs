@@ -12,7 +12,7 @@ namespace DataEntityThier
     {
         private DataInterface _dataInterface = new DataInterface();
         private UtilitiesSupport util = new UtilitiesSupport();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
 
         /// <summary>
         /// The checks run in order and the first one that fails sets the message. The item must

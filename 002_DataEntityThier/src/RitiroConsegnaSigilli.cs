@@ -43,7 +43,7 @@ namespace DataEntityThier
         public int NumSigillo { get => _numSigillo; set => _numSigillo = value; }
 
         private DataInterface _dataInterface = new DataInterface();
-        Algorithms algol = new Algorithms();
+        Algorithms algorithms = new Algorithms();
         UtilitiesSupport util = new UtilitiesSupport();
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace DataEntityThier
     public class ScadenzarioRelazioniPraticanti
     {
         private DataInterface _dataInterface = new DataInterface();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
         private UtilitiesSupport util = new UtilitiesSupport();
         #region proprieta
         private DateTime _dataSistema;

@@ -49,7 +49,7 @@ namespace DataEntityThier
         private string _filtroPosGiur;
 
         private DataInterface _dataInterface = new DataInterface();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
         private UtilitiesSupport util = new UtilitiesSupport();
 
         /* Si è scelto DataSistema per poterne testare anche il funzionamento */

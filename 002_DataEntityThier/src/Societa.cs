@@ -9,7 +9,7 @@ namespace DataEntityThier
     public class Societa : ITable
     {
         UtilitiesSupport util = new UtilitiesSupport();
-        Algorithms algol = new Algorithms();
+        Algorithms algorithms = new Algorithms();
         DataInterface _dataInterface = new DataInterface();
 
         public bool controlloDati(Hashtable item, out string message, out string focusname, out bool warning)
@@ -59,7 +59,7 @@ namespace DataEntityThier
                     return false;
 
                 }
-                if (!algol.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), Convert.ToInt32(item["matricola"].ToString().Trim())))
+                if (!algorithms.ValidaMatricola(item["cboposizionegiuridica"].ToString().Trim(), Convert.ToInt32(item["matricola"].ToString().Trim())))
                 {
                     message = "Matricola errata";
                     focusname = "matricola";

@@ -15,7 +15,7 @@ namespace DataEntityThier
     {
         private DataInterface _dataInterface = new DataInterface();
         private UtilitiesSupport util = new UtilitiesSupport();
-        private Algorithms algol = new Algorithms();
+        private Algorithms algorithms = new Algorithms();
         #region controllo
         /// <summary>
         /// Controlla dati

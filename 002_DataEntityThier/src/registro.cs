@@ -19,7 +19,7 @@ namespace DataEntityThier
     {
         DataInterface _dataInterface = new DataInterface();
         UtilitiesSupport util = new UtilitiesSupport();
-        Algorithms algol = new Algorithms();
+        Algorithms algorithms = new Algorithms();
 
         /// <summary>
         /// Validates the main trainee form. Every key read here must be present in the hashtable; a
@@ -85,7 +85,7 @@ namespace DataEntityThier
                     // DiffDate is given the start date first and the request date second, with
                     // unit "g". The start may be at most 15 days from the request; 16 is rejected
                     // and 15 is accepted.
-                    if (algol.DiffDate(util.normalize(item["datainiziotirocinio"].ToString().Trim(), "datetime"),
+                    if (algorithms.DiffDate(util.normalize(item["datainiziotirocinio"].ToString().Trim(), "datetime"),
                                               util.normalize(item["datarichiesta"].ToString().Trim(), "datetime"), "g") > 15)
                     {
                         message = "Il tirocinio deve iniziare massimo 15 giorni prima dalla richiesta";
