@@ -403,8 +403,8 @@ namespace DataEntityThier
                 count += 1;
                 int iResult = count;
                 count += 1;
-                XElement GridMa = xsql.Element("row");
-                GridMa.Add(new XElement("table" + iResult.ToString(),
+                XElement rowElement = xsql.Element("row");
+                rowElement.Add(new XElement("table" + iResult.ToString(),
                                new XAttribute("name", "DatiSocProf"),
                                new XAttribute("action", "insert"),
                                new XAttribute("primarykeyname", "IdDatiSocProf"),
