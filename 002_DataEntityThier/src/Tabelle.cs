@@ -368,7 +368,7 @@ namespace DataEntityThier
                             if (item["ModalitaForm"].ToString() == "modifica")
                             {
                                 String membro = "";
-                                int istancia = -1;
+                                int indiceRiga = -1;
                                 DataGridView DgvRighe = (DataGridView)item["DgvRighe"];
                                 // Every row is compared with every other row by UserId, skipping
                                 // itself by index. For example, if rows 0 and 2 share a UserId,
@@ -378,10 +378,10 @@ namespace DataEntityThier
                                 foreach (DataGridViewRow row in DgvRighe.Rows )
                                 {
                                     membro = row.Cells["UserId"].Value.ToString();
-                                    istancia = row.Index;
+                                    indiceRiga = row.Index;
                                     foreach (DataGridViewRow irow in DgvRighe.Rows)
                                     {
-                                        if (membro == irow.Cells["UserId"].Value.ToString() && istancia != irow.Index)
+                                        if (membro == irow.Cells["UserId"].Value.ToString() && indiceRiga != irow.Index)
                                         {
                                             message = "Attenzione!! L'utente " + row.Cells["Utente"].Value.ToString() + " è stato inserito in elenco più di una volta!";
                                             focusname = "";
