@@ -86,19 +86,19 @@ namespace DataEntityThier
                 // The timeout is in milliseconds: 1200000 is 20 minutes.
                 request.Timeout = 1200000;
                 request.Credentials = new NetworkCredential(_ftpusername, _ftpPassword);
-                byte[] filePyte;
+                byte[] fileBytes;
                 using (var fs = System.IO.File.Open(_pathFileUpload,
                                  System.IO.FileMode.Open))
                 {
                     var binaryReader = new System.IO.BinaryReader(fs);
                     // The whole file is read into memory. The int cast limits it to files under 2
                     // GB.
-                    filePyte = binaryReader.ReadBytes((int)fs.Length);
+                    fileBytes = binaryReader.ReadBytes((int)fs.Length);
                 }
                 // ContentLength has to be set before GetRequestStream, so the file is read first.
-                request.ContentLength = filePyte.Length;
+                request.ContentLength = fileBytes.Length;
                 System.IO.Stream reqStream = request.GetRequestStream();
-                reqStream.Write(filePyte, 0, filePyte.Length);
+                reqStream.Write(fileBytes, 0, fileBytes.Length);
                 reqStream.Close();
 
                 // The FTP upload finishes here, before the web page runs, so the page only sees a
@@ -151,16 +151,16 @@ namespace DataEntityThier
                 request.Method = WebRequestMethods.Ftp.UploadFile;
                 request.Timeout = 1200000;
                 request.Credentials = new NetworkCredential(_ftpusername, _ftpPassword);
-                byte[] filePyte;
+                byte[] fileBytes;
                 using (var fs = System.IO.File.Open(_pathFileUpload,
                                  System.IO.FileMode.Open))
                 {
                     var binaryReader = new System.IO.BinaryReader(fs);
-                    filePyte = binaryReader.ReadBytes((int)fs.Length);
+                    fileBytes = binaryReader.ReadBytes((int)fs.Length);
                 }
-                request.ContentLength = filePyte.Length;
+                request.ContentLength = fileBytes.Length;
                 System.IO.Stream reqStream = request.GetRequestStream();
-                reqStream.Write(filePyte, 0, filePyte.Length);
+                reqStream.Write(fileBytes, 0, fileBytes.Length);
                 reqStream.Close();
 
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
