@@ -126,12 +126,12 @@ namespace DataEntityThier
 
                 // A blank entry is added so callers get an empty first choice. The OrderBy that
                 // follows puts it first, because the empty string sorts before any non-empty code.
-                Titolario DataTollarioObj = new Titolario();
-                DataTollarioObj.CodiceArgomento_XML = "";
-                DataTollarioObj.DescrizioneArgomento_XML = "";
-                DataTollarioObj.CodiceSettore_XML = "";
-                DataTollarioObj.DescrizioneSettore_XML = "";
-                ELetTitolario.Add(DataTollarioObj);
+                Titolario DataTitolarioObj = new Titolario();
+                DataTitolarioObj.CodiceArgomento_XML = "";
+                DataTitolarioObj.DescrizioneArgomento_XML = "";
+                DataTitolarioObj.CodiceSettore_XML = "";
+                DataTitolarioObj.DescrizioneSettore_XML = "";
+                ELetTitolario.Add(DataTitolarioObj);
                 ELetTitolario = ELetTitolario.OrderBy(x => x.CodiceSettore_XML).ToList();
 
 
@@ -356,31 +356,31 @@ namespace DataEntityThier
                 // The first classification entry is always sent with _codArg0, even if that is
                 // null or empty. The second and third entries are added only when _codArg1 and
                 // _codArg2 are non-empty.
-                List<Titolario> ELetTollario = new List<Titolario>();
+                List<Titolario> ELetTitolario = new List<Titolario>();
 
-                Titolario DataTollarioObj = new Titolario();
-                DataTollarioObj.CodiceSettore_XML = _codSettore;
-                DataTollarioObj.CodiceArgomento_XML = _codArg0;
-                ELetTollario.Add(DataTollarioObj);
+                Titolario DataTitolarioObj = new Titolario();
+                DataTitolarioObj.CodiceSettore_XML = _codSettore;
+                DataTitolarioObj.CodiceArgomento_XML = _codArg0;
+                ELetTitolario.Add(DataTitolarioObj);
 
                 if ((_codArg1 ?? "") != "")
                 {
-                    DataTollarioObj = new Titolario();
-                    DataTollarioObj.CodiceSettore_XML = _codSettore;
-                    DataTollarioObj.CodiceArgomento_XML = _codArg1;
-                    ELetTollario.Add(DataTollarioObj);
+                    DataTitolarioObj = new Titolario();
+                    DataTitolarioObj.CodiceSettore_XML = _codSettore;
+                    DataTitolarioObj.CodiceArgomento_XML = _codArg1;
+                    ELetTitolario.Add(DataTitolarioObj);
                 }
 
                 if ((_codArg2 ?? "") != "")
                 {
-                    DataTollarioObj = new Titolario();
-                    DataTollarioObj.CodiceSettore_XML = _codSettore;
-                    DataTollarioObj.CodiceArgomento_XML = _codArg2;
-                    ELetTollario.Add(DataTollarioObj);
+                    DataTitolarioObj = new Titolario();
+                    DataTitolarioObj.CodiceSettore_XML = _codSettore;
+                    DataTitolarioObj.CodiceArgomento_XML = _codArg2;
+                    ELetTitolario.Add(DataTitolarioObj);
                 }
 
 
-                DataProtObj.Titolario_XML = ELetTollario.ToArray();
+                DataProtObj.Titolario_XML = ELetTitolario.ToArray();
 
                 // Exactly one individual sender or recipient is sent, identified by matricola.
                 List<AnagraficaGeometri> EletMitteDest = new List<AnagraficaGeometri>();
