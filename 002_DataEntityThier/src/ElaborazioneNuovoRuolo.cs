@@ -162,7 +162,7 @@ namespace DataEntityThier
                 Boolean okEq;
                 String Esclusione;
                 DataRow dr, dr2;
-                DataTable TavolaVarifica;
+                DataTable TavolaVerifica;
                 DataRow[] drC;
                 DateTime DataDa, DataA;
                 System.Xml.Linq.XElement xelemTable;
@@ -314,7 +314,7 @@ namespace DataEntityThier
                                 dr2["Segnalazione"] = Esclusione;
                                 if (okEq)
                                 {
-                                    TavolaVarifica = objAccesso.returnData("*", "TmpRuoli",
+                                    TavolaVerifica = objAccesso.returnData("*", "TmpRuoli",
                                                                 "AnnoRuolo = " + _annoRuolo.ToString() +
                                                                 " and  AnnoCompetenza = " + dr2["AnnoCompetenza"].ToString() +
                                                                 " and  TipoRuolo = '" + _tipoRuolo.Trim().Replace("'", "''") + "'" +
@@ -324,7 +324,7 @@ namespace DataEntityThier
                                     // competence year, type, tribute and member is reported but
                                     // never counted twice. This is why running with
                                     // CancellaPrecedenti false does not duplicate entries.
-                                    if (TavolaVarifica.Rows.Count > 0)
+                                    if (TavolaVerifica.Rows.Count > 0)
                                     {
                                         dr2["ValidoRuolo"] = 0;
                                         okEq = false;
@@ -388,13 +388,13 @@ namespace DataEntityThier
                                     dr2["Segnalazione"] = Esclusione;
                                     if (okEq)
                                     {
-                                        TavolaVarifica = objAccesso.returnData("*", "TmpRuoli",
+                                        TavolaVerifica = objAccesso.returnData("*", "TmpRuoli",
                                                                 "AnnoRuolo = " + _annoRuolo.ToString() +
                                                                 " and  AnnoCompetenza = " + dr2["AnnoCompetenza"].ToString() +
                                                                 " and  TipoRuolo = '" + _tipoRuolo.Trim().Replace("'", "''") + "'" +
                                                                 " and  TipoTributo = '" + _tipoTributo.Trim().Replace("'", "''") + "'" +
                                                                 " and  IdDatiIscritto = " + dr2["IdDatiIscritto"].ToString(), "");
-                                        if (TavolaVarifica.Rows.Count > 0)
+                                        if (TavolaVerifica.Rows.Count > 0)
                                         {
                                             dr2["ValidoRuolo"] = 0;
                                             okEq = false;
