@@ -5,7 +5,6 @@ using System.Data.Common;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using DataEntityTelbera = DataEntityThier;
 
 
 namespace LanveVel
@@ -24,11 +23,11 @@ namespace LanveVel
         string mPosizioneCorr;
         string mDataSistema;
 
-        DataEntityTelbera.DataInterface _dataInterface = new DataEntityTelbera.DataInterface();
+        DataEntityThier.DataInterface _dataInterface = new DataEntityThier.DataInterface();
         DataRow dr;
         Hashtable item = new Hashtable();      
 
-        DataEntityTelbera.UtilitiesSupport utilitiesSupport = new DataEntityTelbera.UtilitiesSupport();
+        DataEntityThier.UtilitiesSupport utilitiesSupport = new DataEntityThier.UtilitiesSupport();
 
         #endregion
 
@@ -81,11 +80,11 @@ namespace LanveVel
             try
             {
                 mIdDatiIscritto = Convert.ToInt32(recordDaModificare.Cells[0].Value.ToString());
-                DataEntityTelbera.SospensioneRevocaPraticanti getInfo = new DataEntityTelbera.SospensioneRevocaPraticanti();
+                DataEntityThier.SospensioneRevocaPraticanti getInfo = new DataEntityThier.SospensioneRevocaPraticanti();
                 // The row kept in dr is passed again to generaXmlUpdate when saving, so saving
                 // needs Modifica to have run first.
                 dr = getInfo.query("iscrittiPrat", "DatiPraticante.IdDatiPraticante = " + mIdDatiIscritto.ToString());
-                DataEntityTelbera.Algorithms funzioni = new DataEntityTelbera.Algorithms();
+                DataEntityThier.Algorithms funzioni = new DataEntityThier.Algorithms();
 
                 mDataSistema = Program.dataSistemaAccesso.ToString();
                 mIdAnagrafica = Convert.ToInt32(dr["IdAnagrafica"].ToString());
@@ -102,7 +101,7 @@ namespace LanveVel
                 CaricaCboPosizioneGiuridica();
 
                 // GRID PROVVEDIMENTI
-                DataEntityTelbera.GridDetailsQuery _griddetailRipPosGiur = new DataEntityTelbera.GridDetailsQuery();
+                DataEntityThier.GridDetailsQuery _griddetailRipPosGiur = new DataEntityThier.GridDetailsQuery();
                 _griddetailRipPosGiur.RipristinoPosGiurPraticantiGridDetail(mIdDatiIscritto.ToString());
                 DataTable dtab = _dataInterface.returnData(_griddetailRipPosGiur.itemName, _griddetailRipPosGiur.tableName, _griddetailRipPosGiur.whereCond, "DataDecorrenza Desc");
                 // ImpostaGrid hides column 0 and renames column 1, so it runs only when rows
@@ -137,7 +136,7 @@ namespace LanveVel
         {
             try
             {
-                DataEntityTelbera.CaricaComboBox cboPosizGiur = new DataEntityTelbera.CaricaComboBox();
+                DataEntityThier.CaricaComboBox cboPosizGiur = new DataEntityThier.CaricaComboBox();
                 cboposizionecorrente.Items.Clear();
                 // The current position, upper-cased and with quotes doubled, goes into the filter,
                 // so the list holds only the trainee's present position. SelectedIndex 0 throws if
@@ -218,7 +217,7 @@ namespace LanveVel
 
         private bool ControlloDati()
         {
-            DataEntityTelbera.RipristinoPosGiurPraticanti cd = new DataEntityTelbera.RipristinoPosGiurPraticanti();
+            DataEntityThier.RipristinoPosGiurPraticanti cd = new DataEntityThier.RipristinoPosGiurPraticanti();
             // The table is rebuilt before every check, so the validation sees the current grid
             // selection.
             impostaHashTableCampi();
@@ -303,7 +302,7 @@ namespace LanveVel
         {
             try
             {
-                DataEntityTelbera.RipristinoPosGiurPraticanti update = new DataEntityTelbera.RipristinoPosGiurPraticanti();
+                DataEntityThier.RipristinoPosGiurPraticanti update = new DataEntityThier.RipristinoPosGiurPraticanti();
                 System.Xml.Linq.XDocument xmlDocument;
                 string strErrore;
                 if (update.generaXmlUpdate(item, dr, out xmlDocument, out strErrore))
@@ -337,7 +336,7 @@ namespace LanveVel
             }
 
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["closeToolStripButton"].Enabled = true;
-            ((mdiForm)MdiParent).ToolStripPrincipale.Items["saveToolStripButton"].Enabled = new DataEntityTelbera.LevelSecurityUser("Gestione Praticanti", Program.userRoles).UserEnable;
+            ((mdiForm)MdiParent).ToolStripPrincipale.Items["saveToolStripButton"].Enabled = new DataEntityThier.LevelSecurityUser("Gestione Praticanti", Program.userRoles).UserEnable;
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["printToolStripButton"].Enabled = true;
             ((mdiForm)MdiParent).ToolStripPrincipale.Items["helpToolStripButton"].Enabled = true;
         }
