@@ -5,7 +5,6 @@ using DataEntityThier;
 using System.Windows;
 using System.Windows.Forms;
 using LanveVel;
-using DataEntity = DataEntityThier;
 using System.Configuration;
 using Microsoft.Office.Interop.Word;
 using CrystalDecisions.CrystalReports.Engine;
