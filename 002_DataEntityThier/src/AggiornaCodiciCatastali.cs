@@ -158,7 +158,7 @@ namespace DataEntityThier
                                             new XElement("itemvalue", new XAttribute("itemname", "DenominazioneEstera"), new XAttribute("value", util.normalize(denomEstera, "stringID")), new XAttribute("type", "int32")),
                                             new XElement("itemvalue", new XAttribute("itemname", "Stato"), new XAttribute("value", "IT"), new XAttribute("type", "string")),
                                             new XElement("itemvalue", new XAttribute("itemname", "StatoEsteso"), new XAttribute("value", "ITA"), new XAttribute("type", "string")),
-                                            new XElement("itemvalue", new XAttribute("itemname", "SeDeprecato"), new XAttribute("value", (int)0), new XAttribute("type", "bit")))
+                                            new XElement("itemvalue", new XAttribute("itemname", "SeDeprecato"), new XAttribute("value", 0), new XAttribute("type", "bit")))
                                             )
                                     );
                                 // A false result stops the import at this line; later lines and
@@ -189,7 +189,7 @@ namespace DataEntityThier
                                             new XElement("itemvalue", new XAttribute("itemname", "DenominazioneEstera"), new XAttribute("value", util.normalize(denomEstera, "stringID")), new XAttribute("type", "int32")),
                                             new XElement("itemvalue", new XAttribute("itemname", "Stato"), new XAttribute("value", "IT"), new XAttribute("type", "string")),
                                             new XElement("itemvalue", new XAttribute("itemname", "StatoEsteso"), new XAttribute("value", "ITA"), new XAttribute("type", "string")),
-                                            new XElement("itemvalue", new XAttribute("itemname", "SeDeprecato"), new XAttribute("value", (int)0), new XAttribute("type", "bit")))
+                                            new XElement("itemvalue", new XAttribute("itemname", "SeDeprecato"), new XAttribute("value", 0), new XAttribute("type", "bit")))
                                             )
                                             );
                                 // A new code always starts as not deprecated. The update path
@@ -242,7 +242,7 @@ namespace DataEntityThier
                                 new XElement("row",
                                     new XElement("table1", new XAttribute("name", "Belfiore"), new XAttribute("action", "update"), new XAttribute("nkeyaggiuntive", "0"), new XAttribute("primarykeyname", "Catastale"),
                                         new XAttribute("primarykeytype", "string"), new XAttribute("primarykeyvalue", util.normalize(riga["Catastale_Belfiore"].ToString(), "string")),
-                                        new XElement("itemvalue", new XAttribute("itemname", "SeDeprecato"), new XAttribute("value", (int)1), new XAttribute("type", "bit")))
+                                        new XElement("itemvalue", new XAttribute("itemname", "SeDeprecato"), new XAttribute("value", 1), new XAttribute("type", "bit")))
                                         )
                                  );
                             if (!_dataInterface.ModifyTable(docXml, _utente, "BELFIORE"))
@@ -350,7 +350,7 @@ namespace DataEntityThier
                                             new XElement("itemvalue", new XAttribute("itemname", "DenominazioneEstera"), new XAttribute("value", util.normalize(codSottocat, "stringID")), new XAttribute("type", "int32")),
                                             new XElement("itemvalue", new XAttribute("itemname", "Stato"), new XAttribute("value", util.normalize("", "stringID")), new XAttribute("type", "int32")),
                                             new XElement("itemvalue", new XAttribute("itemname", "StatoEsteso"), new XAttribute("value", util.normalize("", "stringID")), new XAttribute("type", "int32")),
-                                            new XElement("itemvalue", new XAttribute("itemname", "SeDeprecato"), new XAttribute("value", (int)0), new XAttribute("type", "bit")))
+                                            new XElement("itemvalue", new XAttribute("itemname", "SeDeprecato"), new XAttribute("value", 0), new XAttribute("type", "bit")))
                                             )
                                     );
                                 if (!_dataInterface.ModifyTable(docXml, _utente, "BELFIORE"))
@@ -378,7 +378,7 @@ namespace DataEntityThier
                                             new XElement("itemvalue", new XAttribute("itemname", "DenominazioneEstera"), new XAttribute("value", util.normalize(codSottocat, "stringID")), new XAttribute("type", "int32")),
                                             new XElement("itemvalue", new XAttribute("itemname", "Stato"), new XAttribute("value", util.normalize("", "stringID")), new XAttribute("type", "int32")),
                                             new XElement("itemvalue", new XAttribute("itemname", "StatoEsteso"), new XAttribute("value", util.normalize("", "stringID")), new XAttribute("type", "int32")),
-                                            new XElement("itemvalue", new XAttribute("itemname", "SeDeprecato"), new XAttribute("value", (int)0), new XAttribute("type", "bit")))
+                                            new XElement("itemvalue", new XAttribute("itemname", "SeDeprecato"), new XAttribute("value", 0), new XAttribute("type", "bit")))
                                             )
                                             );
                                 if (!_dataInterface.ModifyTable(docXml, _utente, "BELFIORE"))
@@ -420,7 +420,7 @@ namespace DataEntityThier
                                 new XElement("row",
                                     new XElement("table1", new XAttribute("name", "Belfiore"), new XAttribute("action", "update"), new XAttribute("nkeyaggiuntive", "0"), new XAttribute("primarykeyname", "Catastale"),
                                         new XAttribute("primarykeytype", "string"), new XAttribute("primarykeyvalue", util.normalize(riga["Catastale_Belfiore"].ToString(), "string")),
-                                        new XElement("itemvalue", new XAttribute("itemname", "SeDeprecato"), new XAttribute("value", (int)1), new XAttribute("type", "bit")))
+                                        new XElement("itemvalue", new XAttribute("itemname", "SeDeprecato"), new XAttribute("value", 1), new XAttribute("type", "bit")))
                                         )
                                  );
                             if (!_dataInterface.ModifyTable(docXml, _utente, "BELFIORE"))
