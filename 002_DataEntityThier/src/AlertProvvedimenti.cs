@@ -256,10 +256,7 @@ namespace DataEntityThier
         /// </summary>
         private bool ControlloDatiAlert()
         {
-            bool ris = true;
-
-
-            return ris;
+            return true;
         }
 
         private void Salva()

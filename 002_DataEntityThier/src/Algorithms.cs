@@ -284,9 +284,7 @@ namespace DataEntityThier
             int mMesiDifferenza = ((mDataFin.Month + mDataFin.Year * 12) - (mDataIni.Month + mDataIni.Year * 12));
             double mGgMesePrecedente = (mDataFin - mDataFin.AddMonths(1)).Days;
             double mDecGiorni = ((mDataIni.Day - mDataFin.Day) / mGgMesePrecedente);
-            double mRitMesi = mMesiDifferenza + mDecGiorni;
-
-            return mRitMesi;
+            return mMesiDifferenza + mDecGiorni;
         }
 
         public string VerificaseCancellazioneSospensioneIscrittoPermessa(string mIdDatiIscritto)

@@ -458,8 +458,7 @@ namespace DataEntityThier {
                 datainizio = datainizio.AddDays(diff + genSosp);
                 // The date is returned as ISO yyyy-MM-dd, replacing the input end date in the
                 // output.
-                string s0 = datainizio.ToString("yyyy-MM-dd");
-                return s0;
+                return datainizio.ToString("yyyy-MM-dd");
             }
             
         }

@@ -343,8 +343,7 @@ namespace DataEntityThier
 
 						foreach (DataColumn dc in row.Table.Columns)
 						{
-							string colonna = dc.ColumnName.Trim().ToLower();
-							switch (colonna)
+							switch (dc.ColumnName.Trim().ToLower())
 							{
 								case "matricola":
 									// codMatr is carried forward to the columns after it in the
