@@ -12,7 +12,7 @@ using Xunit;
 
 namespace GestioneIscritti.Tests
 {
-    // Issue 8, second half: cancellations, end of traineeship, account checks and the search dialogs,
+    // Cancellations, end of traineeship, account checks and the search dialogs,
     // each opened as the grid's context menu (or the calling form) opens it. Numbers 9911xx are this
     // file's own.
     public class FormsCancellazioniTests

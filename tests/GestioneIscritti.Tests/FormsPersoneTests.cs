@@ -12,7 +12,7 @@ using Xunit;
 namespace GestioneIscritti.Tests
 {
     /// <summary>
-    /// The forms of persons, requests and enrolments (issue 8, first half), opened as their grid or form opens them
+    /// The forms of persons, requests and enrolments, opened as their grid or form opens them
     /// (constructor, GridChoice, Modalita, ShowNewForm, Modifica on a row of the section's grid query) and driven
     /// through their own handlers; the opener is not frmGrid, as when FrmAlbo or FrmRegistro open them.
     /// </summary>
