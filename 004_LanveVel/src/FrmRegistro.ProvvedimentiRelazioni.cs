@@ -202,8 +202,7 @@ namespace LanveVel
         {
             //CONTROLLI INCROCIATI
 
-            string posGiahul = cboposizioneprovvedimenti.SelectedValue.ToString().Trim().ToUpper();
-            switch (posGiahul)
+            switch (cboposizioneprovvedimenti.SelectedValue.ToString().Trim().ToUpper())
             {
                 case "AP":
                     // For AP the resolution date is optional. The slashes from the mask are
