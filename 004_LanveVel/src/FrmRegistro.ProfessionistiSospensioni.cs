@@ -136,7 +136,7 @@ namespace LanveVel
             // even when a field check fails afterwards.
             ControlloProfessionista();
 
-            DataEntityThier.Registro virtualClass = new DataEntityThier.Registro();
+            DataEntityThier.Registro registro = new DataEntityThier.Registro();
             impostaHashTableCampiProfessionisti();
             string error;
             string inputControl;
@@ -144,7 +144,7 @@ namespace LanveVel
 
             // The key set built just above is checked as a whole; on failure error holds the
             // message and inputControl the name of the control to focus.
-            if (virtualClass.controlloDatiTab(itemProfessionisti, out error, out inputControl, out bError) == true)
+            if (registro.controlloDatiTab(itemProfessionisti, out error, out inputControl, out bError) == true)
             {
                 return true;
             }
@@ -328,12 +328,12 @@ namespace LanveVel
         {
 
 
-            DataEntityThier.CaricaComboBox virtualClass;
+            DataEntityThier.CaricaComboBox caricaCombo;
             string strEsito;
 
             try
             {
-                virtualClass = new DataEntityThier.CaricaComboBox();
+                caricaCombo = new DataEntityThier.CaricaComboBox();
 
                 switch (tabella)
                 {
@@ -343,7 +343,7 @@ namespace LanveVel
                         this.cbocollegio.DataSource = null;
                         this.cbocollegio.Items.Clear();
 
-                        this.cbocollegio.DataSource = virtualClass.CboCollegi();
+                        this.cbocollegio.DataSource = caricaCombo.CboCollegi();
                         this.cbocollegio.ValueMember = "getKey";
                         this.cbocollegio.DisplayMember = "getValue";
                         // SelectedIndex 0 throws on an empty list, and that case is reported
@@ -355,7 +355,7 @@ namespace LanveVel
                         this.cbocollegicumulo.DataSource = null;
                         this.cbocollegicumulo.Items.Clear();
 
-                        this.cbocollegicumulo.DataSource = virtualClass.CboCollegi();
+                        this.cbocollegicumulo.DataSource = caricaCombo.CboCollegi();
 
                         this.cbocollegicumulo.ValueMember = "getKey";
                         this.cbocollegicumulo.DisplayMember = "getValue";
@@ -380,16 +380,16 @@ namespace LanveVel
         private void CaricaCboTipoDipendenza()
         {
 
-            DataEntityThier.CaricaComboBox virtualClass;
+            DataEntityThier.CaricaComboBox caricaCombo;
 
             try
             {
 
-                virtualClass = new DataEntityThier.CaricaComboBox();
+                caricaCombo = new DataEntityThier.CaricaComboBox();
                 cbotipodipendenzacumulo.DataSource = null;
                 cbotipodipendenzacumulo.Items.Clear();
 
-                cbotipodipendenzacumulo.DataSource = virtualClass.CboTipoDipendenzaCumuli();
+                cbotipodipendenzacumulo.DataSource = caricaCombo.CboTipoDipendenzaCumuli();
 
                 cbotipodipendenzacumulo.ValueMember = "getKey";
                 cbotipodipendenzacumulo.DisplayMember = "getValue";
@@ -415,11 +415,11 @@ namespace LanveVel
                 this.cbomotivosospensione.DataSource = null;
                 this.cbomotivosospensione.Items.Clear();
 
-                DataEntityThier.CaricaComboBox virtualClass;
+                DataEntityThier.CaricaComboBox caricaCombo;
 
-                virtualClass = new DataEntityThier.CaricaComboBox();
+                caricaCombo = new DataEntityThier.CaricaComboBox();
 
-                this.cbomotivosospensione.DataSource = virtualClass.CboMotivoSospensionePraticante();
+                this.cbomotivosospensione.DataSource = caricaCombo.CboMotivoSospensionePraticante();
                 this.cbomotivosospensione.ValueMember = "getKey";
                 this.cbomotivosospensione.DisplayMember = "getValue";
                 this.cbomotivosospensione.SelectedIndex = 0;
@@ -444,9 +444,9 @@ namespace LanveVel
                 this.cbotipoprofessionista.Items.Clear();
 
 
-              CaricaComboBox virtualClass = new CaricaComboBox();
+              CaricaComboBox caricaCombo = new CaricaComboBox();
 
-                this.cbotipoprofessionista.DataSource = virtualClass.CaricaCboTipoProfessionista();
+                this.cbotipoprofessionista.DataSource = caricaCombo.CaricaCboTipoProfessionista();
                 this.cbotipoprofessionista.ValueMember = "getKey";
                 this.cbotipoprofessionista.DisplayMember = "getValue";
                 this.cbotipoprofessionista.SelectedIndex = 0;
@@ -473,10 +473,10 @@ namespace LanveVel
                 this.cbomotivovariazione.Items.Clear();
 
 
-                DataEntityThier.CaricaComboBox virtualClass = new DataEntityThier.CaricaComboBox();
+                DataEntityThier.CaricaComboBox caricaCombo = new DataEntityThier.CaricaComboBox();
 
                 // Only change reasons that pass the filter utilizzoregistro <> 0 are listed.
-                this.cbomotivovariazione.DataSource = virtualClass.CboMotivoVariazione("utilizzoregistro <> 0");
+                this.cbomotivovariazione.DataSource = caricaCombo.CboMotivoVariazione("utilizzoregistro <> 0");
                 this.cbomotivovariazione.ValueMember = "getKey";
                 this.cbomotivovariazione.DisplayMember = "getValue";
                 this.cbomotivovariazione.SelectedIndex = 0;
@@ -503,9 +503,9 @@ namespace LanveVel
                 this.cbomotivoesonero.Items.Clear();
 
 
-                DataEntityThier.CaricaComboBox virtualClass = new DataEntityThier.CaricaComboBox();
+                DataEntityThier.CaricaComboBox caricaCombo = new DataEntityThier.CaricaComboBox();
 
-                this.cbomotivoesonero.DataSource = virtualClass.CboMotivoEsoneriPraticanti(); ;
+                this.cbomotivoesonero.DataSource = caricaCombo.CboMotivoEsoneriPraticanti(); ;
                 this.cbomotivoesonero.ValueMember = "getKey";
                 this.cbomotivoesonero.DisplayMember = "getValue";
                 this.cbomotivoesonero.SelectedIndex = 0;
@@ -559,11 +559,11 @@ namespace LanveVel
         /// </summary>
         private void ControlloProfessionista()
         {
-            DataEntityThier.CalcoloPraticantato virtualClass = new DataEntityThier.CalcoloPraticantato();
+            DataEntityThier.CalcoloPraticantato calcolo = new DataEntityThier.CalcoloPraticantato();
 
             if (utilitiesSupport.IsDate(dataiscrizioneprofessionista.Text, true))
             {
-                if (!virtualClass.ControlloAnzianitàProfessionista(Program.dataSistemaAccesso, Convert.ToDateTime(dataiscrizioneprofessionista.Text)))
+                if (!calcolo.ControlloAnzianitàProfessionista(Program.dataSistemaAccesso, Convert.ToDateTime(dataiscrizioneprofessionista.Text)))
                     MessageBox.Show("L'anzianità iscrittiva del professionista è inferiore al minimo previsto", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
 
@@ -571,7 +571,7 @@ namespace LanveVel
             {
                 // The count is evaluated at the access date for the current professional and
                 // member ids, so both must be set before this is called.
-                if (!virtualClass.ControlloPraticantiAttivi(Program.dataSistemaAccesso, mIdDatiProfessionisti, mIdDatiIscritto))
+                if (!calcolo.ControlloPraticantiAttivi(Program.dataSistemaAccesso, mIdDatiProfessionisti, mIdDatiIscritto))
                     MessageBox.Show("Il professionista ha superato il numero massimo di tirocinanti", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
@@ -911,7 +911,7 @@ namespace LanveVel
         /// </summary>
         private bool ControlloDatiSospensioni(DataGridView _grid)
         {
-            DataEntityThier.Registro virtualClass = new DataEntityThier.Registro();
+            DataEntityThier.Registro registro = new DataEntityThier.Registro();
 
             impostaHashTableCampiSospensioni(_grid);
 
@@ -920,7 +920,7 @@ namespace LanveVel
             bool bError;
 
 
-            if (virtualClass.controlloDatiTab(itemSospensioni, out error, out inputControl, out bError) == true)
+            if (registro.controlloDatiTab(itemSospensioni, out error, out inputControl, out bError) == true)
             {
               
                 return true;
