@@ -75,8 +75,7 @@ namespace LanveVel {
 
         private void FrmIscrizioneAlbo_Load(object sender, System.EventArgs e) {
             if ((this.Modalita != string.Empty)) {
-                string arg_31_0 = this.Modalita.ToLower();
-                switch (((string)(arg_31_0))) {
+                switch (this.Modalita.ToLower()) {
                     case "nuovo":
                         this.Nuovo();
                         break;
@@ -208,8 +207,7 @@ namespace LanveVel {
         public override bool Salva() {
             if ((this.ControlloDati() == true)) {
                 if ((System.Windows.Forms.MessageBox.Show("Conferma salvataggio?", "Conferma", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)) {
-                    string arg_33_0 = this.Modalita.ToLower();
-                    switch (((string)(arg_33_0))) {
+                    switch (this.Modalita.ToLower()) {
                         case "modifica":
                             if ((this.Insert() == true)) {
                                 try {
