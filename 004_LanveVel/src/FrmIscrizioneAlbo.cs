@@ -246,15 +246,15 @@ namespace LanveVel {
 
         /// <summary>
         /// Runs the record-level validation. On failure it shows the message and focuses the
-        /// control whose name came back in fouc.
+        /// control whose name came back in focusName.
         /// </summary>
         private bool ControlloDati() {
             DataEntityThier.IscrizioneAlbo TrasfObj = new DataEntityThier.IscrizioneAlbo();
             this.impostaHashTableCampi();
             string mess;
-            string fouc;
+            string focusName;
             bool fo;
-            if ((TrasfObj.controlloDati(this.item, out mess, out fouc, out fo) == true)) {
+            if ((TrasfObj.controlloDati(this.item, out mess, out focusName, out fo) == true)) {
                 return true;
             } else {
                 System.Windows.Forms.MessageBox.Show(mess, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -263,12 +263,12 @@ namespace LanveVel {
                 foreach (System.Windows.Forms.Control ctrl in this.Controls) {
                     if ((ctrl is System.Windows.Forms.GroupBox)) {
                         foreach (System.Windows.Forms.Control gctrl in ctrl.Controls) {
-                            if ((gctrl.Name == fouc)) {
+                            if ((gctrl.Name == focusName)) {
                                 gctrl.Focus();
                             }
                         }
                     } else {
-                        if ((ctrl.Name == fouc)) {
+                        if ((ctrl.Name == focusName)) {
                             ctrl.Focus();
                         }
                     }
@@ -469,14 +469,14 @@ namespace LanveVel {
             DataEntityThier.IscrizioneAlbo TrasfObj = new DataEntityThier.IscrizioneAlbo();
             this.impostaHashTableCampiTrasferimenti(_grid);
             string mess;
-            string fouc;
+            string focusName;
             bool fo;
-            if ((TrasfObj.controlloDatiTab(this.itemTrasferimenti, out mess, out fouc, out fo) == true)) {
+            if ((TrasfObj.controlloDatiTab(this.itemTrasferimenti, out mess, out focusName, out fo) == true)) {
                 return true;
             } else {
                     System.Windows.Forms.MessageBox.Show(mess, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 foreach (System.Windows.Forms.Control ctrl in this.groupBoxmodificatrasferimenti.Controls) {
-                    if ((ctrl.Name == fouc)) {
+                    if ((ctrl.Name == focusName)) {
                         ctrl.Focus();
                     }
                 }
