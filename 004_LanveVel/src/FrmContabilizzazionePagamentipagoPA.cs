@@ -939,11 +939,11 @@ namespace LanveVel
                 case "OL06":
                 case "OL07":
                 case "OL08":
-                    DataRow drauxx = _dataInterface.returnData("*", "TabellaCausaliVer", "IdCodicecausali = '" + escapeSql(causale) + "'", "").Rows[0];
-                    switch (drauxx["FlagControllo"].ToString().Trim())
+                    DataRow drCausale = _dataInterface.returnData("*", "TabellaCausaliVer", "IdCodicecausali = '" + escapeSql(causale) + "'", "").Rows[0];
+                    switch (drCausale["FlagControllo"].ToString().Trim())
                     {
                         case "QI":
-                            switch (drauxx["NaturaGiuridica"].ToString().Trim())
+                            switch (drCausale["NaturaGiuridica"].ToString().Trim())
                             {
                                 case "S":
                                     // The first row read (dr) is not used in the computation. Only
@@ -966,7 +966,7 @@ namespace LanveVel
                             }
                             break;
                         case "CA":
-                            switch (drauxx["NaturaGiuridica"].ToString().Trim())
+                            switch (drCausale["NaturaGiuridica"].ToString().Trim())
                             {
                                 case "S":
                                     // For the associative detail the fee itself is returned, so
