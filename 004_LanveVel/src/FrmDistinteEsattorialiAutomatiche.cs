@@ -139,12 +139,12 @@ namespace LanveVel
         /// </summary>
         private bool ControlloDati()
         {
-            Tabelle Ticontrolli = new Tabelle();
+            Tabelle tabelle = new Tabelle();
             impostaHashTableCampi();
             string nomecontrollo;
             string messaggiocontrollo;
             bool disabilitato;
-            if (Ticontrolli.controlloDati(item, out messaggiocontrollo, out nomecontrollo, out disabilitato))
+            if (tabelle.controlloDati(item, out messaggiocontrollo, out nomecontrollo, out disabilitato))
             {
                 return true;
             }
@@ -166,11 +166,11 @@ namespace LanveVel
         {
             try
             {
-                Tabelle Ticontrolli = new Tabelle();
+                Tabelle tabelle = new Tabelle();
                 impostaHashTableCampi();
                 XDocument gruppoxml;
                 string messaggioErrore;
-                if (Ticontrolli.generaXmlInsert(item, out gruppoxml, out messaggioErrore))
+                if (tabelle.generaXmlInsert(item, out gruppoxml, out messaggioErrore))
                 {
                     if (_dataInterface.ModifyTable(gruppoxml, Program.idutente, "TabDefModelliWord"))
                     {
@@ -280,8 +280,8 @@ namespace LanveVel
                 // imported data. The user then picks one pair by double click.
                 // The current row's Segnalazione, written through the grid, is committed first.
                 BindingContext[dt].EndCurrentEdit();
-                DataView viewCerchia = new DataView(dt);
-                DataTable dtRuoli = viewCerchia.ToTable(true, new string[] { "annoruolo", "tipoRuolo" });
+                DataView viewRuoli = new DataView(dt);
+                DataTable dtRuoli = viewRuoli.ToTable(true, new string[] { "annoruolo", "tipoRuolo" });
                 dataGridselezione.DataSource = dtRuoli;
                 dataGridselezione.Refresh();
                 dataGridselezione.Visible = true;
