@@ -215,9 +215,9 @@ namespace LanveVel
         {
             DataEntityThier.Albo albo = new DataEntityThier.Albo();
             string mess, controlFocusName;
-            bool talkBack;
+            bool warning;
 
-            if (albo.controlloDati(item, out mess, out controlFocusName, out talkBack))
+            if (albo.controlloDati(item, out mess, out controlFocusName, out warning))
                 return true;
             else
             {
@@ -225,7 +225,7 @@ namespace LanveVel
                 Albo.SelectedIndex = 0;
 
                 MessageBox.Show(mess, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                if (talkBack)
+                if (warning)
                     return true;
                 else
                 {
