@@ -211,13 +211,13 @@ namespace LanveVel
         /// </summary>
         private bool ControlloDatiEsoneri()
         {
-            Albo thier = new Albo();
+            Albo albo = new Albo();
             // The field table has to be rebuilt before each check so that it reflects what is on
             // screen right now.
             impostaHashTableCampiEsoneri();
             string item, focus;
             bool Tabitemfound;
-            if (thier.controlloDatiTab(itemEsoneri, out item, out focus,out Tabitemfound))
+            if (albo.controlloDatiTab(itemEsoneri, out item, out focus,out Tabitemfound))
                 return true;
             else
             {
@@ -424,11 +424,11 @@ namespace LanveVel
         /// </summary>
         private bool ControlloDatiSanzioni()
         {
-            Albo thier = new Albo();
+            Albo albo = new Albo();
             impostaHashTableCampiSanzioni();
             string item, focus;
             bool Tabitemfound;
-            if (thier.controlloDatiTab(itemSanzioni, out item, out focus, out Tabitemfound))
+            if (albo.controlloDatiTab(itemSanzioni, out item, out focus, out Tabitemfound))
                 return true;
             else
             {
@@ -634,11 +634,11 @@ namespace LanveVel
         /// </summary>
         private bool ControlloDatiSigilli()
         {
-            Albo thier = new Albo();
+            Albo albo = new Albo();
             impostaHashTableCampiSigilli();
             string item, focus;
             bool Tabitemfound;
-            if (thier.controlloDatiTab(itemSigilli, out item, out focus, out Tabitemfound))
+            if (albo.controlloDatiTab(itemSigilli, out item, out focus, out Tabitemfound))
                 return true;
             else
             {
