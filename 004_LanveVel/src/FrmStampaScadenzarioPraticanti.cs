@@ -631,17 +631,17 @@ namespace LanveVel
                 {
                     this.Cursor = Cursors.WaitCursor;
                     DataTable dtElenco;
-                    DataEntityThier.ScadenzarioRelazioniPraticanti medico;
+                    DataEntityThier.ScadenzarioRelazioniPraticanti scadenzario;
 
                     if (!ckControlloCurriculum.Checked)
                     {
                         cryRpt.Load(ConfigurationManager.AppSettings[Program.prefixTest + "PathReport"] + @"\ScadenzariorelazioniPraticanti.rpt");
 
-                        medico = new DataEntityThier.ScadenzarioRelazioniPraticanti(Program.dataSistemaAccesso);
-                        medico.Giorni = Convert.ToInt16(ggscarto.Text.ToString());
-                        medico.DataLimte = Convert.ToDateTime(datalimite.Text.ToString());
+                        scadenzario = new DataEntityThier.ScadenzarioRelazioniPraticanti(Program.dataSistemaAccesso);
+                        scadenzario.Giorni = Convert.ToInt16(ggscarto.Text.ToString());
+                        scadenzario.DataLimte = Convert.ToDateTime(datalimite.Text.ToString());
                         cryRpt.DataDefinition.FormulaFields["DataLimite"].Text = "'" + datalimite.Text.ToString().Trim() + "'";
-                        dtElenco = (DataTable)medico.EstraiDati(false, Program.DurataPraticantato);
+                        dtElenco = (DataTable)scadenzario.EstraiDati(false, Program.DurataPraticantato);
                     }
                     else
                     {
@@ -741,13 +741,13 @@ namespace LanveVel
                     util.normalize(datalimite.Text, "datetime") + "'" +
                     " And DatiPraticante.IdDatiPraticante Not In (Select IdDatiPraticante From RelazioniPraticanti)";
 
-                DataEntityThier.PreparaDatiStampa medico = new DataEntityThier.PreparaDatiStampa(Program.dataSistemaAccesso);
+                DataEntityThier.PreparaDatiStampa preparaStampa = new DataEntityThier.PreparaDatiStampa(Program.dataSistemaAccesso);
 
-                CreaCondizioni(medico);
+                CreaCondizioni(preparaStampa);
                 // The filter returned by PreparaDatiStampa uses bare column names. They are
                 // qualified here because several joined tables have Cognome, Nome and Matricola
                 // columns.
-                condizione = condizione + " And " + medico.EstraiDati(true).ToString()
+                condizione = condizione + " And " + preparaStampa.EstraiDati(true).ToString()
                     .Replace("TipoPosizioneGiuridica", "DatiPraticante.TipoPosizioneGiuridica")
                     .Replace("Matricola", "DatiPraticante.Matricola")
                     .Replace("Cognome", "AnagraficaPersona.Cognome")
@@ -828,7 +828,7 @@ namespace LanveVel
 
                 }
 
-                LettereCertificatiWord medico = new LettereCertificatiWord();
+                LettereCertificatiWord lettCertWord = new LettereCertificatiWord();
                 string strCondizione = "";
 
 ////////////// SERVE PER I CALCOLI DELLE RELAZIONI SEMESTRALI ( RECUPERARE INFO PRESENTI IN RELAZIONIPRATICANTI E SE INESISTENTI CALCOLARE IL TERMINE DI PRESENTAZIONE DELLA RELAZIONE)
@@ -887,11 +887,11 @@ namespace LanveVel
                     // twice.
                     hst_IndicaDati.Add(item.matricola.ToString(), strValori);
                 }
-                if (hst_IndicaDati.Count > 0) medico.RelazioniMancantiPraticanti = hst_IndicaDati;
+                if (hst_IndicaDati.Count > 0) lettCertWord.RelazioniMancantiPraticanti = hst_IndicaDati;
                 // Requires a non-empty dtElenco. An empty list makes Remove(-1) throw, and only
                 // IOException is caught here, so the exception reaches btnStampa_Click.
                 strCondizione = "(" + strCondizione.Remove(strCondizione.Length - 1) + ")";
-                medico.CreaMailmerge("matricola in " + strCondizione,
+                lettCertWord.CreaMailmerge("matricola in " + strCondizione,
                     dtModello.Rows[0][0].ToString().Trim(),
                     dtModello.Rows[0][1].ToString().Trim().ToUpper() == "RE",
                     dtModello.Rows[0][1].ToString().Trim().ToUpper() == "AL",
@@ -921,12 +921,12 @@ namespace LanveVel
 
                 }
 
-                LettereCertificatiWord medico = new LettereCertificatiWord();
+                LettereCertificatiWord lettCertWord = new LettereCertificatiWord();
 
                 // The typed range is passed to the merge. With no range entered, both values are
                 // 0.
-                medico.ProtocolloDa = Convert.ToInt32(protocolloda.Text);
-                medico.ProtocolloA = Convert.ToInt32(protocolloa.Text);
+                lettCertWord.ProtocolloDa = Convert.ToInt32(protocolloda.Text);
+                lettCertWord.ProtocolloA = Convert.ToInt32(protocolloa.Text);
 
                 string strCondizione = "";
                 foreach (DataRow dRow in dtElenco.Rows)
@@ -934,7 +934,7 @@ namespace LanveVel
                     strCondizione = strCondizione + dRow["Matricola"].ToString() + ",";
                 }
                 strCondizione = "(" + strCondizione.Remove(strCondizione.Length - 1) + ")";
-                medico.CreaMailmerge("matricola in " + strCondizione,
+                lettCertWord.CreaMailmerge("matricola in " + strCondizione,
                     dtModello.Rows[0][0].ToString().Trim(),
                     dtModello.Rows[0][1].ToString().Trim().ToUpper() == "RE",
                     dtModello.Rows[0][1].ToString().Trim().ToUpper() == "AL",
@@ -989,7 +989,7 @@ namespace LanveVel
 
                 }
 
-                LettereCertificatiWord medico = new LettereCertificatiWord();
+                LettereCertificatiWord lettCertWord = new LettereCertificatiWord();
                 string strCondizione = "";
                 var dRows = (from dRow in dtElenco.Rows.Cast<DataRow>()
                              select new { matricola = dRow["matricola"], idDatiPraticante = dRow["idDatiPraticante"] }).Distinct();
@@ -999,7 +999,7 @@ namespace LanveVel
                     strCondizione = strCondizione + item.matricola.ToString() + ",";
                 }
                 strCondizione = "(" + strCondizione.Remove(strCondizione.Length - 1) + ")";
-                medico.CreaMailmerge("matricola in " + strCondizione,
+                lettCertWord.CreaMailmerge("matricola in " + strCondizione,
                     dtModello.Rows[0][0].ToString().Trim(),
                     dtModello.Rows[0][1].ToString().Trim().ToUpper() == "TT",
                     dtModello.Rows[0][1].ToString().Trim().ToUpper() == "TT",
@@ -1358,9 +1358,9 @@ namespace LanveVel
                     throw new Exception("Il modello relativo a " + this.ElaborazioneProtocollazione + " non esiste");
                 }
 
-                LettereCertificatiWord medico = new LettereCertificatiWord();
+                LettereCertificatiWord lettCertWord = new LettereCertificatiWord();
 
-                medico.Foglio = 0;
+                lettCertWord.Foglio = 0;
 
                 // The first call (bPrenotazione = true) builds dtProtAut and assigns protocol
                 // numbers to its rows. Later calls pass a single row and write one document to
@@ -1405,13 +1405,13 @@ namespace LanveVel
                         if (protocollazioneDRARARIX2.StatusMessage.ToUpper() == "OK")
                         {
                             // in dt.prot.aut. il primo num.prot = a max value e quello a min.value
-                            medico.ProtocolloA = Convert.ToInt32(protocollazioneDRARARIX2.ANumeriProtPrenotati[0]);
-                            medico.ProtocolloDa = Convert.ToInt32(protocollazioneDRARARIX2.ANumeriProtPrenotati[protocollazioneDRARARIX2.ANumeriProtPrenotati.Length - 1]);
-                            int contaio = protocollazioneDRARARIX2.ANumeriProtPrenotati.Length - 1;
+                            lettCertWord.ProtocolloA = Convert.ToInt32(protocollazioneDRARARIX2.ANumeriProtPrenotati[0]);
+                            lettCertWord.ProtocolloDa = Convert.ToInt32(protocollazioneDRARARIX2.ANumeriProtPrenotati[protocollazioneDRARARIX2.ANumeriProtPrenotati.Length - 1]);
+                            int contatore = protocollazioneDRARARIX2.ANumeriProtPrenotati.Length - 1;
                             foreach (DataRow righe in this.dtProtAut.Rows)
                             {
-                                righe["NumProt"] = protocollazioneDRARARIX2.ANumeriProtPrenotati[contaio];
-                                contaio -= 1;
+                                righe["NumProt"] = protocollazioneDRARARIX2.ANumeriProtPrenotati[contatore];
+                                contatore -= 1;
                             }
 
                         }
@@ -1428,13 +1428,13 @@ namespace LanveVel
                         if (protocollazioneDRARARIX2.StatusMessage.ToUpper() == "OK")
                         {
                             // in dt.prot.aut. il primo num.prot = a min.value e quello a max.value
-                            medico.ProtocolloDa = Convert.ToInt32(protocolloda.Text);
-                            medico.ProtocolloA = Convert.ToInt32(protocolloa.Text);
-                            int contaio = Convert.ToInt32(protocolloda.Text);
+                            lettCertWord.ProtocolloDa = Convert.ToInt32(protocolloda.Text);
+                            lettCertWord.ProtocolloA = Convert.ToInt32(protocolloa.Text);
+                            int contatore = Convert.ToInt32(protocolloda.Text);
                             foreach (DataRow righe in this.dtProtAut.Rows)
                             {
-                                righe["NumProt"] = contaio.ToString();
-                                contaio += 1;
+                                righe["NumProt"] = contatore.ToString();
+                                contatore += 1;
                             }
 
                         }
@@ -1463,18 +1463,18 @@ namespace LanveVel
 
                     // Each document uses one protocol number, so both ends of the range are the
                     // row's NumProt.
-                    medico.ProtocollAutomatica = true;
-                    medico.ProtocolloDa = Convert.ToInt32(dr["NumProt"]);
-                    medico.ProtocolloA = Convert.ToInt32(dr["NumProt"]);
-                    medico.OutputPathFile = PathFileName;
-                    medico.Foglio = progFoglio;
+                    lettCertWord.ProtocollAutomatica = true;
+                    lettCertWord.ProtocolloDa = Convert.ToInt32(dr["NumProt"]);
+                    lettCertWord.ProtocolloA = Convert.ToInt32(dr["NumProt"]);
+                    lettCertWord.OutputPathFile = PathFileName;
+                    lettCertWord.Foglio = progFoglio;
                 }
 
                 if (this.ElaborazioneProtocollazione.ToLower() == "regolarizzazione curriculum")
                 {
                     if (!bPrenotazione)
                     {
-                        medico.CreaMailmerge(strWhereDatiStampa,
+                        lettCertWord.CreaMailmerge(strWhereDatiStampa,
                             dtModello.Rows[0][0].ToString().Trim(),
                             dtModello.Rows[0][1].ToString().Trim().ToUpper() == "RE",
                             dtModello.Rows[0][1].ToString().Trim().ToUpper() == "AL",
@@ -1486,7 +1486,7 @@ namespace LanveVel
                     }
                     else
                     {
-                        medico.CreaMailmerge(whereParm,
+                        lettCertWord.CreaMailmerge(whereParm,
                              dtModello.Rows[0][0].ToString().Trim(),
                              dtModello.Rows[0][1].ToString().Trim().ToUpper() == "RE",
                              dtModello.Rows[0][1].ToString().Trim().ToUpper() == "AL",
