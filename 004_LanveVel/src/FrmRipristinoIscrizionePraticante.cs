@@ -507,13 +507,13 @@ namespace LanveVel
 
         private void CaricaCboPosizioneGiuridica()
         {
-            DataEntityThier.CaricaComboBox tavelle;
+            DataEntityThier.CaricaComboBox caricaCombo;
             string messaggioerr;
             try
             {
                 // The item list is cleared before a DataSource is bound.
                 cboposizionegiuridica.Items.Clear();
-                tavelle = new DataEntityThier.CaricaComboBox();
+                caricaCombo = new DataEntityThier.CaricaComboBox();
                 //elenco le pg disponibili
                 switch (mPosizioneCorr.ToUpper().Trim())
                 {
@@ -521,7 +521,7 @@ namespace LanveVel
                         // Only a current position of CP gets a list, those at level 9 with
                         // utilizzoregistro non-zero. For any other position no DataSource is set,
                         // so SelectedIndex = 0 throws and the catch below shows the error.
-                        cboposizionegiuridica.DataSource = tavelle.CboTipoPosizioneGiuridica("utilizzoregistro <> 0 and livello = 9"); //P.G CP
+                        cboposizionegiuridica.DataSource = caricaCombo.CboTipoPosizioneGiuridica("utilizzoregistro <> 0 and livello = 9"); //P.G CP
                         break;
                 }
                 cboposizionegiuridica.ValueMember = "getKey";
@@ -532,7 +532,7 @@ namespace LanveVel
                 cboposizionecorrente.Items.Clear();
                 // Single quotes are doubled so the position code fits inside the quoted SQL
                 // literal. For example, O'X becomes 'O''X'.
-                cboposizionecorrente.DataSource = tavelle.CboTipoPosizioneGiuridica("UPPER(TipoPosizioneGiuridica) = '" + mPosizioneCorr.Trim().ToUpper().Replace("'", "''") + "'");
+                cboposizionecorrente.DataSource = caricaCombo.CboTipoPosizioneGiuridica("UPPER(TipoPosizioneGiuridica) = '" + mPosizioneCorr.Trim().ToUpper().Replace("'", "''") + "'");
                 cboposizionecorrente.ValueMember = "getKey";
                 cboposizionecorrente.DisplayMember = "getValue";
                 // The current-position combo should contain exactly the one matching entry, which
