@@ -367,11 +367,11 @@ namespace LanveVel
                                 // A true Status_XML means the register has assigned a number. From
                                 // this point on, any failure for this document has to cancel that
                                 // number.
-                                DataEntityThier.ServizioProtocolloDRARARIX2.DataProtocolloReturn rettori = protezioneDRARARIX2.Protocolla(protezioneDRARARIX2.GuidUserDRARARIX2, datiReq);
-                                if (rettori.Status_XML)
+                                DataEntityThier.ServizioProtocolloDRARARIX2.DataProtocolloReturn retProtocollo = protezioneDRARARIX2.Protocolla(protezioneDRARARIX2.GuidUserDRARARIX2, datiReq);
+                                if (retProtocollo.Status_XML)
                                 {
 
-                                    numProt = rettori.NumeroProtocollo_XML;
+                                    numProt = retProtocollo.NumeroProtocollo_XML;
                                     // The temporary folder is created only after a successful
                                     // registration, because files are copied only for documents
                                     // that have a number.
@@ -463,7 +463,7 @@ namespace LanveVel
                                     // assigned.
                                     if (protezioneDRARARIX2.StatusMessage.ToUpper() != "")
                                     {
-                                        testo = "Documento : " + fileName.Trim() + "Impossibile associare il documento principale al protocollo num.: " + numProt + ", protocollo annullato:" + rettori.StatusMessage_XML;
+                                        testo = "Documento : " + fileName.Trim() + "Impossibile associare il documento principale al protocollo num.: " + numProt + ", protocollo annullato:" + retProtocollo.StatusMessage_XML;
                                         log.WriteLine(testo);
                                         throw new Exception();
                                     }
@@ -538,7 +538,7 @@ namespace LanveVel
                                     // No protocol number exists on this branch, so only the log
                                     // entry is written and nothing needs cancelling.
                                     protezioneDRARARIX2.CloseService();
-                                    testo = "Documento : " + fileName.Trim() + " - Protocollatura non riuscita per il seguente errore: " + rettori.StatusMessage_XML;
+                                    testo = "Documento : " + fileName.Trim() + " - Protocollatura non riuscita per il seguente errore: " + retProtocollo.StatusMessage_XML;
                                     log.WriteLine(testo);
                                 }
 
