@@ -179,9 +179,9 @@ namespace LanveVel
                     // otherwise.
                     rpt.DataDefinition.FormulaFields["SoloTotali"].Text = "'" + (ckSoloTotali.Checked ? "SI" : "") + "'";
 
-                    ReportViewer visor = new ReportViewer(rpt);
-                    visor.Text = "Situazione contabile incassi quote";
-                    visor.Show();
+                    ReportViewer viewer = new ReportViewer(rpt);
+                    viewer.Text = "Situazione contabile incassi quote";
+                    viewer.Show();
 
                     this.Cursor = Cursors.Default;
                 }
