@@ -325,10 +325,10 @@ namespace LanveVel
                 item.Enabled = false;
             }
             ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["closeToolStripButton"].Enabled = true;
-            DataEntityThier.LevelSecurityUser levelsecurety = new DataEntityThier.LevelSecurityUser("Sospensione/Revoca", Program.userRoles);
-            ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["saveToolStripButton"].Enabled = levelsecurety.UserEnable;
+            DataEntityThier.LevelSecurityUser levelSecurity = new DataEntityThier.LevelSecurityUser("Sospensione/Revoca", Program.userRoles);
+            ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["saveToolStripButton"].Enabled = levelSecurity.UserEnable;
             ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["printToolStripButton"].Enabled = true;
-            ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["deletetoolstripbutton"].Enabled = levelsecurety.UserEnable;
+            ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["deletetoolstripbutton"].Enabled = levelSecurity.UserEnable;
             ((mdiForm)this.MdiParent).ToolStripPrincipale.Items["helpToolStripButton"].Enabled = true;
         }
         private void CaricaCboPosizioneGiuridica()
