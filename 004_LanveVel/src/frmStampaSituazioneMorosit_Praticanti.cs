@@ -831,8 +831,8 @@ namespace LanveVel
                 {
                     this.Cursor = Cursors.WaitCursor;
 
-                    DataEntityThier.DataInterface scom = new DataEntityThier.DataInterface();
-                    DataTable dt = scom.returnData("PathNameModello, TipologiaModello", "TabDefModelliWord", "CodiceModello = 'Sollecito pagamento rate praticanti'", "");
+                    DataEntityThier.DataInterface dataInterfaceLettere = new DataEntityThier.DataInterface();
+                    DataTable dt = dataInterfaceLettere.returnData("PathNameModello, TipologiaModello", "TabDefModelliWord", "CodiceModello = 'Sollecito pagamento rate praticanti'", "");
 
                     string currentFileName = "";
                     int matricola = 0;
@@ -869,7 +869,7 @@ namespace LanveVel
                     numprot = Convert.ToInt32(protocolloda.Text);
 
                     //crea il file di testo e le intestazioni
-                    DataTable mydatatable = scom.returnData("*", "ViewRegistroWord", "0=1", "");
+                    DataTable mydatatable = dataInterfaceLettere.returnData("*", "ViewRegistroWord", "0=1", "");
                                         
                     System.IO.StreamWriter writer = null;
                     
@@ -901,12 +901,12 @@ namespace LanveVel
                             // Rows[0] expects the view to hold a row for this member. If it holds
                             // none, this throws, the catch below shows the message, and no letters
                             // are merged at all.
-                            DataRow dr1 = scom.returnData("*", "ViewRegistroWord", "Matricola = " + dr["matricola"].ToString(), "").Rows[0];                           
+                            DataRow dr1 = dataInterfaceLettere.returnData("*", "ViewRegistroWord", "Matricola = " + dr["matricola"].ToString(), "").Rows[0];                           
 
                             // Stamp rows are those valid today whose Imponibile is at or below the
                             // debt. The debt is written with a dot as the decimal separator so
                             // that SQL reads it as a number.
-                            DataTable dtbollo = scom.returnData("*", "TabellaBollo", "DataDecorrenza <= '" + Convert.ToDateTime(DateTime.Now).ToString("yyyy-MM-dd") + "' and DataTermine >= '" + Convert.ToDateTime(DateTime.Now).ToString("yyyy-MM-dd") + "' and Imponibile <= " + dr["DebitoCredito"].ToString().Replace(",", "."), "");
+                            DataTable dtbollo = dataInterfaceLettere.returnData("*", "TabellaBollo", "DataDecorrenza <= '" + Convert.ToDateTime(DateTime.Now).ToString("yyyy-MM-dd") + "' and DataTermine >= '" + Convert.ToDateTime(DateTime.Now).ToString("yyyy-MM-dd") + "' and Imponibile <= " + dr["DebitoCredito"].ToString().Replace(",", "."), "");
                             // If several stamp rows match, the last one returned wins. If none
                             // match, importobollo stays 0.
                             foreach (DataRow drbollo in dtbollo.Rows)
@@ -951,7 +951,7 @@ namespace LanveVel
                                     riga = riga + String.Format("{0:0.00}", dr[col]) + ";";
                                     break;
                                 case "notatrasferimento":
-                                    DataTable dttrasferimento = scom.returnData("TabellaCollegi.Sigla, dbo.CNV_DATA_NORMAL(Trasferimenti.Dataiscrizione) AS DataIscrizione,dbo.CNV_DATA_NORMAL(Trasferimenti.DataCancellazione) AS DataCancellazione", "Trasferimenti INNER JOIN TabellaCollegi ON TabellaCollegi.IdCollegi = Trasferimenti.IdCollegi inner join DatiIscritto on Trasferimenti.IdDatiIscritto = DatiIscritto.IdDatiIscritto", "matricola = " + matricola.ToString(), "DataIscrizione");
+                                    DataTable dttrasferimento = dataInterfaceLettere.returnData("TabellaCollegi.Sigla, dbo.CNV_DATA_NORMAL(Trasferimenti.Dataiscrizione) AS DataIscrizione,dbo.CNV_DATA_NORMAL(Trasferimenti.DataCancellazione) AS DataCancellazione", "Trasferimenti INNER JOIN TabellaCollegi ON TabellaCollegi.IdCollegi = Trasferimenti.IdCollegi inner join DatiIscritto on Trasferimenti.IdDatiIscritto = DatiIscritto.IdDatiIscritto", "matricola = " + matricola.ToString(), "DataIscrizione");
                                     if (dttrasferimento.Rows.Count > 0)
                                     {
                                         // When the member has transfers, the note is replaced by a
@@ -965,7 +965,7 @@ namespace LanveVel
                                     }
                                     break;
                                 case "trasferimenti":
-                                    DataTable dt2 = scom.returnData("TabellaCollegi.Sigla, dbo.CNV_DATA_WORD(Trasferimenti.Dataiscrizione) AS DataIscrizione,dbo.CNV_DATA_WORD(Trasferimenti.DataCancellazione) AS DataCancellazione", "Trasferimenti INNER JOIN TabellaCollegi ON TabellaCollegi.IdCollegi = Trasferimenti.IdCollegi inner join DatiIscritto on Trasferimenti.IdDatiIscritto = DatiIscritto.IdDatiIscritto", "matricola = " + matricola.ToString(), "Trasferimenti.DataIscrizione asc");
+                                    DataTable dt2 = dataInterfaceLettere.returnData("TabellaCollegi.Sigla, dbo.CNV_DATA_WORD(Trasferimenti.Dataiscrizione) AS DataIscrizione,dbo.CNV_DATA_WORD(Trasferimenti.DataCancellazione) AS DataCancellazione", "Trasferimenti INNER JOIN TabellaCollegi ON TabellaCollegi.IdCollegi = Trasferimenti.IdCollegi inner join DatiIscritto on Trasferimenti.IdDatiIscritto = DatiIscritto.IdDatiIscritto", "matricola = " + matricola.ToString(), "Trasferimenti.DataIscrizione asc");
                                     short i = 0;
                                     if (dt2.Rows.Count > 0)
                                     {
