@@ -315,11 +315,11 @@ namespace LanveVel
             {
                 AnagraficaPersona ana = new AnagraficaPersona();
                 impostaHashTableCampi();
-                XDocument dicImage;
+                XDocument xsql;
                 string err;
-                if (ana.generaXmlDelete(this.item, out dicImage, out err))
+                if (ana.generaXmlDelete(this.item, out xsql, out err))
                 {
-                    if (this._dataInterface.ModifyTable(dicImage, Program.idutente, "anagrafica"))
+                    if (this._dataInterface.ModifyTable(xsql, Program.idutente, "anagrafica"))
                     {
                         if (this.OpenerForm.Name == "frmGrid")
                             ((frmGrid)this.OpenerForm).AggiornaGrid(this.GridChoice);
@@ -410,12 +410,12 @@ namespace LanveVel
             try
             {
                 AnagraficaPersona ana = new AnagraficaPersona();
-                XDocument dicImage;
+                XDocument xsql;
                 string err;
 
-                if (ana.generaXmlInsert(this.item, out dicImage, out err))
+                if (ana.generaXmlInsert(this.item, out xsql, out err))
                 {
-                    if (this._dataInterface.ModifyTable(dicImage, Program.idutente, "anagrafica"))
+                    if (this._dataInterface.ModifyTable(xsql, Program.idutente, "anagrafica"))
                     {
                         return true;
                     }
@@ -438,18 +438,18 @@ namespace LanveVel
             {
                 AnagraficaPersona ana = new AnagraficaPersona();
 
-                XDocument dicImage;
+                XDocument xsql;
                 string err;
-                if (ana.generaXmlUpdate(this.item, this.dr, out dicImage, out err))
+                if (ana.generaXmlUpdate(this.item, this.dr, out xsql, out err))
                 {
-                    if (this._dataInterface.ModifyTable(dicImage, Program.idutente, "anagrafica"))
+                    if (this._dataInterface.ModifyTable(xsql, Program.idutente, "anagrafica"))
                     {
                         // The document-store write runs only after the main update has succeeded.
                         if (item["AggiornaDocumentale"].ToString() == "1")
                         {
-                            if (ana.generaXmlAggiornaDocumentale(this.item, this.dr, out dicImage, out err))
+                            if (ana.generaXmlAggiornaDocumentale(this.item, this.dr, out xsql, out err))
                             {
-                                if (this._dataInterface.ModifyTable(dicImage, Program.idutente, "anagrafica"))
+                                if (this._dataInterface.ModifyTable(xsql, Program.idutente, "anagrafica"))
                                 {
                                     return true;
                                 }

@@ -396,11 +396,11 @@ namespace LanveVel
 				// The delete XML is built from the same field table as a save, so the current
 				// field values go into it.
 				impostaHashTableCampi();
-				XDocument dicImage;
+				XDocument xsql;
 				string err;
-				if (soc.generaXmlDelete(this.item, out dicImage,out err))
+				if (soc.generaXmlDelete(this.item, out xsql,out err))
 				{
-					if (this._dataInterface.ModifyTable(dicImage, Program.idutente, "anagrafica"))
+					if (this._dataInterface.ModifyTable(xsql, Program.idutente, "anagrafica"))
 					{                        
                         if (this.OpenerForm.Name == "frmGrid")
                             ((frmGrid)this.OpenerForm).AggiornaGrid(this.GridChoice);
@@ -509,12 +509,12 @@ namespace LanveVel
 			try
 			{
 				Societa soc = new Societa();
-				XDocument dicImage;
+				XDocument xsql;
 				string err;
 
-				if (soc.generaXmlInsert(this.item, out dicImage,out err))
+				if (soc.generaXmlInsert(this.item, out xsql,out err))
 				{
-					if (this._dataInterface.ModifyTable(dicImage, Program.idutente, "anagrafica"))
+					if (this._dataInterface.ModifyTable(xsql, Program.idutente, "anagrafica"))
 					{
 						return true;
 					}
@@ -537,22 +537,22 @@ namespace LanveVel
 			{
                 Societa soc = new Societa();
 
-                XDocument dicImage;
+                XDocument xsql;
 				string err;
-                if (soc.generaXmlUpdate(this.item, this.dr, out dicImage,out err))
+                if (soc.generaXmlUpdate(this.item, this.dr, out xsql,out err))
 				{
-                    if (this._dataInterface.ModifyTable(dicImage, Program.idutente, "anagrafica"))
+                    if (this._dataInterface.ModifyTable(xsql, Program.idutente, "anagrafica"))
                     {
                         // The second write runs only after the main update has succeeded. From
                         // here on the method returns true even if the document-store step fails,
                         // because the registry data is already written.
                         if (item["AggiornaDocumentale"].ToString() == "1")
                         {
-                            // dicImage is passed by ref, so the XML from the main update is handed
+                            // xsql is passed by ref, so the XML from the main update is handed
                             // in and replaced with the document-store XML.
-                            if (soc.generaXmlAggiornaDocumentale(this.item, this.dr, out dicImage, out err))
+                            if (soc.generaXmlAggiornaDocumentale(this.item, this.dr, out xsql, out err))
                             {
-                                if (this._dataInterface.ModifyTable(dicImage, Program.idutente, "anagrafica"))
+                                if (this._dataInterface.ModifyTable(xsql, Program.idutente, "anagrafica"))
                                 {
                                     return true;
                                 }
