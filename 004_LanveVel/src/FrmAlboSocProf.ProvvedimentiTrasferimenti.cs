@@ -239,7 +239,7 @@ namespace LanveVel
                         {
                             // If any SS row exists, SC will not set dataRevoca on SX rows further
                             // down.
-                            if (row.Cells[Convert.ToString("tipoposizionegiuridica")].Value.ToString().Trim().ToUpper() == "SS") RadiazioniCancellate = true;
+                            if (row.Cells["tipoposizionegiuridica"].Value.ToString().Trim().ToUpper() == "SS") RadiazioniCancellate = true;
                         }
                         foreach (DataGridViewRow row in dataGridprovvedimenti.Rows)
                         {
@@ -255,19 +255,19 @@ namespace LanveVel
                                     break;
 
                                 case "SX":
-                                    if (row.Cells[Convert.ToString("tipoposizionegiuridica")].Value.ToString().Trim().ToUpper() == "SA") row.Cells["dataRevoca"].Value = Convert.ToDateTime(dataGridprovvedimenti.Rows[gridRowProvvedimenti - 1].Cells["dataDecorrenza"].Value);
+                                    if (row.Cells["tipoposizionegiuridica"].Value.ToString().Trim().ToUpper() == "SA") row.Cells["dataRevoca"].Value = Convert.ToDateTime(dataGridprovvedimenti.Rows[gridRowProvvedimenti - 1].Cells["dataDecorrenza"].Value);
                                     if (utilitiesSupport.IsDate(datarichiesta.Text, false)) row.Cells["dataRichiesta"].Value = Convert.ToDateTime(datarichiesta.Text);
                                     break;
 
                                 case "SC":
                                     // SC revokes SX rows only when no suspension exists. It always
                                     // revokes SS rows, using the cancellation's decorrenza.
-                                    if (row.Cells[Convert.ToString("tipoposizionegiuridica")].Value.ToString().Trim().ToUpper() == "SX" && !RadiazioniCancellate) row.Cells["dataRevoca"].Value = Convert.ToDateTime(datadecorrenza.Text);
-                                    if (row.Cells[Convert.ToString("tipoposizionegiuridica")].Value.ToString().Trim().ToUpper() == "SS") row.Cells["dataRevoca"].Value = Convert.ToDateTime(datadecorrenza.Text);
+                                    if (row.Cells["tipoposizionegiuridica"].Value.ToString().Trim().ToUpper() == "SX" && !RadiazioniCancellate) row.Cells["dataRevoca"].Value = Convert.ToDateTime(datadecorrenza.Text);
+                                    if (row.Cells["tipoposizionegiuridica"].Value.ToString().Trim().ToUpper() == "SS") row.Cells["dataRevoca"].Value = Convert.ToDateTime(datadecorrenza.Text);
                                     break;
 
                                 case "SS":
-                                    if (row.Cells[Convert.ToString("tipoposizionegiuridica")].Value.ToString().Trim().ToUpper() == "SX") row.Cells["dataRevoca"].Value = Convert.ToDateTime(datadecorrenza.Text);
+                                    if (row.Cells["tipoposizionegiuridica"].Value.ToString().Trim().ToUpper() == "SX") row.Cells["dataRevoca"].Value = Convert.ToDateTime(datadecorrenza.Text);
                                     break;
                             }
                         }
