@@ -1573,7 +1573,7 @@ namespace LanveVel
         }
         #endregion
 
-        #region MetodiAllenabili da ogni Maschera (override)
+        #region Metodi ereditati da ogni Maschera (override)
 
         public override void HelpTopic()
         {

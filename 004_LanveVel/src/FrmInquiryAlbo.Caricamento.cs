@@ -35,7 +35,7 @@ namespace LanveVel
 
         #endregion
 
-        #region Costruttore|Metodi Perseguitati (Nuovo, Modifica, Elimina)
+        #region Costruttore|Metodi Ereditati (Nuovo, Modifica, Elimina)
 
         public FrmInquiryAlbo()
         {
