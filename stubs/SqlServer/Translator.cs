@@ -282,6 +282,10 @@ static class Translator
             r.AddRange(new[] { W("CAST"), O("("), W("to_char"), O("("), W("CAST"), O("(") }); r.AddRange(expr);
             r.AddRange(new[] { W("AS"), W("timestamp"), O(")"), O(","), new Tok(K.Str, fmt), O(")"), W("AS"), W("citext"), O(")") });
         }
+        else if (pg == "integer" || pg == "smallint" || pg == "bigint")
+        {   // an empty string converts to 0
+            r.AddRange(new[] { W("CAST"), O("("), W("tds.blank0"), O("(") }); r.AddRange(expr); r.AddRange(new[] { O(")"), W("AS"), W(pg), O(")") });
+        }
         else { r.AddRange(new[] { W("CAST"), O("(") }); r.AddRange(expr); r.AddRange(new[] { W("AS"), W(pg), O(")") }); }
         return r;
     }

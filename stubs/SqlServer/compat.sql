@@ -19,6 +19,10 @@ CREATE OR REPLACE FUNCTION tds.boolne(boolean, integer) RETURNS boolean LANGUAGE
 CREATE OR REPLACE FUNCTION tds.intbooleq(integer, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $2 = ($1 <> 0)';
 CREATE OR REPLACE FUNCTION tds.intboolne(integer, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $2 <> ($1 <> 0)';
 -- T-SQL compares text with numbers by converting the text ('' counts as 0)
+-- CONVERT to an integer type reads an empty or blank string as 0, as T-SQL does
+CREATE OR REPLACE FUNCTION tds.blank0(text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN trim($1) = '''' THEN ''0'' ELSE $1 END';
+CREATE OR REPLACE FUNCTION tds.blank0(citext) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT tds.blank0($1::text)';
+CREATE OR REPLACE FUNCTION tds.blank0(anyelement) RETURNS anyelement LANGUAGE sql IMMUTABLE AS 'SELECT $1';
 CREATE OR REPLACE FUNCTION tds.num(text) RETURNS numeric LANGUAGE sql IMMUTABLE AS 'SELECT coalesce(nullif(trim($1), ''''), ''0'')::numeric';
 CREATE OR REPLACE FUNCTION tds.textinteq(text, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT tds.num($1) = $2';
 CREATE OR REPLACE FUNCTION tds.textintne(text, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT tds.num($1) <> $2';
