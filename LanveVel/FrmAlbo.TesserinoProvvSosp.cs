@@ -96,11 +96,11 @@ namespace LanveVel
                 // filepath deve avere la directory dove sono salvate le foto
                 if (cbFront.Checked && !cbBack.Checked)
                 {
-                    objGraphics.PrintBothSides(cboPrn.Text, strStampa, pathSalvaFoto + @"\" + mIdAnagrafica + ".jpg", pathImmagFirma, strPieDiPagina, ref jobID, ref srtStatusError);
+                    objGraphics.PrintFrontSideOnly(cboPrn.Text, strStampa, pathSalvaFoto + @"\" + mIdAnagrafica + ".jpg", pathImmagFirma, ref jobID, ref srtStatusError);
                     if (string.IsNullOrEmpty(srtStatusError))
                     {
                         WaitForJobToComplete(cboPrn.Text, jobID, out srtStatusError);
-                        lblStatus.Text = "Status doppio lato (fronte e retro) = "; 
+                        lblStatus.Text = "Status solo fronte = "; 
                     }
                 }
                 else if (cbFront.Checked && cbBack.Checked)

@@ -61,9 +61,12 @@ namespace ZebraINterface
                     sb.AppendLine(riga);
                 sb.AppendLine("Foto\t" + foto);
                 sb.AppendLine("Firma\t" + firma);
-                sb.AppendLine("[Retro]");
-                foreach (string riga in retro.Split(';'))
-                    sb.AppendLine(riga);
+                if (retro != null)
+                {
+                    sb.AppendLine("[Retro]");
+                    foreach (string riga in retro.Split(';'))
+                        sb.AppendLine(riga);
+                }
             }
             if (tracce != null)
             {
@@ -87,6 +90,14 @@ namespace ZebraINterface
         {
             errMsg = string.Empty;
             jobID = Scheda.Scrivi(printerName, frontText, frontImage, backImage, backText, Scheda.TracceDaStampare);
+            Scheda.TracceDaStampare = null;
+        }
+
+        /// <summary>A single-sided card: the front only (text, photo and signature), no back.</summary>
+        public void PrintFrontSideOnly(string printerName, string frontText, string frontImage, string signatureImage, ref int jobID, ref string errMsg)
+        {
+            errMsg = string.Empty;
+            jobID = Scheda.Scrivi(printerName, frontText, frontImage, signatureImage, null, Scheda.TracceDaStampare);
             Scheda.TracceDaStampare = null;
         }
 

@@ -54,5 +54,46 @@ namespace GestioneIscritti.Tests
             Assert.Equal(DateTime.Today, Convert.ToDateTime(Db.Valore("SELECT DataRilascio FROM RilascioTesserini WHERE IdDatiIscritto = @p0 AND SeDuplicato = 0", id)));
             Program.Global_MdiForm.Close();
         }
+
+        // Only "Fronte" ticked (no back, no stripe): the card has a front and no back, the status says front only.
+        [Fact]
+        public void StampaTesserinoSoloFronteNonStampaIlRetro()
+        {
+            const string cf = "VRDLRA70A41H501R";
+            Db.Valore("IF NOT EXISTS (SELECT * FROM TipoAttivita) INSERT INTO TipoAttivita (CodiceAttivita, Descrizione) VALUES ('71.12.10', 'Attività degli studi di geometri')");
+            Db.Valore("IF NOT EXISTS (SELECT * FROM TipoMotivoSanzione) INSERT INTO TipoMotivoSanzione (IdMotivoSanzione, Descrizione) VALUES (1, 'Mancata formazione continua')");
+            Db.Valore("DELETE FROM RilascioTesserini WHERE IdDatiIscritto IN (SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990802)");
+            Db.Valore("DELETE FROM VarGiuriIscritto WHERE Matricola = 990802");
+            Db.Valore("DELETE FROM DatiIscritto WHERE Matricola = 990802");
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita, ComuneNascita) VALUES ('VERDI', 'LAURA', 1, @p0, 'F', '1970-01-01', 'ROMA')", cf);
+            Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica, SeGeometraLaureato) SELECT IdAnagrafica, 990802, 'IX', 'N' FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) " +
+                      "SELECT IdDatiIscritto, '2004-06-01', 'IX', 990802, '2004-05-01', '2004-06-01', 3 FROM DatiIscritto WHERE Matricola = 990802");
+            int id = Convert.ToInt32(Db.Valore("SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990802"));
+            object ana = Db.Valore("SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            string foto = Path.Combine("Q:", "TiIscritti300", "FotoAnagrafica");
+            Directory.CreateDirectory(foto);
+            File.WriteAllBytes(Path.Combine(foto, ana + ".jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            string cartella = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cards");
+            string[] prima = Directory.Exists(cartella) ? Directory.GetFiles(cartella, "card_*") : new string[0];
+            List<string> testi;
+            childForm f = Schede.Apri("FrmAlbo", id, "gestione albo", out testi);
+
+            testi.AddRange(Maschere.Rispondi(() =>
+            {
+                Schede.Campo<TabControl>(f, "Albo").SelectedIndex = 6;
+                Schede.Campo<CheckBox>(f, "cbBack").Checked = false;
+                Schede.Campo<CheckBox>(f, "cbMag").Checked = false;
+                Schede.Campo<Button>(f, "btnStampaTesserino").PerformClick();
+            }));
+
+            Assert.Equal(new[] { "Conferma stampa tesserino ?" }, testi);
+            string[] scheda = File.ReadAllLines(Directory.GetFiles(cartella, "card_*").Except(prima).Single());
+            Assert.Contains("LAURA VERDI", scheda);
+            Assert.DoesNotContain("[Retro]", scheda);
+            Assert.StartsWith("Status solo fronte", Schede.Campo<Label>(f, "lblStatus").Text);
+            Program.Global_MdiForm.Close();
+        }
     }
 }
