@@ -127,6 +127,7 @@ namespace LanveVel
             this.dataGriddettagli.Location = new System.Drawing.Point(0, 193);
             this.dataGriddettagli.Name = "dataGriddettagli";
             this.dataGriddettagli.ReadOnly = true;
+            this.dataGriddettagli.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGriddettagli.Size = new System.Drawing.Size(947, 243);
             this.dataGriddettagli.TabIndex = 83;
             this.dataGriddettagli.DoubleClick += new System.EventHandler(this.dataGriddettagli_DoubleClick);

@@ -473,5 +473,25 @@ namespace GestioneIscritti.Tests
             Assert.Null(Campo<DataGridView>(form, "dataGriddettagli").DataSource);
             shell.Close();
         }
+
+        // A provisional position (AP) listed by surname: a double click on one of its cells, as the hint says,
+        // offers the deletion (answered No).
+        [Fact]
+        public void VerificaDuplicatiDoppioClicSullaCellaChiedeLEliminazione()
+        {
+            Db.Valore("DELETE FROM DatiIscritto WHERE Matricola = 990803");
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = 'DPLDPL70A01H501X'");
+            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita) VALUES ('DUPLICATOVERIFICA', 'PIO', 1, 'DPLDPL70A01H501X', 'M', '1970-01-01')");
+            Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica) SELECT IdAnagrafica, 990803, 'AP' FROM AnagraficaPersona WHERE CodiceFiscale = 'DPLDPL70A01H501X'");
+            mdiForm shell;
+            Form form = StampeTests.Apri("FrmVerificaDuplicatiAlboregistro", out shell);
+            Campo<TextBox>(form, "cognome").Text = "DUPLICATOVERIFICA";
+            Assert.Empty(Maschere.Rispondi(() => Clic(form, "btnricerca_Click")));
+            DataGridView griglia = Campo<DataGridView>(form, "dataGriddettagli");
+            griglia.CurrentCell = griglia.Rows[0].Cells["Cognome"];
+
+            Assert.Equal(new[] { "Conferma eliminazione?" }, Messaggi.Durante(() => Clic(form, "dataGriddettagli_DoubleClick"), testo => DialogResult.No));
+            shell.Close();
+        }
     }
 }
