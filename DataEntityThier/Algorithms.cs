@@ -419,10 +419,10 @@ namespace DataEntityThier
                                             else
                                                 sqlinsert = sqlinsert + "'" + row[clmn.ColumnName].ToString().Replace("'", "''") + "',";
                                         }
-                                        if (clmn.DataType == typeof(Int32))
-                                            sqlinsert = sqlinsert + row[clmn.ColumnName].ToString().Replace("'", "''") + ",";
-                                        if (clmn.DataType == typeof(Int16))
-                                            sqlinsert = sqlinsert + row[clmn.ColumnName].ToString().Replace("'", "''") + ",";
+                                        else if (clmn.DataType == typeof(DateTime))
+                                            sqlinsert = sqlinsert + "#" + ((DateTime)row[clmn.ColumnName]).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#,";
+                                        else
+                                            sqlinsert = sqlinsert + Convert.ToString(row[clmn.ColumnName], System.Globalization.CultureInfo.InvariantCulture) + ",";
                                     }
                                 }
 
