@@ -170,7 +170,7 @@ namespace DataEntityThier
                     // Slashes in the date are replaced because they are not allowed in file names,
                     // so 15/06/2024 becomes 15_06_2024. SaveAs writes a new file and leaves the
                     // template unchanged.
-                    doc.SaveAs(Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\" + "Verifica allineamento iscritti - Anagrafe Unica " + _dataSistema.ToShortDateString().Replace("/", "_") + ".XLSX", Microsoft.Office.Interop.Excel.XlFileFormat.xlExcel8, missing, missing, false, false, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Microsoft.Office.Interop.Excel.XlSaveConflictResolution.xlOtherSessionChanges, false, missing, missing, false);
+                    doc.SaveAs(Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\" + "Verifica allineamento iscritti - Anagrafe Unica " + _dataSistema.ToShortDateString().Replace("/", "_") + ".XLSX", Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook, missing, missing, false, false, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Microsoft.Office.Interop.Excel.XlSaveConflictResolution.xlOtherSessionChanges, false, missing, missing, false);
                 }
                 else
                 {

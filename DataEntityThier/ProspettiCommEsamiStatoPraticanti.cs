@@ -84,7 +84,7 @@ namespace DataEntityThier
 
                 if (xla.Version == "12.0")
                 {
-                    xlwb.SaveAs(System.Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\CONTROLLO QUOTE COMMISSARI " + _dataSistema.ToShortDateString().Replace("/", "_") + ".XLSX", XlFileFormat.xlExcel8, misValue, misValue, false, false, XlSaveAsAccessMode.xlNoChange, XlSaveConflictResolution.xlOtherSessionChanges, false, misValue, misValue, false);
+                    xlwb.SaveAs(System.Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\CONTROLLO QUOTE COMMISSARI " + _dataSistema.ToShortDateString().Replace("/", "_") + ".XLSX", XlFileFormat.xlOpenXMLWorkbook, misValue, misValue, false, false, XlSaveAsAccessMode.xlNoChange, XlSaveConflictResolution.xlOtherSessionChanges, false, misValue, misValue, false);
                 }
                 else
                 {
@@ -285,7 +285,7 @@ namespace DataEntityThier
 
                 if (xla.Version == "12.0")
                 {
-                    xlwb.SaveAs(System.Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\Commissari Definitivi " + _dataSistema.ToShortDateString().Replace("/", "_") + ".XLSX", XlFileFormat.xlExcel8, misValue, misValue, false, false, XlSaveAsAccessMode.xlNoChange, XlSaveConflictResolution.xlOtherSessionChanges, false, misValue, misValue, false);
+                    xlwb.SaveAs(System.Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\Commissari Definitivi " + _dataSistema.ToShortDateString().Replace("/", "_") + ".XLSX", XlFileFormat.xlOpenXMLWorkbook, misValue, misValue, false, false, XlSaveAsAccessMode.xlNoChange, XlSaveConflictResolution.xlOtherSessionChanges, false, misValue, misValue, false);
                 }
                 else
                 {
@@ -450,7 +450,7 @@ namespace DataEntityThier
 
                 if (xla.Version == "12.0")
                 {
-                    xlwb.SaveAs(System.Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\SEGNALAZIONE MINISTERO " + _dataSistema.ToShortDateString().Replace("/", "_") + ".XLSX", XlFileFormat.xlExcel8, misValue, misValue, false, false, XlSaveAsAccessMode.xlNoChange, XlSaveConflictResolution.xlOtherSessionChanges, false, misValue, misValue, false);
+                    xlwb.SaveAs(System.Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\SEGNALAZIONE MINISTERO " + _dataSistema.ToShortDateString().Replace("/", "_") + ".XLSX", XlFileFormat.xlOpenXMLWorkbook, misValue, misValue, false, false, XlSaveAsAccessMode.xlNoChange, XlSaveConflictResolution.xlOtherSessionChanges, false, misValue, misValue, false);
                 }
                 else
                 {
@@ -592,7 +592,7 @@ namespace DataEntityThier
 
                 if (xla.Version == "12.0")
                 {
-                    xlwb.SaveAs(System.Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\SEGNALAZIONE COMMISSARI " + _dataSistema.ToShortDateString().Replace("/", "_") + ".XLSX", XlFileFormat.xlExcel8, misValue, misValue, false, false, XlSaveAsAccessMode.xlNoChange, XlSaveConflictResolution.xlOtherSessionChanges, false, misValue, misValue, false);
+                    xlwb.SaveAs(System.Environment.GetEnvironmentVariable("userprofile").ToString() + "\\desktop\\SEGNALAZIONE COMMISSARI " + _dataSistema.ToShortDateString().Replace("/", "_") + ".XLSX", XlFileFormat.xlOpenXMLWorkbook, misValue, misValue, false, false, XlSaveAsAccessMode.xlNoChange, XlSaveConflictResolution.xlOtherSessionChanges, false, misValue, misValue, false);
                 }
                 else
                 {

@@ -431,6 +431,7 @@ namespace Microsoft.Office.Interop.Excel
 
     public enum XlFileFormat
     {
+        xlOpenXMLWorkbook = 51,
         xlExcel8 = 56
     }
 
