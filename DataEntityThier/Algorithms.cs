@@ -784,6 +784,8 @@ namespace DataEntityThier
 
         public void EsportaInExcelRiepilogoMorosi(DataTable dt)
         {
+            System.Collections.Generic.List<int> excelPreesistenti = new System.Collections.Generic.List<int>();
+            foreach (System.Diagnostics.Process pe in System.Diagnostics.Process.GetProcessesByName("Excel")) excelPreesistenti.Add(pe.Id);
 
             try
             {
@@ -920,6 +922,7 @@ namespace DataEntityThier
                 System.Diagnostics.Process[] proc = System.Diagnostics.Process.GetProcessesByName("Excel");
                 foreach (System.Diagnostics.Process pro in proc)
                 {
+                    if (excelPreesistenti.Contains(pro.Id)) continue;
                     pro.Kill();
                     System.Threading.Thread.Sleep(200);
                 }
@@ -931,6 +934,8 @@ namespace DataEntityThier
         public DataTable ImportaDaExcelRiepilogoMorosi(string file)
         {
             object misValue = System.Reflection.Missing.Value;
+            System.Collections.Generic.List<int> excelPreesistenti = new System.Collections.Generic.List<int>();
+            foreach (System.Diagnostics.Process pe in System.Diagnostics.Process.GetProcessesByName("Excel")) excelPreesistenti.Add(pe.Id);
             try
             {
                 DataTable dt = new DataTable();
@@ -1027,6 +1032,7 @@ namespace DataEntityThier
                 System.Diagnostics.Process[] proc = System.Diagnostics.Process.GetProcessesByName("Excel");
                 foreach (System.Diagnostics.Process pro in proc)
                 {
+                    if (excelPreesistenti.Contains(pro.Id)) continue;
                     pro.Kill();
                     System.Threading.Thread.Sleep(200);
                 }
@@ -1039,6 +1045,8 @@ namespace DataEntityThier
         public DataTable ImportaDaExcelNominativiSeminariOnline(string file)
         {
             object misValue = System.Reflection.Missing.Value;
+            System.Collections.Generic.List<int> excelPreesistenti = new System.Collections.Generic.List<int>();
+            foreach (System.Diagnostics.Process pe in System.Diagnostics.Process.GetProcessesByName("Excel")) excelPreesistenti.Add(pe.Id);
 
             try
             {
@@ -1104,6 +1112,7 @@ namespace DataEntityThier
                 System.Diagnostics.Process[] proc = System.Diagnostics.Process.GetProcessesByName("Excel");
                 foreach (System.Diagnostics.Process pro in proc)
                 {
+                    if (excelPreesistenti.Contains(pro.Id)) continue;
                     pro.Kill();
                     System.Threading.Thread.Sleep(200);
                 }

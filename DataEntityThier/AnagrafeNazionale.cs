@@ -130,6 +130,8 @@ namespace DataEntityThier
 
         public bool ExportToExcel(string dotPathName)
         {
+            System.Collections.Generic.List<int> excelPreesistenti = new System.Collections.Generic.List<int>();
+            foreach (var pe in System.Diagnostics.Process.GetProcessesByName("Excel")) excelPreesistenti.Add(pe.Id);
             try
             {
                 Excel.Application oExcel;
@@ -182,9 +184,11 @@ namespace DataEntityThier
 
                 // remove process from task amin and clean memory
                 var process = System.Diagnostics.Process.GetProcessesByName("Excel");
-                // Ends every running process named Excel, pausing 200 ms after each one.
+                // Ends every process named Excel started since the export began (those already
+                // running are left alone), pausing 200 ms after each one.
                 foreach (var p in process)
                 {
+                    if (excelPreesistenti.Contains(p.Id)) continue;
                     p.Kill();
                     System.Threading.Thread.Sleep(200);
                 }

@@ -144,6 +144,8 @@ namespace DataEntityThier
             int j;
             Process[] process;
             Process pr;
+            System.Collections.Generic.List<int> excelPreesistenti = new System.Collections.Generic.List<int>();
+            foreach (Process pe in Process.GetProcessesByName("Excel")) excelPreesistenti.Add(pe.Id);
             try
             {
                 app = new Microsoft.Office.Interop.Excel.ApplicationClass();
@@ -186,6 +188,7 @@ namespace DataEntityThier
                 process = Process.GetProcessesByName("Excel");
                 foreach (Process prr in process)
                 {
+                    if (excelPreesistenti.Contains(prr.Id)) continue;
                     pr = prr;
                     pr.Kill();
                     System.Threading.Thread.Sleep(200);
@@ -197,6 +200,7 @@ namespace DataEntityThier
                 process = Process.GetProcessesByName("Excel");
                 foreach (Process prr in process)
                 {
+                    if (excelPreesistenti.Contains(prr.Id)) continue;
                     pr = prr;
                     pr.Kill();
                     System.Threading.Thread.Sleep(200);

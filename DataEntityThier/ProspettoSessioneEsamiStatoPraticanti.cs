@@ -169,6 +169,8 @@ namespace DataEntityThier
             int Contatore = 2;
             int t;
             object missing = System.Reflection.Missing.Value;
+            System.Collections.Generic.List<int> excelPreesistenti = new System.Collections.Generic.List<int>();
+            foreach (System.Diagnostics.Process pe in System.Diagnostics.Process.GetProcessesByName("Excel")) excelPreesistenti.Add(pe.Id);
             try
             {
                 excelApp=new Microsoft.Office.Interop.Excel.ApplicationClass();
@@ -212,12 +214,13 @@ namespace DataEntityThier
                 releaseObject(excelWorkSheet);
                 releaseObject(excelWorkBook);
                 releaseObject(excelApp);
-                // Every process named Excel is killed, including instances the user opened, not
-                // just the one started here.
+                // Every process named Excel started since the export began is killed; instances
+                // already running, such as those the user opened, are left alone.
                 System.Diagnostics.Process[] MyProcesses;
                 MyProcesses = System.Diagnostics.Process.GetProcessesByName("Excel");
                 foreach (System.Diagnostics.Process MyProcess in MyProcesses)
                 {
+                    if (excelPreesistenti.Contains(MyProcess.Id)) continue;
                     MyProcess.Kill();
                     System.Threading.Thread.Sleep(200);
                 }
