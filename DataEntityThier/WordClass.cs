@@ -147,10 +147,13 @@ namespace DataEntityThier
 
 		private DataInterface _dataInterface = new DataInterface();
 		private UtilitiesSupport utilitiesSupport = new UtilitiesSupport();
+		private List<int> _wordPreesistenti = new List<int>();
 
 		public WordClass(bool visible)
 		{
-			// Each instance starts its own Word application.
+			// Each instance starts its own Word application; the Word processes already running
+			// are recorded first, so that closeWord does not wait for them.
+			foreach (Process wp in Process.GetProcessesByName("WINWORD")) _wordPreesistenti.Add(wp.Id);
 			_wordOBJ = new Application();
 			_wordOBJ.Visible = visible;
 			_protocolloA = 0;
@@ -173,12 +176,15 @@ namespace DataEntityThier
 		{
 			try
 			{
+				object m = System.Reflection.Missing.Value;
+				((_Application)_wordOBJ).Quit(ref m, ref m, ref m);
 				Process[] processes;
 				do
 				{
-					// Returns only once no process named WINWORD is running, including instances
-					// this class did not start, and it polls without pausing until then.
-					processes = Process.GetProcessesByName("WINWORD");
+					// Returns only once no process named WINWORD started since this instance was
+					// created is running (those already running are left out), and it polls without
+					// pausing until then.
+					processes = Process.GetProcessesByName("WINWORD").Where(p => !_wordPreesistenti.Contains(p.Id)).ToArray();
 				} while (processes.Length > 0);
 			}
 			catch (Exception ex)
