@@ -653,6 +653,11 @@ namespace DataEntityThier
                 rifRow = 151;
                 numeroOrdine = "6";
             }
+            else
+            {
+                rifRow = ((row - 1) / 30 + 1) * 30 + 1;
+                numeroOrdine = ((row - 1) / 30 + 2).ToString();
+            }
         }
 
         /// <summary>

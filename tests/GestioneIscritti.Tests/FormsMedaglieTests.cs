@@ -257,5 +257,34 @@ namespace GestioneIscritti.Tests
                 Program.Global_MdiForm.Close();
             }
         }
+
+        // Segnalazione ministero con sette commissioni: la settima prende il blocco di 30 righe dopo la sesta (riga 181).
+        [Fact]
+        public void LaSegnalazioneMinisteroScriveLaSettimaCommissioneDopoLaSesta()
+        {
+            string id = Iscritto(990602, "VRDGPP55B02H501Y", "VERDICOMMISSARIO", "1990-05-02");
+            string idSessione = Sessione(id);
+            Esegui(Enumerable.Range(1, 7).Select(n => "INSERT INTO DettaglioCommissioniEsamiPraticanti (IdTestaSessioniIstituti, NumeroCommissione, IdDatiIscritto, SeEffettivo, SeSupplente, SePosizioneRegolare, Materia, ProgInserimento) " +
+                   "SELECT IdTestaSessioniIstituti, " + n + ", " + id + ", 1, 0, 1, 'Topografia', 1 FROM TestaSessioniEsamiPraticantiIstituti WHERE IdTestaSessioniEsamiPraticanti = " + idSessione).ToArray());
+            string file = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop", "SEGNALAZIONE MINISTERO " + DateTime.Today.ToShortDateString().Replace("/", "_") + ".XLSX");
+            File.Delete(file);
+            List<string> testi;
+            Messaggi.Accedi("admin", "admin", out testi);
+            try
+            {
+                childForm f = Maschere.Apri("FrmStampaLettereCommEsami", "modifica");
+                Assert.True(f.Modifica(Maschere.Riga(new CommissioniEsamiStatoPraticanti { DataSistemaAccesso = DateTime.Today }.generaQueryGrid(""), "Matricola", "990602")));
+                ((RadioButton)f.Controls["rdSegnalazioneMinistero"]).Checked = true;
+                Assert.Equal(new[] { "SEGNALAZIONE MINISTERO " + DateTime.Today.ToShortDateString().Replace("/", "_") + ".XLSX salvato sul desktop." },
+                             Maschere.Rispondi(() => Maschere.Esegui(f, "!btnElabora")));
+                string[] righe = File.ReadAllLines(file);
+                Assert.StartsWith("COMMISSIONE 7° - N. 7 C/O Istituto commissioni di prova\t", righe[180]);
+                Assert.StartsWith("VERDICOMMISSARIO MARIO\t", righe[193]);
+            }
+            finally
+            {
+                Program.Global_MdiForm.Close();
+            }
+        }
     }
 }
