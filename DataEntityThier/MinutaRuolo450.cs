@@ -8,7 +8,7 @@ namespace DataEntityThier
     /// <summary>
     /// Builds the fixed-width 450-character collection file from a roll. VerificaRuolo checks the
     /// members and totals the amounts. CreaSupporto then writes a header (M00), optional notes
-    /// (M10), an M20, M21 and M50 record per debtor block, and a trailer (M99).
+    /// (M10), an M20 and M21 record per debtor block with an M50 per roll row, and a trailer (M99).
     /// </summary>
     public class MinutaRuolo450
     {
@@ -422,6 +422,7 @@ namespace DataEntityThier
                 int _t112 = 0;
                 int _prgP = 0;
                 int _prgSoggetto = 0;
+                int _numArticolo = 0;
                 string sBuff = "";
 
                 //Record M00
@@ -514,9 +515,9 @@ namespace DataEntityThier
                 foreach (DataRow cur in DtDati.Rows)
                 {
                     // A new debtor block starts only when the member number or the year differs
-                    // from the previous row. Consecutive duplicate rows produce no output. Because
-                    // the trackers start at 0, a first row with member 0 and year 0 would be
-                    // skipped.
+                    // from the previous row. A row of the same member and year adds only its M50
+                    // article to the block. Because the trackers start at 0, a first row with
+                    // member 0 and year 0 would get no M20 and M21.
                     if (Convert.ToInt32(cur["matricola"].ToString()) != _prgP || Convert.ToInt32(cur["annocompetenza"].ToString()) != _prgSoggetto)
                     {
                         _prgP = Convert.ToInt32(cur["matricola"].ToString());
@@ -524,6 +525,7 @@ namespace DataEntityThier
                         // All M20 fields are reset before filling, so the previous debtor's values
                         // never carry over into the fields set here.
                         InitializeM20();
+                        _numArticolo = 0;
 
                         _progRecord++;
                         _numM20++;
@@ -602,10 +604,12 @@ namespace DataEntityThier
                         sBuff = M21A + M21B + M21C + M21D + M21E + M21F + M21G + M21H + M21I + M21J + M21K + M21L + M21M + M21N + M21O + M21P + M21Q + M21R + M21S + M21T;
                         sBuff = sBuff.PadRight(450, ' ');
                         objWrite.WriteLine(sBuff);
+                    }
 
                         //Record M50
                         _progRecord++;
                         _numM50++;
+                        _numArticolo++;
                         
                         InitializeM50();
 
@@ -613,7 +617,7 @@ namespace DataEntityThier
                         M50D = Normalize450(_progRecord.ToString(), "N", 7);
                         M50E = CampoB;
                         M50F = Normalize450(partita12 + partita3 + partita4 + partita5 + partita6 + partita7 + partita8 + partita9, "AX", 96);
-                        M50G = "001";
+                        M50G = Normalize450(_numArticolo.ToString(), "N", 3);
                         M50H = Normalize450(cur["TipoTributo"].ToString().Trim(),"A",4);
                         M50I = "I";
 
@@ -624,15 +628,13 @@ namespace DataEntityThier
                         else
                             M50J = "R";
 
-                        // The amount is taken as stored for each row, without the rounding applied
-                        // in VerificaRuolo.
+                        // The amount is taken as stored for each row and rounded to whole cents, as
+                        // VerificaRuolo rounds it for the total.
                         M50L = Normalize450(cur["Importo"].ToString().Trim(), "I", 15);
                         
                         sBuff=M50C + M50D + M50E + M50F + M50G + M50H + M50I + M50J + M50K + M50L + M50M + M50N + M50O + M50P + M50Q + M50R + M50S + M50T + M50U + M50V + M50W + M50X;
                         sBuff = sBuff.PadRight(450, ' ');
                         objWrite.WriteLine(sBuff);
-
-                    }
 
                 }
 
@@ -678,8 +680,8 @@ namespace DataEntityThier
         /// <summary>
         /// Formats a value into a fixed-width field. "N" trims it, zero-pads it on the left and
         /// cuts it to the length. "A" trims it, blank-pads it on the right and cuts it. "AX" does
-        /// the same as "A" without trimming. "D" formats a date as yyyyMMdd. "I" multiplies by 100
-        /// and zero-pads, for example "12.5" with length 5 gives "01250". Any other type returns
+        /// the same as "A" without trimming. "D" formats a date as yyyyMMdd. "I" multiplies by 100,
+        /// rounds to whole cents and zero-pads, for example "12.5" with length 5 gives "01250". Any other type returns
         /// the value unchanged. A null value throws for every type except the default.
         /// </summary>
         private string Normalize450(string _item, string _type, int _len)
@@ -707,7 +709,7 @@ namespace DataEntityThier
                 case "I":
                     // Parsing and ToString follow the current culture, so the decimal separator
                     // expected in the value depends on the machine settings.
-                    sBuff = (Convert.ToDouble(_item)*100).ToString().Trim().PadLeft(_len, '0').Substring(0, _len);
+                    sBuff = Math.Round(Convert.ToDouble(_item)*100, MidpointRounding.AwayFromZero).ToString().Trim().PadLeft(_len, '0').Substring(0, _len);
                     break;
 
                 default:

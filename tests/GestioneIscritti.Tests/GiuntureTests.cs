@@ -282,5 +282,35 @@ namespace GestioneIscritti.Tests
             }
             finally { Program.Global_MdiForm.Close(); }
         }
+
+        [Fact]
+        public void MinutaRuolo450DueTributiDelloStessoAnnoDannoDueArticoli()
+        {
+            Iscritto(990710, "RSSDUE55A01H501Z", "ROSSIDUETRIBUTI", "2010-01-01");
+            string id = Q("IdDatiIscritto", "DatiIscritto", "Matricola = 990710").Rows[0][0].ToString();
+            string anagrafica = Q("IdAnagrafica", "DatiIscritto", "Matricola = 990710").Rows[0][0].ToString();
+            Esegui("DELETE FROM Ruoli WHERE TipoRuolo = 'T8'",
+                   "INSERT INTO Indirizzi (IdAnagrafica, CodiceIndirizzo, Denominazione, NumeroCivico, CAP, Comune, Provincia) VALUES (" + anagrafica + ", 'RE', 'VIA APPIA', '12', '00179', 'ROMA', 'RM')",
+                   "INSERT INTO Ruoli (AnnoRuolo, AnnoCompetenza, TipoRuolo, TipoTributo, IdDatiIscritto, CodiceIndirizzo, Importo) VALUES (2024, 2023, 'T8', 'Q', " + id + ", 'RE', 10.1234)",
+                   "INSERT INTO Ruoli (AnnoRuolo, AnnoCompetenza, TipoRuolo, TipoTributo, IdDatiIscritto, CodiceIndirizzo, Importo) VALUES (2024, 2023, 'T8', 'S', " + id + ", 'RE', 180.25)");
+            string cartella = Path.Combine(Path.GetTempPath(), "minutadue" + Sigla);
+            Directory.CreateDirectory(cartella);
+            childForm f = ApriNodo("FrmMinutaRuolo450");
+            try
+            {
+                Maschere.Esegui(f, "annoruolo=2024;tiporuolo=T8");
+                Assert.Equal(new[] { "Soggetti: 2 - Totale ruolo: 190,37" }, Messaggi.Durante(() => Maschere.Esegui(f, "!btnElabora")));
+                Maschere.Esegui(f, "tipoatto=A;campoB=124;campoAA=31/03/2024;percorso=" + cartella);
+                Assert.Equal(new[] { "Supporto creato" }, Messaggi.Durante(() => Maschere.Esegui(f, "!btnCreaSupporto")));
+                string[] righe = File.ReadAllLines(Path.Combine(cartella, "00124" + DateTime.Today.ToString("yy") + ".001"));
+                Assert.Equal(new[] { "M00", "M20", "M21", "M50", "M50", "M99" }, righe.Select(r => r.Substring(0, 3)));
+                // articoli 001 e 002 della stessa partita; importi (al centesimo) che sommano il totale di testata e di coda
+                Assert.Equal(new[] { "001", "002" }, righe.Skip(3).Take(2).Select(r => r.Substring(111, 3)));
+                Assert.Equal(new[] { "000000000001012", "000000000018025" }, righe.Skip(3).Take(2).Select(r => r.Substring(135, 15)).OrderBy(i => i));
+                Assert.Contains("000000000019037", righe[0]);
+                Assert.Contains("000000000019037", righe[5]);
+            }
+            finally { Program.Global_MdiForm.Close(); }
+        }
     }
 }
