@@ -176,6 +176,24 @@ namespace GestioneIscritti.Tests
             Assert.Equal(120m, Convert.ToDecimal(Leggi("SELECT Importo FROM DettagliopagoPA WHERE TipopagoPA = 'V' AND AnnopagoPA = @p0 AND NumeropagoPA = @p1", anno, ultimo + 1).Rows[0][0]));
         }
 
+        // A pagoPA payment not yet booked, opened from the grid: its new disposition id is saved.
+        [Fact]
+        public void PagamentoPagoPAModificatoSalvaLaNuovaDisposizione()
+        {
+            int anno = DateTime.Today.Year;
+            int id = Iscritto(990508, "VRDNNA80A41H501S");
+            Esegui("DELETE FROM DettagliopagoPA WHERE TipopagoPA = 'V' AND AnnopagoPA = @p0 AND NumeropagoPA = 990508", anno);
+            Esegui("DELETE FROM TestapagoPA WHERE TipopagoPA = 'V' AND AnnopagoPA = @p0 AND NumeropagoPA = 990508", anno);
+            Esegui("INSERT INTO TestapagoPA (TipopagoPA, AnnopagoPA, NumeropagoPA, IdDatiIscritto, DataPagamento, DataValuta, ImportoTotale, IdFormePagamento, IdDisposizione) VALUES ('V', @p0, 990508, @p1, @p2, @p2, 50, 'PPA', 'DISP-VECCHIA')", anno, id, DateTime.Today.ToString("yyyy-MM-dd"));
+            Esegui("INSERT INTO DettagliopagoPA (TipopagoPA, AnnopagoPA, NumeropagoPA, AnnoCompetenza, IdCodiceCausali, Importo) VALUES ('V', @p0, 990508, @p0, '90', 50)", anno);
+            var form = Apri(new FrmpagamentiRimborsipagoPA(0, 0, 0, 0, ""), "modifica");
+            Assert.True(form.Modifica(Riga(Leggi("SELECT TipopagoPA, AnnopagoPA, NumeropagoPA FROM TestapagoPA WHERE IdDatiIscritto = @p0", id))));
+            C(form, "iddisposizione").Text = "DISP-NUOVA";
+
+            Assert.Equal(new[] { "Conferma salvataggio?" }, Rispondendo(() => form.Salva()));
+            Assert.Equal("DISP-NUOVA", Leggi("SELECT IdDisposizione FROM TestapagoPA WHERE IdDatiIscritto = @p0", id).Rows.Cast<DataRow>().Single()[0].ToString().Trim());
+        }
+
         // A tax-roll list typed by hand with one member's line (refused while it has no lines), then
         // that line refunded from the list's grid row (refused without a refund date).
         [Fact]
