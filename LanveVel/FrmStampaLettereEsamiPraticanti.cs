@@ -544,6 +544,7 @@ namespace LanveVel
             string serverPathDoc = ConfigurationManager.AppSettings[Program.prefixTest + "ServerPathDocumenti"];
             string strElencoMatricolaEmailMancante = "";
             int conta = 0;
+            HashSet<int> wordPidsPreesistenti = null;
 
             try
             {
@@ -571,6 +572,8 @@ namespace LanveVel
                     return;
                 }
                 this.Cursor = Cursors.WaitCursor;
+                wordPidsPreesistenti = new HashSet<int>();
+                foreach (Process wp in Process.GetProcessesByName("WinWord")) wordPidsPreesistenti.Add(wp.Id);
                 // This is the preview pass: it reserves or checks protocol numbers for all
                 // selected candidates and prints them together, without writing per-letter files.
                 StampaLettereProtocollAutomatica(true, null, "", 0);
@@ -583,14 +586,15 @@ namespace LanveVel
                 }
                 this.Cursor = Cursors.WaitCursor;
 
-                // Every process named WinWord on this computer is ended before the per-letter
-                // pass, including Word windows the user opened outside this form. The pause after
-                // each kill gives the process time to release files before the work folder is used
-                // or deleted.
+                // Every process named WinWord started since the preview began is ended before the
+                // per-letter pass; Word processes that were already running are left alone. The
+                // pause after each kill gives the process time to release files before the work
+                // folder is used or deleted.
                 Process[] processes = Process.GetProcessesByName("WinWord");
                 foreach (Process itemProc in processes)
                 {
                     Process p = itemProc;
+                    if (wordPidsPreesistenti.Contains(p.Id)) continue;
                     p.Kill();
                     Thread.Sleep(200);//a volte, sembra che, pur essendo stati killati i processi, il programma vada avanti e generi errori (ad esempio quando si cerca di cancellare la directory di lavoro)
                 }
@@ -695,12 +699,13 @@ namespace LanveVel
             }
             catch (Exception e1)
             {
-                // On any error, Word processes are ended first so that open PDFs or documents no
-                // longer lock the work folder before it is deleted.
+                // On any error, the Word processes started by this run are ended first so that
+                // open PDFs or documents no longer lock the work folder before it is deleted.
                 Process[] processes = Process.GetProcessesByName("WinWord");
                 foreach (Process itemProc in processes)
                 {
                     Process p = itemProc;
+                    if (wordPidsPreesistenti == null || wordPidsPreesistenti.Contains(p.Id)) continue;
                     p.Kill();
                     Thread.Sleep(200);//a volte, sembra che, pur essendo stati killati i processi, il programma vada avanti e generi errori (ad esempio quando si cerca di cancellare la directory di lavoro)
                 }
@@ -890,6 +895,7 @@ namespace LanveVel
             string serverPathDoc = ConfigurationManager.AppSettings[Program.prefixTest + "ServerPathDocumenti"];
             string strElencoMatricolaEmailMancante = "";
             int conta = 0;
+            HashSet<int> wordPidsPreesistenti = null;
             try
             {
                 if (seInvioEmail)
@@ -913,6 +919,8 @@ namespace LanveVel
                     return;
                 }
                 this.Cursor = Cursors.WaitCursor;
+                wordPidsPreesistenti = new HashSet<int>();
+                foreach (Process wp in Process.GetProcessesByName("WinWord")) wordPidsPreesistenti.Add(wp.Id);
                 StampaLettereProtocollAutomaticaDRARARIX2(true, null, "", 0, frm.CodArgom, frm.Codorganigramma, frm.IdTipologiaProtocollo);
                 this.Cursor = Cursors.Default;
                 if (MessageBox.Show("Conferma elaborazione (prima verificare i documenti prodotti) ?", "Protocollazione automatica", MessageBoxButtons.YesNo) == DialogResult.No)
@@ -925,6 +933,7 @@ namespace LanveVel
                 foreach (Process itemProc in processes)
                 {
                     Process p = itemProc;
+                    if (wordPidsPreesistenti.Contains(p.Id)) continue;
                     p.Kill();
                     Thread.Sleep(200);//a volte, sembra che, pur essendo stati killati i processi, il programma vada avanti e generi errori (ad esempio quando si cerca di cancellare la directory di lavoro)
                 }
@@ -1039,6 +1048,7 @@ namespace LanveVel
                 foreach (Process itemProc in processes)
                 {
                     Process p = itemProc;
+                    if (wordPidsPreesistenti == null || wordPidsPreesistenti.Contains(p.Id)) continue;
                     p.Kill();
                     Thread.Sleep(200);//a volte, sembra che, pur essendo stati killati i processi, il programma vada avanti e generi errori (ad esempio quando si cerca di cancellare la directory di lavoro)
                 }

@@ -228,6 +228,7 @@ namespace LanveVel
         {
             string emailFileLog = "", percorsoStampaPdf, percorsoCopiaStampaPdf = "";
             int numErr = 0;
+            HashSet<int> wordPidsPreesistenti = null;
 
             DataEntityThier.Email mail = new DataEntityThier.Email(ConfigurationManager.AppSettings[Program.prefixTest + "ServerServiziWCF"]);
 
@@ -268,6 +269,8 @@ namespace LanveVel
                 }
 
                 this.Cursor = Cursors.WaitCursor;
+                wordPidsPreesistenti = new HashSet<int>();
+                foreach (System.Diagnostics.Process wp in System.Diagnostics.Process.GetProcessesByName("WinWord")) wordPidsPreesistenti.Add(wp.Id);
 
                 DataTable dtr = dataInterface.returnData("PathNameModello, TipologiaModello", "TabDefModelliWord", "Idmodelli = " +
                                         cboModelli.SelectedValue.ToString(), "");
@@ -281,12 +284,13 @@ namespace LanveVel
 
                 this.Cursor = Cursors.WaitCursor;
 
-                // Every running WinWord process on the machine is ended, not just ones started
-                // here. The short pause after each gives Word time to release the files produced
-                // by the preview.
+                // Every WinWord process started since the preview began is ended; Word processes
+                // that were already running are left alone. The short pause after each gives Word
+                // time to release the files produced by the preview.
                 var processi = System.Diagnostics.Process.GetProcessesByName("WinWord");
                 foreach (var p in processi)
                 {
+                    if (wordPidsPreesistenti.Contains(p.Id)) continue;
                     p.Kill();
                     System.Threading.Thread.Sleep(200);
                 }
@@ -535,11 +539,12 @@ namespace LanveVel
             }
             catch (Exception ex)
             {
-                // On any failure Word is ended again and the work folder is removed, so a later
-                // run starts from a clean state.
+                // On any failure the Word processes started by this run are ended again and the
+                // work folder is removed, so a later run starts from a clean state.
                 var processi = System.Diagnostics.Process.GetProcessesByName("WinWord");
                 foreach (var p in processi)
                 {
+                    if (wordPidsPreesistenti == null || wordPidsPreesistenti.Contains(p.Id)) continue;
                     p.Kill();
                     System.Threading.Thread.Sleep(200);
                 }

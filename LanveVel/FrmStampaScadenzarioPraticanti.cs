@@ -1145,6 +1145,7 @@ namespace LanveVel
             string serverPathDoc = ConfigurationManager.AppSettings[Program.prefixTest + "ServerPathDocumenti"];
             String structEmailNonInviati = "";
             int numEmailIndirizziMancanti = 0;
+            HashSet<int> wordPidsPreesistenti = null;
             try
             {
                 if (seInvioEmail)
@@ -1172,6 +1173,8 @@ namespace LanveVel
                 if (!ControlloDatiProtAutomatica()) return;
 
                 this.Cursor = Cursors.WaitCursor;
+                wordPidsPreesistenti = new HashSet<int>();
+                foreach (Process wp in Process.GetProcessesByName("WinWord")) wordPidsPreesistenti.Add(wp.Id);
                 StampaLettereProtocollAutomaticaDRARARIX2(true, null, "", 0, frm.CodArgom, frm.Codorganigramma, frm.IdTipologiaProtocollo);
                 this.Cursor = Cursors.Default;
 
@@ -1184,6 +1187,7 @@ namespace LanveVel
                 // prima di iniziare l'elaborazione chiudere Word
                 foreach (Process proc in System.Diagnostics.Process.GetProcessesByName("WinWord"))
                 {
+                    if (wordPidsPreesistenti.Contains(proc.Id)) continue;
                     proc.Kill();
                     System.Threading.Thread.Sleep(200);
                 }
@@ -1326,6 +1330,7 @@ namespace LanveVel
                 // chiudere Word
                 foreach (Process proc in System.Diagnostics.Process.GetProcessesByName("WinWord"))
                 {
+                    if (wordPidsPreesistenti == null || wordPidsPreesistenti.Contains(proc.Id)) continue;
                     proc.Kill();
                     System.Threading.Thread.Sleep(200);
                 }
