@@ -125,8 +125,8 @@ namespace DataEntityThier
             {
                 DataTable dt = new DataTable();
                 string where = "";
-                // Filters apply only when set. Each clause ends in " And " so the fixed causale
-                // clause appended last closes the chain; that clause also carries the Group By.
+                // Filters apply only when set. Each clause ends in " And " so the fixed "1 = 1"
+                // appended last closes the chain; it also carries the Group By.
                 if (AnnoIniziale > 0)
                     where = where  + "convert(int,substring(DataInizioTirocinio,1,4)) >= " + AnnoIniziale.ToString() + " And ";
                 if(AnnoFinale > 0)
@@ -156,14 +156,15 @@ namespace DataEntityThier
                     string posizioni = string.Join(",", PosizioniGiuridiche.Split(',').Select(p => "'" + p.Trim().Trim('\'').Replace("'", "''") + "'"));
                     where = where + "DatiPraticante.TipoPosizioneGiuridica in (" + posizioni + ") And ";
                 }
-                where = where + "(((TabellaCausaliVer.NaturaGiuridica = 'P') AND (TabellaCausaliVer.FlagControllo = 'QI')) OR TabellaCausaliVer.IdCodiceCausali = '82' OR TabellaCausaliVer.IdCodiceCausali is null)  Group By DatiPraticante.Matricola";
+                string causale = "(((TabellaCausaliVer.NaturaGiuridica = 'P') AND (TabellaCausaliVer.FlagControllo = 'QI')) OR TabellaCausaliVer.IdCodiceCausali = '82' OR TabellaCausaliVer.IdCodiceCausali is null)";
+                where = where + "1 = 1  Group By DatiPraticante.Matricola";
                 // Receipt totals per matricola, split by TipoRicevuta: V counts as paid and R as
-                // refunded. The left joins keep trainees with no receipts, and the causale filter
-                // accepts null causali for them, so they still appear with zero totals.
-                DataTable dvs = _dataInterface.returnData("DatiPraticante.Matricola, sum(case when  DettaglioRicevute.TipoRicevuta = 'V' then DettaglioRicevute.Importo else 0 end)  as ImportoVersato, sum(case when  DettaglioRicevute.TipoRicevuta = 'R' then DettaglioRicevute.Importo else 0 end)  as ImportoRimborsato", " DatiPraticante INNER JOIN  AnagraficaPersona ON DatiPraticante.IdAnagrafica = AnagraficaPersona.IdAnagrafica LEFT JOIN  TestaRicevuta ON TestaRicevuta.IdDatiPraticante = DatiPraticante.IdDatiPraticante LEFT JOIN  DettaglioRicevute ON DettaglioRicevute.TipoRicevuta = TestaRicevuta.TipoRicevuta AND DettaglioRicevute.AnnoRicevuta = TestaRicevuta.AnnoRicevuta AND  DettaglioRicevute.NumeroRicevuta = TestaRicevuta.NumeroRicevuta   LEFT JOIN TabellaCausaliVer ON DettaglioRicevute.IdCodiceCausali = TabellaCausaliVer.IdCodiceCausali ", where, "matricola");
+                // refunded. The left joins keep every trainee; only details whose causale passes
+                // the causale filter (null included) are summed, so the rest show zero totals.
+                DataTable dvs = _dataInterface.returnData("DatiPraticante.Matricola, sum(case when  DettaglioRicevute.TipoRicevuta = 'V' and " + causale + " then DettaglioRicevute.Importo else 0 end)  as ImportoVersato, sum(case when  DettaglioRicevute.TipoRicevuta = 'R' and " + causale + " then DettaglioRicevute.Importo else 0 end)  as ImportoRimborsato", " DatiPraticante INNER JOIN  AnagraficaPersona ON DatiPraticante.IdAnagrafica = AnagraficaPersona.IdAnagrafica LEFT JOIN  TestaRicevuta ON TestaRicevuta.IdDatiPraticante = DatiPraticante.IdDatiPraticante LEFT JOIN  DettaglioRicevute ON DettaglioRicevute.TipoRicevuta = TestaRicevuta.TipoRicevuta AND DettaglioRicevute.AnnoRicevuta = TestaRicevuta.AnnoRicevuta AND  DettaglioRicevute.NumeroRicevuta = TestaRicevuta.NumeroRicevuta   LEFT JOIN TabellaCausaliVer ON DettaglioRicevute.IdCodiceCausali = TabellaCausaliVer.IdCodiceCausali ", where, "matricola");
                 // Same totals from the pagoPA tables with the same filter, so both tables are
                 // grouped on the same set of trainees.
-                DataTable pas = _dataInterface.returnData("DatiPraticante.Matricola, sum(case when  DettagliopagoPA.TipopagoPA = 'V' then DettagliopagoPA.Importo else 0 end) as ImportoVersato,  sum(case when  DettagliopagoPA.TipopagoPA = 'R' then DettagliopagoPA.Importo else 0 end) as ImportoRimborsato", " DatiPraticante INNER JOIN  AnagraficaPersona ON DatiPraticante.IdAnagrafica = AnagraficaPersona.IdAnagrafica LEFT JOIN  TestapagoPA ON TestapagoPA.IdDatiPraticante = DatiPraticante.IdDatiPraticante LEFT JOIN  DettagliopagoPA ON DettagliopagoPA.TipopagoPA = TestapagoPA.TipopagoPA AND DettagliopagoPA.AnnopagoPA = TestapagoPA.AnnopagoPA AND  DettagliopagoPA.NumeropagoPA = TestapagoPA.NumeropagoPA   LEFT JOIN TabellaCausaliVer ON DettagliopagoPA.IdCodiceCausali = TabellaCausaliVer.IdCodiceCausali ", where, "matricola");
+                DataTable pas = _dataInterface.returnData("DatiPraticante.Matricola, sum(case when  DettagliopagoPA.TipopagoPA = 'V' and " + causale + " then DettagliopagoPA.Importo else 0 end) as ImportoVersato,  sum(case when  DettagliopagoPA.TipopagoPA = 'R' and " + causale + " then DettagliopagoPA.Importo else 0 end) as ImportoRimborsato", " DatiPraticante INNER JOIN  AnagraficaPersona ON DatiPraticante.IdAnagrafica = AnagraficaPersona.IdAnagrafica LEFT JOIN  TestapagoPA ON TestapagoPA.IdDatiPraticante = DatiPraticante.IdDatiPraticante LEFT JOIN  DettagliopagoPA ON DettagliopagoPA.TipopagoPA = TestapagoPA.TipopagoPA AND DettagliopagoPA.AnnopagoPA = TestapagoPA.AnnopagoPA AND  DettagliopagoPA.NumeropagoPA = TestapagoPA.NumeropagoPA   LEFT JOIN TabellaCausaliVer ON DettagliopagoPA.IdCodiceCausali = TabellaCausaliVer.IdCodiceCausali ", where, "matricola");
                 foreach (DataRow riga in pas.Rows)
                 {
                     // Adds the pagoPA amounts into the receipt row for the same matricola. Each

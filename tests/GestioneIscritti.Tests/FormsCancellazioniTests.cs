@@ -210,6 +210,31 @@ namespace GestioneIscritti.Tests
             Program.Global_MdiForm.Close();
         }
 
+        // Situazione Contabile Praticante (ControlloContributivoPraticante): a trainee whose only receipt is
+        // for a certificate (causale 94) is listed with nothing paid towards the fee.
+        [Fact]
+        public void ControlloContabilePraticanteConSoloAltreCausaliLoElencaSenzaVersato()
+        {
+            string t, v, id;
+            DataGridViewRow riga = Prepara("FrmSituazioneContabilePraticante", 991116, "2020-02-01", out t, out v, out id);
+            Esegui("DELETE FROM DettaglioRicevute WHERE NumeroRicevuta = 991116");
+            Esegui("DELETE FROM TestaRicevuta WHERE NumeroRicevuta = 991116");
+            Esegui("INSERT INTO TestaRicevuta (TipoRicevuta, AnnoRicevuta, NumeroRicevuta, IdDatiPraticante, DataValuta, ImportoTotale) SELECT 'V', 2020, 991116, IdDatiPraticante, '2020-02-01', 30 FROM DatiPraticante WHERE Matricola = 991116");
+            Esegui("INSERT INTO DettaglioRicevute (TipoRicevuta, AnnoRicevuta, NumeroRicevuta, AnnoCompetenza, IdCodiceCausali, Importo) VALUES ('V', 2020, 991116, 2020, '94', 30)");
+            List<string> testi;
+            childForm form = Apri("FrmSituazioneContabilePraticante", riga, out testi);
+            Assert.Empty(testi);
+            var avvia = typeof(FrmSituazioneContabilePraticante).GetMethod("btnControllo_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+            Assert.Empty(Messaggi.Durante(() => avvia.Invoke(form, new object[] { null, EventArgs.Empty })));
+
+            var griglia = (DataGridView)form.Controls.Find("dataGridmorosità", true).Single();
+            DataRow praticante = ((DataTable)griglia.DataSource).Rows.Cast<DataRow>().Single();
+            Assert.Equal("991116", praticante["Matricola"].ToString());
+            Assert.Equal(0.0, Convert.ToDouble(praticante["Versato"]));
+            Program.Global_MdiForm.Close();
+        }
+
         // Controllo Contabile Iscritto S.T.P.: the company's fee of the year (ControlloContributivoSTP).
         [Fact]
         public void ControlloContabileSTPMostraLaQuotaDellAnnoDaPagare()
