@@ -412,7 +412,7 @@ namespace DataEntityThier
                         if (_dataVersamentoA != DateTime.MinValue)
                         {
                             stringSuDistinte += " AND isnull(DettDistEsat.DataDistinta,'') <= '" + util.normalize(_dataVersamentoA.ToString(), "datetime") + "'";
-                            stringSuRimborsi += " AND isnull(RimborsoDistEsat.DataDistinta,'') <= '" + util.normalize(_dataVersamentoA.ToString(), "datetime") + "'";
+                            stringSuRimborsi += " AND isnull(RimborsoDistEsat.DataRimborso,'') <= '" + util.normalize(_dataVersamentoA.ToString(), "datetime") + "'";
                         }
 
                         DataTable dtDettaglioDistinte = _dataInterface.returnData("*", "DettDistEsat", "IdDatiIscritto = " + riscritto["IdDatiIscritto"].ToString() + " and AnnoCompetenza >= " + _annoCalcoloMin.ToString() + " and AnnoCompetenza <= " + _annoCalcoloMax.ToString() + stringSuDistinte, "AnnoCompetenza asc");
