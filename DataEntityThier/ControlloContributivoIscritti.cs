@@ -902,12 +902,12 @@ namespace DataEntityThier
                 // Motive 4 applies only in the cancellation year itself; motive 3 applies to every
                 // year from the cancellation year on. SeQuotaDovuta "N" selects the variant where
                 // the quota is not owed.
-                if (vargiuri["idMotivoVariazione"].ToString().Trim() == "4" & Convert.ToInt16(Convert.ToDateTime(vargiuri["DataDecorrenza"].ToString()).Year) == anno) //Codice per decesso 4
+                if (vargiuri["idMotivoVariazione"].ToString().Trim() == "4" & Convert.ToInt16(Convert.ToDateTime(vargiuri["DataDecorrenza"].ToString()).Year) == anno) //Codice per trasferimento 4
                 {
                     if (vargiuri["SeQuotaDovuta"].ToString().Trim().ToUpper() == "N") return (int)_esoneri.CancellazionePerTrasferimentoQuotaNonDovuta;
                     return (int)_esoneri.CancellazionePerTrasferimentoQuotaDovuta;
                 }
-                else if (vargiuri["idMotivoVariazione"].ToString().Trim() == "3" & Convert.ToInt16(Convert.ToDateTime(vargiuri["DataDecorrenza"].ToString()).Year) <= anno) //Codice per trasferimento 3
+                else if (vargiuri["idMotivoVariazione"].ToString().Trim() == "3" & Convert.ToInt16(Convert.ToDateTime(vargiuri["DataDecorrenza"].ToString()).Year) <= anno) //Codice per decesso 3
                 {
                     if (vargiuri["SeQuotaDovuta"].ToString().Trim().ToUpper() == "N") return (int)_esoneri.DecedutoQuotaNonDovuta;
                     return (int)_esoneri.DecedutoQuotaDovuta;
