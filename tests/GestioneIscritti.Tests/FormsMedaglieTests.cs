@@ -239,6 +239,13 @@ namespace GestioneIscritti.Tests
             string idSessione = Sessione(id);
             Esegui("INSERT INTO DettaglioCommissioniEsamiPraticanti (IdTestaSessioniIstituti, NumeroCommissione, IdDatiIscritto, SeEffettivo, SeSupplente, SePosizioneRegolare, Materia, ProgInserimento) " +
                    "SELECT IdTestaSessioniIstituti, 2, " + id + ", 1, 0, 1, 'Topografia', 1 FROM TestaSessioniEsamiPraticantiIstituti WHERE IdTestaSessioniEsamiPraticanti = " + idSessione);
+            Assert.Contains(commissario, File.ReadAllText(Prospetto(prospetto, nome)));
+        }
+
+        // Runs the chosen report of FrmStampaLettereCommEsami for member 990602 and returns the file it says it saved
+        // on the desktop.
+        static string Prospetto(string prospetto, string nome)
+        {
             string file = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop", nome + " " + DateTime.Today.ToShortDateString().Replace("/", "_") + ".XLSX");
             File.Delete(file);
             List<string> testi;
@@ -250,7 +257,7 @@ namespace GestioneIscritti.Tests
                 ((RadioButton)f.Controls[prospetto]).Checked = true;
                 Assert.Equal(new[] { nome + " " + DateTime.Today.ToShortDateString().Replace("/", "_") + ".XLSX salvato sul desktop." },
                              Maschere.Rispondi(() => Maschere.Esegui(f, "!btnElabora")));
-                Assert.Contains(commissario, File.ReadAllText(file));
+                return file;
             }
             finally
             {
@@ -266,25 +273,9 @@ namespace GestioneIscritti.Tests
             string idSessione = Sessione(id);
             Esegui(Enumerable.Range(1, 7).Select(n => "INSERT INTO DettaglioCommissioniEsamiPraticanti (IdTestaSessioniIstituti, NumeroCommissione, IdDatiIscritto, SeEffettivo, SeSupplente, SePosizioneRegolare, Materia, ProgInserimento) " +
                    "SELECT IdTestaSessioniIstituti, " + n + ", " + id + ", 1, 0, 1, 'Topografia', 1 FROM TestaSessioniEsamiPraticantiIstituti WHERE IdTestaSessioniEsamiPraticanti = " + idSessione).ToArray());
-            string file = Path.Combine(Environment.GetEnvironmentVariable("userprofile"), "desktop", "SEGNALAZIONE MINISTERO " + DateTime.Today.ToShortDateString().Replace("/", "_") + ".XLSX");
-            File.Delete(file);
-            List<string> testi;
-            Messaggi.Accedi("admin", "admin", out testi);
-            try
-            {
-                childForm f = Maschere.Apri("FrmStampaLettereCommEsami", "modifica");
-                Assert.True(f.Modifica(Maschere.Riga(new CommissioniEsamiStatoPraticanti { DataSistemaAccesso = DateTime.Today }.generaQueryGrid(""), "Matricola", "990602")));
-                ((RadioButton)f.Controls["rdSegnalazioneMinistero"]).Checked = true;
-                Assert.Equal(new[] { "SEGNALAZIONE MINISTERO " + DateTime.Today.ToShortDateString().Replace("/", "_") + ".XLSX salvato sul desktop." },
-                             Maschere.Rispondi(() => Maschere.Esegui(f, "!btnElabora")));
-                string[] righe = File.ReadAllLines(file);
-                Assert.StartsWith("COMMISSIONE 7° - N. 7 C/O Istituto commissioni di prova\t", righe[180]);
-                Assert.StartsWith("VERDICOMMISSARIO MARIO\t", righe[193]);
-            }
-            finally
-            {
-                Program.Global_MdiForm.Close();
-            }
+            string[] righe = File.ReadAllLines(Prospetto("rdSegnalazioneMinistero", "SEGNALAZIONE MINISTERO"));
+            Assert.StartsWith("COMMISSIONE 7° - N. 7 C/O Istituto commissioni di prova\t", righe[180]);
+            Assert.StartsWith("VERDICOMMISSARIO MARIO\t", righe[193]);
         }
     }
 }

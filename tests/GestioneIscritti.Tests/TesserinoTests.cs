@@ -17,22 +17,7 @@ namespace GestioneIscritti.Tests
         public void StampaTesserinoScriveLaSchedaERegistraIlRilascio()
         {
             const string cf = "BNCLRA70A41H501B";
-            Db.Valore("IF NOT EXISTS (SELECT * FROM TipoAttivita) INSERT INTO TipoAttivita (CodiceAttivita, Descrizione) VALUES ('71.12.10', 'Attività degli studi di geometri')");
-            Db.Valore("IF NOT EXISTS (SELECT * FROM TipoMotivoSanzione) INSERT INTO TipoMotivoSanzione (IdMotivoSanzione, Descrizione) VALUES (1, 'Mancata formazione continua')");
-            Db.Valore("DELETE FROM RilascioTesserini WHERE IdDatiIscritto IN (SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990801)");
-            Db.Valore("DELETE FROM VarGiuriIscritto WHERE Matricola = 990801");
-            Db.Valore("DELETE FROM DatiIscritto WHERE Matricola = 990801");
-            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
-            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita, ComuneNascita) VALUES ('BIANCHI', 'LAURA', 1, @p0, 'F', '1970-01-01', 'ROMA')", cf);
-            Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica, SeGeometraLaureato) SELECT IdAnagrafica, 990801, 'IX', 'N' FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
-            Db.Valore("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) " +
-                      "SELECT IdDatiIscritto, '2004-06-01', 'IX', 990801, '2004-05-01', '2004-06-01', 3 FROM DatiIscritto WHERE Matricola = 990801");
-            int id = Convert.ToInt32(Db.Valore("SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990801"));
-            object ana = Db.Valore("SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
-            // the photo where the form looks for it (Q:\TiIscritti300\FotoAnagrafica: under Mono a folder "Q:" of the current one)
-            string foto = Path.Combine("Q:", "TiIscritti300", "FotoAnagrafica");
-            Directory.CreateDirectory(foto);
-            File.WriteAllBytes(Path.Combine(foto, ana + ".jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            int id = IscrittoConFoto(cf, "BIANCHI", 990801);
             string cartella = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cards");
             string[] prima = Directory.Exists(cartella) ? Directory.GetFiles(cartella, "card_*") : new string[0];
             List<string> testi;
@@ -60,21 +45,7 @@ namespace GestioneIscritti.Tests
         public void StampaTesserinoSoloFronteNonStampaIlRetro()
         {
             const string cf = "VRDLRA70A41H501R";
-            Db.Valore("IF NOT EXISTS (SELECT * FROM TipoAttivita) INSERT INTO TipoAttivita (CodiceAttivita, Descrizione) VALUES ('71.12.10', 'Attività degli studi di geometri')");
-            Db.Valore("IF NOT EXISTS (SELECT * FROM TipoMotivoSanzione) INSERT INTO TipoMotivoSanzione (IdMotivoSanzione, Descrizione) VALUES (1, 'Mancata formazione continua')");
-            Db.Valore("DELETE FROM RilascioTesserini WHERE IdDatiIscritto IN (SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990802)");
-            Db.Valore("DELETE FROM VarGiuriIscritto WHERE Matricola = 990802");
-            Db.Valore("DELETE FROM DatiIscritto WHERE Matricola = 990802");
-            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
-            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita, ComuneNascita) VALUES ('VERDI', 'LAURA', 1, @p0, 'F', '1970-01-01', 'ROMA')", cf);
-            Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica, SeGeometraLaureato) SELECT IdAnagrafica, 990802, 'IX', 'N' FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
-            Db.Valore("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) " +
-                      "SELECT IdDatiIscritto, '2004-06-01', 'IX', 990802, '2004-05-01', '2004-06-01', 3 FROM DatiIscritto WHERE Matricola = 990802");
-            int id = Convert.ToInt32(Db.Valore("SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = 990802"));
-            object ana = Db.Valore("SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
-            string foto = Path.Combine("Q:", "TiIscritti300", "FotoAnagrafica");
-            Directory.CreateDirectory(foto);
-            File.WriteAllBytes(Path.Combine(foto, ana + ".jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            int id = IscrittoConFoto(cf, "VERDI", 990802);
             string cartella = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cards");
             string[] prima = Directory.Exists(cartella) ? Directory.GetFiles(cartella, "card_*") : new string[0];
             List<string> testi;
@@ -94,6 +65,27 @@ namespace GestioneIscritti.Tests
             Assert.DoesNotContain("[Retro]", scheda);
             Assert.StartsWith("Status solo fronte", Schede.Campo<Label>(f, "lblStatus").Text);
             Program.Global_MdiForm.Close();
+        }
+
+        // A member enrolled (IX) since 2004 with a photo where the form looks for it; returns its IdDatiIscritto.
+        static int IscrittoConFoto(string cf, string cognome, int matricola)
+        {
+            Db.Valore("IF NOT EXISTS (SELECT * FROM TipoAttivita) INSERT INTO TipoAttivita (CodiceAttivita, Descrizione) VALUES ('71.12.10', 'Attività degli studi di geometri')");
+            Db.Valore("IF NOT EXISTS (SELECT * FROM TipoMotivoSanzione) INSERT INTO TipoMotivoSanzione (IdMotivoSanzione, Descrizione) VALUES (1, 'Mancata formazione continua')");
+            Db.Valore("DELETE FROM RilascioTesserini WHERE IdDatiIscritto IN (SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = @p0)", matricola);
+            Db.Valore("DELETE FROM VarGiuriIscritto WHERE Matricola = @p0", matricola);
+            Db.Valore("DELETE FROM DatiIscritto WHERE Matricola = @p0", matricola);
+            Db.Valore("DELETE FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            Db.Valore("INSERT INTO AnagraficaPersona (Cognome, Nome, SePersonaFisica, CodiceFiscale, Sesso, DataNascita, ComuneNascita) VALUES (@p1, 'LAURA', 1, @p0, 'F', '1970-01-01', 'ROMA')", cf, cognome);
+            Db.Valore("INSERT INTO DatiIscritto (IdAnagrafica, Matricola, TipoPosizioneGiuridica, SeGeometraLaureato) SELECT IdAnagrafica, @p1, 'IX', 'N' FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf, matricola);
+            Db.Valore("INSERT INTO VarGiuriIscritto (IdDatiIscritto, DataDecorrenza, TipoPosizioneGiuridica, Matricola, DataRichiesta, DataDelibera, NumeroDelibera) " +
+                      "SELECT IdDatiIscritto, '2004-06-01', 'IX', @p0, '2004-05-01', '2004-06-01', 3 FROM DatiIscritto WHERE Matricola = @p0", matricola);
+            object ana = Db.Valore("SELECT IdAnagrafica FROM AnagraficaPersona WHERE CodiceFiscale = @p0", cf);
+            // the photo where the form looks for it (Q:\TiIscritti300\FotoAnagrafica: under Mono a folder "Q:" of the current one)
+            string foto = Path.Combine("Q:", "TiIscritti300", "FotoAnagrafica");
+            Directory.CreateDirectory(foto);
+            File.WriteAllBytes(Path.Combine(foto, ana + ".jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            return Convert.ToInt32(Db.Valore("SELECT IdDatiIscritto FROM DatiIscritto WHERE Matricola = @p0", matricola));
         }
     }
 }
